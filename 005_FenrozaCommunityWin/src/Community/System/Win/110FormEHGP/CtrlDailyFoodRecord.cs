@@ -1,0 +1,357 @@
+using System;
+using System.Windows.Forms;
+using Fenroza.Core.Win;
+using NutriStar.Common.Entity;
+using Jalrarix.Service.Business;
+using Jalrarix.Adaptor.GenericDAO.Base;
+using Jalrarix.Context.OMEContext.MRContext;
+using Fenroza.Core;
+using NutriStar.Business.Shared;
+using System.Data;
+using DevExpress.XtraCharts;
+using DevExpress.XtraPrinting;
+using PinYinLib;
+using Jalrarix.LIB.Helper;
+using NutriStar.Business.XGF.AnalyzeService;
+
+namespace Fenroza.Community.Win
+{
+    /// <summary>
+    /// 饮食指导
+    /// </summary>
+    public partial class CtrlDailyFoodRecord : CtrlBase
+    {
+        private string outLeftKcalResult = "";  // 消耗饭量
+        private string outLeftReckonFoodKcalResult = "";// 剩余热量计算
+        bool regAgain = true; // 生成饮食处方需要重新计算
+        bool flag = false;
+
+        private System.ComponentModel.IContainer components = null;
+        private DevExpress.XtraEditors.GroupControl groupControl1;
+        private DevExpress.XtraEditors.GroupControl groupControl2;
+        private DevExpress.XtraEditors.PanelControl panelControl1;
+        private DevExpress.XtraEditors.ListBoxControl listBoxControl1;
+        private DevExpress.XtraEditors.LabelControl labelControl1;
+        private DevExpress.XtraEditors.SimpleButton simpleButton1;
+        private DevExpress.XtraEditors.SimpleButton simpleButton2;
+        private DevExpress.XtraEditors.TextEdit textEdit1;
+        private DevExpress.XtraEditors.DateEdit dateEdit1;
+        private DevExpress.XtraEditors.LabelControl labelControl2;
+        private DevExpress.XtraEditors.LabelControl labelControl3;
+        private DevExpress.XtraEditors.DateEdit dateEdit2;
+        private DevExpress.XtraEditors.GroupControl panelControl7;
+        private DevExpress.XtraGrid.GridControl gridControl5;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridView5;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn1;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn2;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn3;
+        private DevExpress.XtraEditors.SimpleButton simpleButton3;
+        private DevExpress.XtraGrid.GridControl gridControl2;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridView6;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn34;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn35;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn36;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn37;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn38;
+        private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEdit1;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn39;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn40;
+        private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEdit2;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn41;
+        private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEdit3;
+        private DevExpress.XtraEditors.Repository.RepositoryItemComboBox repositoryItemComboBox1;
+        private DevExpress.XtraEditors.Repository.RepositoryItemPopupContainerEdit repositoryItemPopupContainerEdit1;
+        private DevExpress.XtraGrid.GridControl gridControl3;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridView3;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn4;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn5;
+        private DevExpress.XtraEditors.SimpleButton simpleButton4;
+        private DevExpress.XtraEditors.SimpleButton simpleButton5;
+        private DevExpress.XtraEditors.DateEdit dateEdit3;
+        private DevExpress.XtraEditors.LabelControl labelControl4;
+        private DevExpress.XtraEditors.DateEdit dateEdit4;
+        private DevExpress.XtraEditors.LabelControl labelControl5;
+        private DevExpress.XtraEditors.SimpleButton simpleButton6;
+        private DevExpress.XtraEditors.SimpleButton simpleButton7;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn42;
+        private DevExpress.XtraEditors.TextEdit textEdit11;
+        private DevExpress.XtraEditors.LabelControl labelControl11;
+        private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEdit4;
+        private DevExpress.XtraEditors.SimpleButton simpleButton8;
+        private DevExpress.XtraEditors.SimpleButton simpleButton9;
+        private DevExpress.XtraEditors.SimpleButton simpleButton10;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn43;
+        private DevExpress.XtraEditors.PopupContainerControl popupContainerControl1;
+        private DevExpress.XtraEditors.PopupContainerEdit popupContainerEdit1;
+        private DevExpress.XtraEditors.LabelControl labelControl7;
+        private DevExpress.XtraEditors.SimpleButton simpleButton11;
+        private DevExpress.XtraEditors.SimpleButton simpleButton12;
+        private DevExpress.XtraGrid.GridControl gridControl4;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridView4;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn6;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn7;
+        private DevExpress.XtraEditors.SimpleButton simpleButton13;
+        private DevExpress.XtraEditors.SimpleButton simpleButton14;
+        private DevExpress.XtraEditors.DateEdit dateEdit5;
+        private DevExpress.XtraEditors.DateEdit dateEdit6;
+        private DevExpress.XtraEditors.LabelControl labelControl8;
+        private DevExpress.XtraEditors.LabelControl labelControl9;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn44;
+        private DevExpress.XtraEditors.CheckEdit checkEdit1;
+        private DevExpress.XtraEditors.SimpleButton simpleButton15;
+        private DevExpress.XtraEditors.PopupContainerControl popupContainerControl2;
+        private DevExpress.XtraEditors.PopupContainerEdit popupContainerEdit2;
+
+        /// <summary>
+        /// 构造函数
+        /// </summary>
+        public CtrlDailyFoodRecord()
+            : base()
+        {
+            InitializeComponent();
+            flag = false;
+        }
+
+        #region 控制
+        /// <summary>
+        /// 页面控制
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void ReDailyFoodRecord_Load(object sender, EventArgs e)
+        {
+            #region Code 页面加载时
+
+            try
+            {
+                dateEdit1.Text = DateTime.Now.ToShortDateString();
+                dateEdit2.Text = DateTime.Now.ToShortDateString();
+                dateEdit3.Text = DateTime.Now.ToShortDateString();
+                dateEdit4.Text = DateTime.Now.ToShortDateString();            
+                textEdit11.Text = GlobalHelper.UserName;
+                IsEnterForNext = true;
+
+                DataTable dataTab = CommunityHelper.GetLoadFood();
+                listBoxControl1.Items.Clear();
+                if (dataTab.Rows.Count > 0)
+                {
+                    for (int i = 0; i < dataTab.Rows.Count; i++)
+                        listBoxControl1.Items.Add(dataTab.Rows[i]["FInformationCode"].ToString());
+                }
+                SetListCgDetail("");
+                Return(null, null);
+                outLeftKcalResult = "";
+
+                panelControl7.Visible = false;
+                this.Tag = "1";//记录此控件已加载
+            }
+            catch (System.Exception ex)
+            {
+                MessageHelper.Show(ex.Message);
+            }
+            #endregion
+        }
+
+        /// <summary>
+        /// 刷新控件数据
+        /// </summary>
+        public override void ShowRefresh()
+        {
+            base.ShowRefresh();
+            ReDailyFoodRecord_Load(this, new EventArgs());
+        }
+        #endregion
+
+        #region 方法
+        /// <summary>
+        /// 方法
+        /// </summary>
+        /// <param name="filter"></param>
+        private void SetListSort(string filter)
+        {
+            DataTable dtRet = CommunityHelper.GetFoodIdName(filter + " order by CHARINDEX(substring(FModel,2,len(FModel)-1), FModel)");
+            listBoxControl1.DataSource = dtRet;
+            listBoxControl1.DisplayMember = "FModel";
+            listBoxControl1.ValueMember = "FInformationCode";
+        }
+
+        /// <summary>
+        /// 加载查询明细数据
+        /// </summary>
+        /// <param name="filter"></param>
+        private void SetListCgDetail(string filter)
+        {
+            DataTable dtRet = CommunityHelper.GetDailyCGDetail(filter);
+            dtRet.Columns.Add("FFoodName");
+            gridControl2.DataSource = dtRet;
+        }
+
+        /// <summary>
+        /// 文本框值改变事件
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void TextEdit1_TextChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                if (textEdit1.Text.Trim().ToString() != "")
+                {
+                    string keyword = textEdit1.Text.Trim().ToString().Replace("'", "''");
+                    string FModel = " and (FModel like '" + keyword + "%' or FModel like '%" + keyword + "%')";
+                    SetListSort(FModel);
+                }
+            }
+            catch (System.Exception ex)
+            {
+                MessageHelper.Show(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// 检索列表，enter键跳入
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void TextEdit1_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode == Keys.Down)
+            {
+                listBoxControl1.Focus();
+            }
+        }
+
+        /// <summary>
+        /// 检索列表，选择饮食余热
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void ListBoxControl1_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                if (listBoxControl1.SelectedIndex >= 0)
+                {
+                    string code = (listBoxControl1.SelectedValue).ToString();
+                    string model = (listBoxControl1.Text).ToString();
+                    DataTable dtRecord = gridControl2.DataSource as DataTable;
+                    for (int i = 0; i < dtRecord.Rows.Count; i++)
+                    {
+                        if (dtRecord.Rows[i]["FInformationCode"].ToString() == code)
+                        {
+                            MessageHelper.Show("此食品已在列表中");
+                            return;
+                        }
+                    }
+                    DataRow dr = dtRecord.NewRow();
+                    dr["FInformationCode"] = code;
+                    dr["FFoodName"] = model;
+                    dtRecord.Rows.Add(dr);
+                    gridControl2.DataSource = dtRecord;
+                    gridControl2.Focus();
+                    gridView6.FocusedColumn = gridColumn35;
+                    gridView6.FocusedRowHandle = gridView6.RowCount - 1;
+                    regAgain = false;
+                    this.Tag = "2";//记录饮食记录表的日期有改动
+                }
+            }
+            catch (System.Exception ex)
+            {
+                MessageHelper.Show(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// 饮食记录查询
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void GridView2_FocusedRowChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                ClearGridView5Data();
+
+                string lsFoodGuid = gridView6.GetFocusedDataRow()["FInformationCode"].ToString();
+                DataTable dt = CommunityHelperXGF.GetInnerLeftSuppliers("and FInformation_Code ='" + lsFoodGuid.Replace("'", "''") + "'");
+                if (dt.Rows.Count < 1) return;
+                gridControl5.DataSource = dt;
+                panelControl7.Visible = true;
+                gridControl5.Focus();
+            }
+            catch (System.Exception ex)
+            {
+                MessageHelper.Show(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// 隐藏gridview5所在面板
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void GridView5_FocusedRowChanged(object sender, EventArgs e)
+        {
+            panelControl7.Visible = false;
+        }
+
+        /// <summary>
+        /// gridview5的双击事件
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void GridView5_DoubleClick(object sender, EventArgs e)
+        {
+            try
+            {
+                HandleGridView();
+            }
+            catch (System.Exception ex)
+            {
+                MessageHelper.Show(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// gridview5的数据回车事件
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void GridView5_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            try
+            {
+                if (e.KeyChar == '\r')
+                {
+                    HandleGridView();
+                }
+            }
+            catch (System.Exception ex)
+            {
+                MessageHelper.Show(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// gridview2的数据获取
+        /// </summary>
+        private void HandleGridView()
+        {
+            int row = gridView6.FocusedRowHandle;
+            DataTable dtRecord = gridControl2.DataSource as DataTable;
+
+            dtRecord.Rows[row]["FRecID"] = gridView5.GetFocusedDataRow()["FRecID"].ToString(); //食物来源ID
+            dtRecord.Rows[row]["PauseCookingName"] = gridView5.GetFocusedDataRow()["PauseCookingName"].ToString(); //加工方式
+            dtRecord.Rows[row]["EnergyKilocalorie"] = gridView5.GetFocusedDataRow()["PauseCookingN"].ToString(); //能量
+            dtRecord.Rows[row]["FProteinG"] = gridView5.GetFocusedDataRow()["FProteinG"].ToString();
+            gridControl2.DataSource = dtRecord;
+
+            gridView6.FocusedColumn = gridColumn35;
+            panelControl7.Visible = false;
+            textEdit1.Focus();
+            textEdit1.SelectAll();
+        }
+                
+        #endregion
+    }
+}

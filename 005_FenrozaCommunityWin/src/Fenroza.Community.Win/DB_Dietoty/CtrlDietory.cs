@@ -1,0 +1,462 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Windows.Forms;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+using Fenroza.Core.Win;
+
+namespace Fenroza.Community.Win
+{
+	public partial class CtrlDietory : Fenroza.Core.Win.CtrlBase
+	{
+		private static Dictionary<string, int> mealTimeSlots;
+
+		private static string EscapeSqlLiteral(string value)
+		{
+			return value == null ? null : value.Replace("'", "''");
+		}
+
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private List<string> FmItrjAF9N()
+		{
+			List<string> list = new List<string>();
+			list.Add(CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(25420));
+			list.Add(CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(25436));
+			list.Add(CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(25452));
+			list.Add(CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(25468));
+			list.Add(CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(25484));
+			list.Add(CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(25500));
+			return list;
+		}
+
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private string u1Ety8BPDB(string code, int kind)
+		{
+			DataTable table;
+			if (kind == 0)
+			{
+				table = CommunityHelper.GetMealTimeDict(CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(25516) + EscapeSqlLiteral(code) + CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(25554));
+				return table.Rows[0][CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(25560)].ToString();
+			}
+			else if (kind == 1)
+			{
+				table = CommunityHelper.GetMealTimeDict(CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(25592) + EscapeSqlLiteral(code) + CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(25630));
+				return table.Rows[0][CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(25636)].ToString();
+			}
+			else
+			{
+				return CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(25668);
+			}
+		}
+
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void Ak6teGSdjV(object sender, CustomColumnDisplayTextEventArgs e)
+		{
+			if (e.Column.Name == CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(25680))
+			{
+				DataRow row = gBUQIfp7jJ.GetDataRow(e.RowHandle);
+				e.DisplayText = u1Ety8BPDB(row[CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(25708)].ToString(), 1);
+			}
+		}
+
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void Rc9tITkI3C(object sender, EventArgs e)
+		{
+			try
+			{
+				if (BicQdKTAI9.SelectedTabPageIndex == 0 && gBUQIfp7jJ.FocusedRowHandle >= 0)
+				{
+					if (s30Q2dU7nW.SelectedIndex >= 0)
+					{
+						int rowHandle = gBUQIfp7jJ.FocusedRowHandle;
+						DataTable table = kE7QebEtJY.DataSource as DataTable;
+						string foodName = s30Q2dU7nW.Text.Trim().ToString();
+						DataRow newRow = table.NewRow();
+						if (table.Rows[rowHandle][CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(25740)].ToString().Trim() != "")
+						{
+							newRow[CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(25762)] = table.Rows[rowHandle][CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(25784)].ToString();
+							newRow[CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(25806)] = table.Rows[rowHandle][CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(25828)].ToString();
+						}
+						newRow[CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(25850)] = u1Ety8BPDB(HfgQOcFem6.Text.ToString(), 0);
+						newRow[CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(25882)] = foodName;
+						newRow[CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(25904)] = s30Q2dU7nW.SelectedValue.ToString();
+						DataTable food = CommunityHelper.GetFoodIdName(CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(25922) + EscapeSqlLiteral(foodName) + CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(25958));
+						newRow[CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(25964)] = food.Rows[0][CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(25986)].ToString();
+						table.Rows.InsertAt(newRow, rowHandle);
+						this.Tag = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26008);
+					}
+				}
+			}
+			catch (Exception ex)
+			{
+				MessageHelper.Show(ex.Message);
+			}
+		}
+
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void Q2AttAnSUU(object sender, EventArgs e)
+		{
+			try
+			{
+				if (gBUQIfp7jJ.FocusedRowHandle >= 0)
+				{
+					int rowHandle = gBUQIfp7jJ.FocusedRowHandle;
+					DataTable table = kE7QebEtJY.DataSource as DataTable;
+					table.Rows.RemoveAt(rowHandle);
+					this.Tag = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26018);
+					VK0IDxyU4Y(null, null);
+					VcPIbBFG87(null, null);
+				}
+			}
+			catch (Exception ex)
+			{
+				MessageHelper.Show(ex.Message);
+			}
+		}
+
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void a5jtQRMAqF(object sender, EventArgs e)
+		{
+			try
+			{
+				if (BicQdKTAI9.SelectedTabPageIndex == 0)
+				{
+					if (s30Q2dU7nW.SelectedIndex >= 0 && gBUQIfp7jJ.FocusedRowHandle >= 0)
+					{
+						int rowHandle = gBUQIfp7jJ.FocusedRowHandle;
+						DataTable table = kE7QebEtJY.DataSource as DataTable;
+						DataRow row = table.Rows[rowHandle];
+						row[CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26028)] = s30Q2dU7nW.Text.Trim().ToString();
+						row[CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26050)] = s30Q2dU7nW.SelectedValue.ToString();
+						DataTable food = CommunityHelper.GetFoodIdName(CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26068) + EscapeSqlLiteral(s30Q2dU7nW.Text.Trim().ToString()) + CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26104));
+						row[CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26110)] = food.Rows[0][CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26132)].ToString();
+						this.Tag = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26154);
+						VK0IDxyU4Y(null, null);
+						VcPIbBFG87(null, null);
+					}
+				}
+				else
+				{
+					MessageHelper.Show(CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26164));
+				}
+			}
+			catch (Exception ex)
+			{
+				MessageHelper.Show(ex.Message);
+			}
+		}
+
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		public double GetStandardGrade(int[] par, string mealCode)
+		{
+			double grade = 0d;
+			if (par.Length == 3)
+			{
+				DataTable table = new DataTable();
+				if (mealCode == null || mealCode.IndexOf(CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26188)) >= 0)
+				{
+					table = CommunityHelper.GetMealTimeDict(CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26196));
+					if (table.Rows.Count > 0) grade += par[0] * float.Parse(table.Rows[0][CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26240)].ToString());
+				}
+				if (mealCode == null || mealCode.IndexOf(CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26262)) >= 0)
+				{
+					table = CommunityHelper.GetMealTimeDict(CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26270));
+					if (table.Rows.Count > 0) grade += par[1] * float.Parse(table.Rows[0][CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26314)].ToString());
+				}
+				if (mealCode == null || mealCode.IndexOf(CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26336)) >= 0)
+				{
+					table = CommunityHelper.GetMealTimeDict(CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26344));
+					if (table.Rows.Count > 0) grade += par[2] * float.Parse(table.Rows[0][CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26388)].ToString());
+				}
+			}
+			else return 0d;
+			return grade;
+		}
+
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private double[] OH5tYle7el(string condition, int factor, string mealCode)
+		{
+			DataTable detail = CommunityHelper.GetCollectDetailSum(string.Concat(CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26410), condition, CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26472)));
+			DataTable grades = new DataTable();
+			grades.Columns.Add(CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26478), typeof(string));
+			grades.Columns.Add(CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26490), typeof(string));
+			for (int i = 0; i < detail.Rows.Count; i++)
+			{
+				DataRow gradeRow = grades.NewRow();
+				gradeRow[CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26500)] = detail.Rows[i][CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26512)].ToString();
+				int[] counts = new int[3];
+				counts[0] = int.Parse(detail.Rows[i][CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26530)].ToString());
+				counts[1] = int.Parse(detail.Rows[i][CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26546)].ToString());
+				counts[2] = int.Parse(detail.Rows[i][CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26568)].ToString());
+				gradeRow[CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26592)] = GetStandardGrade(counts, mealCode) * factor;
+				grades.Rows.Add(gradeRow);
+			}
+			double[] totals = new double[3];
+			if (grades.Rows.Count > 0)
+			{
+				foreach (DataRow gradeRow in grades.Rows)
+				{
+					string mealTime = gradeRow[CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26602)].ToString().Trim();
+					if (mealTimeSlots == null)
+					{
+						Dictionary<string, int> slots = new Dictionary<string, int>(9);
+						slots.Add(CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26614), 0);
+						slots.Add(CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26632), 1);
+						slots.Add(CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26650), 2);
+						slots.Add(CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26668), 3);
+						slots.Add(CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26686), 4);
+						slots.Add(CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26704), 5);
+						slots.Add(CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26722), 6);
+						slots.Add(CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26740), 7);
+						slots.Add(CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26758), 8);
+						mealTimeSlots = slots;
+					}
+					int slot;
+					if (mealTimeSlots.TryGetValue(mealTime, out slot))
+					{
+						switch (slot)
+						{
+							case 0:
+							case 1:
+							case 2:
+								totals[0] += double.Parse(gradeRow[CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26776)].ToString());
+								break;
+							case 3:
+							case 4:
+							case 5:
+								totals[1] += double.Parse(gradeRow[CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26786)].ToString());
+								break;
+							default:
+								totals[2] += double.Parse(gradeRow[CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26796)].ToString());
+								break;
+						}
+					}
+				}
+			}
+			return totals;
+		}
+
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void kqatqA7hmV(object sender, CellMergeEventArgs e)
+		{
+			try
+			{
+				if (e.Column == hc2Q4NGxWE)
+				{
+					int rowHandle1 = e.RowHandle1;
+					int rowHandle2 = e.RowHandle2;
+					if (gBUQIfp7jJ.GetRowCellValue(rowHandle1, QvNQjJjExP).ToString() != gBUQIfp7jJ.GetRowCellValue(rowHandle2, QvNQjJjExP).ToString())
+					{
+						e.Handled = true;
+					}
+					else if (gBUQIfp7jJ.GetRowCellValue(rowHandle2, hc2Q4NGxWE).ToString() == "" && gBUQIfp7jJ.GetRowCellValue(rowHandle1, hc2Q4NGxWE).ToString() == "")
+					{
+						e.Handled = true;
+					}
+				}
+			}
+			catch (Exception ex)
+			{
+				MessageHelper.Show(ex.Message);
+			}
+		}
+
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void NNMtZOHvtY(object sender, KeyEventArgs e)
+		{
+			if (gBUQIfp7jJ.FocusedColumn == JX1QQOGfI2)
+			{
+				if (e.KeyCode == Keys.Return)
+				{
+					if (BicQdKTAI9.SelectedTabPageIndex == 0)
+					{
+						lhsQLpoOy8.Focus();
+						lhsQLpoOy8.SelectAll();
+					}
+					else
+					{
+						vWgQbs6HBF.Focus();
+						vWgQbs6HBF.SelectAll();
+					}
+					VK0IDxyU4Y(null, null);
+					VcPIbBFG87(null, null);
+				}
+			}
+		}
+
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void WevtnQO97y(object sender, KeyEventArgs e)
+		{
+			if (gBUQIfp7jJ.FocusedColumn == JX1QQOGfI2)
+			{
+				if (e.KeyCode == Keys.Return)
+				{
+					if (BicQdKTAI9.SelectedTabPageIndex == 0)
+					{
+						lhsQLpoOy8.Focus();
+						lhsQLpoOy8.SelectAll();
+					}
+					else
+					{
+						vWgQbs6HBF.Focus();
+						vWgQbs6HBF.SelectAll();
+					}
+				}
+			}
+		}
+
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void Krmt1KGZcU(object sender, EventArgs e)
+		{
+			try
+			{
+				string keyword = vWgQbs6HBF.Text.Trim().ToString();
+				if (keyword != "")
+				{
+					string escaped = EscapeSqlLiteral(keyword);
+					W8nIg8MDYh(CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26806) + escaped + CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26848) + escaped + CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26898));
+				}
+			}
+			catch (Exception ex)
+			{
+				MessageHelper.Show(ex.Message);
+			}
+		}
+
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void o4htFSiOK1(object sender, KeyEventArgs e)
+		{
+			try
+			{
+				if (e.KeyCode == Keys.Down || e.KeyCode == Keys.Return)
+				{
+					uYjQ0Nli5L.Focus();
+				}
+			}
+			catch (Exception ex)
+			{
+				MessageHelper.Show(ex.Message);
+			}
+		}
+
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void RJxtvod1tC(object sender, KeyEventArgs e)
+		{
+			if (e.KeyCode == Keys.Return || e.KeyCode == Keys.Return)
+			{
+				D9LIL4MgSZ(null, null);
+			}
+		}
+
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void Ux6tEmEEgj(object sender, EventArgs e)
+		{
+			try
+			{
+				if (iwRtiB68ai == "")
+				{
+					MessageHelper.Show(CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26910));
+					return;
+				}
+				base.CreateWaitDialog();
+				DataTable plan = KPgQEduGhO.DataSource as DataTable;
+				if (plan.Rows.Count < 1)
+				{
+					base.CloseWaitDialog();
+					MessageHelper.Show(CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26932));
+					return;
+				}
+				string date = hD9tjjVBrF.Text.Trim();
+				RibbonFormReport form = new RibbonFormReport();
+				XtraPlan report = new XtraPlan();
+				report.date = date;
+				report.dtPlan = plan;
+				form.ReportTitle = GlobalHelper.Get(CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26948));
+				report.ThisLoad();
+				form.Text = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26962);
+				form.Report = report;
+				base.CloseWaitDialog();
+				form.ShowDialog();
+			}
+			catch (Exception ex)
+			{
+				base.CloseWaitDialog();
+				MessageHelper.Show(ex.Message);
+			}
+		}
+
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void ryAtCUTreY(object sender, CustomColumnDisplayTextEventArgs e)
+		{
+			try
+			{
+				if (e.Column == aNyYtyODPf)
+				{
+					int rowHandle = e.RowHandle;
+					DataTable table = zA2QWVmpU6.DataSource as DataTable;
+					e.DisplayText = DateTime.Parse(table.Rows[rowHandle][CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26990)].ToString()).ToShortDateString();
+				}
+			}
+			catch (Exception ex)
+			{
+				MessageHelper.Show(ex.Message);
+			}
+		}
+
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void OKZt3ibT7m(object sender, EventArgs e)
+		{
+			try
+			{
+				DataTable table = kE7QebEtJY.DataSource as DataTable;
+				DataView view = table.DefaultView;
+				view.Sort = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(27016);
+				table = view.ToTable();
+				kE7QebEtJY.DataSource = table;
+				kE7QebEtJY.RefreshDataSource();
+			}
+			catch (Exception ex)
+			{
+				MessageHelper.Show(ex.Message);
+			}
+		}
+
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void QrVtKV5MLM(object sender, CustomColumnDisplayTextEventArgs e)
+		{
+			try
+			{
+				if (e.Column == z2dQkxHxHl)
+				{
+					int rowHandle = e.RowHandle;
+					DataTable table = LyjQVGNk1f.DataSource as DataTable;
+					string objectCode = table.Rows[rowHandle][CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(27068)].ToString();
+					DataTable master = CommunityHelper.GetCollectObjectMaster(CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(27116) + EscapeSqlLiteral(objectCode) + CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(27170));
+					e.DisplayText = master.Rows[0][CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(27176)].ToString();
+				}
+			}
+			catch (Exception ex)
+			{
+				MessageHelper.Show(ex.Message);
+			}
+		}
+
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		private void yLdtssQ5Ws(object sender, EventArgs e)
+		{
+			try
+			{
+				if (iwRtiB68ai != "")
+				{
+					VK0IDxyU4Y(null, null);
+					VcPIbBFG87(null, null);
+				}
+			}
+			catch (Exception ex)
+			{
+				MessageHelper.Show(ex.Message);
+			}
+		}
+	}
+}

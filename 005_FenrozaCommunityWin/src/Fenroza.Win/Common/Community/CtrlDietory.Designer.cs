@@ -1,0 +1,232 @@
+using Fenroza.Core.Win;
+using System;
+using System.Data;
+using DevExpress.XtraEditors;
+using Fenroza.Common.Win;
+using DevExpress.XtraGrid.Views.Grid;
+using System.Windows.Forms;
+using DevExpress.XtraPrinting;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Layout;
+using DevExpress.XtraCharts;
+using System.Data.SqlClient;
+using System.Net.Mail;
+using ZD.COM.NutriStar;
+using DevExpress.XtraEditors.Controls;
+using Fenroza.Core;
+using Fenroza.Community.Common;
+
+namespace Fenroza.Community.Win
+{
+    partial class CtrlDietory
+    {
+        #region 事件处理   //20100608
+        /// <summary>
+        /// 增加时事件                                    20100608
+        /// </summary>
+
+        void cmdAddItem_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (iwRtiB68ai == "")
+                {
+                    MessageHelper.Show("请选择需要进行食物摄取人的膳食模板！");
+                    return;
+                }
+                //初始化膳食类型
+                DataTable dt = CommunityHelper.GetCategory("shs");
+                uKhYSY9QON.Properties.Items.Clear();
+                for (int i = 0; i < dt.Rows.Count; i++)
+                {
+                    uKhYSY9QON.Properties.Items.Add(dt.Rows[i]["sFoodType"].ToString());
+                }
+                uKhYSY9QON.Properties.Items.Add("---自定义膳食---");
+                uKhYSY9QON.Text = "选择膳食类型";
+                //初始化膳食地点
+                dt = CommunityHelper.GetCategory("ssdd");
+                ilNYXFKx9f.Properties.Items.Clear();
+                for (int i = 0; i < dt.Rows.Count; i++)
+                {
+                    ilNYXFKx9f.Properties.Items.Add(dt.Rows[i]["sFoodType"].ToString());
+                    ilNYXFKx9f.Text = ilNYXFKx9f.Properties.Items[0].ToString();
+                }
+                ilNYXFKx9f.Properties.Items.Add("---自定义地点---");
+                if (GlobalHelper.UserUnitArea.Trim() != "")
+                {
+                    ilNYXFKx9f.Text = GlobalHelper.UserUnitArea;
+                }
+                else
+                {
+                    ilNYXFKx9f.Text = "---自定义地点---";
+                }
+
+                //初始化进餐时间
+                dt = CommunityHelper.GetCategory("sszq");
+                FhZYKnVcSs.Properties.Items.Clear();
+                for (int i = 0; i < dt.Rows.Count; i++)
+                {
+                    FhZYKnVcSs.Properties.Items.Add(dt.Rows[i]["sFoodType"].ToString());
+                    FhZYKnVcSs.Text = FhZYKnVcSs.Properties.Items[0].ToString();
+                }
+
+                FhZYKnVcSs.Properties.Items.Add("---自定义进餐段---");
+                FhZYKnVcSs.Text = "---自定义进餐段---";
+                //餐次
+                dt = CommunityHelper.GetCategory("zc");
+                kmMYCdgpWH.Properties.Items.Clear();
+                for (int i = 0; i < dt.Rows.Count; i++)
+                {
+                    kmMYCdgpWH.Properties.Items.Add(dt.Rows[i]["sFoodType"].ToString());
+                    kmMYCdgpWH.Text = kmMYCdgpWH.Properties.Items[0].ToString();
+                }
+                kmMYCdgpWH.Properties.Items.Add("---自定义餐次---");
+                kmMYCdgpWH.Text = "---自定义餐次---";
+
+                if (HOZYTA6BSr.DataSource != null)
+                    HOZYTA6BSr.DataSource = (HOZYTA6BSr.DataSource as DataTable).Clone();
+                //更新近7天的饮食数据
+                updateFoodList7Day();
+                //检测进餐类型并且更新视图列
+
+                viewListFood_FocusedColumnChanged(null, null);
+                DataTable Dt = CommunityHelper.GetModuleDetail("sel");
+                Dt.Columns.Add("bDelete", typeof(Boolean));
+                FsyYphX5Ev.Visible = true;
+            }
+            catch (Exception ex)
+            {
+                MessageHelper.Show(ex.Message);
+            }
+
+        }
+        /// <summary>
+        /// 取消时事件                                    20100608
+        /// </summary>
+
+        void cmdCancel_Click(object sender, EventArgs e)
+        {
+            FsyYphX5Ev.Visible = false;
+        }
+
+        /// <summary>
+        /// 日期改变事件
+        /// </summary>
+
+        void dateEdit_TextChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                if (hD9tjjVBrF.Text.Trim().ToString() == "")
+                {
+                    luKt4jtFBL.Text = "";
+                    return;
+                }
+                DateTime date = DateTime.Parse(hD9tjjVBrF.Text.Trim().ToString());
+                luKt4jtFBL.Text = date.ToString("");
+            }
+            catch (Exception ex)
+            {
+                MessageHelper.Show(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// 保存事件                                    20100608
+        /// </summary>
+
+        void cmdSure_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                //如果摄取记录没有，那么插入当天的第一条记录
+
+                if (R6uYWGbvWB.RowCount < 1)
+                {
+                    cmdAddDiary_Click(null, null);
+
+                }
+                sbSql("update  T_FOOD_DIARY set Scholar='False' where fid='");
+
+                DataTable viewPop = this.eqLY7dv39h.DataSource as DataTable;
+
+
+                //处理营养分析
+
+                if (viewPop == null || viewPop.Rows.Count < 1)
+                {
+                    viewPop = HOZYTA6BSr.DataSource as DataTable;
+                }
+
+                if (viewPop != null && viewPop.Rows.Count > 0)
+                {
+                    for (int i = 0; i < viewPop.Rows.Count; i++)
+                    {
+
+                        float dFoodCount = float.Parse(float.Parse(viewPop.Rows[i]["dFoodCount"].ToString()).ToString());
+                        string sNatureId = viewPop.Rows[i]["sNatureId"].ToString();
+                        string sEnergy = viewPop.Rows[i]["sEnergy"].ToString();
+                        string sSubNatureId = viewPop.Rows[i]["sSubNatureId"].ToString();
+                        string sFoodType = viewPop.Rows[i]["FoodType"].ToString();
+
+                        insertFoodList(sFoodType, sEnergy, sSubNatureId, sNatureId, dFoodCount);
+                    }
+                }
+                
+                updateFoodList(null, null);
+                MoTableNoOne(null, null);
+                this.cmdAdd_Click(sender, new EventArgs());
+
+                FsyYphX5Ev.Visible = false;
+            }
+            catch (Exception ex)
+            {
+                MessageHelper.Show(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// 增加一类型食物进入饮食单事件                                    20100608
+        /// </summary>
+
+        private void insertFoodList(string sFoodType, string sNatureId, string sEnergy, string sSubNatureId, float dFoodCount)
+        {
+            DataTable dtFood = this.kE7QebEtJY.DataSource as DataTable;
+            DataTable dtNatureName = CommunityHelper.GetFoodIdName("'" + (sSubNatureId ?? "").Replace("'", "''") + "'");
+
+            //循环查找列表中时候存在
+            for (int i = 0; i < dtFood.Rows.Count; i++)
+            {
+                //////如果存大，如果是食物：累计进全量
+                if (sSubNatureId == dtFood.Rows[i]["sSubNatureId"].ToString().Trim() &&
+                    sEnergy == dtFood.Rows[i]["sEnergy"].ToString() && sFoodType == dtFood.Rows[i]["FoodType"].ToString())
+                {
+                    if (dtFood.Rows[i]["sDescribe"].ToString() == "")
+                    {
+                        dtFood.Rows[i]["sDescribe"] = "";
+                    }
+                    dtFood.Rows[i]["dFoodCount"] = (float.Parse(dtFood.Rows[i]["dFoodCount"].ToString()) + dFoodCount).ToString();
+                    kE7QebEtJY.DataSource = dtFood;
+                    return;
+                }
+            }
+
+            //插入记录到摄取列表中
+            DataRow newRow = dtFood.NewRow();
+            newRow["FoodType"] = sFoodType;
+            newRow["sSubNatureId"] = sSubNatureId;
+            newRow["dFoodCount"] = dFoodCount.ToString();
+            newRow["sEnergy"] = sEnergy;
+            newRow["sNatureId"] = sNatureId;
+            newRow["sNatureName"] = dtNatureName.Rows[0]["sName"].ToString();
+            newRow["sSubNatureName"] = dtNatureName.Rows[0]["sNutriName"].ToString();
+            dtFood.Rows.Add(newRow);
+            kE7QebEtJY.DataSource = dtFood;
+        }
+
+       
+        #endregion
+    }
+}

@@ -1,0 +1,134 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using ZD.COM.NutriStar;
+using DevExpress.XtraGrid.Views.Grid;
+using Fenroza.Core.Win;
+namespace Fenroza.Community.Win
+{
+    public partial class CtrlStudentsSurvey : CtrlBase
+    {
+        #region
+
+        private void SingleCharInput_KeyPress(object o, KeyPressEventArgs w)
+        {
+            TextEdit x = o as TextEdit;
+            if ((x.Text).Length > 0 && (w.KeyChar) != 8)
+            {
+                w.Handled = true;
+            }
+            string y = NimiDataEncrypter.Instance.Decode("aBZmVZUp");
+            if (y.IndexOf(w.KeyChar) < 0 && (w.KeyChar) != 8)
+            {
+                w.Handled = true;
+            }
+            else
+            {
+                SendKeys.Send(NimiDataEncrypter.Instance.Decode("WWgmBvZp"));
+            }
+        }
+
+        private void CheckedSingleCharInput_KeyPress(object o, KeyPressEventArgs w)
+        {
+            TextEdit x = o as TextEdit;
+
+            string y = NimiDataEncrypter.Instance.Decode("WWhZAKz4");
+
+            if (y.IndexOf(w.KeyChar) < 0 && (w.KeyChar) != 8)
+            {
+                w.Handled = true;
+            }
+
+            if ((x.Text).Length > 0 && (w.KeyChar) != 8)
+            {
+                w.Handled = true;
+            }
+            else
+            {
+                SendKeys.Send(NimiDataEncrypter.Instance.Decode("WWiqntUp"));
+            }
+        }
+
+        private void AllowedCharInput_KeyPress(object o, KeyPressEventArgs w)
+        {
+            TextEdit x = o as TextEdit;
+            string y = NimiDataEncrypter.Instance.Decode("aBZmVHRW");
+            if (y.IndexOf(w.KeyChar) < 0 && (w.KeyChar) != 8)
+            {
+                w.Handled = true;
+            }
+        }
+
+        private void StudentNo_KeyDown(object o, KeyEventArgs w)
+        {
+            string x = LQPi49189F.Text.Trim().ToString();
+            DataTable y = CommunityHelper.GetStudentsInfo(NimiDataEncrypter.Instance.Decode("vDKmsJRKj62iBQpp") + x.Replace("'", "''") + NimiDataEncrypter.Instance.Decode("npA=woPSpoliDAaJ"));
+            if (y.Rows.Count > 0)
+            {
+                Y4W62u3jdu.Text = y.Rows[0][NimiDataEncrypter.Instance.Decode("EZDR=jIH")].ToString();
+                KjU655lIPq.Text = y.Rows[0][NimiDataEncrypter.Instance.Decode("DoIdnipaHZplKC2F")].ToString();
+                mbN6J04mKf.Text = y.Rows[0][NimiDataEncrypter.Instance.Decode("O4cKOJqjHZAsJK3i")].ToString();
+                if (y.Rows[0][NimiDataEncrypter.Instance.Decode("HkAc=wwKYOPj4i3z")].ToString() != "")
+                {
+                    L026WB5ZRX.Text = y.Rows[0][NimiDataEncrypter.Instance.Decode("EbYGMjoHdLLNIloA")].ToString();
+                    Mhb6fwPspG.Text = y.Rows[0][NimiDataEncrypter.Instance.Decode("YakZMKaZqDBbrMwp")].ToString();
+                    znCGQFaaOe.Text = DateTime.Parse(y.Rows[0][NimiDataEncrypter.Instance.Decode("mnH0DIPV")].ToString()).Year.ToString();
+                    X7qGIiHy81.Text = DateTime.Parse(y.Rows[0][NimiDataEncrypter.Instance.Decode("EGtZ7=Qf")].ToString()).Month.ToString();
+                    NuKGyUtoO6.Text = DateTime.Parse(y.Rows[0][NimiDataEncrypter.Instance.Decode("7OOjacP6")].ToString()).Day.ToString();
+                    Hdy6uykjnj.Focus();
+                }
+            }
+        }
+
+        private void BirthYear_KeyPress(object o, KeyPressEventArgs w)
+        {
+            TextEdit x = o as TextEdit;
+            string y = NimiDataEncrypter.Instance.Decode("aBZmVH9j");
+
+            if (y.IndexOf(w.KeyChar) < 0 && (w.KeyChar) != 8)
+            {
+                w.Handled = true;
+            }
+
+            if ((x.Text).Length > 3 && (w.KeyChar) != 8)
+            {
+                w.Handled = true;
+            }
+        }
+
+
+        private void BirthMonth_KeyPress(object o, KeyPressEventArgs w)
+        {
+            TextEdit x = o as TextEdit;
+            string y = NimiDataEncrypter.Instance.Decode("aBZmVH8j");
+            if (y.IndexOf(w.KeyChar) < 0 && (w.KeyChar) != 8)
+            {
+                w.Handled = true;
+            }
+            if ((x.Text).Length > 1 && (w.KeyChar) != 8)
+            {
+                w.Handled = true;
+            }
+        }
+
+        private void BirthDay_KeyPress(object o, KeyPressEventArgs w)
+        {
+            TextEdit x = o as TextEdit;
+            string y = NimiDataEncrypter.Instance.Decode("aBZmVH8j");
+            if (y.IndexOf(w.KeyChar) < 0 && (w.KeyChar) != 8)
+            {
+                w.Handled = true;
+            }
+            if ((x.Text).Length > 1 && (w.KeyChar) != 8)
+            {
+                w.Handled = true;
+            }
+        }
+        private void Input_Enter(object o, EventArgs w)
+        {
+        }
+        #endregion
+
+    }
+}

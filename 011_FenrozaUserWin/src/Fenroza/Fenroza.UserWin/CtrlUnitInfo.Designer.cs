@@ -1,0 +1,662 @@
+namespace Fenroza.UserWin
+{
+    partial class CtrlUnitInfo
+    {
+        /// <summary> 
+        /// 必需的设计器变量。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary> 
+        /// 清理所有正在使用的资源。
+        /// </summary>
+        /// <param name="disposing">如果应释放托管资源，为 true；否则为 false。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region 组件设计器生成的代码
+
+        /// <summary> 
+        /// 设计器支持所需的方法 - 不要
+        /// 使用代码编辑器修改此方法的内容。
+        /// </summary>
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CtrlUnitInfo));
+            this.groupControlDetail = new DevExpress.XtraEditors.GroupControl();
+            this.cboPOLITICAL_CODE = new DevExpress.XtraEditors.ComboBoxEdit();
+            this.cboUNIT_CATE = new DevExpress.XtraEditors.ComboBoxEdit();
+            this.cboUNIT_GRADE = new DevExpress.XtraEditors.ComboBoxEdit();
+            this.ribbonControlPriList = new DevExpress.XtraBars.Ribbon.RibbonControl();
+            this.barButtonItemNew = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItemDelete = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItemNewRoot = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItemRefresh = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItemUp = new DevExpress.XtraBars.BarButtonItem();
+            this.barButtonItemDown = new DevExpress.XtraBars.BarButtonItem();
+            this.ribbonPage1 = new DevExpress.XtraBars.Ribbon.RibbonPage();
+            this.ribbonPageGroupPriList = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
+            this.spinSERIAL_INDEX = new DevExpress.XtraEditors.SpinEdit();
+            this.btnSave = new DevExpress.XtraEditors.SimpleButton();
+            this.textEdit5 = new DevExpress.XtraEditors.TextEdit();
+            this.textEdit4 = new DevExpress.XtraEditors.TextEdit();
+            this.labelControl7 = new DevExpress.XtraEditors.LabelControl();
+            this.textEdit3 = new DevExpress.XtraEditors.TextEdit();
+            this.labelControl6 = new DevExpress.XtraEditors.LabelControl();
+            this.textEdit2 = new DevExpress.XtraEditors.TextEdit();
+            this.labelControl5 = new DevExpress.XtraEditors.LabelControl();
+            this.txtHOME_PAGE = new DevExpress.XtraEditors.TextEdit();
+            this.txtADDRESS = new DevExpress.XtraEditors.TextEdit();
+            this.txtE_MAIL = new DevExpress.XtraEditors.TextEdit();
+            this.labelControl14 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl4 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl13 = new DevExpress.XtraEditors.LabelControl();
+            this.txtUNIT_NAME = new DevExpress.XtraEditors.TextEdit();
+            this.labelControl3 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl8 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl2 = new DevExpress.XtraEditors.LabelControl();
+            this.txtTEL = new DevExpress.XtraEditors.TextEdit();
+            this.labelControl12 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl10 = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl11 = new DevExpress.XtraEditors.LabelControl();
+            this.txtUNIT_CODE = new DevExpress.XtraEditors.TextEdit();
+            this.labelControl9 = new DevExpress.XtraEditors.LabelControl();
+            this.txtUPPER_CODE = new DevExpress.XtraEditors.LabelControl();
+            this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
+            this.groupControlList = new DevExpress.XtraEditors.GroupControl();
+            this.treeList = new DevExpress.XtraTreeList.TreeList();
+            this.treeListColumnUNIT_CODE = new DevExpress.XtraTreeList.Columns.TreeListColumn();
+            this.treeListColumnCATEGORY_NAME = new DevExpress.XtraTreeList.Columns.TreeListColumn();
+            this.treeListColumnSERIAL_INDEX = new DevExpress.XtraTreeList.Columns.TreeListColumn();
+            ((System.ComponentModel.ISupportInitialize)(this.groupControlDetail)).BeginInit();
+            this.groupControlDetail.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.cboPOLITICAL_CODE.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cboUNIT_CATE.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cboUNIT_GRADE.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ribbonControlPriList)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.spinSERIAL_INDEX.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.textEdit5.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.textEdit4.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.textEdit3.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.textEdit2.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtHOME_PAGE.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtADDRESS.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtE_MAIL.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtUNIT_NAME.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtTEL.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtUNIT_CODE.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.groupControlList)).BeginInit();
+            this.groupControlList.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.treeList)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // groupControlDetail
+            // 
+            this.groupControlDetail.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+                        | System.Windows.Forms.AnchorStyles.Left)
+                        | System.Windows.Forms.AnchorStyles.Right)));
+            this.groupControlDetail.Controls.Add(this.cboPOLITICAL_CODE);
+            this.groupControlDetail.Controls.Add(this.cboUNIT_CATE);
+            this.groupControlDetail.Controls.Add(this.cboUNIT_GRADE);
+            this.groupControlDetail.Controls.Add(this.spinSERIAL_INDEX);
+            this.groupControlDetail.Controls.Add(this.btnSave);
+            this.groupControlDetail.Controls.Add(this.textEdit5);
+            this.groupControlDetail.Controls.Add(this.textEdit4);
+            this.groupControlDetail.Controls.Add(this.labelControl7);
+            this.groupControlDetail.Controls.Add(this.textEdit3);
+            this.groupControlDetail.Controls.Add(this.labelControl6);
+            this.groupControlDetail.Controls.Add(this.textEdit2);
+            this.groupControlDetail.Controls.Add(this.labelControl5);
+            this.groupControlDetail.Controls.Add(this.txtHOME_PAGE);
+            this.groupControlDetail.Controls.Add(this.txtADDRESS);
+            this.groupControlDetail.Controls.Add(this.txtE_MAIL);
+            this.groupControlDetail.Controls.Add(this.labelControl14);
+            this.groupControlDetail.Controls.Add(this.labelControl4);
+            this.groupControlDetail.Controls.Add(this.labelControl13);
+            this.groupControlDetail.Controls.Add(this.txtUNIT_NAME);
+            this.groupControlDetail.Controls.Add(this.labelControl3);
+            this.groupControlDetail.Controls.Add(this.labelControl8);
+            this.groupControlDetail.Controls.Add(this.labelControl2);
+            this.groupControlDetail.Controls.Add(this.txtTEL);
+            this.groupControlDetail.Controls.Add(this.labelControl12);
+            this.groupControlDetail.Controls.Add(this.labelControl10);
+            this.groupControlDetail.Controls.Add(this.labelControl11);
+            this.groupControlDetail.Controls.Add(this.txtUNIT_CODE);
+            this.groupControlDetail.Controls.Add(this.labelControl9);
+            this.groupControlDetail.Controls.Add(this.txtUPPER_CODE);
+            this.groupControlDetail.Controls.Add(this.labelControl1);
+            this.groupControlDetail.Location = new System.Drawing.Point(321, 3);
+            this.groupControlDetail.Name = "groupControlDetail";
+            this.groupControlDetail.Size = new System.Drawing.Size(576, 494);
+            this.groupControlDetail.TabIndex = 2;
+            this.groupControlDetail.Text = "详细信息";
+            // 
+            // cboPOLITICAL_CODE
+            // 
+            this.cboPOLITICAL_CODE.Location = new System.Drawing.Point(92, 139);
+            this.cboPOLITICAL_CODE.Name = "cboPOLITICAL_CODE";
+            this.cboPOLITICAL_CODE.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.cboPOLITICAL_CODE.Size = new System.Drawing.Size(146, 21);
+            this.cboPOLITICAL_CODE.TabIndex = 24;
+            this.cboPOLITICAL_CODE.Tag = "POLITICAL_CODE";
+            // 
+            // cboUNIT_CATE
+            // 
+            this.cboUNIT_CATE.Location = new System.Drawing.Point(360, 112);
+            this.cboUNIT_CATE.Name = "cboUNIT_CATE";
+            this.cboUNIT_CATE.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.cboUNIT_CATE.Size = new System.Drawing.Size(146, 21);
+            this.cboUNIT_CATE.TabIndex = 24;
+            this.cboUNIT_CATE.Tag = "UNIT_CATE";
+            // 
+            // cboUNIT_GRADE
+            // 
+            this.cboUNIT_GRADE.Location = new System.Drawing.Point(92, 112);
+            this.cboUNIT_GRADE.MenuManager = this.ribbonControlPriList;
+            this.cboUNIT_GRADE.Name = "cboUNIT_GRADE";
+            this.cboUNIT_GRADE.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.cboUNIT_GRADE.Size = new System.Drawing.Size(146, 21);
+            this.cboUNIT_GRADE.TabIndex = 24;
+            this.cboUNIT_GRADE.Tag = "UNIT_GRADE";
+            // 
+            // ribbonControlPriList
+            // 
+            this.ribbonControlPriList.ApplicationButtonText = null;
+            // 
+            // 
+            // 
+            this.ribbonControlPriList.ExpandCollapseItem.Id = 0;
+            this.ribbonControlPriList.ExpandCollapseItem.Name = "";
+            this.ribbonControlPriList.ExpandCollapseItem.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonItemStyles.SmallWithoutText;
+            this.ribbonControlPriList.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
+            this.ribbonControlPriList.ExpandCollapseItem,
+            this.barButtonItemNew,
+            this.barButtonItemDelete,
+            this.barButtonItemNewRoot,
+            this.barButtonItemRefresh,
+            this.barButtonItemUp,
+            this.barButtonItemDown});
+            this.ribbonControlPriList.Location = new System.Drawing.Point(2, 23);
+            this.ribbonControlPriList.MaxItemId = 13;
+            this.ribbonControlPriList.Name = "ribbonControlPriList";
+            this.ribbonControlPriList.Pages.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPage[] {
+            this.ribbonPage1});
+            this.ribbonControlPriList.SelectedPage = this.ribbonPage1;
+            this.ribbonControlPriList.ShowCategoryInCaption = false;
+            this.ribbonControlPriList.ShowExpandCollapseButton = DevExpress.Utils.DefaultBoolean.False;
+            this.ribbonControlPriList.ShowPageHeadersMode = DevExpress.XtraBars.Ribbon.ShowPageHeadersMode.Show;
+            this.ribbonControlPriList.ShowToolbarCustomizeItem = false;
+            this.ribbonControlPriList.Size = new System.Drawing.Size(308, 98);
+            this.ribbonControlPriList.Toolbar.ShowCustomizeItem = false;
+            this.ribbonControlPriList.ToolbarLocation = DevExpress.XtraBars.Ribbon.RibbonQuickAccessToolbarLocation.Hidden;
+            // 
+            // barButtonItemNew
+            // 
+            this.barButtonItemNew.Caption = "新增子项";
+            this.barButtonItemNew.Id = 1;
+            this.barButtonItemNew.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("barButtonItemNew.LargeGlyph")));
+            this.barButtonItemNew.Name = "barButtonItemNew";
+            this.barButtonItemNew.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemNew_ItemClick);
+            // 
+            // barButtonItemDelete
+            // 
+            this.barButtonItemDelete.Caption = "删除该项";
+            this.barButtonItemDelete.Id = 2;
+            this.barButtonItemDelete.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("barButtonItemDelete.LargeGlyph")));
+            this.barButtonItemDelete.Name = "barButtonItemDelete";
+            this.barButtonItemDelete.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemDelete_ItemClick);
+            // 
+            // barButtonItemNewRoot
+            // 
+            this.barButtonItemNewRoot.Caption = "新建根项";
+            this.barButtonItemNewRoot.Id = 8;
+            this.barButtonItemNewRoot.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("barButtonItemNewRoot.LargeGlyph")));
+            this.barButtonItemNewRoot.Name = "barButtonItemNewRoot";
+            this.barButtonItemNewRoot.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemNewRoot_ItemClick);
+            // 
+            // barButtonItemRefresh
+            // 
+            this.barButtonItemRefresh.Caption = "刷新列表";
+            this.barButtonItemRefresh.Id = 10;
+            this.barButtonItemRefresh.LargeGlyph = ((System.Drawing.Image)(resources.GetObject("barButtonItemRefresh.LargeGlyph")));
+            this.barButtonItemRefresh.Name = "barButtonItemRefresh";
+            this.barButtonItemRefresh.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemRefresh_ItemClick);
+            // 
+            // barButtonItemUp
+            // 
+            this.barButtonItemUp.Caption = "上移一项";
+            this.barButtonItemUp.Glyph = ((System.Drawing.Image)(resources.GetObject("barButtonItemUp.Glyph")));
+            this.barButtonItemUp.Id = 11;
+            this.barButtonItemUp.Name = "barButtonItemUp";
+            this.barButtonItemUp.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemUp_ItemClick);
+            // 
+            // barButtonItemDown
+            // 
+            this.barButtonItemDown.Caption = "下移一项";
+            this.barButtonItemDown.Glyph = ((System.Drawing.Image)(resources.GetObject("barButtonItemDown.Glyph")));
+            this.barButtonItemDown.Id = 12;
+            this.barButtonItemDown.Name = "barButtonItemDown";
+            this.barButtonItemDown.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItemDown_ItemClick);
+            // 
+            // ribbonPage1
+            // 
+            this.ribbonPage1.Groups.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPageGroup[] {
+            this.ribbonPageGroupPriList});
+            this.ribbonPage1.Name = "ribbonPage1";
+            this.ribbonPage1.Text = "ribbonPage1";
+            // 
+            // ribbonPageGroupPriList
+            // 
+            this.ribbonPageGroupPriList.ItemLinks.Add(this.barButtonItemNewRoot);
+            this.ribbonPageGroupPriList.ItemLinks.Add(this.barButtonItemNew);
+            this.ribbonPageGroupPriList.ItemLinks.Add(this.barButtonItemDelete);
+            this.ribbonPageGroupPriList.ItemLinks.Add(this.barButtonItemRefresh);
+            this.ribbonPageGroupPriList.ItemLinks.Add(this.barButtonItemUp);
+            this.ribbonPageGroupPriList.ItemLinks.Add(this.barButtonItemDown);
+            this.ribbonPageGroupPriList.Name = "ribbonPageGroupPriList";
+            // 
+            // spinSERIAL_INDEX
+            // 
+            this.spinSERIAL_INDEX.EditValue = new decimal(new int[] {
+            1,
+            0,
+            0,
+            0});
+            this.spinSERIAL_INDEX.Location = new System.Drawing.Point(360, 58);
+            this.spinSERIAL_INDEX.MenuManager = this.ribbonControlPriList;
+            this.spinSERIAL_INDEX.Name = "spinSERIAL_INDEX";
+            this.spinSERIAL_INDEX.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton()});
+            this.spinSERIAL_INDEX.Properties.DisplayFormat.FormatString = "000";
+            this.spinSERIAL_INDEX.Properties.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Custom;
+            this.spinSERIAL_INDEX.Properties.EditFormat.FormatString = "000";
+            this.spinSERIAL_INDEX.Properties.EditFormat.FormatType = DevExpress.Utils.FormatType.Custom;
+            this.spinSERIAL_INDEX.Properties.MaxValue = new decimal(new int[] {
+            999,
+            0,
+            0,
+            0});
+            this.spinSERIAL_INDEX.Size = new System.Drawing.Size(146, 21);
+            this.spinSERIAL_INDEX.TabIndex = 22;
+            this.spinSERIAL_INDEX.Tag = "SERIAL_INDEX|001";
+            // 
+            // btnSave
+            // 
+            this.btnSave.Location = new System.Drawing.Point(92, 387);
+            this.btnSave.Name = "btnSave";
+            this.btnSave.Size = new System.Drawing.Size(75, 23);
+            this.btnSave.TabIndex = 23;
+            this.btnSave.Text = "保存";
+            this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
+            // 
+            // textEdit5
+            // 
+            this.textEdit5.Location = new System.Drawing.Point(92, 328);
+            this.textEdit5.Name = "textEdit5";
+            this.textEdit5.Size = new System.Drawing.Size(414, 21);
+            this.textEdit5.TabIndex = 21;
+            this.textEdit5.Tag = "CMD_FIELD4";
+            // 
+            // textEdit4
+            // 
+            this.textEdit4.Location = new System.Drawing.Point(92, 301);
+            this.textEdit4.Name = "textEdit4";
+            this.textEdit4.Size = new System.Drawing.Size(414, 21);
+            this.textEdit4.TabIndex = 21;
+            this.textEdit4.Tag = "CMD_FIELD3";
+            // 
+            // labelControl7
+            // 
+            this.labelControl7.Location = new System.Drawing.Point(16, 331);
+            this.labelControl7.Name = "labelControl7";
+            this.labelControl7.Size = new System.Drawing.Size(31, 14);
+            this.labelControl7.TabIndex = 17;
+            this.labelControl7.Text = "备注4";
+            // 
+            // textEdit3
+            // 
+            this.textEdit3.Location = new System.Drawing.Point(92, 274);
+            this.textEdit3.Name = "textEdit3";
+            this.textEdit3.Size = new System.Drawing.Size(414, 21);
+            this.textEdit3.TabIndex = 21;
+            this.textEdit3.Tag = "CMD_FIELD2";
+            // 
+            // labelControl6
+            // 
+            this.labelControl6.Location = new System.Drawing.Point(16, 304);
+            this.labelControl6.Name = "labelControl6";
+            this.labelControl6.Size = new System.Drawing.Size(31, 14);
+            this.labelControl6.TabIndex = 17;
+            this.labelControl6.Text = "备注3";
+            // 
+            // textEdit2
+            // 
+            this.textEdit2.Location = new System.Drawing.Point(92, 247);
+            this.textEdit2.Name = "textEdit2";
+            this.textEdit2.Size = new System.Drawing.Size(414, 21);
+            this.textEdit2.TabIndex = 21;
+            this.textEdit2.Tag = "CMD_FIELD1";
+            // 
+            // labelControl5
+            // 
+            this.labelControl5.Location = new System.Drawing.Point(16, 277);
+            this.labelControl5.Name = "labelControl5";
+            this.labelControl5.Size = new System.Drawing.Size(31, 14);
+            this.labelControl5.TabIndex = 17;
+            this.labelControl5.Text = "备注2";
+            this.labelControl5.Click += new System.EventHandler(this.labelControl5_Click);
+            // 
+            // txtHOME_PAGE
+            // 
+            this.txtHOME_PAGE.Location = new System.Drawing.Point(92, 220);
+            this.txtHOME_PAGE.Name = "txtHOME_PAGE";
+            this.txtHOME_PAGE.Size = new System.Drawing.Size(414, 21);
+            this.txtHOME_PAGE.TabIndex = 21;
+            this.txtHOME_PAGE.Tag = "HOME_PAGE";
+            // 
+            // txtADDRESS
+            // 
+            this.txtADDRESS.Location = new System.Drawing.Point(92, 193);
+            this.txtADDRESS.Name = "txtADDRESS";
+            this.txtADDRESS.Size = new System.Drawing.Size(414, 21);
+            this.txtADDRESS.TabIndex = 21;
+            this.txtADDRESS.Tag = "ADDRESS";
+            // 
+            // txtE_MAIL
+            // 
+            this.txtE_MAIL.Location = new System.Drawing.Point(92, 166);
+            this.txtE_MAIL.Name = "txtE_MAIL";
+            this.txtE_MAIL.Size = new System.Drawing.Size(414, 21);
+            this.txtE_MAIL.TabIndex = 21;
+            this.txtE_MAIL.Tag = "E_MAIL";
+            // 
+            // labelControl14
+            // 
+            this.labelControl14.Location = new System.Drawing.Point(16, 223);
+            this.labelControl14.Name = "labelControl14";
+            this.labelControl14.Size = new System.Drawing.Size(24, 14);
+            this.labelControl14.TabIndex = 17;
+            this.labelControl14.Text = "主页";
+            // 
+            // labelControl4
+            // 
+            this.labelControl4.Location = new System.Drawing.Point(16, 250);
+            this.labelControl4.Name = "labelControl4";
+            this.labelControl4.Size = new System.Drawing.Size(31, 14);
+            this.labelControl4.TabIndex = 17;
+            this.labelControl4.Text = "备注1";
+            // 
+            // labelControl13
+            // 
+            this.labelControl13.Location = new System.Drawing.Point(16, 196);
+            this.labelControl13.Name = "labelControl13";
+            this.labelControl13.Size = new System.Drawing.Size(48, 14);
+            this.labelControl13.TabIndex = 17;
+            this.labelControl13.Text = "通讯地址";
+            // 
+            // txtUNIT_NAME
+            // 
+            this.txtUNIT_NAME.Location = new System.Drawing.Point(92, 85);
+            this.txtUNIT_NAME.Name = "txtUNIT_NAME";
+            this.txtUNIT_NAME.Size = new System.Drawing.Size(414, 21);
+            this.txtUNIT_NAME.TabIndex = 21;
+            this.txtUNIT_NAME.Tag = "UNIT_NAME";
+            // 
+            // labelControl3
+            // 
+            this.labelControl3.Location = new System.Drawing.Point(16, 169);
+            this.labelControl3.Name = "labelControl3";
+            this.labelControl3.Size = new System.Drawing.Size(24, 14);
+            this.labelControl3.TabIndex = 17;
+            this.labelControl3.Text = "邮箱";
+            // 
+            // labelControl8
+            // 
+            this.labelControl8.Location = new System.Drawing.Point(284, 61);
+            this.labelControl8.Name = "labelControl8";
+            this.labelControl8.Size = new System.Drawing.Size(24, 14);
+            this.labelControl8.TabIndex = 19;
+            this.labelControl8.Text = "序号";
+            // 
+            // labelControl2
+            // 
+            this.labelControl2.Location = new System.Drawing.Point(16, 88);
+            this.labelControl2.Name = "labelControl2";
+            this.labelControl2.Size = new System.Drawing.Size(24, 14);
+            this.labelControl2.TabIndex = 17;
+            this.labelControl2.Text = "名称";
+            // 
+            // txtTEL
+            // 
+            this.txtTEL.EditValue = "";
+            this.txtTEL.Location = new System.Drawing.Point(360, 139);
+            this.txtTEL.Name = "txtTEL";
+            this.txtTEL.Size = new System.Drawing.Size(146, 21);
+            this.txtTEL.TabIndex = 20;
+            this.txtTEL.Tag = "TEL";
+            // 
+            // labelControl12
+            // 
+            this.labelControl12.Location = new System.Drawing.Point(284, 142);
+            this.labelControl12.Name = "labelControl12";
+            this.labelControl12.Size = new System.Drawing.Size(24, 14);
+            this.labelControl12.TabIndex = 16;
+            this.labelControl12.Text = "电话";
+            // 
+            // labelControl10
+            // 
+            this.labelControl10.Location = new System.Drawing.Point(284, 115);
+            this.labelControl10.Name = "labelControl10";
+            this.labelControl10.Size = new System.Drawing.Size(24, 14);
+            this.labelControl10.TabIndex = 16;
+            this.labelControl10.Text = "类别";
+            // 
+            // labelControl11
+            // 
+            this.labelControl11.Location = new System.Drawing.Point(16, 142);
+            this.labelControl11.Name = "labelControl11";
+            this.labelControl11.Size = new System.Drawing.Size(48, 14);
+            this.labelControl11.TabIndex = 16;
+            this.labelControl11.Text = "行政名称";
+            // 
+            // txtUNIT_CODE
+            // 
+            this.txtUNIT_CODE.EditValue = "";
+            this.txtUNIT_CODE.Location = new System.Drawing.Point(92, 58);
+            this.txtUNIT_CODE.MenuManager = this.ribbonControlPriList;
+            this.txtUNIT_CODE.Name = "txtUNIT_CODE";
+            this.txtUNIT_CODE.Properties.ReadOnly = true;
+            this.txtUNIT_CODE.Size = new System.Drawing.Size(146, 21);
+            this.txtUNIT_CODE.TabIndex = 20;
+            this.txtUNIT_CODE.Tag = "UNIT_CODE";
+            // 
+            // labelControl9
+            // 
+            this.labelControl9.Location = new System.Drawing.Point(16, 115);
+            this.labelControl9.Name = "labelControl9";
+            this.labelControl9.Size = new System.Drawing.Size(24, 14);
+            this.labelControl9.TabIndex = 16;
+            this.labelControl9.Text = "级别";
+            // 
+            // txtUPPER_CODE
+            // 
+            this.txtUPPER_CODE.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.txtUPPER_CODE.Location = new System.Drawing.Point(16, 41);
+            this.txtUPPER_CODE.Name = "txtUPPER_CODE";
+            this.txtUPPER_CODE.Size = new System.Drawing.Size(48, 14);
+            this.txtUPPER_CODE.TabIndex = 18;
+            this.txtUPPER_CODE.Tag = "UPPER_CODE";
+            this.txtUPPER_CODE.Visible = false;
+            // 
+            // labelControl1
+            // 
+            this.labelControl1.Location = new System.Drawing.Point(16, 61);
+            this.labelControl1.Name = "labelControl1";
+            this.labelControl1.Size = new System.Drawing.Size(24, 14);
+            this.labelControl1.TabIndex = 16;
+            this.labelControl1.Text = "编号";
+            // 
+            // groupControlList
+            // 
+            this.groupControlList.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+                        | System.Windows.Forms.AnchorStyles.Left)));
+            this.groupControlList.Controls.Add(this.ribbonControlPriList);
+            this.groupControlList.Controls.Add(this.treeList);
+            this.groupControlList.Location = new System.Drawing.Point(3, 3);
+            this.groupControlList.Name = "groupControlList";
+            this.groupControlList.Size = new System.Drawing.Size(312, 494);
+            this.groupControlList.TabIndex = 1;
+            this.groupControlList.Text = "科室列表";
+            // 
+            // treeList
+            // 
+            this.treeList.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+                        | System.Windows.Forms.AnchorStyles.Left)
+                        | System.Windows.Forms.AnchorStyles.Right)));
+            this.treeList.Appearance.FocusedCell.ForeColor = System.Drawing.Color.Red;
+            this.treeList.Appearance.FocusedCell.Options.UseForeColor = true;
+            this.treeList.Columns.AddRange(new DevExpress.XtraTreeList.Columns.TreeListColumn[] {
+            this.treeListColumnUNIT_CODE,
+            this.treeListColumnCATEGORY_NAME,
+            this.treeListColumnSERIAL_INDEX});
+            this.treeList.Location = new System.Drawing.Point(5, 127);
+            this.treeList.Name = "treeList";
+            this.treeList.BeginUnboundLoad();
+            this.treeList.AppendNode(new object[] {
+            null,
+            null,
+            null}, -1);
+            this.treeList.AppendNode(new object[] {
+            null,
+            null,
+            null}, 0);
+            this.treeList.AppendNode(new object[] {
+            null,
+            null,
+            null}, 0);
+            this.treeList.EndUnboundLoad();
+            this.treeList.OptionsBehavior.Editable = false;
+            this.treeList.Size = new System.Drawing.Size(305, 361);
+            this.treeList.TabIndex = 1;
+            this.treeList.FocusedNodeChanged += new DevExpress.XtraTreeList.FocusedNodeChangedEventHandler(this.treeList_FocusedNodeChanged);
+            this.treeList.MouseClick += new System.Windows.Forms.MouseEventHandler(this.treeList_MouseClick);
+            // 
+            // treeListColumnUNIT_CODE
+            // 
+            this.treeListColumnUNIT_CODE.Caption = "单位编码";
+            this.treeListColumnUNIT_CODE.FieldName = "UNIT_CODE";
+            this.treeListColumnUNIT_CODE.Name = "treeListColumnUNIT_CODE";
+            // 
+            // treeListColumnCATEGORY_NAME
+            // 
+            this.treeListColumnCATEGORY_NAME.Caption = "科室/单位名称";
+            this.treeListColumnCATEGORY_NAME.FieldName = "UNIT_NAME";
+            this.treeListColumnCATEGORY_NAME.MinWidth = 38;
+            this.treeListColumnCATEGORY_NAME.Name = "treeListColumnCATEGORY_NAME";
+            this.treeListColumnCATEGORY_NAME.OptionsColumn.AllowSort = false;
+            this.treeListColumnCATEGORY_NAME.Visible = true;
+            this.treeListColumnCATEGORY_NAME.VisibleIndex = 0;
+            // 
+            // treeListColumnSERIAL_INDEX
+            // 
+            this.treeListColumnSERIAL_INDEX.Caption = "序号";
+            this.treeListColumnSERIAL_INDEX.FieldName = "SERIAL_INDEX";
+            this.treeListColumnSERIAL_INDEX.Name = "treeListColumnSERIAL_INDEX";
+            this.treeListColumnSERIAL_INDEX.SortOrder = System.Windows.Forms.SortOrder.Ascending;
+            // 
+            // CtrlUnitInfo
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Controls.Add(this.groupControlDetail);
+            this.Controls.Add(this.groupControlList);
+            this.Name = "CtrlUnitInfo";
+            this.Load += new System.EventHandler(this.CtrlUnitInfo_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.groupControlDetail)).EndInit();
+            this.groupControlDetail.ResumeLayout(false);
+            this.groupControlDetail.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.cboPOLITICAL_CODE.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cboUNIT_CATE.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.cboUNIT_GRADE.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ribbonControlPriList)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.spinSERIAL_INDEX.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.textEdit5.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.textEdit4.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.textEdit3.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.textEdit2.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtHOME_PAGE.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtADDRESS.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtE_MAIL.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtUNIT_NAME.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtTEL.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtUNIT_CODE.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.groupControlList)).EndInit();
+            this.groupControlList.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.treeList)).EndInit();
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        #region 控件
+
+        public DevExpress.XtraEditors.GroupControl groupControlDetail;
+       public DevExpress.XtraEditors.SpinEdit spinSERIAL_INDEX;
+        public DevExpress.XtraBars.Ribbon.RibbonControl ribbonControlPriList;
+        public DevExpress.XtraBars.BarButtonItem barButtonItemNew;
+        public DevExpress.XtraBars.BarButtonItem barButtonItemDelete;
+        public DevExpress.XtraBars.BarButtonItem barButtonItemNewRoot;
+        public DevExpress.XtraBars.BarButtonItem barButtonItemRefresh;
+        public DevExpress.XtraBars.Ribbon.RibbonPage ribbonPage1;
+        public DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroupPriList;
+        public DevExpress.XtraEditors.SimpleButton btnSave;
+        public DevExpress.XtraEditors.TextEdit textEdit5;
+        public DevExpress.XtraEditors.TextEdit textEdit4;
+        public DevExpress.XtraEditors.LabelControl labelControl7;
+        public DevExpress.XtraEditors.TextEdit textEdit3;
+        public DevExpress.XtraEditors.LabelControl labelControl6;
+        public DevExpress.XtraEditors.TextEdit textEdit2;
+        public DevExpress.XtraEditors.LabelControl labelControl5;
+        public DevExpress.XtraEditors.TextEdit txtE_MAIL;
+        public DevExpress.XtraEditors.LabelControl labelControl4;
+        public DevExpress.XtraEditors.TextEdit txtUNIT_NAME;
+        public DevExpress.XtraEditors.LabelControl labelControl3;
+        public DevExpress.XtraEditors.LabelControl labelControl8;
+        public DevExpress.XtraEditors.LabelControl labelControl2;
+        public DevExpress.XtraEditors.TextEdit txtUNIT_CODE;
+        public DevExpress.XtraEditors.LabelControl txtUPPER_CODE;
+        public DevExpress.XtraEditors.LabelControl labelControl1;
+        public DevExpress.XtraEditors.GroupControl groupControlList;
+        public DevExpress.XtraTreeList.TreeList treeList;
+        public DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumnCATEGORY_NAME;
+        public DevExpress.XtraEditors.TextEdit txtHOME_PAGE;
+        public DevExpress.XtraEditors.TextEdit txtADDRESS;
+        public DevExpress.XtraEditors.LabelControl labelControl14;
+        public DevExpress.XtraEditors.LabelControl labelControl13;
+        public DevExpress.XtraEditors.TextEdit txtTEL;
+        public DevExpress.XtraEditors.LabelControl labelControl12;
+        public DevExpress.XtraEditors.LabelControl labelControl10;
+        public DevExpress.XtraEditors.LabelControl labelControl11;
+        public DevExpress.XtraEditors.LabelControl labelControl9;
+        public DevExpress.XtraEditors.ComboBoxEdit cboPOLITICAL_CODE;
+        public DevExpress.XtraEditors.ComboBoxEdit cboUNIT_CATE;
+        public DevExpress.XtraEditors.ComboBoxEdit cboUNIT_GRADE;
+        public DevExpress.XtraBars.BarButtonItem barButtonItemUp;
+        public DevExpress.XtraBars.BarButtonItem barButtonItemDown;
+        public DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumnUNIT_CODE;
+        public DevExpress.XtraTreeList.Columns.TreeListColumn treeListColumnSERIAL_INDEX;
+    
+
+        #endregion
+    }
+}
