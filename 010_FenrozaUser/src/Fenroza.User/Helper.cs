@@ -29,7 +29,7 @@ namespace Fenroza.User
 			{
 				if (ConnectionString == string.Empty)
 				{
-					ConnectionString = DatabaseHelper.GetConfigConnectionStr("connectionString", "admin", "DB_PASSWORD_PLACEHOLDER", ref DbType);
+					ConnectionString = DatabaseHelper.GetConfigConnectionStr("connectionString", "admin", "DB_PASSWORD_PLACEHOLDER", out DbType);
 				}
 				OLEDB db = new OLEDB(ConnectionString);
 				db.DBType = DbType;

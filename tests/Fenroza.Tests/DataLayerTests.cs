@@ -1,0 +1,194 @@
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using Fenroza.Common;
+using Fenroza.Data;
+using Fenroza.Sms;
+using Fenroza.User;
+using Xunit;
+
+namespace Fenroza.Tests
+{
+    public class DataLayerTests : TestDatabase
+    {
+        [Fact]
+        public void CategoryDictionary_SaveReadReorderDelete()
+        {
+            string code = CommonHelper.GetMaxCateChildNo("00303");
+            Assert.Equal("0030303", code);
+            Assert.StartsWith("1|1|", CommonHelper.SaveCategoryDict(Row("CATEGORY_DICT",
+                "CATEGORY_CODE", code, "CATEGORY_NAME", "未知", "UPPER_CODE", "00303", "SERIAL_INDEX", "003")));
+            Assert.Equal("未知", CommonHelper.GetCategoryDict(code).Rows[0]["CATEGORY_NAME"]);
+            Assert.Equal("0030304", CommonHelper.GetMaxCateChildNo("00303"));
+
+            Assert.StartsWith("1|2|", CommonHelper.ChangeSerialIndex("0030301", "001", code, "003"));
+            DataTable children = CommonHelper.GetCategoryByUpperCode("00303");
+            Assert.Equal(new[] { "未知", "女", "男" }, Names(children, "CATEGORY_NAME"));
+
+            Assert.StartsWith("1|1|", CommonHelper.DeleteCategoryDict(Row("CATEGORY_DICT", "CATEGORY_CODE", code)));
+            Assert.Equal(0, CommonHelper.GetCategoryDict(code).Rows.Count);
+        }
+
+        [Fact]
+        public void Users_SaveWithRolesLogInDelete()
+        {
+            DataTable user = Row("USER_INFO", "USER_ID", "u1", "USER_NO", "1001", "USER_NAME", "zhang",
+                "USER_PWD", "ABC", "REAL_NAME", "张三", "DEPT_CODE", "001");
+            DataTable roles = Row("GROUP_VS_USER", "USER_ID", "1001", "GROUP_CODE", "01");
+            Assert.StartsWith("1|", UserHelper.SaveUserInfoAndGroup(user, roles));
+
+            DataTable info;
+            Assert.Equal("1|登录成功！", UserHelper.GetLoginInfo("ZHANG", "ABC", out info));
+            Assert.Equal("0|密码错误！", UserHelper.GetLoginInfo("zhang", "abd", out info));
+            Assert.Equal("0|用户名错误！", UserHelper.GetLoginInfo("li", "ABC", out info));
+            Assert.Equal("张三", UserHelper.GetUserInfo("1001").Rows[0]["REAL_NAME"]);
+            Assert.Equal(1, UserHelper.GetGroupVsUser("1001", "").Rows.Count);
+
+            DataTable same = Row("USER_INFO", "USER_ID", "u2", "USER_NO", "1001", "USER_NAME", "li");
+            Assert.StartsWith("0|", UserHelper.SaveUserInfoAndGroup(same, Row("GROUP_VS_USER")));
+
+            Assert.StartsWith("1|1|", UserHelper.DeleteUserInfo(Row("USER_INFO", "USER_ID", "u1")));
+            Assert.Equal(0, UserHelper.GetUserInfo(string.Empty).Rows.Count);
+        }
+
+        [Fact]
+        public void RolesAndPrivileges_GrantMenuAndReorder()
+        {
+            string first = UserHelper.GetMaxPriChildNo("0");
+            Assert.Equal("001", first);
+            UserHelper.SavePrivilege(Row("PRIVILEGE", "PRIVILEGE_CODE", first, "PRIVILEGE_NAME", "系统", "UPPER_CODE", "0", "SERIAL_INDEX", "001"));
+            UserHelper.SavePrivilege(Row("PRIVILEGE", "PRIVILEGE_CODE", "00101", "PRIVILEGE_NAME", "用户", "UPPER_CODE", first, "SERIAL_INDEX", "001"));
+            UserHelper.SavePrivilege(Row("PRIVILEGE", "PRIVILEGE_CODE", "00102", "PRIVILEGE_NAME", "单位", "UPPER_CODE", first, "SERIAL_INDEX", "002"));
+            Assert.Equal("00103", UserHelper.GetMaxPriChildNo(first));
+
+            DataTable grants = Row("GROUP_VS_PRIVILEGE", "GROUP_CODE", "01", "PRIVILEGE_CODE", "00102");
+            Assert.StartsWith("1|", UserHelper.SaveGroupAndPri(Row("GROUP_INFO", "GROUP_CODE", "01", "GROUP_NAME", "医生"), grants));
+            UserHelper.SaveUserInfoAndGroup(Row("USER_INFO", "USER_ID", "u1", "USER_NO", "1001", "USER_NAME", "zhang"),
+                Row("GROUP_VS_USER", "USER_ID", "1001", "GROUP_CODE", "01"));
+            Assert.Equal(new[] { "单位" }, Names(UserHelper.GetPriByUser("1001"), "PRIVILEGE_NAME"));
+            Assert.Equal("02", UserHelper.GetMaxGroupCode());
+
+            Assert.StartsWith("1|2|", UserHelper.ChangeSerialIndex("00101", "001", "00102", "002"));
+            Assert.Equal("002", UserHelper.GetPrivilege("00101").Rows[0]["SERIAL_INDEX"]);
+            Assert.Equal("001", UserHelper.GetPrivilege("00102").Rows[0]["SERIAL_INDEX"]);
+        }
+
+        [Fact]
+        public void Units_SaveSubUnitRenumberCardsDelete()
+        {
+            string code = UserHelper.GetMaxUnitChildNo("001");
+            Assert.Equal("00101", code);
+            Assert.StartsWith("1|1|", UserHelper.SaveUnitInfo(Row("UNIT_INFO", "UNIT_CODE", code, "UNIT_ID", "A1",
+                "UNIT_NAME", "营养科", "UPPER_CODE", "001", "SERIAL_INDEX", "001", "FORMAT_STR", "0000")));
+            Assert.Equal(new[] { "营养科" }, Names(UserHelper.GetUnitByUpper("0001"), "UNIT_NAME"));
+            Assert.Equal("00102", UserHelper.GetMaxUnitChildNo("001"));
+
+            // A new unit id and a longer number format renumber the unit's patient cards.
+            DatabaseHelper.DefaultDb.ExeNonQuery("INSERT INTO PAT_MASTER_INDEX (PATIENT_ID, CARD_NO, CARD_UNIT) VALUES ('p1', 'A10007', 'A1')");
+            Assert.StartsWith("1|1|", UserHelper.SaveUnitInfo(Row("UNIT_INFO", "UNIT_CODE", code, "UNIT_ID", "B2", "FORMAT_STR", "000000")));
+            DataRow card = Query("SELECT * FROM PAT_MASTER_INDEX").Rows[0];
+            Assert.Equal("B2000007", card["CARD_NO"]);
+            Assert.Equal("B2", card["CARD_UNIT"]);
+
+            Assert.StartsWith("1|1|", UserHelper.DeleteUnitInfo(Row("UNIT_INFO", "UNIT_CODE", code)));
+            Assert.Equal(0, UserHelper.GetUnitByUpper("001").Rows.Count);
+        }
+
+        [Fact]
+        public void Sms_OutboxInboxAndSchedules()
+        {
+            DataTable sms = Row("SMS", "SMS_ID", "S1", "CONTENT", "{姓名}您好", "SCHEDULE_TIME", "20261210", "SCHEDULE_DAYS", 7);
+            DataTable detail = Row("SMS_DETAIL", "SMS_ID", "S1", "ITEM_NO", "001", "PATIENT_NAME", "王五", "STATUS", "0");
+            Assert.StartsWith("1|1|", SmsHelper.SaveSms(sms, detail));
+            DataTable today = SmsHelper.GetSmsByScheduleDate("20261210");
+            Assert.Equal(1L, today.Rows[0]["WAIT_CNT"]);
+            Assert.Equal(1, SmsHelper.GetSmsByScheduleDate("20261210", "7").Rows.Count);
+            Assert.Equal(0, SmsHelper.GetSmsByScheduleDate("20261211").Rows.Count);
+            Assert.Equal("王五", SmsHelper.GetSmsDetail("S1", "001").Rows[0]["PATIENT_NAME"]);
+            Assert.Equal(1, SmsHelper.GetSms("", "", "0", "", "", "", "王").Rows.Count);
+
+            DatabaseHelper.DefaultDb.ExeNonQuery("INSERT INTO PAT_MASTER_INDEX (PATIENT_ID, PATIENT_NAME, PHONE_NUMBER_HOME) VALUES ('p1', '王五', '13800000000')");
+            Assert.StartsWith("1|1|", SmsHelper.SaveSmsRecive(Row("SMS_RECIVE", "SMS_RECIVE_ID", "R1",
+                "MOBILE_PHONE", "13800000000", "LOG_DATE_TIME", "20261210093000", "ITEM_CONTENT", "收到")));
+            DataTable inbox = SmsHelper.GetSmsRecive("20261210", "20261211", "", "", "", "王五");
+            Assert.Equal("收到", inbox.Rows[0]["ITEM_CONTENT"]);
+
+            Assert.Equal("001", SmsHelper.GetSmsScheduleNextNo());
+            Assert.StartsWith("1|1|", SmsHelper.SaveSmsSchedule(Row("SMS_SCHEDULE", "SMS_SCHEDULE_ID", "T1", "ITEM_NO", "001", "ITEM_WEEK", 1)));
+            Assert.Equal("002", SmsHelper.GetSmsScheduleNextNo());
+            Assert.Equal(1, SmsHelper.GetSmsSchedule("").Rows.Count);
+        }
+
+        [Fact]
+        public void DatabaseHelper_ConfigSchemaAndExport()
+        {
+            Assert.Equal("0001", DatabaseHelper.Get("unitId"));
+            Assert.Equal("ACCESS", DatabaseHelper.GetAttribute("connectionString", "type"));
+            DatabaseHelper.Set("unitName", "营养科");
+            DatabaseHelper.Set("sShowTitle", "标题");
+            DatabaseHelper.LoadXMLDoc();
+            Assert.Equal("营养科", DatabaseHelper.Get("unitName"));
+            Assert.Equal("标题", DatabaseHelper.Get("sShowTitle"));
+
+            DataTable schema = DatabaseHelper.GetSchema("CATEGORY_DICT");
+            Assert.Equal(0, schema.Rows.Count);
+            Assert.True(schema.Columns.Contains("SERIAL_INDEX"));
+
+            DataTable dict = CommonHelper.GetCategoryByUpperCode("00303");
+            dict.TableName = "SEX";
+            string file = Path.Combine(Folder, "export.mdb");
+            Assert.Equal(2, DatabaseHelper.ExportMdb(dict, file, "SEX", string.Empty, string.Empty));
+            OLEDB export = new OLEDB(file, string.Empty, string.Empty);
+            Assert.Equal("0030301", export.GetDataTable("SELECT * FROM SEX ORDER BY CATEGORY_CODE").Rows[0]["CATEGORY_CODE"]);
+
+            string packed = Path.Combine(Folder, "packed.mdb");
+            DatabaseHelper.ExportMdbSerialize(new List<DataTable> { dict }, packed, string.Empty, string.Empty);
+            List<DataTable> back = DatabaseHelper.ImportMdbSerialize(packed, string.Empty, string.Empty);
+            Assert.Equal("SEX", back[0].TableName);
+            Assert.Equal(new[] { "男", "女" }, Names(back[0], "CATEGORY_NAME"));
+        }
+
+        [Fact]
+        public void BasicObject_UpdateKeepsNullColumns()
+        {
+            UserHelper.SaveUserInfo(Row("USER_INFO", "USER_ID", "u1", "USER_NO", "1001", "USER_NAME", "zhang", "USER_PWD", "ABC"));
+            Assert.StartsWith("1|1|", UserHelper.SaveUserInfo(Row("USER_INFO", "USER_ID", "u1", "USER_NO", "1001", "USER_NAME", "zhang", "REAL_NAME", "张三")));
+            DataRow saved = UserHelper.GetUserInfo("u1").Rows[0];
+            Assert.Equal("ABC", saved["USER_PWD"]);
+            Assert.Equal("张三", saved["REAL_NAME"]);
+        }
+
+        [Fact]
+        public void BasicObject_FailureGivesZeroResult()
+        {
+            DataTable twice = Row("GROUP_VS_USER", "USER_ID", "1001", "GROUP_CODE", "01");
+            twice.Rows.Add("1001", "01");
+            string result = UserHelper.SaveUserInfoAndGroup(Row("USER_INFO", "USER_ID", "u1", "USER_NO", "1001", "USER_NAME", "zhang"), twice);
+            Assert.StartsWith("0|0|保存失败：", result);
+            System.Exception thrown = Assert.Throws<System.Exception>(() => BasicObject.ThrowException(result));
+            Assert.StartsWith("保存失败：", thrown.Message);
+        }
+
+        [Fact]
+        public void BasicObject_SaveJoinsCallersTransaction()
+        {
+            // SaveUnitInfoNew opens no transaction of its own: its save joins the caller's.
+            DataTable unit = Row("UNIT_INFO", "UNIT_CODE", "00101", "UNIT_ID", "A1", "UNIT_NAME", "营养科");
+            OLEDB db = DatabaseHelper.DefaultDb;
+            db.CreateConnection();
+            db.BeginTransaction();
+            Assert.StartsWith("1|1|", UserHelper.SaveUnitInfoNew(unit));
+            db.RollbackTransaction();
+            db.CloseConnection();
+            Assert.Equal(0, UserHelper.GetUnitInfo("00101").Rows.Count);
+        }
+
+        private static string[] Names(DataTable dt, string column)
+        {
+            string[] names = new string[dt.Rows.Count];
+            for (int i = 0; i < names.Length; i++)
+                names[i] = dt.Rows[i][column].ToString();
+            return names;
+        }
+    }
+}

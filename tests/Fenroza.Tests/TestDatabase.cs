@@ -1,0 +1,58 @@
+using System;
+using System.Data;
+using System.IO;
+using Fenroza.Data;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Fenroza.Tests
+{
+    /// <summary>
+    /// A fresh database made from the shipped script, and the shipped Config.xml, in a temporary
+    /// folder that DatabaseHelper points at, as the program's start points it at its own folder.
+    /// </summary>
+    public abstract class TestDatabase : IDisposable
+    {
+        protected readonly string Folder;
+
+        protected TestDatabase()
+        {
+            Folder = Path.Combine(Path.GetTempPath(), "fenroza-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(Folder, "Database"));
+            string here = AppDomain.CurrentDomain.BaseDirectory;
+            File.Copy(Path.Combine(here, "Database", "Fenroza.sql"), Path.Combine(Folder, "Database", "Fenroza.sql"));
+            File.Copy(Path.Combine(here, "Config.xml"), Path.Combine(Folder, "Config.xml"));
+
+            DatabaseHelper.AppStartupPath = Folder;
+            DatabaseHelper.ConfigXMLPath = Path.Combine(Folder, "Config.xml");
+            DatabaseHelper.ConfigXMLDoc = null;
+            string dbType;
+            DatabaseHelper.ConnectionString = DatabaseHelper.GetConfigConnectionStr("connectionString", "admin", string.Empty, out dbType);
+            DatabaseHelper.DefaultDb = null;
+        }
+
+        /// <summary>One row of a table's schema, filled with column/value pairs.</summary>
+        protected static DataTable Row(string table, params object[] pairs)
+        {
+            DataTable dt = DatabaseHelper.GetSchema(table);
+            DataRow row = dt.NewRow();
+            for (int i = 0; i < pairs.Length; i += 2)
+                row[(string)pairs[i]] = pairs[i + 1];
+            dt.Rows.Add(row);
+            return dt;
+        }
+
+        protected static DataTable Query(string sql)
+        {
+            return DatabaseHelper.DefaultDb.GetDataTable(sql);
+        }
+
+        public virtual void Dispose()
+        {
+            DatabaseHelper.DefaultDb.CloseConnection();
+            DatabaseHelper.DefaultDb = null;
+            try { Directory.Delete(Folder, true); } catch (IOException) { }
+        }
+    }
+}
