@@ -203,3 +203,32 @@ INSERT INTO CATEGORY_DICT (CATEGORY_CODE, CATEGORY_NAME, UPPER_CODE, SERIAL_INDE
 ('00441', '地区', '004', '001'),
 ('0044101', '城市', '00441', '001'),
 ('0044102', '农村', '00441', '002');
+
+INSERT INTO POLITICAL_DICT (POLITICAL_CODE, POLITICAL_NAME, UPPER_CODE) VALUES
+('11', '北京市', '0'),
+('1101', '市辖区', '11'),
+('110101', '东城区', '1101'),
+('110102', '西城区', '1101'),
+('44', '广东省', '0'),
+('4401', '广州市', '44'),
+('440103', '荔湾区', '4401'),
+('440104', '越秀区', '4401');
+
+-- 菜单：每个功能界面一行，PRIVILEGE_VALUE 为界面类名，ARG0..ARG4 为其构造参数
+INSERT INTO PRIVILEGE (PRIVILEGE_CODE, PRIVILEGE_NAME, UPPER_CODE, SERIAL_INDEX, TYPE_NAME, PRIVILEGE_VALUE, ARG0) VALUES
+('001', '系统管理', '0', '001', '菜单', NULL, NULL),
+('00101', '用户管理', '001', '001', '功能', 'Fenroza.UserWin.CtrlUserInfo', NULL),
+('00102', '个人资料修改', '001', '002', '功能', 'Fenroza.UserWin.CtrlUserDetail', NULL),
+('00103', '角色权限', '001', '003', '功能', 'Fenroza.UserWin.CtrlGroupVsPrivilege', NULL),
+('00104', '权限定义', '001', '004', '功能', 'Fenroza.UserWin.CtrlPrivilege', NULL),
+('00105', '科室单位', '001', '005', '功能', 'Fenroza.UserWin.CtrlUnitInfo', '0'),
+('00106', '单位（行政区划）', '001', '006', '功能', 'Fenroza.UserWin.CtrlUnitInfoNew', '0'),
+('00107', '本单位信息', '001', '007', '功能', 'Fenroza.UserWin.CtrlUnitDetail', NULL),
+('00108', '本单位信息（行政区划）', '001', '008', '功能', 'Fenroza.UserWin.CtrlUnitDetailNew', NULL),
+('00109', '数据字典', '001', '009', '功能', 'Fenroza.UserWin.CtrlCategoryDict', '0'),
+('00110', '数据备份', '001', '010', '功能', 'Fenroza.UserWin.CtrlBackup', NULL);
+
+INSERT INTO GROUP_INFO (GROUP_CODE, GROUP_NAME, DESCRIPTION) VALUES ('01', '系统管理员', '系统管理的全部功能');
+
+INSERT INTO GROUP_VS_PRIVILEGE (PRIVILEGE_CODE, GROUP_CODE)
+SELECT PRIVILEGE_CODE, '01' FROM PRIVILEGE;

@@ -54,23 +54,23 @@ namespace Fenroza.Tests
         [Fact]
         public void RolesAndPrivileges_GrantMenuAndReorder()
         {
-            string first = UserHelper.GetMaxPriChildNo("0");
-            Assert.Equal("001", first);
-            UserHelper.SavePrivilege(Row("PRIVILEGE", "PRIVILEGE_CODE", first, "PRIVILEGE_NAME", "系统", "UPPER_CODE", "0", "SERIAL_INDEX", "001"));
-            UserHelper.SavePrivilege(Row("PRIVILEGE", "PRIVILEGE_CODE", "00101", "PRIVILEGE_NAME", "用户", "UPPER_CODE", first, "SERIAL_INDEX", "001"));
-            UserHelper.SavePrivilege(Row("PRIVILEGE", "PRIVILEGE_CODE", "00102", "PRIVILEGE_NAME", "单位", "UPPER_CODE", first, "SERIAL_INDEX", "002"));
-            Assert.Equal("00103", UserHelper.GetMaxPriChildNo(first));
+            string root = UserHelper.GetMaxPriChildNo("0");
+            Assert.Equal("002", root);
+            UserHelper.SavePrivilege(Row("PRIVILEGE", "PRIVILEGE_CODE", root, "PRIVILEGE_NAME", "营养", "UPPER_CODE", "0", "SERIAL_INDEX", "002"));
+            UserHelper.SavePrivilege(Row("PRIVILEGE", "PRIVILEGE_CODE", "00201", "PRIVILEGE_NAME", "评估", "UPPER_CODE", root, "SERIAL_INDEX", "001"));
+            UserHelper.SavePrivilege(Row("PRIVILEGE", "PRIVILEGE_CODE", "00202", "PRIVILEGE_NAME", "配餐", "UPPER_CODE", root, "SERIAL_INDEX", "002"));
+            Assert.Equal("00203", UserHelper.GetMaxPriChildNo(root));
 
-            DataTable grants = Row("GROUP_VS_PRIVILEGE", "GROUP_CODE", "01", "PRIVILEGE_CODE", "00102");
-            Assert.StartsWith("1|", UserHelper.SaveGroupAndPri(Row("GROUP_INFO", "GROUP_CODE", "01", "GROUP_NAME", "医生"), grants));
+            DataTable grants = Row("GROUP_VS_PRIVILEGE", "GROUP_CODE", "02", "PRIVILEGE_CODE", "00202");
+            Assert.StartsWith("1|", UserHelper.SaveGroupAndPri(Row("GROUP_INFO", "GROUP_CODE", "02", "GROUP_NAME", "医生"), grants));
             UserHelper.SaveUserInfoAndGroup(Row("USER_INFO", "USER_ID", "u1", "USER_NO", "1001", "USER_NAME", "zhang"),
-                Row("GROUP_VS_USER", "USER_ID", "1001", "GROUP_CODE", "01"));
-            Assert.Equal(new[] { "单位" }, Names(UserHelper.GetPriByUser("1001"), "PRIVILEGE_NAME"));
-            Assert.Equal("02", UserHelper.GetMaxGroupCode());
+                Row("GROUP_VS_USER", "USER_ID", "1001", "GROUP_CODE", "02"));
+            Assert.Equal(new[] { "配餐" }, Names(UserHelper.GetPriByUser("1001"), "PRIVILEGE_NAME"));
+            Assert.Equal("03", UserHelper.GetMaxGroupCode());
 
-            Assert.StartsWith("1|2|", UserHelper.ChangeSerialIndex("00101", "001", "00102", "002"));
-            Assert.Equal("002", UserHelper.GetPrivilege("00101").Rows[0]["SERIAL_INDEX"]);
-            Assert.Equal("001", UserHelper.GetPrivilege("00102").Rows[0]["SERIAL_INDEX"]);
+            Assert.StartsWith("1|2|", UserHelper.ChangeSerialIndex("00201", "001", "00202", "002"));
+            Assert.Equal("002", UserHelper.GetPrivilege("00201").Rows[0]["SERIAL_INDEX"]);
+            Assert.Equal("001", UserHelper.GetPrivilege("00202").Rows[0]["SERIAL_INDEX"]);
         }
 
         [Fact]

@@ -99,25 +99,25 @@ namespace Fenroza.UserWin
         {
             //使用打印预览菜单里的图片
             FormHelper.InitImageCommonBoxEdit(imgSmall,
-                typeof(Fenroza.Resource.PrintRibbonControllerResources), true);
+                typeof(Fenroza.Resource.VSBitmapCommondsResource), true);
 
             //使用报表设计菜单里的图片
             FormHelper.InitImageCommonBoxEdit(imgSmall,
-                typeof(Fenroza.Resource.XRDesignRibbonControllerResources), true);
+                typeof(Fenroza.Resource.NormalIcoResource), true);
 
 
 
             //使用打印预览菜单里的图片
             FormHelper.InitImageCommonBoxEdit(imgLarge,
-                typeof(Fenroza.Resource.PrintRibbonControllerResources), false);
+                typeof(Fenroza.Resource.VSBitmapCommondsResource), false);
 
             //使用报表设计菜单里的图片
             FormHelper.InitImageCommonBoxEdit(imgLarge,
-                typeof(Fenroza.Resource.XRDesignRibbonControllerResources), false);
+                typeof(Fenroza.Resource.NormalIcoResource), false);
 
             //使用系统图片
             FormHelper.InitImageCommonBoxEdit(imgNav,
-                typeof(Fenroza.Resource.CrystalSystemResource), false);
+                typeof(Fenroza.Resource.NormalIcoResource), false);
         }
 
         /// <summary>
@@ -255,7 +255,7 @@ namespace Fenroza.UserWin
                         this.treeListPrivilege.Nodes, "PRIVILEGE_CODE",
                         baseInfo.Rows[0]["PRIVILEGE_CODE"]);
                     FormHelper.SetNextFouceNode(this.treeListPrivilege, currentNode);
-                    this.treeListPrivilege.Nodes.Remove(currentNode);
+                    this.treeListPrivilege.DeleteNode(currentNode);
                 }
             }
             catch (Exception ex)

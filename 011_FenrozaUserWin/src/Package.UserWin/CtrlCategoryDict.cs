@@ -695,7 +695,7 @@ namespace Fenroza.UserWin {
                 if (FormHelper.ShowResult(lRequestMessage)) {
                     DevExpress.XtraTreeList.Nodes.TreeListNode node = FormHelper.GetNodeByKeyValue(treeList.Nodes, "CATEGORY_CODE", dt.Rows[0]["CATEGORY_CODE"]);
                     FormHelper.SetNextFouceNode(treeList, node);
-                    treeList.Nodes.Remove(node);
+                    treeList.DeleteNode(node);
                 }
             }
             catch (Exception ex) {

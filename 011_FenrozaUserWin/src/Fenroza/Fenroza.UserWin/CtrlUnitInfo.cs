@@ -215,7 +215,7 @@ namespace Fenroza.UserWin
                 {
                     TreeListNode node = FormHelper.GetNodeByKeyValue(this.treeList.Nodes, "UNIT_CODE", cate.Rows[0]["UNIT_CODE"]);
                     FormHelper.SetNextFouceNode(this.treeList, node);
-                    treeList.Nodes.Remove(node);
+                    treeList.DeleteNode(node);
                 }
             }
             catch (Exception ex)

@@ -1,0 +1,94 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Windows.Forms;
+using Fenroza.Core;
+using Fenroza.Core.Win;
+using Fenroza.User;
+
+namespace Fenroza.Win
+{
+    /// <summary>
+    /// 主窗口：左边是权限菜单，右边的页签中打开各功能界面
+    /// </summary>
+    public class FrmMain : Form
+    {
+        public readonly TreeView treeMenu = new TreeView { Dock = DockStyle.Fill, HideSelection = false };
+        public readonly TabControl tabScreens = new TabControl { Dock = DockStyle.Fill };
+
+        public FrmMain()
+        {
+            Text = "Fenroza - " + GlobalHelper.UserName + " (" + GlobalHelper.UserUnitName + ")";
+            Size = new System.Drawing.Size(1200, 800);
+            WindowState = FormWindowState.Maximized;
+            SplitContainer split = new SplitContainer { Dock = DockStyle.Fill };
+            split.Panel1.Controls.Add(treeMenu);
+            split.Panel2.Controls.Add(tabScreens);
+            Controls.Add(split);
+            split.SplitterDistance = 200;
+            treeMenu.NodeMouseClick += delegate(object sender, TreeNodeMouseClickEventArgs e) { OpenScreen(e.Node.Tag as DataRow); };
+            BindMenu();
+        }
+
+        /// <summary>
+        /// 权限菜单：admin 看到全部权限，其他用户看到所属角色的权限
+        /// </summary>
+        public void BindMenu()
+        {
+            DataTable privileges = GlobalHelper.UserName == "admin"
+                ? UserHelper.GetPrivilege(string.Empty)
+                : UserHelper.GetPriByUser(GlobalHelper.UserNO);
+            Dictionary<string, TreeNode> nodes = new Dictionary<string, TreeNode>();
+            DataRow[] rows = privileges.Select(string.Empty, "SERIAL_INDEX");
+            foreach (DataRow row in rows)
+                nodes[row["PRIVILEGE_CODE"].ToString().Trim()] = new TreeNode(row["PRIVILEGE_NAME"].ToString().Trim()) { Tag = row };
+            treeMenu.Nodes.Clear();
+            foreach (DataRow row in rows)
+            {
+                TreeNode parent;
+                TreeNode node = nodes[row["PRIVILEGE_CODE"].ToString().Trim()];
+                if (nodes.TryGetValue(row["UPPER_CODE"].ToString().Trim(), out parent))
+                    parent.Nodes.Add(node);
+                else
+                    treeMenu.Nodes.Add(node);
+            }
+            treeMenu.ExpandAll();
+        }
+
+        /// <summary>
+        /// 打开权限值所指的界面（参数为 ARG0..ARG4）；已打开的则切换过去并刷新
+        /// </summary>
+        public CtrlBase OpenScreen(DataRow privilege)
+        {
+            if (privilege == null || privilege["PRIVILEGE_VALUE"].ToString().Trim() == string.Empty)
+                return null;
+            string code = privilege["PRIVILEGE_CODE"].ToString().Trim();
+            try
+            {
+                if (tabScreens.TabPages.ContainsKey(code))
+                {
+                    TabPage page = tabScreens.TabPages[code];
+                    tabScreens.SelectedTab = page;
+                    CtrlBase opened = (CtrlBase)page.Controls[0];
+                    opened.ShowRefresh();
+                    return opened;
+                }
+                List<object> args = new List<object>();
+                for (int i = 0; i < 5 && privilege["ARG" + i].ToString().Trim() != string.Empty; i++)
+                    args.Add(privilege["ARG" + i].ToString().Trim());
+                CtrlBase screen = (CtrlBase)ReflectionHelper.GetObjectByAssemblyName(privilege["PRIVILEGE_VALUE"].ToString().Trim(), args.ToArray());
+                screen.Dock = DockStyle.Fill;
+                TabPage tab = new TabPage(privilege["PRIVILEGE_NAME"].ToString().Trim()) { Name = code };
+                tab.Controls.Add(screen);
+                tabScreens.TabPages.Add(tab);
+                tabScreens.SelectedTab = tab;
+                return screen;
+            }
+            catch (Exception ex)
+            {
+                MessageHelper.Show((ex.InnerException ?? ex).Message);
+                return null;
+            }
+        }
+    }
+}

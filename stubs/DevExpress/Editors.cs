@@ -1,0 +1,614 @@
+// Stand-in for DevExpress.XtraEditors (DevExpress WinForms suite), built on Windows Forms controls,
+// with the types and members that the project's code uses. Editors hold and show their values and
+// raise their events; appearance and option properties only keep what is set.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Globalization;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.Repository;
+
+namespace DevExpress.XtraEditors.Controls
+{
+    public enum ButtonPredefines { Glyph, Combo, DropDown, Ellipsis, SpinUp, SpinDown, OK, Close }
+
+    public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
+
+    public class EditorButton
+    {
+        public EditorButton() { }
+
+        public EditorButton(ButtonPredefines kind) { Kind = kind; }
+
+        public ButtonPredefines Kind { get; set; }
+    }
+
+    public class EditorButtonCollection : List<EditorButton>
+    {
+        public void AddRange(EditorButton[] buttons) { base.AddRange(buttons); }
+    }
+
+    public class CheckedListBoxItem
+    {
+        public CheckedListBoxItem() { }
+
+        public CheckedListBoxItem(object value) { Value = value; }
+
+        public CheckedListBoxItem(object value, string description) { Value = value; Description = description; }
+
+        public object Value { get; set; }
+        public string Description { get; set; }
+        public CheckState CheckState { get; set; }
+
+        public override string ToString() { return Description ?? Convert.ToString(Value); }
+    }
+
+    public class ImageComboBoxItem
+    {
+        public ImageComboBoxItem(string description, object value, int imageIndex)
+        {
+            Description = description;
+            Value = value;
+            ImageIndex = imageIndex;
+        }
+
+        public string Description { get; set; }
+        public object Value { get; set; }
+        public int ImageIndex { get; set; }
+
+        public override string ToString() { return Description; }
+    }
+}
+
+namespace DevExpress.XtraEditors.Repository
+{
+    public class RepositoryItem : Component, ISupportInitialize
+    {
+        private readonly AppearanceObject _appearance = new AppearanceObject();
+        private bool _readOnly;
+        internal BaseEdit Owner;
+
+        public AppearanceObject Appearance { get { return _appearance; } }
+
+        public bool ReadOnly
+        {
+            get { return _readOnly; }
+            set { _readOnly = value; Changed(); }
+        }
+
+        internal void Changed()
+        {
+            if (Owner != null) Owner.ApplyProperties();
+        }
+
+        public void BeginInit() { }
+
+        public void EndInit() { Changed(); }
+    }
+
+    public class MaskProperties
+    {
+        public string EditMask { get; set; }
+    }
+
+    public class RepositoryItemTextEdit : RepositoryItem
+    {
+        private readonly FormatInfo _displayFormat = new FormatInfo();
+        private readonly FormatInfo _editFormat = new FormatInfo();
+        private readonly MaskProperties _mask = new MaskProperties();
+        private int _maxLength;
+        private char _passwordChar;
+
+        public FormatInfo DisplayFormat { get { return _displayFormat; } }
+        public FormatInfo EditFormat { get { return _editFormat; } }
+        public MaskProperties Mask { get { return _mask; } }
+
+        public int MaxLength
+        {
+            get { return _maxLength; }
+            set { _maxLength = value; Changed(); }
+        }
+
+        public char PasswordChar
+        {
+            get { return _passwordChar; }
+            set { _passwordChar = value; Changed(); }
+        }
+    }
+
+    public class RepositoryItemButtonEdit : RepositoryItemTextEdit
+    {
+        private readonly EditorButtonCollection _buttons = new EditorButtonCollection();
+
+        public EditorButtonCollection Buttons { get { return _buttons; } }
+        public TextEditStyles TextEditStyle { get; set; }
+    }
+
+    public class RepositoryItemMemoEdit : RepositoryItemTextEdit { }
+
+    public class RepositoryItemComboBox : RepositoryItemButtonEdit
+    {
+        private readonly ComboBoxItemCollection _items = new ComboBoxItemCollection();
+
+        public ComboBoxItemCollection Items { get { return _items; } }
+    }
+
+    public class RepositoryItemImageComboBox : RepositoryItemButtonEdit
+    {
+        private readonly ImageComboBoxItemCollection _items = new ImageComboBoxItemCollection();
+
+        public ImageComboBoxItemCollection Items { get { return _items; } }
+        public object SmallImages { get; set; }
+        public object LargeImages { get; set; }
+    }
+
+    public class RepositoryItemCheckedComboBoxEdit : RepositoryItemButtonEdit
+    {
+        private readonly CheckedListBoxItemCollection _items = new CheckedListBoxItemCollection();
+
+        public CheckedListBoxItemCollection Items { get { return _items; } }
+    }
+
+    public class RepositoryItemTimeEdit : RepositoryItemButtonEdit { }
+
+    public class RepositoryItemDateEdit : RepositoryItemButtonEdit
+    {
+        private readonly RepositoryItemTimeEdit _vistaTimeProperties = new RepositoryItemTimeEdit();
+
+        public RepositoryItemTimeEdit VistaTimeProperties { get { return _vistaTimeProperties; } }
+    }
+
+    public class RepositoryItemSpinEdit : RepositoryItemButtonEdit
+    {
+        public decimal MaxValue { get; set; }
+        public decimal MinValue { get; set; }
+        public bool IsFloatValue { get; set; } = true;
+    }
+
+    public class RepositoryItemPopupContainerEdit : RepositoryItemButtonEdit
+    {
+        public PopupContainerControl PopupControl { get; set; }
+    }
+
+    public class ComboBoxItemCollection : List<object>
+    {
+        public void AddRange(object[] items) { base.AddRange(items); }
+    }
+
+    public class ImageComboBoxItemCollection : List<ImageComboBoxItem>
+    {
+        public void AddRange(ImageComboBoxItem[] items) { base.AddRange(items); }
+    }
+
+    public class CheckedListBoxItemCollection : List<CheckedListBoxItem>
+    {
+        public void AddRange(CheckedListBoxItem[] items) { base.AddRange(items); }
+    }
+}
+
+namespace DevExpress.XtraEditors
+{
+    public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
+
+    public class XtraUserControl : UserControl
+    {
+        private readonly AppearanceObject _appearance = new AppearanceObject();
+
+        public AppearanceObject Appearance { get { return _appearance; } }
+    }
+
+    public class LabelControl : Label
+    {
+        private readonly AppearanceObject _appearance = new AppearanceObject();
+        private LabelAutoSizeMode _autoSizeMode;
+
+        public LabelControl()
+        {
+            AutoSize = true;
+        }
+
+        public AppearanceObject Appearance { get { return _appearance; } }
+
+        /// <summary>A label sizes itself to its text unless told not to.</summary>
+        public new LabelAutoSizeMode AutoSizeMode
+        {
+            get { return _autoSizeMode; }
+            set { _autoSizeMode = value; AutoSize = value != LabelAutoSizeMode.None; }
+        }
+    }
+
+    public class SimpleButton : Button { }
+
+    public class GroupControl : GroupBox, ISupportInitialize
+    {
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    public class PanelControl : Panel, ISupportInitialize
+    {
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    public class PopupContainerControl : Panel, ISupportInitialize
+    {
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    /// <summary>
+    /// The base of the editors: a value (EditValue) shown as text in an inner Windows Forms control.
+    /// </summary>
+    public abstract class BaseEdit : Control
+    {
+        protected readonly Control Box;
+        private object _editValue;
+        private bool _showing;
+
+        protected BaseEdit(Control box)
+        {
+            Box = box;
+            Box.Dock = DockStyle.Fill;
+            Box.TextChanged += delegate { if (!_showing) SetValue(ParseText(Box.Text), false); };
+            Controls.Add(Box);
+        }
+
+        public event EventHandler EditValueChanged;
+
+        public object MenuManager { get; set; }
+
+        public virtual object EditValue
+        {
+            get { return _editValue; }
+            set { SetValue(value, true); }
+        }
+
+        public override string Text
+        {
+            get { return Box.Text; }
+            set { SetValue(ParseText(value), true); }
+        }
+
+        private void SetValue(object value, bool show)
+        {
+            _editValue = value;
+            if (show)
+            {
+                _showing = true;
+                Box.Text = FormatValue(value);
+                _showing = false;
+            }
+            if (EditValueChanged != null) EditValueChanged(this, EventArgs.Empty);
+        }
+
+        /// <summary>The editor's value of a text typed or set.</summary>
+        protected virtual object ParseText(string text) { return text; }
+
+        /// <summary>The text shown for a value.</summary>
+        protected virtual string FormatValue(object value)
+        {
+            return value == null || value is DBNull ? string.Empty : value.ToString();
+        }
+
+        /// <summary>Shows the value again, as the editor's properties now format it.</summary>
+        protected internal virtual void ApplyProperties()
+        {
+            _showing = true;
+            Box.Text = FormatValue(_editValue);
+            _showing = false;
+        }
+
+        public new bool Focus() { return Box.Focus(); }
+    }
+
+    public class TextEdit : BaseEdit
+    {
+        private readonly RepositoryItemTextEdit _properties;
+
+        public TextEdit() : this(new TextBox(), new RepositoryItemTextEdit()) { }
+
+        protected TextEdit(Control box, RepositoryItemTextEdit properties) : base(box)
+        {
+            _properties = properties;
+            _properties.Owner = this;
+        }
+
+        public RepositoryItemTextEdit Properties { get { return _properties; } }
+
+        protected internal override void ApplyProperties()
+        {
+            base.ApplyProperties();
+            TextBox text = Box as TextBox;
+            if (text == null) return;
+            text.ReadOnly = _properties.ReadOnly;
+            text.MaxLength = _properties.MaxLength > 0 ? _properties.MaxLength : 32767;
+            text.PasswordChar = _properties.PasswordChar;
+        }
+    }
+
+    public class MemoEdit : TextEdit
+    {
+        public MemoEdit() : base(new TextBox { Multiline = true, ScrollBars = ScrollBars.Vertical }, new RepositoryItemMemoEdit()) { }
+
+        public new RepositoryItemMemoEdit Properties { get { return (RepositoryItemMemoEdit)base.Properties; } }
+    }
+
+    public class ComboBoxEdit : TextEdit
+    {
+        public ComboBoxEdit() : base(new ComboBox(), new RepositoryItemComboBox())
+        {
+            ((ComboBox)Box).DropDown += delegate { FillItems(); };
+        }
+
+        public new RepositoryItemComboBox Properties { get { return (RepositoryItemComboBox)base.Properties; } }
+
+        private void FillItems()
+        {
+            ComboBox combo = (ComboBox)Box;
+            string text = combo.Text;
+            combo.Items.Clear();
+            combo.Items.AddRange(Properties.Items.ToArray());
+            combo.Text = text;
+        }
+    }
+
+    public class ImageComboBoxEdit : TextEdit
+    {
+        public ImageComboBoxEdit() : base(new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, DrawMode = DrawMode.OwnerDrawFixed }, new RepositoryItemImageComboBox())
+        {
+            ComboBox combo = (ComboBox)Box;
+            combo.DropDown += delegate { FillItems(); };
+            combo.SelectionChangeCommitted += delegate
+            {
+                ImageComboBoxItem item = combo.SelectedItem as ImageComboBoxItem;
+                EditValue = item == null ? null : item.Value;
+            };
+            combo.DrawItem += DrawItem;
+        }
+
+        public new RepositoryItemImageComboBox Properties { get { return (RepositoryItemImageComboBox)base.Properties; } }
+
+        public override object EditValue
+        {
+            get { return base.EditValue; }
+            set
+            {
+                FillItems();
+                base.EditValue = value;
+                ComboBox combo = (ComboBox)Box;
+                combo.SelectedItem = Properties.Items.Find(i => Equals(i.Value, value));
+            }
+        }
+
+        public override string Text
+        {
+            get { return Convert.ToString(EditValue); }
+            set { EditValue = value; }
+        }
+
+        protected override string FormatValue(object value) { return string.Empty; }
+
+        private void FillItems()
+        {
+            ComboBox combo = (ComboBox)Box;
+            if (combo.Items.Count == Properties.Items.Count) return;
+            combo.Items.Clear();
+            combo.Items.AddRange(Properties.Items.ToArray());
+        }
+
+        private void DrawItem(object sender, DrawItemEventArgs e)
+        {
+            e.DrawBackground();
+            if (e.Index < 0) return;
+            ImageComboBoxItem item = (ImageComboBoxItem)((ComboBox)Box).Items[e.Index];
+            ImageList images = (Properties.SmallImages ?? Properties.LargeImages) as ImageList;
+            int left = e.Bounds.Left;
+            if (images != null && item.ImageIndex >= 0 && item.ImageIndex < images.Images.Count)
+            {
+                e.Graphics.DrawImage(images.Images[item.ImageIndex], left, e.Bounds.Top, e.Bounds.Height, e.Bounds.Height);
+                left += e.Bounds.Height + 2;
+            }
+            TextRenderer.DrawText(e.Graphics, item.Description, e.Font, new Point(left, e.Bounds.Top), e.ForeColor);
+        }
+    }
+
+    /// <summary>An editor whose button drops down a control under it.</summary>
+    public abstract class PopupBaseEdit : TextEdit
+    {
+        private ToolStripDropDown _dropDown;
+
+        protected PopupBaseEdit(RepositoryItemButtonEdit properties) : base(new TextBox(), properties)
+        {
+            Button button = new Button { Text = "▼", Dock = DockStyle.Right, Width = 20 };
+            button.Click += delegate { ShowPopup(); };
+            Controls.Add(button);
+        }
+
+        protected abstract Control GetPopupControl();
+
+        protected virtual void OnPopupClosed() { }
+
+        public void ShowPopup()
+        {
+            Control content = GetPopupControl();
+            if (content == null) return;
+            _dropDown = new ToolStripDropDown();
+            _dropDown.Items.Add(new ToolStripControlHost(content) { AutoSize = false, Size = content.Size });
+            _dropDown.Closed += delegate { OnPopupClosed(); };
+            _dropDown.Show(this, new Point(0, Height));
+        }
+
+        public void ClosePopup()
+        {
+            if (_dropDown != null) _dropDown.Close();
+            _dropDown = null;
+        }
+    }
+
+    public class PopupContainerEdit : PopupBaseEdit
+    {
+        public PopupContainerEdit() : base(new RepositoryItemPopupContainerEdit()) { }
+
+        public new RepositoryItemPopupContainerEdit Properties { get { return (RepositoryItemPopupContainerEdit)base.Properties; } }
+
+        protected override Control GetPopupControl() { return Properties.PopupControl; }
+    }
+
+    public class CheckedComboBoxEdit : PopupBaseEdit
+    {
+        private CheckedListBox _list;
+
+        public CheckedComboBoxEdit() : base(new RepositoryItemCheckedComboBoxEdit()) { }
+
+        public new RepositoryItemCheckedComboBoxEdit Properties { get { return (RepositoryItemCheckedComboBoxEdit)base.Properties; } }
+
+        /// <summary>The checked items' values, separated by ", ".</summary>
+        public override object EditValue
+        {
+            get
+            {
+                List<string> values = new List<string>();
+                foreach (CheckedListBoxItem item in Properties.Items)
+                    if (item.CheckState == CheckState.Checked) values.Add(Convert.ToString(item.Value));
+                return string.Join(", ", values.ToArray());
+            }
+            set
+            {
+                List<string> values = new List<string>(Convert.ToString(value).Split(new[] { ", " }, StringSplitOptions.RemoveEmptyEntries));
+                foreach (CheckedListBoxItem item in Properties.Items)
+                    item.CheckState = values.Contains(Convert.ToString(item.Value)) ? CheckState.Checked : CheckState.Unchecked;
+                base.EditValue = value;
+            }
+        }
+
+        protected override string FormatValue(object value)
+        {
+            List<string> names = new List<string>();
+            foreach (CheckedListBoxItem item in Properties.Items)
+                if (item.CheckState == CheckState.Checked) names.Add(item.ToString());
+            return string.Join(", ", names.ToArray());
+        }
+
+        protected override Control GetPopupControl()
+        {
+            _list = new CheckedListBox { CheckOnClick = true, Size = new Size(Width, 120) };
+            foreach (CheckedListBoxItem item in Properties.Items)
+                _list.Items.Add(item, item.CheckState);
+            return _list;
+        }
+
+        protected override void OnPopupClosed()
+        {
+            for (int i = 0; i < _list.Items.Count; i++)
+                ((CheckedListBoxItem)_list.Items[i]).CheckState = _list.GetItemCheckState(i);
+            base.EditValue = EditValue;
+        }
+    }
+
+    public class DateEdit : PopupBaseEdit
+    {
+        public DateEdit() : base(new RepositoryItemDateEdit()) { }
+
+        public new RepositoryItemDateEdit Properties { get { return (RepositoryItemDateEdit)base.Properties; } }
+
+        public DateTime DateTime
+        {
+            get { return EditValue is DateTime ? (DateTime)EditValue : DateTime.MinValue; }
+            set { EditValue = value; }
+        }
+
+        public override object EditValue
+        {
+            get { return base.EditValue; }
+            set { base.EditValue = value is string ? ParseText((string)value) : value; }
+        }
+
+        protected override object ParseText(string text)
+        {
+            DateTime date;
+            if (DateTime.TryParse(text, out date)) return date;
+            if (DateTime.TryParseExact(text, Properties.DisplayFormat.FormatString, CultureInfo.InvariantCulture, DateTimeStyles.None, out date)) return date;
+            return null;
+        }
+
+        protected override string FormatValue(object value)
+        {
+            return value is DateTime ? Properties.DisplayFormat.Format(value) : string.Empty;
+        }
+
+        protected override Control GetPopupControl()
+        {
+            MonthCalendar calendar = new MonthCalendar { MaxSelectionCount = 1 };
+            if (EditValue is DateTime) calendar.SetDate((DateTime)EditValue);
+            calendar.DateSelected += delegate(object sender, DateRangeEventArgs e) { EditValue = e.Start; ClosePopup(); };
+            return calendar;
+        }
+    }
+
+    public class SpinEdit : TextEdit
+    {
+        public SpinEdit() : base(new TextBox(), new RepositoryItemSpinEdit())
+        {
+            Box.KeyDown += delegate(object sender, KeyEventArgs e)
+            {
+                if (e.KeyCode == Keys.Up) Value = Value + 1;
+                if (e.KeyCode == Keys.Down) Value = Value - 1;
+            };
+        }
+
+        public new RepositoryItemSpinEdit Properties { get { return (RepositoryItemSpinEdit)base.Properties; } }
+
+        public decimal Value
+        {
+            get { return EditValue == null ? 0 : Convert.ToDecimal(EditValue); }
+            set { EditValue = Properties.MaxValue > 0 ? Math.Min(value, Properties.MaxValue) : value; }
+        }
+
+        protected override object ParseText(string text)
+        {
+            decimal value;
+            return decimal.TryParse(text, NumberStyles.Number, CultureInfo.InvariantCulture, out value) ? (object)value : null;
+        }
+
+        protected override string FormatValue(object value)
+        {
+            return Properties.DisplayFormat.Format(value);
+        }
+    }
+
+    /// <summary>A message box with the text, the caption and the buttons asked for.</summary>
+    public static class XtraMessageBox
+    {
+        public static DialogResult Show(string text)
+        {
+            return Show(text, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.None);
+        }
+
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
+        {
+            using (Form box = new Form())
+            {
+                box.Text = caption;
+                box.FormBorderStyle = FormBorderStyle.FixedDialog;
+                box.StartPosition = FormStartPosition.CenterScreen;
+                box.MinimizeBox = box.MaximizeBox = box.ShowInTaskbar = false;
+                box.ClientSize = new Size(320, 110);
+                box.Controls.Add(new Label { Name = "Message", Text = text, Dock = DockStyle.Top, Height = 66, Padding = new Padding(12) });
+                FlowLayoutPanel panel = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 36, FlowDirection = FlowDirection.RightToLeft };
+                DialogResult[] results = buttons == MessageBoxButtons.YesNo ? new[] { DialogResult.No, DialogResult.Yes }
+                    : buttons == MessageBoxButtons.OKCancel ? new[] { DialogResult.Cancel, DialogResult.OK }
+                    : buttons == MessageBoxButtons.YesNoCancel ? new[] { DialogResult.Cancel, DialogResult.No, DialogResult.Yes }
+                    : new[] { DialogResult.OK };
+                foreach (DialogResult result in results)
+                    panel.Controls.Add(new Button { Text = result.ToString(), DialogResult = result });
+                box.Controls.Add(panel);
+                return box.ShowDialog();
+            }
+        }
+    }
+}
