@@ -5,17 +5,6 @@ using Fenroza.Data;
 
 namespace Fenroza.Patient
 {
-    /// <summary>
-    /// SQL文本值转义
-    /// </summary>
-    internal static class SqlText
-    {
-        public static String Escape(String value)
-        {
-            return value == null ? null : value.Replace("'", "''");
-        }
-    }
-
 	/// <summary>
 	/// 糖尿病其他信息
 	/// </summary>
