@@ -924,14 +924,14 @@ namespace Fenroza.Patient
             result.Rows[0]["ENERGY_OF_SUPPER_D"] = eOfSupperD / day;
             result.Rows[0]["ENERGY_OF_OTHER_MEAL"] = eOfOtherMeal / day;
 
-            result.Rows[0]["ENERGY_OF_BREAKFAST_PERCENT"] = GetPercent(eOfBreakfast, eOfBreakfast + eOfLunch + eOfSupper + eOfOtherMeal);
-            result.Rows[0]["ENERGY_OF_LUNCH_PERCENT"] = GetPercent(eOfLunch, eOfBreakfast + eOfLunch + eOfSupper + eOfOtherMeal);
-            result.Rows[0]["ENERGY_OF_SUPPER_PERCENT"] = GetPercent(eOfSupper, eOfBreakfast + eOfLunch + eOfSupper + eOfOtherMeal);
+            result.Rows[0]["ENERGY_OF_BREAKFAST_PERCENT"] = GetPercent(eOfBreakfast, eOfBreakfast + eOfBreakfastD + eOfLunch + eOfLunchD + eOfSupper + eOfSupperD + eOfOtherMeal);
+            result.Rows[0]["ENERGY_OF_LUNCH_PERCENT"] = GetPercent(eOfLunch, eOfBreakfast + eOfBreakfastD + eOfLunch + eOfLunchD + eOfSupper + eOfSupperD + eOfOtherMeal);
+            result.Rows[0]["ENERGY_OF_SUPPER_PERCENT"] = GetPercent(eOfSupper, eOfBreakfast + eOfBreakfastD + eOfLunch + eOfLunchD + eOfSupper + eOfSupperD + eOfOtherMeal);
 
-            result.Rows[0]["ENERGY_OF_BREAKFAST_D_PERCENT"] = GetPercent(eOfBreakfastD, eOfBreakfast + eOfLunch + eOfSupper + eOfOtherMeal);
-            result.Rows[0]["ENERGY_OF_LUNCH_D_PERCENT"] = GetPercent(eOfLunchD, eOfBreakfast + eOfLunch + eOfSupper + eOfOtherMeal);
-            result.Rows[0]["ENERGY_OF_SUPPER_D_PERCENT"] = GetPercent(eOfSupperD, eOfBreakfast + eOfLunch + eOfSupper + eOfOtherMeal);
-            result.Rows[0]["ENERGY_OF_OTHER_MEAL_PERCENT"] = GetPercent(eOfOtherMeal, eOfBreakfast + eOfLunch + eOfSupper + eOfOtherMeal);
+            result.Rows[0]["ENERGY_OF_BREAKFAST_D_PERCENT"] = GetPercent(eOfBreakfastD, eOfBreakfast + eOfBreakfastD + eOfLunch + eOfLunchD + eOfSupper + eOfSupperD + eOfOtherMeal);
+            result.Rows[0]["ENERGY_OF_LUNCH_D_PERCENT"] = GetPercent(eOfLunchD, eOfBreakfast + eOfBreakfastD + eOfLunch + eOfLunchD + eOfSupper + eOfSupperD + eOfOtherMeal);
+            result.Rows[0]["ENERGY_OF_SUPPER_D_PERCENT"] = GetPercent(eOfSupperD, eOfBreakfast + eOfBreakfastD + eOfLunch + eOfLunchD + eOfSupper + eOfSupperD + eOfOtherMeal);
+            result.Rows[0]["ENERGY_OF_OTHER_MEAL_PERCENT"] = GetPercent(eOfOtherMeal, eOfBreakfast + eOfBreakfastD + eOfLunch + eOfLunchD + eOfSupper + eOfSupperD + eOfOtherMeal);
 
             return result;
         }
@@ -2015,7 +2015,7 @@ namespace Fenroza.Patient
         {
             DataTable result = new DataTable(); //算法得到的营养素
 
-            result = GetDRIs(sex, year, month, laborIntensity, gestation, weight);
+            result = GetDRIs(sex.Trim() == "男" ? "1" : (sex.Trim() == "女" ? "0" : sex), year, month, laborIntensity, gestation, weight);
             result.Columns.Add("CARBOHYDRATE");
             result.Rows[0]["CARBOHYDRATE"] = Convert.ToInt32((GetValFromCol(result.Rows[0], "ENERGY") - GetValFromCol(result.Rows[0], "PROTEIN") * 4 - GetValFromCol(result.Rows[0], "FAT") * 9) / 4);
 
