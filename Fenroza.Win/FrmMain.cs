@@ -1,9 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Windows.Forms;
 using Fenroza.Core;
 using Fenroza.Core.Win;
+using Fenroza.Data;
+using Fenroza.NutriWin;
+using Fenroza.Sms;
 using Fenroza.User;
 
 namespace Fenroza.Win
@@ -15,6 +19,7 @@ namespace Fenroza.Win
     {
         public readonly TreeView treeMenu = new TreeView { Dock = DockStyle.Fill, HideSelection = false };
         public readonly TabControl tabScreens = new TabControl { Dock = DockStyle.Fill };
+        public readonly Timer timerSms = new Timer { Interval = 10000 };
 
         public FrmMain()
         {
@@ -28,6 +33,34 @@ namespace Fenroza.Win
             split.SplitterDistance = 200;
             treeMenu.NodeMouseClick += delegate(object sender, TreeNodeMouseClickEventArgs e) { OpenScreen(e.Node.Tag as DataRow); };
             BindMenu();
+
+            //短信猫：配置了其文件夹时，定时生成随访提醒、发送当天的短信并接收短信
+            string modemFolder = GlobalHelper.Get("modemFolder");
+            if (modemFolder != string.Empty)
+            {
+                PublicHelper.MessageModem = new Modem(Path.Combine(DatabaseHelper.AppStartupPath, modemFolder), GlobalHelper.Get("modemType"));
+                timerSms.Tick += delegate { RunSmsJobs(); };
+                timerSms.Start();
+            }
+        }
+
+        /// <summary>
+        /// 短信任务：生成随访提醒，发送当天的短信，有未读短信时接收
+        /// </summary>
+        public void RunSmsJobs()
+        {
+            try
+            {
+                PublicHelper.SendPlanMsg();
+                PublicHelper.SendScheduleMsg();
+                if (PublicHelper.MessageModem.ReadUnRead().Rows.Count > 0)
+                    PublicHelper.RecevieMsg();
+            }
+            catch (Exception ex)
+            {
+                timerSms.Stop();
+                MessageHelper.Show(ex.Message);
+            }
         }
 
         /// <summary>

@@ -720,3 +720,8 @@ CREATE TABLE DIETARY_MAKING_EXCHANGE_DETAIL (
   IS_PART TEXT COLLATE NOCASE,
   PRIMARY KEY (DIETARY_EXCHANGE_ID, DIETARY_EXCHANGE_DETAIL_ID)
 );
+
+-- 随访提醒短信：登记后 ITEM_WEEK 周 ITEM_DAY 天发给病人（{姓名}、{性别称呼}、{单位名称} 发送时填入）
+INSERT INTO SMS_SCHEDULE (SMS_SCHEDULE_ID, ITEM_NO, ITEM_WEEK, ITEM_DAY, ITEM_CONTENT) VALUES
+('001', '001', 1, 0, '{姓名}{性别称呼}您好，您在{单位名称}的营养咨询已满一周，请按营养处方用餐。'),
+('002', '002', 4, 0, '{姓名}{性别称呼}您好，您在{单位名称}的营养咨询已满四周，请回来复诊。');

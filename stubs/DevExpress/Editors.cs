@@ -262,6 +262,13 @@ namespace DevExpress.XtraEditors
 
         public object MenuManager { get; set; }
 
+        public string ToolTip
+        {
+            get { return Tips.GetToolTip(Box); }
+            set { Tips.SetToolTip(Box, value); }
+        }
+        private static readonly ToolTip Tips = new ToolTip();
+
         public virtual object EditValue
         {
             get { return _editValue; }

@@ -113,10 +113,10 @@ namespace Fenroza.Tests
             DataTable inbox = SmsHelper.GetSmsRecive("20261210", "20261211", "", "", "", "王五");
             Assert.Equal("收到", inbox.Rows[0]["ITEM_CONTENT"]);
 
-            Assert.Equal("001", SmsHelper.GetSmsScheduleNextNo());
-            Assert.StartsWith("1|1|", SmsHelper.SaveSmsSchedule(Row("SMS_SCHEDULE", "SMS_SCHEDULE_ID", "T1", "ITEM_NO", "001", "ITEM_WEEK", 1)));
-            Assert.Equal("002", SmsHelper.GetSmsScheduleNextNo());
-            Assert.Equal(1, SmsHelper.GetSmsSchedule("").Rows.Count);
+            Assert.Equal("003", SmsHelper.GetSmsScheduleNextNo());
+            Assert.StartsWith("1|1|", SmsHelper.SaveSmsSchedule(Row("SMS_SCHEDULE", "SMS_SCHEDULE_ID", "T1", "ITEM_NO", "003", "ITEM_WEEK", 8)));
+            Assert.Equal("004", SmsHelper.GetSmsScheduleNextNo());
+            Assert.Equal(8L, SmsHelper.GetSmsSchedule("T1").Rows[0]["ITEM_WEEK"]);
         }
 
         [Fact]

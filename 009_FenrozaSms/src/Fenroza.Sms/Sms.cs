@@ -143,8 +143,8 @@ namespace Fenroza.Sms
 				objFD.DB=db;
 
 				master.Rows[0]["WAIT_CNT"]=detail.Rows.Count;
-				master.Rows[0]["SEND_CNT"]=0;
-				master.Rows[0]["FAILD_CNT"]=0;
+				master.Rows[0]["SEND_CNT"]=detail.Select("STATUS='1'").Length;
+				master.Rows[0]["FAILD_CNT"]=detail.Select("STATUS='2'").Length;
 				Sms.ThrowException(objFD.Save(master)); //保存短信主表
 
 				db.ExeNonQuery("DELETE FROM SMS_DETAIL WHERE SMS_ID='"+SqlText.Escape(master.Rows[0]["SMS_ID"].ToString().Trim())+"'");
