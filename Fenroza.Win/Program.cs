@@ -7,7 +7,7 @@ using Fenroza.Data;
 
 namespace Fenroza.Win
 {
-    static class Program
+    public static class Program
     {
         /// <summary>
         /// 程序入口：读取配置，登录，然后打开主窗口

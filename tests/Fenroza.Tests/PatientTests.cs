@@ -340,15 +340,6 @@ namespace Fenroza.Tests
                 + "('WH51027', 2400, 0, 75, 0, 0, 67, 0, 800, 2000, 15, 0, 4, 6), ('WH51028', 2100, 0, 65, 0, 0, 58, 0, 800, 2000, 20, 0, 4, 6)");
         }
 
-        private static DataTable Add(DataTable dt, params object[] pairs)
-        {
-            DataRow row = dt.NewRow();
-            for (int i = 0; i < pairs.Length; i += 2)
-                row[(string)pairs[i]] = pairs[i + 1];
-            dt.Rows.Add(row);
-            return dt;
-        }
-
         private static void Exec(string sql)
         {
             DatabaseHelper.DefaultDb.ExeNonQuery(sql);

@@ -24,18 +24,18 @@ namespace Fenroza.Tests
             File.Copy(Path.Combine(here, "Database", "Fenroza.sql"), Path.Combine(Folder, "Database", "Fenroza.sql"));
             File.Copy(Path.Combine(here, "Config.xml"), Path.Combine(Folder, "Config.xml"));
 
-            DatabaseHelper.AppStartupPath = Folder;
-            DatabaseHelper.ConfigXMLPath = Path.Combine(Folder, "Config.xml");
-            DatabaseHelper.ConfigXMLDoc = null;
-            string dbType;
-            DatabaseHelper.ConnectionString = DatabaseHelper.GetConfigConnectionStr("connectionString", "admin", string.Empty, out dbType);
-            DatabaseHelper.DefaultDb = null;
+            Fenroza.Win.Program.Start(Folder);
         }
 
         /// <summary>One row of a table's schema, filled with column/value pairs.</summary>
         protected static DataTable Row(string table, params object[] pairs)
         {
-            DataTable dt = DatabaseHelper.GetSchema(table);
+            return Add(DatabaseHelper.GetSchema(table), pairs);
+        }
+
+        /// <summary>Adds a row, filled with column/value pairs, to the table.</summary>
+        protected static DataTable Add(DataTable dt, params object[] pairs)
+        {
             DataRow row = dt.NewRow();
             for (int i = 0; i < pairs.Length; i += 2)
                 row[(string)pairs[i]] = pairs[i + 1];
