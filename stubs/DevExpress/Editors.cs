@@ -235,8 +235,14 @@ namespace DevExpress.XtraEditors
         public void EndInit() { }
     }
 
+    /// <summary>A panel that shows only when its editor drops it down.</summary>
     public class PopupContainerControl : Panel, ISupportInitialize
     {
+        public PopupContainerControl()
+        {
+            Visible = false;
+        }
+
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -444,6 +450,7 @@ namespace DevExpress.XtraEditors
         {
             Control content = GetPopupControl();
             if (content == null) return;
+            content.Visible = true;
             _dropDown = new ToolStripDropDown();
             _dropDown.Items.Add(new ToolStripControlHost(content) { AutoSize = false, Size = content.Size });
             _dropDown.Closed += delegate { OnPopupClosed(); };
