@@ -38,10 +38,12 @@ namespace Fenroza.Tests
                 using (Process installutil = Process.Start(psi))
                     Assert.True(installutil.WaitForExit(120000));
 
-                // The action starts cmd.exe without waiting for it.
+                // The action starts both cmd.exe without waiting for them: they may end in either order.
                 for (int i = 0; i < 100 && (!File.Exists(log) || File.ReadAllLines(log).Length < 2); i++)
                     Thread.Sleep(100);
-                Assert.Equal(new[] { "/c net start server", "/c lodctr /r:PerfStringBackup.ini" }, File.ReadAllLines(log));
+                string[] commands = File.ReadAllLines(log);
+                Array.Sort(commands, StringComparer.Ordinal);
+                Assert.Equal(new[] { "/c lodctr /r:PerfStringBackup.ini", "/c net start server" }, commands);
 
                 string shortcut = Path.Combine(home, "Desktop", "学生电子营养师.lnk");
                 Assert.Contains("TargetPath=" + app + "\\AutoUpdate.exe", File.ReadAllLines(shortcut));
