@@ -19,7 +19,6 @@ namespace Fenroza.Core.Win
     public class FormResult
     {
         public const string SUCCESS = "1";
-        public const string FAILURE = "0";
     }
 
     /// <summary>
@@ -115,7 +114,7 @@ namespace Fenroza.Core.Win
             int count;
             if (bar > 0 && int.TryParse(message.Substring(0, bar), out count))
                 message = message.Substring(bar + 1);
-            bool success = parts[0] == FormResult.SUCCESS || parts[0].StartsWith("S");
+            bool success = parts[0] == FormResult.SUCCESS;
             bool showOk = args == null || args.Length == 0 || !(args[0] is bool) || (bool)args[0];
             if (!success || showOk)
                 MessageHelper.Show(message);
