@@ -41,6 +41,7 @@ namespace Fenroza.Win
                 PublicHelper.MessageModem = new Modem(Path.Combine(DatabaseHelper.AppStartupPath, modemFolder), GlobalHelper.Get("modemType"));
                 timerSms.Tick += delegate { RunSmsJobs(); };
                 timerSms.Start();
+                Disposed += delegate { timerSms.Dispose(); };
             }
         }
 
