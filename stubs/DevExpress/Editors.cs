@@ -68,11 +68,8 @@ namespace DevExpress.XtraEditors.Repository
 {
     public class RepositoryItem : Component, ISupportInitialize
     {
-        private readonly AppearanceObject _appearance = new AppearanceObject();
         private bool _readOnly;
         internal BaseEdit Owner;
-
-        public AppearanceObject Appearance { get { return _appearance; } }
 
         public bool ReadOnly
         {
@@ -165,7 +162,6 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemSpinEdit : RepositoryItemButtonEdit
     {
         public decimal MaxValue { get; set; }
-        public decimal MinValue { get; set; }
         public bool IsFloatValue { get; set; } = true;
     }
 
@@ -194,12 +190,7 @@ namespace DevExpress.XtraEditors
 {
     public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
 
-    public class XtraUserControl : UserControl
-    {
-        private readonly AppearanceObject _appearance = new AppearanceObject();
-
-        public AppearanceObject Appearance { get { return _appearance; } }
-    }
+    public class XtraUserControl : UserControl { }
 
     public class LabelControl : Label
     {
@@ -224,12 +215,6 @@ namespace DevExpress.XtraEditors
     public class SimpleButton : Button { }
 
     public class GroupControl : GroupBox, ISupportInitialize
-    {
-        public void BeginInit() { }
-        public void EndInit() { }
-    }
-
-    public class PanelControl : Panel, ISupportInitialize
     {
         public void BeginInit() { }
         public void EndInit() { }
@@ -529,12 +514,6 @@ namespace DevExpress.XtraEditors
         public DateEdit() : base(new RepositoryItemDateEdit()) { }
 
         public new RepositoryItemDateEdit Properties { get { return (RepositoryItemDateEdit)base.Properties; } }
-
-        public DateTime DateTime
-        {
-            get { return EditValue is DateTime ? (DateTime)EditValue : DateTime.MinValue; }
-            set { EditValue = value; }
-        }
 
         public override object EditValue
         {

@@ -85,12 +85,6 @@ namespace DevExpress.XtraTreeList.Nodes
             set { Checked = value == CheckState.Checked; }
         }
 
-        public bool Expanded
-        {
-            get { return View.IsExpanded; }
-            set { if (value) View.Expand(); else View.Collapse(); }
-        }
-
         /// <summary>The value of a column, given as the column, its field name or its index.</summary>
         public object GetValue(object column)
         {
@@ -160,8 +154,6 @@ namespace DevExpress.XtraTreeList.Nodes
         public int Count { get { return _views.Count; } }
 
         public TreeListNode this[int index] { get { return (TreeListNode)_views[index].Tag; } }
-
-        public TreeListNode FirstNode { get { return Count == 0 ? null : this[0]; } }
 
         public TreeListNode LastNode { get { return Count == 0 ? null : this[Count - 1]; } }
 
