@@ -172,11 +172,12 @@ CREATE TABLE SMS_SCHEDULE (
 -- 种子数据 -------------------------------------------------------------------------------------
 
 INSERT INTO UNIT_INFO (UNIT_CODE, UNIT_ID, UNIT_NAME, UPPER_CODE, SERIAL_INDEX, FORMAT_STR)
-VALUES ('001', '0001', '本单位', '0', '001', '000000');
+VALUES ('001', '0001', '本单位', '0', '001', '000000'),
+       ('00101', NULL, '营养科', '001', '001', NULL);
 
 -- admin 的口令为 admin（MD5，32位大写十六进制）
 INSERT INTO USER_INFO (USER_ID, USER_NO, USER_NAME, USER_PWD, REAL_NAME, DEPT_CODE, DEPT_NAME)
-VALUES ('admin', '0000', 'admin', '21232F297A57A5A743894A0E4A801FC3', '系统管理员', '001', '本单位');
+VALUES ('admin', '0000', 'admin', '21232F297A57A5A743894A0E4A801FC3', '系统管理员', '00101', '营养科');
 
 INSERT INTO CATEGORY_DICT (CATEGORY_CODE, CATEGORY_NAME, UPPER_CODE, SERIAL_INDEX) VALUES
 ('003', '系统字典', '0', '001'),

@@ -77,11 +77,11 @@ namespace Fenroza.Tests
         public void Units_SaveSubUnitRenumberCardsDelete()
         {
             string code = UserHelper.GetMaxUnitChildNo("001");
-            Assert.Equal("00101", code);
+            Assert.Equal("00102", code);
             Assert.StartsWith("1|1|", UserHelper.SaveUnitInfo(Row("UNIT_INFO", "UNIT_CODE", code, "UNIT_ID", "A1",
-                "UNIT_NAME", "营养科", "UPPER_CODE", "001", "SERIAL_INDEX", "001", "FORMAT_STR", "0000")));
-            Assert.Equal(new[] { "营养科" }, Names(UserHelper.GetUnitByUpper("0001"), "UNIT_NAME"));
-            Assert.Equal("00102", UserHelper.GetMaxUnitChildNo("001"));
+                "UNIT_NAME", "内科", "UPPER_CODE", "001", "SERIAL_INDEX", "002", "FORMAT_STR", "0000")));
+            Assert.Equal(new[] { "营养科", "内科" }, Names(UserHelper.GetUnitByUpper("0001"), "UNIT_NAME"));
+            Assert.Equal("00103", UserHelper.GetMaxUnitChildNo("001"));
 
             // A new unit id and a longer number format renumber the unit's patient cards.
             DatabaseHelper.DefaultDb.ExeNonQuery("INSERT INTO PAT_MASTER_INDEX (PATIENT_ID, CARD_NO, CARD_UNIT) VALUES ('p1', 'A10007', 'A1')");
@@ -91,7 +91,7 @@ namespace Fenroza.Tests
             Assert.Equal("B2", card["CARD_UNIT"]);
 
             Assert.StartsWith("1|1|", UserHelper.DeleteUnitInfo(Row("UNIT_INFO", "UNIT_CODE", code)));
-            Assert.Equal(0, UserHelper.GetUnitByUpper("001").Rows.Count);
+            Assert.Equal(new[] { "营养科" }, Names(UserHelper.GetUnitByUpper("001"), "UNIT_NAME"));
         }
 
         [Fact]
@@ -173,14 +173,14 @@ namespace Fenroza.Tests
         public void BasicObject_SaveJoinsCallersTransaction()
         {
             // SaveUnitInfoNew opens no transaction of its own: its save joins the caller's.
-            DataTable unit = Row("UNIT_INFO", "UNIT_CODE", "00101", "UNIT_ID", "A1", "UNIT_NAME", "营养科");
+            DataTable unit = Row("UNIT_INFO", "UNIT_CODE", "00102", "UNIT_ID", "A1", "UNIT_NAME", "内科");
             OLEDB db = DatabaseHelper.DefaultDb;
             db.CreateConnection();
             db.BeginTransaction();
             Assert.StartsWith("1|1|", UserHelper.SaveUnitInfoNew(unit));
             db.RollbackTransaction();
             db.CloseConnection();
-            Assert.Equal(0, UserHelper.GetUnitInfo("00101").Rows.Count);
+            Assert.Equal(0, UserHelper.GetUnitInfo("00102").Rows.Count);
         }
 
         private static string[] Names(DataTable dt, string column)

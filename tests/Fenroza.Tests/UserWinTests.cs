@@ -59,6 +59,7 @@ namespace Fenroza.Tests
             DataRow admin = UserHelper.GetUserByName("admin").Rows[0];
             Assert.Equal("管理员", admin["REAL_NAME"]);
             Assert.Equal(FormHelper.GetMD5Encode("admin"), admin["USER_PWD"]);
+            Assert.Equal("营养科", admin["DEPT_NAME"]);
         }
 
         [Fact]
@@ -123,14 +124,14 @@ namespace Fenroza.Tests
             Click(screen, "barButtonItemNew");
             TreeListNode added = tree.Nodes[0].Nodes.LastNode;
             tree.FocusedNode = added;
-            Type(screen, "txtUNIT_NAME", "营养科");
+            Type(screen, "txtUNIT_NAME", "内科");
             Click(screen, "btnSave");
-            Assert.Equal("营养科", UserHelper.GetUnitInfo("00101").Rows[0]["UNIT_NAME"]);
-            Assert.Equal("营养科", added.GetValue("UNIT_NAME"));
+            Assert.Equal("内科", UserHelper.GetUnitInfo("00102").Rows[0]["UNIT_NAME"]);
+            Assert.Equal("内科", added.GetValue("UNIT_NAME"));
 
             Click(screen, "barButtonItemDelete");
-            Assert.Equal(0, UserHelper.GetUnitInfo("00101").Rows.Count);
-            Assert.Equal(0, tree.Nodes[0].Nodes.Count);
+            Assert.Equal(0, UserHelper.GetUnitInfo("00102").Rows.Count);
+            Assert.Equal(1, tree.Nodes[0].Nodes.Count);
         }
 
         [Fact]
