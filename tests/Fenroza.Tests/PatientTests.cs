@@ -238,6 +238,33 @@ namespace Fenroza.Tests
         }
 
         [Fact]
+        public void AutoMenu_WeightBasedEnergyAndPortionRanges_OilInDrisRange()
+        {
+            SaveDris();
+            Exec("UPDATE DRIS SET OIL_FROM = 25, OIL_TO = 30");
+            SaveFoods();
+            Assert.StartsWith("1|1|", PatientHelper.SaveFood(Row("FOOD", "FOOD_ID", "F05", "FOOD_NAME", "混合油", "FOOD_TYPE_CODE", "1901",
+                "FOOD_TYPE", "7", "DEPARTMENT", 100, "ENERGY", 900, "FAT", 100)));
+            Exec("INSERT INTO DISEASE_DICT (DISEASE_ID, DISEASE_NAME, ENERGY_TYPE, ENERGY_AVG, PROTEIN_AVG, FAT_AVG, CARBOHYDRATE_AVG) VALUES ('0701', '消瘦', '0', 2000, 15, 25, 60)");
+            Exec("INSERT INTO DISEASE_CONTROL (DISEASE_ID, ITEM_CODE, FLAG, ARG1) VALUES ('0701', 'ENERGY', '3', 25)");
+            Exec("INSERT INTO ENERGY_BALANCE (ENERGY_BALANCE_ID, ENERGY, N1, N2, N3, N4, N5, N6) VALUES ('E15', 1500, 9, 0, 0, 2, 5, 0)");
+            Exec("INSERT INTO ENERGY_STRUCT (ENERGY_STRUCT_ID, DRIS_ID, P1, P2, P3, P4, P5, P6) VALUES ('ES1', 'WH51027', 30, 0, 40, 0, 30, 0)");
+            Exec("INSERT INTO DIETARY_STRUCT (DIETARY_STRUCT_ID, DRIS_ID, MEAL_TIME_CODE, CATEGORY_CODE, QTY) VALUES "
+                + "('D1', 'WH51027', '1', 'C1', 1), ('D3', 'WH51027', '3', 'C2', 1), ('D5', 'WH51027', '5', 'C2', 1)");
+            DataTable dishes = Row("COMMON_MENU_DETAIL", "CM_MENU_ID", "M1", "FOOD_ID", "F01", "QTY", 50, "MIN_QTY", 25, "MAX_QTY", 150);
+            PatientHelper.SaveCommonMenuMasterNew(Row("COMMON_MENU_MASTER", "CM_MENU_ID", "M1", "CM_MENU_NAME", "米粥", "CATEGORY_CODE", "C1"), dishes);
+            dishes = Row("COMMON_MENU_DETAIL", "CM_MENU_ID", "M2", "FOOD_ID", "F01", "QTY", 75, "MIN_QTY", 25, "MAX_QTY", 150);
+            Add(dishes, "CM_MENU_ID", "M2", "FOOD_ID", "F02", "QTY", 35, "MIN_QTY", 15, "MAX_QTY", 100);
+            Add(dishes, "CM_MENU_ID", "M2", "FOOD_ID", "F04", "QTY", 150, "MIN_QTY", 100, "MAX_QTY", 400);
+            PatientHelper.SaveCommonMenuMasterNew(Row("COMMON_MENU_MASTER", "CM_MENU_ID", "M2", "CM_MENU_NAME", "套餐", "CATEGORY_CODE", "C2"), dishes);
+
+            DataTable rni = PatientHelper.GetRNI("1", "30", "0", "1", "", "58.3", "170", "0701");
+            DataTable menu = PatientHelper.GetAutoMenu(rni, "", "WH51027");
+            DataRow oil = Assert.Single(menu.Select("FOOD_ID = 'F05'"));
+            Assert.InRange(D(oil["QTY"]), 25, 30);
+        }
+
+        [Fact]
         public void Sport_SurveyAndPrescriptionSavedAndReadBack()
         {
             Assert.StartsWith("1|1|", PatientHelper.SaveEqual(Row("EQUAL", "EQUAL_ID", "E01", "EQUAL_NAME", "快走30分钟", "EQUAL_VAL", 90)));

@@ -2578,7 +2578,7 @@ namespace Fenroza.Patient
                                         rowMenu["FOOD_NAME"] = rowSaucedFood["FOOD_NAME"];
                                         rowMenu["MEAL_TIME_CODE"] = "7";
                                         rowMenu["MEAL_TIME_NAME"] = Analysis.GetMealTimeName("7");
-                                        rowMenu["QTY"] = (GetValFromCol(drsD[0], "SALT_FROM") + GetValFromCol(drsD[0], "SALT_TO")) / 2;
+                                        rowMenu["QTY"] = (GetValFromCol(drsD[0], "OIL_FROM") + GetValFromCol(drsD[0], "OIL_TO")) / 2;
                                         rowMenu["IS_PART"] = "1";
                                         menu.Rows.Add(rowMenu);
                                         saucedFoodId = rowSaucedFood["FOOD_ID"].ToString().Trim();
@@ -2613,7 +2613,7 @@ namespace Fenroza.Patient
                                         rowMenu["FOOD_NAME"] = rowSaucedFood["FOOD_NAME"];
                                         rowMenu["MEAL_TIME_CODE"] = "7";
                                         rowMenu["MEAL_TIME_NAME"] = Analysis.GetMealTimeName("7");
-                                        rowMenu["QTY"] = (GetValFromCol(drsDris[0], "SALT_FROM") + GetValFromCol(drsDris[0], "SALT_TO")) / 2;
+                                        rowMenu["QTY"] = (GetValFromCol(drsDris[0], "OIL_FROM") + GetValFromCol(drsDris[0], "OIL_TO")) / 2;
                                         rowMenu["IS_PART"] = "1";
                                         menu.Rows.Add(rowMenu);
                                         saucedFoodId = rowSaucedFood["FOOD_ID"].ToString().Trim();
@@ -2764,7 +2764,7 @@ namespace Fenroza.Patient
                                     {
                                         if (fatRatio > 0)
                                         {
-                                            decimal saucedFood_Min = GetValFromCol(drsD[0], "SALT_FROM");
+                                            decimal saucedFood_Min = GetValFromCol(drsD[0], "OIL_FROM");
                                             if (saucedFoodQty - saucedFood_Min >= fatBalance)
                                             {
                                                 drs[0]["QTY"] = (saucedFoodQty - fatBalance);
@@ -2776,7 +2776,7 @@ namespace Fenroza.Patient
                                         }
                                         else if (fatRatio < 0)
                                         {
-                                            decimal saucedFood_Max = GetValFromCol(drsD[0], "SALT_TO");
+                                            decimal saucedFood_Max = GetValFromCol(drsD[0], "OIL_TO");
                                             if (saucedFood_Max - saucedFoodQty >= -fatBalance)
                                             {
                                                 drs[0]["QTY"] = (saucedFoodQty - fatBalance);
@@ -2791,7 +2791,7 @@ namespace Fenroza.Patient
                                     {
                                         if (fatRatio > 0)
                                         {
-                                            decimal saucedFood_Min = GetValFromCol(drsDris[0], "SALT_FROM");
+                                            decimal saucedFood_Min = GetValFromCol(drsDris[0], "OIL_FROM");
                                             if (saucedFoodQty - saucedFood_Min >= fatBalance)
                                             {
                                                 drs[0]["QTY"] = (saucedFoodQty - fatBalance);
@@ -2803,7 +2803,7 @@ namespace Fenroza.Patient
                                         }
                                         else if (fatRatio < 0)
                                         {
-                                            decimal saucedFood_Max = GetValFromCol(drsDris[0], "SALT_TO");
+                                            decimal saucedFood_Max = GetValFromCol(drsDris[0], "OIL_TO");
                                             if (saucedFood_Max - saucedFoodQty >= -fatBalance)
                                             {
                                                 drs[0]["QTY"] = (saucedFoodQty - fatBalance);
