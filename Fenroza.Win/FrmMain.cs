@@ -113,8 +113,9 @@ namespace Fenroza.Win
                 CtrlBase screen = (CtrlBase)ReflectionHelper.GetObjectByAssemblyName(privilege["PRIVILEGE_VALUE"].ToString().Trim(), args.ToArray());
                 screen.Dock = DockStyle.Fill;
                 TabPage tab = new TabPage(privilege["PRIVILEGE_NAME"].ToString().Trim()) { Name = code };
-                tab.Controls.Add(screen);
+                //先放入页签再放入界面：界面不先缩到新页签的默认大小（Mono 中锚定的控件因此失去原有的边距）
                 tabScreens.TabPages.Add(tab);
+                tab.Controls.Add(screen);
                 tabScreens.SelectedTab = tab;
                 return screen;
             }

@@ -227,7 +227,10 @@ INSERT INTO PRIVILEGE (PRIVILEGE_CODE, PRIVILEGE_NAME, UPPER_CODE, SERIAL_INDEX,
 ('00107', '本单位信息', '001', '007', '功能', 'Fenroza.UserWin.CtrlUnitDetail', NULL),
 ('00108', '本单位信息（行政区划）', '001', '008', '功能', 'Fenroza.UserWin.CtrlUnitDetailNew', NULL),
 ('00109', '数据字典', '001', '009', '功能', 'Fenroza.UserWin.CtrlCategoryDict', '0'),
-('00110', '数据备份', '001', '010', '功能', 'Fenroza.UserWin.CtrlBackup', NULL);
+('00110', '数据备份', '001', '010', '功能', 'Fenroza.UserWin.CtrlBackup', NULL),
+('002', '社区营养', '0', '002', '菜单', NULL, NULL),
+('00201', '菜谱维护', '002', '001', '功能', 'Fenroza.Community.Win.CtrlMenu', NULL),
+('00202', '膳食模板', '002', '002', '功能', 'Fenroza.Community.Win.CtrlDietaryModule', NULL);
 
 INSERT INTO GROUP_INFO (GROUP_CODE, GROUP_NAME, DESCRIPTION) VALUES ('01', '系统管理员', '系统管理的全部功能');
 
@@ -728,3 +731,109 @@ CREATE TABLE DIETARY_MAKING_EXCHANGE_DETAIL (
 INSERT INTO SMS_SCHEDULE (SMS_SCHEDULE_ID, ITEM_NO, ITEM_WEEK, ITEM_DAY, ITEM_CONTENT) VALUES
 ('001', '001', 1, 0, '{姓名}{性别称呼}您好，您在{单位名称}的营养咨询已满一周，请按营养处方用餐。'),
 ('002', '002', 4, 0, '{姓名}{性别称呼}您好，您在{单位名称}的营养咨询已满四周，请回来复诊。');
+
+-- 社区营养 (005) -----------------------------------------------------------------------------
+-- 类别字典：CategoryType 为类别（CANTEEN 就餐单位，UNITAREA 就餐区域，MEALTYPE 餐别类型，DEPLOY 部署场景），
+-- 界面以编码显示及保存类别，CategoryAlias 为模板列表中显示的简称
+CREATE TABLE Category (
+  CategoryType TEXT COLLATE NOCASE,
+  CategoryCode TEXT COLLATE NOCASE PRIMARY KEY,
+  CategoryName TEXT COLLATE NOCASE,
+  CategoryAlias TEXT COLLATE NOCASE
+);
+
+-- 食物（食材）
+CREATE TABLE FoodInfo (
+  FoodCode TEXT COLLATE NOCASE PRIMARY KEY,
+  FoodName TEXT COLLATE NOCASE,
+  FoodClass TEXT COLLATE NOCASE,
+  WeightHint TEXT COLLATE NOCASE
+);
+
+-- 餐次字典（DictType 'A'）
+CREATE TABLE MealTimeDict (
+  DictType TEXT COLLATE NOCASE,
+  DictCode TEXT COLLATE NOCASE,
+  DictDesc TEXT COLLATE NOCASE,
+  PRIMARY KEY (DictType, DictCode)
+);
+
+-- 菜谱（MenuDesc 为拼音码；MenuKeyword1/2 为餐别类型、就餐区域，MenuCategory1/2 为就餐区域、餐别类型的编码）及其食物
+CREATE TABLE Menu (
+  MenuCode TEXT COLLATE NOCASE PRIMARY KEY,
+  MenuName TEXT COLLATE NOCASE,
+  MenuDesc TEXT COLLATE NOCASE,
+  MenuKeyword1 TEXT COLLATE NOCASE,
+  MenuKeyword2 TEXT COLLATE NOCASE,
+  MenuCategory1 TEXT COLLATE NOCASE,
+  MenuCategory2 TEXT COLLATE NOCASE,
+  SurveyDate TEXT COLLATE NOCASE,
+  UpdateDate TEXT COLLATE NOCASE,
+  SysUnit TEXT COLLATE NOCASE
+);
+
+-- FoodLoadRate：食材利用比率（%）
+CREATE TABLE MenuDetail (
+  MenuCode TEXT COLLATE NOCASE,
+  FoodCode TEXT COLLATE NOCASE,
+  FoodName TEXT COLLATE NOCASE,
+  FoodWeight REAL,
+  WeightHint TEXT COLLATE NOCASE,
+  FoodLoadRate REAL DEFAULT 100,
+  MealTime TEXT COLLATE NOCASE,
+  PRIMARY KEY (MenuCode, FoodCode)
+);
+
+-- 膳食模板（ORGCODE 为所属单位，空为内置模板）及其明细（MealTime 为餐次名称，SORTNOS 为顺序）
+CREATE TABLE Module (
+  MODULECODE TEXT COLLATE NOCASE PRIMARY KEY,
+  MODULENAME TEXT COLLATE NOCASE,
+  CANTEEN TEXT COLLATE NOCASE,
+  DEPLOY TEXT COLLATE NOCASE,
+  UNITAREA TEXT COLLATE NOCASE,
+  MEALTYPE TEXT COLLATE NOCASE,
+  CANTEENDESC TEXT COLLATE NOCASE,
+  DEPLOYDESC TEXT COLLATE NOCASE,
+  UNITAREADESC TEXT COLLATE NOCASE,
+  MEALTYPEDESC TEXT COLLATE NOCASE,
+  ORGCODE TEXT COLLATE NOCASE,
+  CREATEUSER TEXT COLLATE NOCASE,
+  CREATEORGCODE TEXT COLLATE NOCASE,
+  CREATETIME TEXT COLLATE NOCASE,
+  MODIFYUSER TEXT COLLATE NOCASE,
+  MODIFYORGCODE TEXT COLLATE NOCASE,
+  MODIFYTIME TEXT COLLATE NOCASE
+);
+
+CREATE TABLE ModuleDetail (
+  MODULECODE TEXT COLLATE NOCASE,
+  SORTNOS INTEGER,
+  FoodCode TEXT COLLATE NOCASE,
+  FoodName TEXT COLLATE NOCASE,
+  FoodLoadRate REAL,
+  MealTime TEXT COLLATE NOCASE,
+  MenuCode TEXT COLLATE NOCASE,
+  MenuName TEXT COLLATE NOCASE,
+  PRIMARY KEY (MODULECODE, SORTNOS)
+);
+
+INSERT INTO Category (CategoryType, CategoryCode, CategoryName, CategoryAlias) VALUES
+('CANTEEN', '第一食堂', '第一食堂', '一食堂'),
+('CANTEEN', '第二食堂', '第二食堂', '二食堂'),
+('UNITAREA', '城区', '城区', '城区学校'),
+('UNITAREA', '郊区', '郊区', '郊区学校'),
+('MEALTYPE', '普通餐', '普通餐', '普通'),
+('MEALTYPE', '营养餐', '营养餐', '营养'),
+('DEPLOY', '学校', '学校', '学校食堂'),
+('DEPLOY', '社区', '社区', '社区食堂');
+
+INSERT INTO FoodInfo (FoodCode, FoodName, FoodClass, WeightHint) VALUES
+('01001', '大米', '谷类', '一碗米饭约用大米75克'),
+('01002', '小麦粉', '谷类', '一个馒头约用面粉50克'),
+('04001', '大白菜', '蔬菜类', '一份约200克'),
+('04002', '番茄', '蔬菜类', '一个约150克');
+
+INSERT INTO MealTimeDict (DictType, DictCode, DictDesc) VALUES
+('A', '1', '早餐'),
+('A', '2', '中餐'),
+('A', '3', '晚餐');

@@ -14,7 +14,9 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors.Controls
 {
-    public enum ButtonPredefines { Glyph, Combo, DropDown, Ellipsis, SpinUp, SpinDown, OK, Close }
+    public enum ButtonPredefines { Glyph, Combo, DropDown, Ellipsis, SpinUp, SpinDown, OK, Close, Delete }
+
+    public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003 }
 
     public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
 
@@ -70,6 +72,11 @@ namespace DevExpress.XtraEditors.Repository
     {
         private bool _readOnly;
         internal BaseEdit Owner;
+
+        public event EventHandler Click;
+
+        public string Name { get; set; }
+        public bool AutoHeight { get; set; }
 
         public bool ReadOnly
         {
@@ -152,6 +159,15 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemTimeEdit : RepositoryItemButtonEdit { }
 
+    public class RepositoryItemCheckEdit : RepositoryItem
+    {
+        public string DisplayValueChecked { get; set; }
+        public string DisplayValueUnchecked { get; set; }
+        public object ValueChecked { get; set; }
+        public object ValueGrayed { get; set; }
+        public object ValueUnchecked { get; set; }
+    }
+
     public class RepositoryItemDateEdit : RepositoryItemButtonEdit
     {
         private readonly RepositoryItemTimeEdit _vistaTimeProperties = new RepositoryItemTimeEdit();
@@ -212,10 +228,51 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class SimpleButton : Button { }
+    public class SimpleButton : Button
+    {
+        private static readonly ToolTip Tips = new ToolTip();
+
+        public ToolTipController ToolTipController { get; set; }
+
+        public string ToolTip
+        {
+            get { return Tips.GetToolTip(this); }
+            set { Tips.SetToolTip(this, value); }
+        }
+    }
 
     public class GroupControl : GroupBox, ISupportInitialize
     {
+        public BorderStyles BorderStyle { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    public class PanelControl : Panel, ISupportInitialize
+    {
+        public new BorderStyles BorderStyle
+        {
+            get { return _borderStyle; }
+            set { _borderStyle = value; base.BorderStyle = value == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle; }
+        }
+        private BorderStyles _borderStyle;
+
+        public PanelControl() { BorderStyle = BorderStyles.Default; }
+
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    /// <summary>A list of the rows of its DataSource (DisplayMember shown, ValueMember the value).</summary>
+    public class ListBoxControl : ListBox, ISupportInitialize
+    {
+        public new BorderStyles BorderStyle
+        {
+            get { return _borderStyle; }
+            set { _borderStyle = value; base.BorderStyle = value == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle; }
+        }
+        private BorderStyles _borderStyle;
+
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -302,6 +359,12 @@ namespace DevExpress.XtraEditors
         }
 
         public new bool Focus() { return Box.Focus(); }
+
+        public void SelectAll()
+        {
+            if (Box is TextBoxBase) ((TextBoxBase)Box).SelectAll();
+            else if (Box is ComboBox) ((ComboBox)Box).SelectAll();
+        }
     }
 
     public class TextEdit : BaseEdit

@@ -1,19 +1,32 @@
 // Stand-in for DevExpress.XtraGrid (DevExpress WinForms suite): a GridControl whose GridView shows,
 // edits and reports the rows of its DataSource in a Windows Forms DataGridView. A row handle is the
-// row's position in the view.
+// row's position in the view. A view without columns takes those of its DataSource; with cell merging
+// on, a cell equal to the one above it (and not kept apart by CellMerge) shows empty.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 
 namespace DevExpress.XtraGrid.Columns
 {
+    public class OptionsColumn
+    {
+        public bool AllowEdit { get; set; } = true;
+        public bool AllowFocus { get; set; } = true;
+        public DefaultBoolean AllowMerge { get; set; } = DefaultBoolean.Default;
+    }
+
     public class GridColumn
     {
+        private readonly OptionsColumn _optionsColumn = new OptionsColumn();
+
+        public OptionsColumn OptionsColumn { get { return _optionsColumn; } }
         public string Name { get; set; }
         public string Caption { get; set; }
         public string FieldName { get; set; }
@@ -44,6 +57,24 @@ namespace DevExpress.XtraGrid.Views.Base
 
     public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
 
+    public class CustomColumnDisplayTextEventArgs : EventArgs
+    {
+        public CustomColumnDisplayTextEventArgs(GridColumn column, int rowHandle, object value, string displayText)
+        {
+            Column = column;
+            RowHandle = rowHandle;
+            Value = value;
+            DisplayText = displayText;
+        }
+
+        public GridColumn Column { get; private set; }
+        public int RowHandle { get; private set; }
+        public object Value { get; private set; }
+        public string DisplayText { get; set; }
+    }
+
+    public delegate void CustomColumnDisplayTextEventHandler(object sender, CustomColumnDisplayTextEventArgs e);
+
     public class BaseView : Component, ISupportInitialize
     {
         public string Name { get; set; }
@@ -73,6 +104,72 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public delegate void RowCellClickEventHandler(object sender, RowCellClickEventArgs e);
 
+    public class RowClickEventArgs : MouseEventArgs
+    {
+        public RowClickEventArgs(MouseEventArgs e, int rowHandle) : base(e.Button, e.Clicks, e.X, e.Y, e.Delta)
+        {
+            RowHandle = rowHandle;
+        }
+
+        public int RowHandle { get; private set; }
+    }
+
+    public delegate void RowClickEventHandler(object sender, RowClickEventArgs e);
+
+    public class CellMergeEventArgs : EventArgs
+    {
+        public CellMergeEventArgs(int rowHandle1, int rowHandle2, GridColumn column)
+        {
+            RowHandle1 = rowHandle1;
+            RowHandle2 = rowHandle2;
+            Column = column;
+        }
+
+        public int RowHandle1 { get; private set; }
+        public int RowHandle2 { get; private set; }
+        public GridColumn Column { get; private set; }
+        /// <summary>Set by a handler that decides itself whether the cells merge (then Merge tells).</summary>
+        public bool Handled { get; set; }
+        public bool Merge { get; set; }
+    }
+
+    public delegate void CellMergeEventHandler(object sender, CellMergeEventArgs e);
+
+    /// <summary>The looks of the parts of a grid view: kept as set.</summary>
+    public class GridViewAppearances
+    {
+        public AppearanceObject ColumnFilterButton { get; } = new AppearanceObject();
+        public AppearanceObject ColumnFilterButtonActive { get; } = new AppearanceObject();
+        public AppearanceObject Empty { get; } = new AppearanceObject();
+        public AppearanceObject EvenRow { get; } = new AppearanceObject();
+        public AppearanceObject FilterCloseButton { get; } = new AppearanceObject();
+        public AppearanceObject FilterPanel { get; } = new AppearanceObject();
+        public AppearanceObject FixedLine { get; } = new AppearanceObject();
+        public AppearanceObject FocusedCell { get; } = new AppearanceObject();
+        public AppearanceObject FocusedRow { get; } = new AppearanceObject();
+        public AppearanceObject FooterPanel { get; } = new AppearanceObject();
+        public AppearanceObject GroupButton { get; } = new AppearanceObject();
+        public AppearanceObject GroupFooter { get; } = new AppearanceObject();
+        public AppearanceObject GroupPanel { get; } = new AppearanceObject();
+        public AppearanceObject GroupRow { get; } = new AppearanceObject();
+        public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
+        public AppearanceObject HideSelectionRow { get; } = new AppearanceObject();
+        public AppearanceObject HorzLine { get; } = new AppearanceObject();
+        public AppearanceObject OddRow { get; } = new AppearanceObject();
+        public AppearanceObject Preview { get; } = new AppearanceObject();
+        public AppearanceObject Row { get; } = new AppearanceObject();
+        public AppearanceObject RowSeparator { get; } = new AppearanceObject();
+        public AppearanceObject SelectedRow { get; } = new AppearanceObject();
+        public AppearanceObject VertLine { get; } = new AppearanceObject();
+    }
+
+    public class GridOptionsCustomization
+    {
+        public bool AllowFilter { get; set; } = true;
+        public bool AllowSort { get; set; } = true;
+        public bool AllowGroup { get; set; } = true;
+    }
+
     public class GridOptionsBehavior { public bool Editable { get; set; } = true; }
 
     public class GridOptionsFilter
@@ -82,10 +179,17 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool AllowMRUFilterList { get; set; }
     }
 
-    public class GridOptionsSelection { public bool EnableAppearanceFocusedCell { get; set; } }
+    public class GridOptionsSelection
+    {
+        public bool EnableAppearanceFocusedCell { get; set; }
+        public bool InvertSelection { get; set; }
+    }
 
     public class GridOptionsView
     {
+        public bool AllowCellMerge { get; set; }
+        public bool EnableAppearanceEvenRow { get; set; }
+        public bool EnableAppearanceOddRow { get; set; }
         public bool ColumnAutoWidth { get; set; }
         public bool ShowGroupPanel { get; set; }
         public bool ShowIndicator { get; set; }
@@ -95,6 +199,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         private readonly GridColumnCollection _columns = new GridColumnCollection();
         private int _focusedRowHandle = -1;
+        private GridColumn _focusedColumn;
 
         public GridView()
         {
@@ -106,7 +211,14 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public event FocusedRowChangedEventHandler FocusedRowChanged;
         public event RowCellClickEventHandler RowCellClick;
+        public event RowClickEventHandler RowClick;
+        public event CellMergeEventHandler CellMerge;
+        public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
 
+        public GridViewAppearances Appearance { get; } = new GridViewAppearances();
+        public GridOptionsCustomization OptionsCustomization { get; } = new GridOptionsCustomization();
+        public string GroupFormat { get; set; }
+        public string NewItemRowText { get; set; }
         public GridColumnCollection Columns { get { return _columns; } }
         public GridOptionsBehavior OptionsBehavior { get; private set; }
         public GridOptionsFilter OptionsFilter { get; private set; }
@@ -126,10 +238,26 @@ namespace DevExpress.XtraGrid.Views.Grid
                 if (handle == _focusedRowHandle) return;
                 int previous = _focusedRowHandle;
                 _focusedRowHandle = handle;
-                GridControl.ShowFocus(handle);
+                GridControl.ShowFocus(handle, _focusedColumn);
                 if (FocusedRowChanged != null) FocusedRowChanged(this, new FocusedRowChangedEventArgs(previous, handle));
             }
         }
+
+        public GridColumn FocusedColumn
+        {
+            get { return _focusedColumn; }
+            set { _focusedColumn = value; if (GridControl != null) GridControl.ShowFocus(_focusedRowHandle, value); }
+        }
+
+        /// <summary>The focused row is the selected one.</summary>
+        public int SelectedRowsCount { get { return _focusedRowHandle >= 0 ? 1 : 0; } }
+
+        public DataRow GetDataRow(int rowHandle)
+        {
+            return rowHandle < 0 || rowHandle >= RowCount ? null : Rows[rowHandle].Row;
+        }
+
+        public DataRow GetFocusedDataRow() { return GetDataRow(_focusedRowHandle); }
 
         public object GetRowCellValue(int rowHandle, GridColumn column)
         {
@@ -178,6 +306,32 @@ namespace DevExpress.XtraGrid.Views.Grid
             List<GridColumn> shown = ShownColumns();
             if (RowCellClick != null && rowHandle >= 0)
                 RowCellClick(this, new RowCellClickEventArgs(e, rowHandle, columnIndex >= 0 && columnIndex < shown.Count ? shown[columnIndex] : null));
+            if (RowClick != null && rowHandle >= 0)
+                RowClick(this, new RowClickEventArgs(e, rowHandle));
+        }
+
+        /// <summary>The text a cell shows: CustomColumnDisplayText has its say; a merged cell shows empty.</summary>
+        internal string GetDisplayText(int rowHandle, GridColumn column)
+        {
+            object value = GetRowCellValue(rowHandle, column);
+            CustomColumnDisplayTextEventArgs e = new CustomColumnDisplayTextEventArgs(column, rowHandle, value, Convert.ToString(value));
+            if (CustomColumnDisplayText != null) CustomColumnDisplayText(this, e);
+            return IsMergedWithAbove(rowHandle, column) ? string.Empty : e.DisplayText;
+        }
+
+        private bool IsMergedWithAbove(int rowHandle, GridColumn column)
+        {
+            if (!OptionsView.AllowCellMerge || column.OptionsColumn.AllowMerge == DefaultBoolean.False || rowHandle < 1) return false;
+            CellMergeEventArgs e = new CellMergeEventArgs(rowHandle - 1, rowHandle, column);
+            if (CellMerge != null) CellMerge(this, e);
+            return e.Handled ? e.Merge : Equals(GetRowCellValue(rowHandle - 1, column), GetRowCellValue(rowHandle, column));
+        }
+
+        /// <summary>The DataSource's columns, for a view that has none.</summary>
+        internal void PopulateColumns(DataTable table)
+        {
+            foreach (DataColumn column in table.Columns)
+                _columns.Add(new GridColumn { Name = "col" + column.ColumnName, FieldName = column.ColumnName, Caption = column.ColumnName, Visible = true, VisibleIndex = _columns.Count });
         }
 
         internal List<GridColumn> ShownColumns()
@@ -196,6 +350,11 @@ namespace DevExpress.XtraGrid
         public void AddRange(BaseView[] views) { base.AddRange(views); }
     }
 
+    public class RepositoryItemCollection : List<RepositoryItem>
+    {
+        public void AddRange(RepositoryItem[] items) { base.AddRange(items); }
+    }
+
     public class GridControl : Control, ISupportInitialize
     {
         private readonly DataGridView _grid = new DataGridView
@@ -205,12 +364,33 @@ namespace DevExpress.XtraGrid
             RowHeadersVisible = false
         };
         private readonly ViewCollection _viewCollection = new ViewCollection();
+        private readonly RepositoryItemCollection _repositoryItems = new RepositoryItemCollection();
         private object _dataSource;
+        private BaseView _mainView;
+        private Control _editor;
         internal DataView Rows;
+
+        public event KeyEventHandler EditorKeyDown;
+        public event KeyEventHandler EditorKeyUp;
+        public event KeyPressEventHandler EditorKeyPress;
 
         public GridControl()
         {
             Controls.Add(_grid);
+            _grid.CellFormatting += delegate(object sender, DataGridViewCellFormattingEventArgs e)
+            {
+                if (View == null || e.RowIndex < 0 || e.ColumnIndex < 0) return;
+                e.Value = View.GetDisplayText(e.RowIndex, View.ShownColumns()[e.ColumnIndex]);
+                e.FormattingApplied = true;
+            };
+            _grid.EditingControlShowing += delegate(object sender, DataGridViewEditingControlShowingEventArgs e)
+            {
+                if (_editor == e.Control) return;
+                _editor = e.Control;
+                _editor.KeyDown += delegate(object o, KeyEventArgs k) { if (EditorKeyDown != null) EditorKeyDown(this, k); };
+                _editor.KeyUp += delegate(object o, KeyEventArgs k) { if (EditorKeyUp != null) EditorKeyUp(this, k); };
+                _editor.KeyPress += delegate(object o, KeyPressEventArgs k) { if (EditorKeyPress != null) EditorKeyPress(this, k); };
+            };
             _grid.CurrentCellChanged += delegate { if (_grid.CurrentCell != null && View != null) View.OnCurrentRowChanged(_grid.CurrentCell.RowIndex); };
             _grid.CellMouseClick += delegate(object sender, DataGridViewCellMouseEventArgs e)
             {
@@ -218,9 +398,16 @@ namespace DevExpress.XtraGrid
             };
         }
 
-        public BaseView MainView { get; set; }
+        /// <summary>The view; a grid that is given none makes a GridView of its own.</summary>
+        public BaseView MainView
+        {
+            get { return _mainView ?? (_mainView = new GridView { GridControl = this }); }
+            set { _mainView = value; }
+        }
 
         public ViewCollection ViewCollection { get { return _viewCollection; } }
+
+        public RepositoryItemCollection RepositoryItems { get { return _repositoryItems; } }
 
         private GridView View { get { return MainView as GridView; } }
 
@@ -234,8 +421,10 @@ namespace DevExpress.XtraGrid
                 _grid.Columns.Clear();
                 if (View != null)
                 {
+                    if (View.Columns.Count == 0 && Rows != null) View.PopulateColumns(Rows.Table);
+                    _grid.ReadOnly = !View.OptionsBehavior.Editable;
                     foreach (GridColumn column in View.ShownColumns())
-                        _grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = column.FieldName, HeaderText = column.Caption, Name = column.Name });
+                        _grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = column.FieldName, HeaderText = column.Caption, Name = column.Name, ReadOnly = !column.OptionsColumn.AllowEdit });
                 }
                 _grid.DataSource = Rows;
                 if (View != null)
@@ -243,12 +432,15 @@ namespace DevExpress.XtraGrid
             }
         }
 
-        internal void ShowFocus(int rowHandle)
+        internal void ShowFocus(int rowHandle, GridColumn column)
         {
-            if (rowHandle >= 0 && rowHandle < _grid.Rows.Count && _grid.Columns.Count > 0
-                && (_grid.CurrentCell == null || _grid.CurrentCell.RowIndex != rowHandle))
-                _grid.CurrentCell = _grid.Rows[rowHandle].Cells[0];
+            int index = View == null || column == null ? 0 : Math.Max(0, View.ShownColumns().IndexOf(column));
+            if (rowHandle >= 0 && rowHandle < _grid.Rows.Count && index < _grid.Columns.Count
+                && (_grid.CurrentCell == null || _grid.CurrentCell.RowIndex != rowHandle || _grid.CurrentCell.ColumnIndex != index))
+                _grid.CurrentCell = _grid.Rows[rowHandle].Cells[index];
         }
+
+        public void RefreshDataSource() { Refresh(); }
 
         public override void Refresh()
         {

@@ -1,6 +1,8 @@
 // Stand-in for DevExpress.Utils (DevExpress WinForms suite): appearance and format option bags that
-// keep what is set.
+// keep what is set, and the tool-tip controller that buttons name.
+using System.ComponentModel;
 using System.Drawing;
+using System.Drawing.Drawing2D;
 
 namespace DevExpress.Utils
 {
@@ -28,6 +30,8 @@ namespace DevExpress.Utils
         public bool UseForeColor { get; set; }
         public bool UseBackColor { get; set; }
         public bool UseTextOptions { get; set; }
+        public bool UseBorderColor { get; set; }
+        public bool UseImage { get; set; }
     }
 
     public class AppearanceObject
@@ -37,6 +41,22 @@ namespace DevExpress.Utils
         public Font Font { get; set; }
         public Color ForeColor { get; set; }
         public Color BackColor { get; set; }
+        public Color BackColor2 { get; set; }
+        public Color BorderColor { get; set; }
+        public LinearGradientMode GradientMode { get; set; }
         public AppearanceOptions Options { get { return _options; } }
+    }
+
+    /// <summary>Keeps the look of the tool tips of the controls that name it; the tips show as plain tool tips.</summary>
+    public class ToolTipController : Component
+    {
+        private readonly AppearanceObject _appearance = new AppearanceObject();
+
+        public ToolTipController() { }
+
+        public ToolTipController(IContainer container) { container.Add(this); }
+
+        public bool AllowHtmlText { get; set; }
+        public AppearanceObject Appearance { get { return _appearance; } }
     }
 }

@@ -55,22 +55,22 @@ namespace Fenroza.Tests
         public void RolesAndPrivileges_GrantMenuAndReorder()
         {
             string root = UserHelper.GetMaxPriChildNo("0");
-            Assert.Equal("002", root);
+            Assert.Equal("003", root);
             UserHelper.SavePrivilege(Row("PRIVILEGE", "PRIVILEGE_CODE", root, "PRIVILEGE_NAME", "营养", "UPPER_CODE", "0", "SERIAL_INDEX", "002"));
-            UserHelper.SavePrivilege(Row("PRIVILEGE", "PRIVILEGE_CODE", "00201", "PRIVILEGE_NAME", "评估", "UPPER_CODE", root, "SERIAL_INDEX", "001"));
-            UserHelper.SavePrivilege(Row("PRIVILEGE", "PRIVILEGE_CODE", "00202", "PRIVILEGE_NAME", "配餐", "UPPER_CODE", root, "SERIAL_INDEX", "002"));
-            Assert.Equal("00203", UserHelper.GetMaxPriChildNo(root));
+            UserHelper.SavePrivilege(Row("PRIVILEGE", "PRIVILEGE_CODE", "00301", "PRIVILEGE_NAME", "评估", "UPPER_CODE", root, "SERIAL_INDEX", "001"));
+            UserHelper.SavePrivilege(Row("PRIVILEGE", "PRIVILEGE_CODE", "00302", "PRIVILEGE_NAME", "配餐", "UPPER_CODE", root, "SERIAL_INDEX", "002"));
+            Assert.Equal("00303", UserHelper.GetMaxPriChildNo(root));
 
-            DataTable grants = Row("GROUP_VS_PRIVILEGE", "GROUP_CODE", "02", "PRIVILEGE_CODE", "00202");
+            DataTable grants = Row("GROUP_VS_PRIVILEGE", "GROUP_CODE", "02", "PRIVILEGE_CODE", "00302");
             Assert.StartsWith("1|", UserHelper.SaveGroupAndPri(Row("GROUP_INFO", "GROUP_CODE", "02", "GROUP_NAME", "医生"), grants));
             UserHelper.SaveUserInfoAndGroup(Row("USER_INFO", "USER_ID", "u1", "USER_NO", "1001", "USER_NAME", "zhang"),
                 Row("GROUP_VS_USER", "USER_ID", "1001", "GROUP_CODE", "02"));
             Assert.Equal(new[] { "配餐" }, Names(UserHelper.GetPriByUser("1001"), "PRIVILEGE_NAME"));
             Assert.Equal("03", UserHelper.GetMaxGroupCode());
 
-            Assert.StartsWith("1|2|", UserHelper.ChangeSerialIndex("00201", "001", "00202", "002"));
-            Assert.Equal("002", UserHelper.GetPrivilege("00201").Rows[0]["SERIAL_INDEX"]);
-            Assert.Equal("001", UserHelper.GetPrivilege("00202").Rows[0]["SERIAL_INDEX"]);
+            Assert.StartsWith("1|2|", UserHelper.ChangeSerialIndex("00301", "001", "00302", "002"));
+            Assert.Equal("002", UserHelper.GetPrivilege("00301").Rows[0]["SERIAL_INDEX"]);
+            Assert.Equal("001", UserHelper.GetPrivilege("00302").Rows[0]["SERIAL_INDEX"]);
         }
 
         [Fact]

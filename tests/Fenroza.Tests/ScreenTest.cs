@@ -17,6 +17,8 @@ namespace Fenroza.Tests
     {
         protected readonly List<string> Messages = new List<string>();
         protected readonly Queue<DialogResult> Answers = new Queue<DialogResult>();
+        /// <summary>The other windows the screens showed modally, closed once seen.</summary>
+        protected readonly List<Form> Dialogs = new List<Form>();
         /// <summary>The file name given to the next file dialog.</summary>
         protected string FileToChoose;
         private readonly Timer _dialogs = new Timer { Interval = 20 };
@@ -65,6 +67,14 @@ namespace Fenroza.Tests
             Application.DoEvents();
         }
 
+        /// <summary>Calls a handler of the screen, as its control or an event would.</summary>
+        protected static void Call(object screen, string handler)
+        {
+            MethodInfo method = screen.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+            method.Invoke(screen, new object[method.GetParameters().Length]);
+            Application.DoEvents();
+        }
+
         protected static void Type(object screen, string edit, string text)
         {
             Get<Control>(screen, edit).Text = text;
@@ -84,6 +94,11 @@ namespace Fenroza.Tests
                 else if (FileToChoose != null)
                 {
                     ChooseFile(form, FileToChoose);
+                }
+                else if (!Dialogs.Contains(form))
+                {
+                    Dialogs.Add(form);
+                    form.Close();
                 }
             }
         }

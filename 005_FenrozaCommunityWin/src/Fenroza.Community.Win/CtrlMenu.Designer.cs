@@ -93,7 +93,7 @@ namespace Fenroza.Community.Win
             this.btnDelete.Name = "btnDelete";
             this.btnDelete.Size = new System.Drawing.Size(83, 23);
             this.btnDelete.TabIndex = 139;
-            this.btnDelete.Text = "";
+            this.btnDelete.Text = "删除";
             this.btnDelete.Click += new System.EventHandler(this.btnDelete_Click);
             // 
             // btnSave
@@ -103,7 +103,7 @@ namespace Fenroza.Community.Win
             this.btnSave.Name = "btnSave";
             this.btnSave.Size = new System.Drawing.Size(83, 23);
             this.btnSave.TabIndex = 138;
-            this.btnSave.Text = "";
+            this.btnSave.Text = "保存";
             this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
             // 
             // btnClear
@@ -113,7 +113,7 @@ namespace Fenroza.Community.Win
             this.btnClear.Name = "btnClear";
             this.btnClear.Size = new System.Drawing.Size(83, 23);
             this.btnClear.TabIndex = 137;
-            this.btnClear.Text = "";
+            this.btnClear.Text = "新建";
             this.btnClear.Click += new System.EventHandler(this.btnClear_Click);
             // 
             // panelTop
@@ -134,7 +134,7 @@ namespace Fenroza.Community.Win
             this.btnCheck.Name = "btnCheck";
             this.btnCheck.Size = new System.Drawing.Size(75, 23);
             this.btnCheck.TabIndex = 140;
-            this.btnCheck.Text = "";
+            this.btnCheck.Text = "查重";
             this.btnCheck.Visible = false;
             this.btnCheck.Click += new System.EventHandler(this.btnCheck_Click);
             // 
@@ -289,7 +289,7 @@ namespace Fenroza.Community.Win
             // 
             // colFoodName
             // 
-            this.colFoodName.Caption = "";
+            this.colFoodName.Caption = "食物名称";
             this.colFoodName.FieldName = ConstHelper.FOOD_NAME;
             this.colFoodName.Name = "colFoodName";
             this.colFoodName.OptionsColumn.AllowEdit = false;
@@ -300,7 +300,7 @@ namespace Fenroza.Community.Win
             // 
             // colFoodWeight
             // 
-            this.colFoodWeight.Caption = "";
+            this.colFoodWeight.Caption = "重量（克）";
             this.colFoodWeight.FieldName = ConstHelper.FOOD_WEIGHT;
             this.colFoodWeight.Name = "colFoodWeight";
             this.colFoodWeight.Visible = true;
@@ -351,7 +351,7 @@ namespace Fenroza.Community.Win
             this.lblFoodSearch.Name = "lblFoodSearch";
             this.lblFoodSearch.Size = new System.Drawing.Size(65, 14);
             this.lblFoodSearch.TabIndex = 76;
-            this.lblFoodSearch.Text = "";
+            this.lblFoodSearch.Text = "名称/编码";
             // 
             // txtFoodSearch
             // 
@@ -370,7 +370,7 @@ namespace Fenroza.Community.Win
             this.btnRemoveFood.Name = "btnRemoveFood";
             this.btnRemoveFood.Size = new System.Drawing.Size(81, 23);
             this.btnRemoveFood.TabIndex = 94;
-            this.btnRemoveFood.Text = "";
+            this.btnRemoveFood.Text = "移除";
             this.btnRemoveFood.ToolTip = "";
             this.btnRemoveFood.ToolTipController = this.toolTipController;
             this.btnRemoveFood.Click += new System.EventHandler(this.btnRemoveFood_Click);
@@ -389,7 +389,7 @@ namespace Fenroza.Community.Win
             this.btnAddFood.Name = "btnAddFood";
             this.btnAddFood.Size = new System.Drawing.Size(81, 23);
             this.btnAddFood.TabIndex = 93;
-            this.btnAddFood.Text = "";
+            this.btnAddFood.Text = "添加";
             this.btnAddFood.ToolTip = "";
             this.btnAddFood.ToolTipController = this.toolTipController;
             this.btnAddFood.Click += new System.EventHandler(this.btnAddFood_Click);
@@ -425,7 +425,7 @@ namespace Fenroza.Community.Win
             this.lblMenuSpell.Name = "lblMenuSpell";
             this.lblMenuSpell.Size = new System.Drawing.Size(40, 14);
             this.lblMenuSpell.TabIndex = 146;
-            this.lblMenuSpell.Text = "";
+            this.lblMenuSpell.Text = "拼音码";
             // 
             // cboMenuCategory2
             // 
@@ -444,7 +444,7 @@ namespace Fenroza.Community.Win
             this.lblMenuCategory2.Name = "lblMenuCategory2";
             this.lblMenuCategory2.Size = new System.Drawing.Size(48, 14);
             this.lblMenuCategory2.TabIndex = 143;
-            this.lblMenuCategory2.Text = "";
+            this.lblMenuCategory2.Text = "餐别类型";
             // 
             // cboMenuCategory1
             // 
@@ -463,7 +463,7 @@ namespace Fenroza.Community.Win
             this.lblMenuCategory1.Name = "lblMenuCategory1";
             this.lblMenuCategory1.Size = new System.Drawing.Size(48, 14);
             this.lblMenuCategory1.TabIndex = 144;
-            this.lblMenuCategory1.Text = "";
+            this.lblMenuCategory1.Text = "就餐区域";
             // 
             // txtMenuName
             // 
@@ -480,7 +480,7 @@ namespace Fenroza.Community.Win
             this.lblMenuName.Name = "lblMenuName";
             this.lblMenuName.Size = new System.Drawing.Size(52, 14);
             this.lblMenuName.TabIndex = 140;
-            this.lblMenuName.Text = "";
+            this.lblMenuName.Text = "菜谱名称";
             // 
             // groupMenuQuery
             // 
@@ -498,7 +498,7 @@ namespace Fenroza.Community.Win
             this.groupMenuQuery.Name = "groupMenuQuery";
             this.groupMenuQuery.Size = new System.Drawing.Size(334, 464);
             this.groupMenuQuery.TabIndex = 142;
-            this.groupMenuQuery.Text = "";
+            this.groupMenuQuery.Text = "菜谱列表";
             // 
             // cboQueryCategory2
             // 
@@ -517,7 +517,7 @@ namespace Fenroza.Community.Win
             this.lblQueryCategory2.Name = "lblQueryCategory2";
             this.lblQueryCategory2.Size = new System.Drawing.Size(48, 14);
             this.lblQueryCategory2.TabIndex = 147;
-            this.lblQueryCategory2.Text = "";
+            this.lblQueryCategory2.Text = "餐别类型";
             // 
             // cboQueryCategory1
             // 
@@ -536,7 +536,7 @@ namespace Fenroza.Community.Win
             this.lblQueryCategory1.Name = "lblQueryCategory1";
             this.lblQueryCategory1.Size = new System.Drawing.Size(48, 14);
             this.lblQueryCategory1.TabIndex = 148;
-            this.lblQueryCategory1.Text = "";
+            this.lblQueryCategory1.Text = "就餐区域";
             // 
             // gridMenu
             // 
@@ -568,8 +568,8 @@ namespace Fenroza.Community.Win
             // 
             // colMenu1
             // 
-            this.colMenu1.Caption = "";
-            this.colMenu1.FieldName = "";
+            this.colMenu1.Caption = "菜谱名称";
+            this.colMenu1.FieldName = ConstHelper.MENU_SUMMARY;
             this.colMenu1.Name = "colMenu1";
             this.colMenu1.OptionsColumn.AllowMerge = DevExpress.Utils.DefaultBoolean.False;
             this.colMenu1.Visible = true;
@@ -594,7 +594,7 @@ namespace Fenroza.Community.Win
             this.btnQuery.Name = "btnQuery";
             this.btnQuery.Size = new System.Drawing.Size(65, 23);
             this.btnQuery.TabIndex = 144;
-            this.btnQuery.Text = "";
+            this.btnQuery.Text = "查询";
             this.btnQuery.Click += new System.EventHandler(this.btnQuery_Click);
             // 
             // txtMenuQuery
@@ -610,7 +610,7 @@ namespace Fenroza.Community.Win
             this.lblMenuQuery.Name = "lblMenuQuery";
             this.lblMenuQuery.Size = new System.Drawing.Size(89, 14);
             this.lblMenuQuery.TabIndex = 142;
-            this.lblMenuQuery.Text = "";
+            this.lblMenuQuery.Text = "拼音码（开头）";
             // 
             // CtrlMenu
             // 

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 //Design
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid;
 
@@ -13,8 +12,6 @@ using DevExpress.XtraGrid;
 using Fenroza.Core.Win;
 using Fenroza.Core;
 //Using
-using Fenroza.Common.IBLL;
-using Fenroza.Common.BLL;
 
 namespace Fenroza.Community.Win
 {
@@ -583,7 +580,7 @@ namespace Fenroza.Community.Win
         //校验重复
         private bool IsMenuExist(string strMenuCode)
         {
-            string strSql = ConstHelper.COMMON_1_EQUAL;
+            string strSql = "";
             if (strMenuCode != "")
             {
                 strSql += ConstHelper.ORDER_CODE_NOT_EQUAL + EscapeSql(strMenuCode) + ConstHelper.COMMON_APOSTROPHE;

@@ -9,7 +9,7 @@ namespace Fenroza.Community.Win
 {
     public partial class XtraDetailReport : DevExpress.XtraReports.UI.XtraReport
     {
-        private void DetailReport_BeforePrint()
+        public void thisLoad()
         {
             switch (CgOrJc)
             {
@@ -57,6 +57,7 @@ namespace Fenroza.Community.Win
                     NLaSQHGqyo.Visible = true;
                     GrouppNappartament();
                     break;
+                case "配餐":
                 case "配餐量查询":
                     Gd3STir0lD.Visible = true;
                     ServiceNumPrint();

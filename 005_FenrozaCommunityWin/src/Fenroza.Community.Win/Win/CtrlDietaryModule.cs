@@ -313,9 +313,9 @@ namespace Fenroza.Community.Win
 
                 drModule["MODULENAME"] = this.txtName.Text.Trim().ToString();
                 drModule["CANTEEN"] = this.cbbCanteen.Text.Trim().ToString();
-                drModule["DEPLOY"] = this.cbbD.Text.Trim().ToString();
-                drModule["UNITAREA"] = this.cbbM.Text.Trim().ToString();
-                drModule["MEALTYPE"] = this.cbbScene.Text.Trim().ToString();
+                drModule["DEPLOY"] = this.cbbScene.Text.Trim().ToString();
+                drModule["UNITAREA"] = this.cbbD.Text.Trim().ToString();
+                drModule["MEALTYPE"] = this.cbbM.Text.Trim().ToString();
 
                 DataTable dtDict = new DataTable();
 
@@ -330,9 +330,9 @@ namespace Fenroza.Community.Win
                     drModule["UNITAREADESC"] = dtDict.Rows[0]["CategoryAlias"].ToString();
                 }
 
-                if (this.cbbCanteen.Text.Trim().ToString() != "合计")
+                if (this.cbbM.Text.Trim().ToString() != "合计")
                 {
-                    dtDict = CommunityHelper.GetCategory("and CategoryCode='" + EscapeSqlLiteral(this.cbbCanteen.Text.Trim().ToString()) + "' ");
+                    dtDict = CommunityHelper.GetCategory("and CategoryCode='" + EscapeSqlLiteral(this.cbbM.Text.Trim().ToString()) + "' ");
                     if (dtDict.Rows.Count < 1)
                     {
                         MessageHelper.Show("请选择餐别类型！");
@@ -341,9 +341,9 @@ namespace Fenroza.Community.Win
                     drModule["MEALTYPEDESC"] = dtDict.Rows[0]["CategoryAlias"].ToString();
                 }
 
-                if (this.cbbM.Text.Trim().ToString() != "合计")
+                if (this.cbbCanteen.Text.Trim().ToString() != "合计")
                 {
-                    dtDict = CommunityHelper.GetCategory("and CategoryCode='" + EscapeSqlLiteral(this.cbbM.Text.Trim().ToString()) + "' ");
+                    dtDict = CommunityHelper.GetCategory("and CategoryCode='" + EscapeSqlLiteral(this.cbbCanteen.Text.Trim().ToString()) + "' ");
                     if (dtDict.Rows.Count < 1)
                     {
                         MessageHelper.Show("请选择就餐单位！");
@@ -484,9 +484,9 @@ namespace Fenroza.Community.Win
 
                 this.txtName.Text = dtModule.Rows[0]["MODULENAME"].ToString();
                 this.cbbD.Text = dtModule.Rows[0]["UNITAREA"].ToString();
-                this.cbbScene.Text = dtModule.Rows[0]["MEALTYPE"].ToString();
+                this.cbbScene.Text = dtModule.Rows[0]["DEPLOY"].ToString();
                 this.cbbCanteen.Text = dtModule.Rows[0]["CANTEEN"].ToString();
-                this.cbbM.Text = dtModule.Rows[0]["DEPLOY"].ToString();
+                this.cbbM.Text = dtModule.Rows[0]["MEALTYPE"].ToString();
                 this.gridControlB.DataSource = dtMealTime;
                 this.strModuleCode = "EDIT";
 
@@ -619,7 +619,7 @@ namespace Fenroza.Community.Win
                         return;
                     }
 
-                    string foodCode = this.lbxGoods.Text.Trim().ToString();
+                    string foodCode = this.lbxGoods.SelectedValue.ToString();
                     DataTable dtFood = CommunityHelper.GetFoodIdName(" WHERE FoodCode='" + EscapeSqlLiteral(foodCode) + "'");
                     DataTable dt = this.gridControlB.DataSource as DataTable;
                     DataRow ndr = dt.NewRow();
@@ -993,7 +993,7 @@ namespace Fenroza.Community.Win
                         rpt.thisLoad();
 
                         frmReport.Report = rpt;
-                        frmReport.ReportTitle = GlobalHelper.Get("UnitName");
+                        frmReport.ReportTitle = GlobalHelper.Get("unitName");
                         this.CloseWaitDialog();
                         frmReport.ShowDialog();
                     }
