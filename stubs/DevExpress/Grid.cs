@@ -380,7 +380,7 @@ namespace DevExpress.XtraGrid
             _grid.CellFormatting += delegate(object sender, DataGridViewCellFormattingEventArgs e)
             {
                 if (View == null || e.RowIndex < 0 || e.ColumnIndex < 0) return;
-                e.Value = View.GetDisplayText(e.RowIndex, View.ShownColumns()[e.ColumnIndex]);
+                e.Value = View.GetDisplayText(e.RowIndex, (GridColumn)_grid.Columns[e.ColumnIndex].Tag);
                 e.FormattingApplied = true;
             };
             _grid.EditingControlShowing += delegate(object sender, DataGridViewEditingControlShowingEventArgs e)
@@ -424,7 +424,7 @@ namespace DevExpress.XtraGrid
                     if (View.Columns.Count == 0 && Rows != null) View.PopulateColumns(Rows.Table);
                     _grid.ReadOnly = !View.OptionsBehavior.Editable;
                     foreach (GridColumn column in View.ShownColumns())
-                        _grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = column.FieldName, HeaderText = column.Caption, Name = column.Name, ReadOnly = !column.OptionsColumn.AllowEdit });
+                        _grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = column.FieldName, HeaderText = column.Caption, Name = column.Name, ReadOnly = !column.OptionsColumn.AllowEdit, Tag = column });
                 }
                 _grid.DataSource = Rows;
                 if (View != null)

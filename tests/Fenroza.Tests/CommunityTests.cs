@@ -252,13 +252,5 @@ namespace Fenroza.Tests
                 values[i] = view.GetDataRow(i)[field].ToString();
             return values;
         }
-
-        private static string[] Column(DataTable dt, string column)
-        {
-            string[] values = new string[dt.Rows.Count];
-            for (int i = 0; i < values.Length; i++)
-                values[i] = dt.Rows[i][column].ToString();
-            return values;
-        }
     }
 }

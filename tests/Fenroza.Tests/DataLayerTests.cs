@@ -23,7 +23,7 @@ namespace Fenroza.Tests
 
             Assert.StartsWith("1|2|", CommonHelper.ChangeSerialIndex("0030301", "001", code, "003"));
             DataTable children = CommonHelper.GetCategoryByUpperCode("00303");
-            Assert.Equal(new[] { "未知", "女", "男" }, Names(children, "CATEGORY_NAME"));
+            Assert.Equal(new[] { "未知", "女", "男" }, Column(children, "CATEGORY_NAME"));
 
             Assert.StartsWith("1|1|", CommonHelper.DeleteCategoryDict(Row("CATEGORY_DICT", "CATEGORY_CODE", code)));
             Assert.Equal(0, CommonHelper.GetCategoryDict(code).Rows.Count);
@@ -65,7 +65,7 @@ namespace Fenroza.Tests
             Assert.StartsWith("1|", UserHelper.SaveGroupAndPri(Row("GROUP_INFO", "GROUP_CODE", "02", "GROUP_NAME", "医生"), grants));
             UserHelper.SaveUserInfoAndGroup(Row("USER_INFO", "USER_ID", "u1", "USER_NO", "1001", "USER_NAME", "zhang"),
                 Row("GROUP_VS_USER", "USER_ID", "1001", "GROUP_CODE", "02"));
-            Assert.Equal(new[] { "配餐" }, Names(UserHelper.GetPriByUser("1001"), "PRIVILEGE_NAME"));
+            Assert.Equal(new[] { "配餐" }, Column(UserHelper.GetPriByUser("1001"), "PRIVILEGE_NAME"));
             Assert.Equal("03", UserHelper.GetMaxGroupCode());
 
             Assert.StartsWith("1|2|", UserHelper.ChangeSerialIndex("00301", "001", "00302", "002"));
@@ -80,7 +80,7 @@ namespace Fenroza.Tests
             Assert.Equal("00102", code);
             Assert.StartsWith("1|1|", UserHelper.SaveUnitInfo(Row("UNIT_INFO", "UNIT_CODE", code, "UNIT_ID", "A1",
                 "UNIT_NAME", "内科", "UPPER_CODE", "001", "SERIAL_INDEX", "002", "FORMAT_STR", "0000")));
-            Assert.Equal(new[] { "营养科", "内科" }, Names(UserHelper.GetUnitByUpper("0001"), "UNIT_NAME"));
+            Assert.Equal(new[] { "营养科", "内科" }, Column(UserHelper.GetUnitByUpper("0001"), "UNIT_NAME"));
             Assert.Equal("00103", UserHelper.GetMaxUnitChildNo("001"));
 
             // A new unit id and a longer number format renumber the unit's patient cards.
@@ -91,7 +91,7 @@ namespace Fenroza.Tests
             Assert.Equal("B2", card["CARD_UNIT"]);
 
             Assert.StartsWith("1|1|", UserHelper.DeleteUnitInfo(Row("UNIT_INFO", "UNIT_CODE", code)));
-            Assert.Equal(new[] { "营养科" }, Names(UserHelper.GetUnitByUpper("001"), "UNIT_NAME"));
+            Assert.Equal(new[] { "营养科" }, Column(UserHelper.GetUnitByUpper("001"), "UNIT_NAME"));
         }
 
         [Fact]
@@ -145,7 +145,7 @@ namespace Fenroza.Tests
             DatabaseHelper.ExportMdbSerialize(new List<DataTable> { dict }, packed, string.Empty, string.Empty);
             List<DataTable> back = DatabaseHelper.ImportMdbSerialize(packed, string.Empty, string.Empty);
             Assert.Equal("SEX", back[0].TableName);
-            Assert.Equal(new[] { "男", "女" }, Names(back[0], "CATEGORY_NAME"));
+            Assert.Equal(new[] { "男", "女" }, Column(back[0], "CATEGORY_NAME"));
         }
 
         [Fact]
@@ -181,14 +181,6 @@ namespace Fenroza.Tests
             db.RollbackTransaction();
             db.CloseConnection();
             Assert.Equal(0, UserHelper.GetUnitInfo("00102").Rows.Count);
-        }
-
-        private static string[] Names(DataTable dt, string column)
-        {
-            string[] names = new string[dt.Rows.Count];
-            for (int i = 0; i < names.Length; i++)
-                names[i] = dt.Rows[i][column].ToString();
-            return names;
         }
     }
 }

@@ -377,14 +377,6 @@ namespace Fenroza.Tests
             return Convert.ToDouble(value);
         }
 
-        private static string[] Column(DataTable dt, string column)
-        {
-            string[] values = new string[dt.Rows.Count];
-            for (int i = 0; i < values.Length; i++)
-                values[i] = dt.Rows[i][column].ToString();
-            return values;
-        }
-
         private static string[] Ids(DataTable dt)
         {
             return Column(dt, "PATIENT_ID");

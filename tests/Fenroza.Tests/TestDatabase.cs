@@ -43,6 +43,15 @@ namespace Fenroza.Tests
             return dt;
         }
 
+        /// <summary>The values of a column, as text, row by row.</summary>
+        protected static string[] Column(DataTable dt, string column)
+        {
+            string[] values = new string[dt.Rows.Count];
+            for (int i = 0; i < values.Length; i++)
+                values[i] = dt.Rows[i][column].ToString();
+            return values;
+        }
+
         protected static DataTable Query(string sql)
         {
             return DatabaseHelper.DefaultDb.GetDataTable(sql);

@@ -44,7 +44,7 @@ namespace Fenroza.Core.Win
                     text.Append(Encoding.UTF8.GetString(stream.ToArray()));
                 }
             }
-            _content.Text = text.ToString().Replace("\r\n", "\n").Replace("\n", Environment.NewLine);
+            _content.Text = text.ToString();
             base.OnLoad(e);
         }
 
