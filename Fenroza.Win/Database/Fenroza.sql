@@ -230,7 +230,8 @@ INSERT INTO PRIVILEGE (PRIVILEGE_CODE, PRIVILEGE_NAME, UPPER_CODE, SERIAL_INDEX,
 ('00110', '数据备份', '001', '010', '功能', 'Fenroza.UserWin.CtrlBackup', NULL),
 ('002', '社区营养', '0', '002', '菜单', NULL, NULL),
 ('00201', '菜谱维护', '002', '001', '功能', 'Fenroza.Community.Win.CtrlMenu', NULL),
-('00202', '膳食模板', '002', '002', '功能', 'Fenroza.Community.Win.CtrlDietaryModule', NULL);
+('00202', '膳食模板', '002', '002', '功能', 'Fenroza.Community.Win.CtrlDietaryModule', NULL),
+('00208', '饮食记录分析', '002', '008', '功能', 'Fenroza.Community.Win.CtrlHistory', NULL);
 
 INSERT INTO GROUP_INFO (GROUP_CODE, GROUP_NAME, DESCRIPTION) VALUES ('01', '系统管理员', '系统管理的全部功能');
 
@@ -837,3 +838,217 @@ INSERT INTO MealTimeDict (DictType, DictCode, DictDesc) VALUES
 ('A', '1', '早餐'),
 ('A', '2', '中餐'),
 ('A', '3', '晚餐');
+
+-- 社区营养 (005)：饮食记录分析 CtrlHistory（饮食记录分析报告 XtraAnalysis、摄入平衡建议 XtraSurvey） -------------
+-- 食物的名称、编码也以 objectKey1、objectKey 列出（饮食记录分析按名称取食物类别）
+ALTER TABLE FoodInfo ADD COLUMN objectKey1 TEXT COLLATE NOCASE;
+ALTER TABLE FoodInfo ADD COLUMN objectKey TEXT COLLATE NOCASE;
+
+INSERT INTO FoodInfo (FoodCode, FoodName, FoodClass, WeightHint) VALUES
+('08001', '猪肉', '畜肉类', '一份约80克'),
+('10001', '牛奶', '乳类', '一杯约250克'),
+('11001', '鸡蛋', '蛋类', '一个约50克');
+
+UPDATE FoodInfo SET objectKey1 = FoodName, objectKey = FoodCode;
+
+-- 饭菜记录（CG_CODE 为数字编码，objectValue 为记录号，mealcode 为配餐方案）及其食物：
+-- MorBeg、NoonBeg 早、午领取量，SupBeg、DinBeg 晚、夜剩余量（克），MorEnd、NoonEnd 早、午结余
+CREATE TABLE foodcg_master (
+  CG_CODE TEXT COLLATE NOCASE PRIMARY KEY,
+  objectValue TEXT COLLATE NOCASE,
+  personid TEXT COLLATE NOCASE,
+  thedate TEXT COLLATE NOCASE,
+  evaluate TEXT COLLATE NOCASE,
+  mealcode TEXT COLLATE NOCASE
+);
+
+CREATE TABLE foodcg_detail (
+  CG_CODE TEXT COLLATE NOCASE,
+  FOOD_CODE TEXT COLLATE NOCASE,
+  MorBeg REAL,
+  MorEnd REAL,
+  NoonBeg REAL,
+  NoonEnd REAL,
+  SupBeg REAL,
+  DinBeg REAL,
+  PRIMARY KEY (CG_CODE, FOOD_CODE)
+);
+
+-- 饭菜明细：每条饭菜记录的每个食物一行（pfcgbm 为食物编码，amount1..amount4 为早领、午领、晚剩、夜剩）
+CREATE VIEW foodcg AS
+SELECT m.personid, m.thedate, m.evaluate, m.objectValue, m.CG_CODE, d.FOOD_CODE AS pfcgbm,
+  f.FoodName AS objectKey, f.FoodName AS name, d.FOOD_CODE AS code,
+  d.MorBeg AS amount1, d.NoonBeg AS amount2, d.SupBeg AS amount3, d.DinBeg AS amount4
+FROM foodcg_master m INNER JOIN foodcg_detail d ON d.CG_CODE = m.CG_CODE
+LEFT JOIN FoodInfo f ON f.FoodCode = d.FOOD_CODE;
+
+-- 食物参考摄入记录（GC_CODE 为数字编码，objectValue 为记录号）及其食物组：Col1 食物组，Col2 标准编码，
+-- Col3..Col8 六项评分，Col9 摄入量（克）
+CREATE TABLE gcdc_master (
+  GC_CODE TEXT COLLATE NOCASE PRIMARY KEY,
+  objectValue TEXT COLLATE NOCASE,
+  personid TEXT COLLATE NOCASE,
+  thedate TEXT COLLATE NOCASE,
+  thetime TEXT COLLATE NOCASE,
+  BEGIN_TIME TEXT COLLATE NOCASE,
+  END_TIME TEXT COLLATE NOCASE
+);
+
+CREATE TABLE gcdc_detail (
+  GC_CODE TEXT COLLATE NOCASE,
+  Col1 TEXT COLLATE NOCASE,
+  Col2 TEXT COLLATE NOCASE,
+  Col3 INTEGER,
+  Col4 INTEGER,
+  Col5 INTEGER,
+  Col6 INTEGER,
+  Col7 INTEGER,
+  Col8 INTEGER,
+  Col9 REAL,
+  PRIMARY KEY (GC_CODE, Col2)
+);
+
+-- 食物参考摄入平衡：每条记录的每个食物组一行（pfcgbm 为人员，score1..score6 为评分）
+CREATE VIEW gcdc AS
+SELECT m.personid, m.thedate, m.thetime, m.objectValue, m.GC_CODE, m.personid AS pfcgbm,
+  d.Col1 AS objectKey1, d.Col9 AS objectKey2, d.Col1 AS name, d.Col2 AS code,
+  d.Col3 AS score1, d.Col4 AS score2, d.Col5 AS score3, d.Col6 AS score4, d.Col7 AS score5, d.Col8 AS score6
+FROM gcdc_master m INNER JOIN gcdc_detail d ON d.GC_CODE = m.GC_CODE;
+
+-- 食物成分（每100克）：FOOD_NUMB 食物编号，FOOD_CODE 食物编码（前两位为类别）
+CREATE TABLE t_food (
+  FOOD_NUMB TEXT COLLATE NOCASE PRIMARY KEY,
+  FOOD_CODE TEXT COLLATE NOCASE,
+  WATER REAL,
+  VITC REAL,
+  PROTEIN REAL,
+  FAT REAL,
+  CHO REAL
+);
+
+-- 物料（每100克的营养素；v63 可食部百分比，foodsodyes 为食物标志）
+CREATE TABLE dd_material (
+  matcode TEXT COLLATE NOCASE PRIMARY KEY,
+  matname TEXT COLLATE NOCASE,
+  foodsodyes TEXT COLLATE NOCASE,
+  v63 REAL,
+  protein REAL,
+  fat REAL,
+  niacin REAL,
+  vita REAL,
+  vitb1 REAL,
+  vitb2 REAL,
+  vitc REAL,
+  vite REAL,
+  fe REAL,
+  ca REAL,
+  zn REAL
+);
+
+-- 配餐方案（foodcg_fmcode 为饭菜记录的 mealcode，propotion 为份数）、期间、方案的物料（mealcode 为逗号分开的物料编码）
+CREATE TABLE dt_foodcg_fs (
+  finyear TEXT COLLATE NOCASE,
+  period TEXT COLLATE NOCASE,
+  foodcg_fscode TEXT COLLATE NOCASE,
+  foodcg_fmcode TEXT COLLATE NOCASE,
+  dpreiod_fmcode TEXT COLLATE NOCASE,
+  propotion REAL
+);
+
+CREATE TABLE dt_preiod_fm (
+  finyear TEXT COLLATE NOCASE,
+  period TEXT COLLATE NOCASE,
+  preiod_fmcode TEXT COLLATE NOCASE
+);
+
+CREATE TABLE dt_foodcg_detail (
+  finyear TEXT COLLATE NOCASE,
+  period TEXT COLLATE NOCASE,
+  foodcg_fscode TEXT COLLATE NOCASE,
+  mealcode TEXT COLLATE NOCASE
+);
+
+-- 膳食参考摄入量（各类食物，GetDris）：energy 推荐供能比例，upperlimit 本类的系数，以类别编码为名的列为对该类的系数
+CREATE TABLE dris_level (
+  levelcode TEXT COLLATE NOCASE PRIMARY KEY,
+  energy REAL,
+  upperlimit REAL,
+  "MS.CM.LevelCode.MainStaple" REAL,
+  "MS.CM.LevelCode.Vegetables" REAL,
+  "MS.CM.LevelCode.Frtuits" REAL,
+  "MS.CM.LevelCode.DairyProductCode" REAL,
+  "MS.CM.LevelCode.Eggs" REAL,
+  "MS.CM.LevelCode.Meats" REAL,
+  "MS.CM.LevelCode.VegetableOil" REAL
+);
+
+INSERT INTO foodcg_master (CG_CODE, objectValue, personid, thedate, evaluate, mealcode) VALUES
+('1001', 'CG1001', '00101', '2026-12-01', '早餐', '11'),
+('1002', 'CG1002', '00101', '2026-12-01', '中餐', '12'),
+('1003', 'CG1003', '00101', '2026-12-02', '中餐', '12');
+
+INSERT INTO foodcg_detail (CG_CODE, FOOD_CODE, MorBeg, MorEnd, NoonBeg, NoonEnd, SupBeg, DinBeg) VALUES
+('1001', '01002', 150, 0, 0, 0, 20, 10),
+('1001', '11001', 60, 0, 0, 0, 0, 0),
+('1001', '10001', 250, 0, 0, 0, 0, 0),
+('1002', '01001', 200, 0, 50, 0, 30, 0),
+('1002', '04001', 200, 0, 0, 0, 20, 0),
+('1002', '08001', 80, 0, 0, 0, 0, 0),
+('1003', '01001', 180, 0, 0, 0, 10, 0),
+('1003', '04002', 150, 0, 0, 0, 0, 0),
+('1003', '11001', 50, 0, 0, 0, 0, 0);
+
+INSERT INTO gcdc_master (GC_CODE, objectValue, personid, thedate, thetime, BEGIN_TIME, END_TIME) VALUES
+('2001', 'GC2001', '00101', '2026-12-01', '早餐', '2026-12-01 07:00', '2026-12-01 08:00'),
+('2002', 'GC2002', '00101', '2026-12-01', '中餐', '2026-12-01 11:30', '2026-12-01 12:30'),
+('2003', 'GC2003', '00101', '2026-12-02', '中餐', '2026-12-02 11:30', '2026-12-02 12:30');
+
+INSERT INTO gcdc_detail (GC_CODE, Col1, Col2, Col3, Col4, Col5, Col6, Col7, Col8, Col9) VALUES
+('2001', '谷薯类', '402010091', 80, 85, 90, 75, 80, 70, 120),
+('2001', '蛋类', '402010096', 90, 90, 85, 80, 95, 100, 60),
+('2001', '奶类', '402010097', 70, 75, 80, 85, 90, 80, 250),
+('2002', '谷薯类', '402010091', 85, 80, 80, 90, 75, 70, 220),
+('2002', '蔬菜类', '402010092', 60, 70, 65, 75, 80, 70, 180),
+('2002', '畜禽肉类', '402010094', 90, 85, 80, 85, 90, 80, 80),
+('2003', '谷薯类', '402010091', 75, 80, 85, 80, 75, 85, 170),
+('2003', '蔬菜类', '402010092', 70, 65, 70, 75, 60, 80, 150),
+('2003', '蛋类', '402010096', 85, 90, 80, 85, 90, 80, 50);
+
+INSERT INTO t_food (FOOD_NUMB, FOOD_CODE, WATER, VITC, PROTEIN, FAT, CHO) VALUES
+('01001', '01001', 13.3, 0, 7.4, 0.8, 77.9),
+('01002', '01002', 12.7, 0, 11.2, 1.5, 73.6),
+('04001', '04001', 94.6, 31, 1.5, 0.1, 3.2),
+('04002', '04002', 94.4, 19, 0.9, 0.2, 4.0),
+('08001', '08001', 46.8, 0, 13.2, 37.0, 2.4),
+('10001', '10001', 89.8, 1, 3.0, 3.2, 3.4),
+('11001', '11001', 74.1, 0, 13.3, 8.8, 2.8);
+
+INSERT INTO dd_material (matcode, matname, foodsodyes, v63, protein, fat, niacin, vita, vitb1, vitb2, vitc, vite, fe, ca, zn) VALUES
+('101', '大米', '1', 100, 7.4, 0.8, 1.9, 0, 0.11, 0.05, 0, 0.46, 1.1, 13, 1.7),
+('102', '小麦粉', '1', 100, 11.2, 1.5, 2.0, 0, 0.28, 0.08, 0, 1.8, 3.5, 31, 1.64),
+('401', '大白菜', '1', 87, 1.5, 0.1, 0.6, 20, 0.04, 0.05, 31, 0.76, 0.7, 50, 0.38),
+('402', '番茄', '1', 97, 0.9, 0.2, 0.6, 92, 0.03, 0.03, 19, 0.57, 0.4, 10, 0.13),
+('801', '猪肉', '1', 100, 13.2, 37.0, 3.5, 18, 0.22, 0.16, 0, 0.35, 1.6, 6, 2.06),
+('1001', '牛奶', '1', 100, 3.0, 3.2, 0.1, 24, 0.03, 0.14, 1, 0.21, 0.3, 104, 0.42),
+('1101', '鸡蛋', '1', 88, 13.3, 8.8, 0.2, 234, 0.11, 0.27, 0, 1.84, 2.0, 56, 1.1);
+
+INSERT INTO dt_preiod_fm (finyear, period, preiod_fmcode) VALUES ('2026', '12', '1');
+
+INSERT INTO dt_foodcg_fs (finyear, period, foodcg_fscode, foodcg_fmcode, dpreiod_fmcode, propotion) VALUES
+('2026', '12', '101', '11', '1', 1),
+('2026', '12', '102', '12', '1', 1.5);
+
+INSERT INTO dt_foodcg_detail (finyear, period, foodcg_fscode, mealcode) VALUES
+('2026', '12', '101', '102,1101,1001'),
+('2026', '12', '102', '101,401,801');
+
+INSERT INTO dris_level (levelcode, energy, upperlimit, "MS.CM.LevelCode.MainStaple", "MS.CM.LevelCode.Vegetables", "MS.CM.LevelCode.Frtuits", "MS.CM.LevelCode.DairyProductCode", "MS.CM.LevelCode.Eggs", "MS.CM.LevelCode.Meats", "MS.CM.LevelCode.VegetableOil") VALUES
+('MS.CM.LevelCode.MainStaple', 0.55, 1, 0, 0, 0, 0, 0, 0, 0),
+('MS.CM.LevelCode.Vegetables', 0.05, 1, 0, 0, 0, 0, 0, 0, 0),
+('MS.CM.LevelCode.Frtuits', 0.05, 1, 0, 0, 0, 0, 0, 0, 0),
+('MS.CM.LevelCode.DairyProductCode', 0.07, 1, 0, 0, 0, 0, 0, 0, 0),
+('MS.CM.LevelCode.Eggs', 0.05, 1, 0, 0, 0, 0, 0, 0, 0),
+('MS.CM.LevelCode.Meats', 0.13, 1, 0, 0, 0, 0, 0, 0, 0),
+('MS.CM.LevelCode.VegetableOil', 0.08, 1, 0, 0, 0, 0, 0, 0, 0),
+('MS.CM.LevelCode.LfattilivingColloid', 0.01, 1, 0, 0, 0, 0, 0, 0, 0),
+('MS.CM.LevelCode.Nuts', 0.01, 1, 0, 0, 0, 0, 0, 0, 0);

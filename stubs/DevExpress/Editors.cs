@@ -74,6 +74,7 @@ namespace DevExpress.XtraEditors.Repository
         internal BaseEdit Owner;
 
         public event EventHandler Click;
+        public event EventHandler Enter;
 
         public string Name { get; set; }
         public bool AutoHeight { get; set; }
@@ -206,7 +207,10 @@ namespace DevExpress.XtraEditors
 {
     public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
 
-    public class XtraUserControl : UserControl { }
+    public class XtraUserControl : UserControl
+    {
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+    }
 
     public class LabelControl : Label
     {
@@ -592,9 +596,11 @@ namespace DevExpress.XtraEditors
             return null;
         }
 
+        /// <summary>Without a display format, the short date as the program's Chinese systems show it (yyyy-MM-dd).</summary>
         protected override string FormatValue(object value)
         {
-            return value is DateTime ? Properties.DisplayFormat.Format(value) : string.Empty;
+            if (!(value is DateTime)) return string.Empty;
+            return Properties.DisplayFormat.FormatString == string.Empty ? ((DateTime)value).ToString("yyyy-MM-dd") : Properties.DisplayFormat.Format(value);
         }
 
         protected override Control GetPopupControl()

@@ -33,6 +33,7 @@ namespace DevExpress.XtraGrid.Columns
         public bool Visible { get; set; }
         public int VisibleIndex { get; set; }
         public int Width { get; set; }
+        public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
     }
 
     public class GridColumnCollection : List<GridColumn>
@@ -160,6 +161,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public AppearanceObject Row { get; } = new AppearanceObject();
         public AppearanceObject RowSeparator { get; } = new AppearanceObject();
         public AppearanceObject SelectedRow { get; } = new AppearanceObject();
+        public AppearanceObject TopNewRow { get; } = new AppearanceObject();
         public AppearanceObject VertLine { get; } = new AppearanceObject();
     }
 
@@ -304,6 +306,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         internal void OnCellClick(MouseEventArgs e, int rowHandle, int columnIndex)
         {
             List<GridColumn> shown = ShownColumns();
+            if (columnIndex >= 0 && columnIndex < shown.Count) _focusedColumn = shown[columnIndex];
             if (RowCellClick != null && rowHandle >= 0)
                 RowCellClick(this, new RowCellClickEventArgs(e, rowHandle, columnIndex >= 0 && columnIndex < shown.Count ? shown[columnIndex] : null));
             if (RowClick != null && rowHandle >= 0)
@@ -395,6 +398,7 @@ namespace DevExpress.XtraGrid
             _grid.CellMouseClick += delegate(object sender, DataGridViewCellMouseEventArgs e)
             {
                 if (View != null) View.OnCellClick(new MouseEventArgs(e.Button, e.Clicks, e.X, e.Y, 0), e.RowIndex, e.ColumnIndex);
+                OnClick(EventArgs.Empty);
             };
         }
 

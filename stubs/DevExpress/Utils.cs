@@ -8,6 +8,12 @@ namespace DevExpress.Utils
 {
     public enum DefaultBoolean { True, False, Default }
 
+    public struct PointFloat
+    {
+        public PointFloat(float x, float y) { X = x; Y = y; }
+        public float X, Y;
+    }
+
     public enum FormatType { None, Numeric, DateTime, Custom }
 
     public class FormatInfo

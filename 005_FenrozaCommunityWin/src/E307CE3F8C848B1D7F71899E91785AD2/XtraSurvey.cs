@@ -9,7 +9,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraReports;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraReports.Parameters;
 
 namespace Fenroza.Community.Win
 {

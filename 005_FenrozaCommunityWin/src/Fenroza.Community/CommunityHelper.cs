@@ -141,7 +141,7 @@ namespace Fenroza.Community
         /// <summary>
         /// 本表的查询加上条件后执行
         /// </summary>
-        private static DataTable Query(string select, string condition)
+        internal static DataTable Query(string select, string condition)
         {
             string text = condition == null ? string.Empty : condition.Trim();
             string sql;
@@ -232,6 +232,34 @@ namespace Fenroza.Community
             {
                 db.CloseConnection();
             }
+        }
+
+        #endregion
+
+        #region 饮食记录分析
+
+        /// <summary>
+        /// 食物参考摄入记录（视图 gcdc：每条记录的每个食物组一行，score1..score6 为其评分）
+        /// </summary>
+        public static DataTable GetGcdc(string condition)
+        {
+            return Query("SELECT * FROM gcdc", condition);
+        }
+
+        /// <summary>
+        /// 饭菜明细记录（视图 foodcg：每条饭菜记录的每个食物一行，amount1..amount4 为早领、午领、晚剩、夜剩的量）
+        /// </summary>
+        public static DataTable GetFoodCG(string condition)
+        {
+            return Query("SELECT * FROM foodcg", condition);
+        }
+
+        /// <summary>
+        /// 食物的监测类别（objectValue）：按食物编码取
+        /// </summary>
+        public static DataTable GetFoodJcTypeByCode(string foodCode)
+        {
+            return Query("SELECT *, FoodClass AS objectValue FROM FoodInfo", "WHERE FoodCode = '" + Escape(foodCode) + "'");
         }
 
         #endregion

@@ -3,10 +3,8 @@ namespace Fenroza.Community.Win {
 	using System.Drawing;
 	using System.Drawing.Printing;
 	using DevExpress.XtraPrinting;
-	using DevExpress.XtraPrintingLinks;
 	using DevExpress.XtraReports;
 	using DevExpress.XtraCharts;
-	using DevExpress.XtraCharts.UI;
 	using DevExpress.XtraReports.UI;
 
 	
@@ -60,7 +58,7 @@ namespace Fenroza.Community.Win {
 			pieSeriesView2 = new DevExpress.XtraCharts.PieSeriesView();
 			chartTitle2 = new DevExpress.XtraCharts.ChartTitle();
 			eD9LdaGRDA = new DevExpress.XtraReports.UI.DetailBand();
-			TBgLbs8M9T = new DevExpress.XtraReports.UI.XRTable();
+			tablecanary = new DevExpress.XtraReports.UI.XRTable();
 			HVLLDP9Kfa = new DevExpress.XtraReports.UI.XRTableRow();
 			HCkL0vhAGw = new DevExpress.XtraReports.UI.XRTableCell();
 			rceLOaiSnJ = new DevExpress.XtraReports.UI.XRTableCell();
@@ -209,7 +207,7 @@ namespace Fenroza.Community.Win {
 			BG6xkOrFGM = new DevExpress.XtraReports.UI.XRTableCell();
 			x1jxAxZnVS = new DevExpress.XtraReports.UI.XRTableCell();
 			KOsx6alb7e = new DevExpress.XtraReports.UI.XRLabel();
-			((System.ComponentModel.ISupportInitialize)TBgLbs8M9T).BeginInit();
+			((System.ComponentModel.ISupportInitialize)tablecanary).BeginInit();
 			((System.ComponentModel.ISupportInitialize)B4MxsZTYHB).BeginInit();
 			((System.ComponentModel.ISupportInitialize)simpleDiagram3D1).BeginInit();
 			((System.ComponentModel.ISupportInitialize)series1).BeginInit();
@@ -230,19 +228,19 @@ namespace Fenroza.Community.Win {
 			// 
 			// eD9LdaGRDA
 			// 
-			eD9LdaGRDA.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] { TBgLbs8M9T, AnoL4m9iax });
+			eD9LdaGRDA.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] { tablecanary, AnoL4m9iax });
 			eD9LdaGRDA.HeightF = 528f;
 			eD9LdaGRDA.Name = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(163646);
 			eD9LdaGRDA.Padding = new DevExpress.XtraPrinting.PaddingInfo(0, 0, 0, 0, 100f);
 			eD9LdaGRDA.TextAlignment = DevExpress.XtraPrinting.TextAlignment.TopLeft;
-			TBgLbs8M9T.BackColor = System.Drawing.Color.FromArgb(224, 224, 224);
-			TBgLbs8M9T.BorderColor = System.Drawing.Color.White;
-			TBgLbs8M9T.Borders = DevExpress.XtraPrinting.BorderSide.All;
-			TBgLbs8M9T.Font = new System.Drawing.Font(CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(163662), 10.5f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
-			TBgLbs8M9T.LocationFloat = new DevExpress.Utils.PointFloat(10.00032f, 56.25f);
-			TBgLbs8M9T.Name = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(163670);
-			TBgLbs8M9T.Padding = new DevExpress.XtraPrinting.PaddingInfo(10, 5, 10, 5, 100f);
-			TBgLbs8M9T.Rows.AddRange(new DevExpress.XtraReports.UI.XRTableRow[] {
+			tablecanary.BackColor = System.Drawing.Color.FromArgb(224, 224, 224);
+			tablecanary.BorderColor = System.Drawing.Color.White;
+			tablecanary.Borders = DevExpress.XtraPrinting.BorderSide.All;
+			tablecanary.Font = new System.Drawing.Font(CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(163662), 10.5f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
+			tablecanary.LocationFloat = new DevExpress.Utils.PointFloat(10.00032f, 56.25f);
+			tablecanary.Name = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(163670);
+			tablecanary.Padding = new DevExpress.XtraPrinting.PaddingInfo(10, 5, 10, 5, 100f);
+			tablecanary.Rows.AddRange(new DevExpress.XtraReports.UI.XRTableRow[] {
             HVLLDP9Kfa,
             HHpLVUo7Od,
             pmDLPQToSF,
@@ -255,12 +253,12 @@ namespace Fenroza.Community.Win {
             ubHcdIMMaM,
             hN6c0eKia1,
             rXlckmHyTh});
-			TBgLbs8M9T.SizeF = new System.Drawing.SizeF(606.9997f, 450f);
-			TBgLbs8M9T.StylePriority.UseBackColor = false;
-			TBgLbs8M9T.StylePriority.UseBorderColor = false;
-			TBgLbs8M9T.StylePriority.UseBorders = false;
-			TBgLbs8M9T.StylePriority.UseFont = false;
-			TBgLbs8M9T.StylePriority.UsePadding = false;
+			tablecanary.SizeF = new System.Drawing.SizeF(606.9997f, 450f);
+			tablecanary.StylePriority.UseBackColor = false;
+			tablecanary.StylePriority.UseBorderColor = false;
+			tablecanary.StylePriority.UseBorders = false;
+			tablecanary.StylePriority.UseFont = false;
+			tablecanary.StylePriority.UsePadding = false;
 			// 
 			// HVLLDP9Kfa
 			// 
@@ -1424,7 +1422,7 @@ namespace Fenroza.Community.Win {
 			base.PageWidth = 827;
 			base.PaperKind = System.Drawing.Printing.PaperKind.A4;
 			base.Version = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(169122);
-			((System.ComponentModel.ISupportInitialize)TBgLbs8M9T).EndInit();
+			((System.ComponentModel.ISupportInitialize)tablecanary).EndInit();
 			((System.ComponentModel.ISupportInitialize)simpleDiagram3D1).EndInit();
 			((System.ComponentModel.ISupportInitialize)pie3DSeriesLabel1).EndInit();
 			((System.ComponentModel.ISupportInitialize)pie3DSeriesView1).EndInit();

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
 using System.Data;
-using PinYin;
 using Fenroza.Core;
 using Fenroza.Community;
 using Fenroza.Core.Win;
@@ -465,7 +464,7 @@ namespace Fenroza.Community.Win
                         }
                         if (conclusion.Trim() == string.Empty)
                             conclusion = "无。";
-                        xrLabel1.Text = conclusion;
+                        vQDxE4XDVb.Text = conclusion;
                         
                         conclusion +="\r\n"; 
                         conclusion +="注：\r\n";
@@ -474,7 +473,7 @@ namespace Fenroza.Community.Win
                         conclusion +="③能量及营养素摄入量计算均按照食部中可食部分的含量而计算的，实际摄入量有参\r\n与就餐的个体自行参与自行决定。\r\n";
                         conclusion +="④参考中国居民参考摄入量（DRIs）的建议以推荐摄入量为基础得到结果。\r\n";
 
-                        xrLabel1.Text = conclusion;
+                        vQDxE4XDVb.Text = conclusion;
 
                     }
                 }

@@ -12,7 +12,6 @@ namespace Fenroza.Community.Win
     using DevExpress.XtraEditors.Repository;
     using DevExpress.XtraGrid;
     using DevExpress.XtraGrid.Columns;
-    using DevExpress.XtraGrid.Repository;
     using DevExpress.XtraGrid.Views.Base;
     using DevExpress.XtraGrid.Views.Grid;
 
@@ -379,7 +378,7 @@ namespace Fenroza.Community.Win
             this.pfcgbmGridColumn.AppearanceCell.Font = new Font("黑体", 14.25f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.pfcgbmGridColumn.AppearanceCell.Options.UseFont = true;
             this.pfcgbmGridColumn.Caption = "选择";
-            this.pfcgbmGridColumn.FieldName = "pfcgbm";
+            this.pfcgbmGridColumn.FieldName = "checked";
             this.pfcgbmGridColumn.Name = "pfcgbmGridColumn";
             this.pfcgbmGridColumn.OptionsColumn.AllowMerge = DefaultBoolean.True;
             this.pfcgbmGridColumn.Visible = true;

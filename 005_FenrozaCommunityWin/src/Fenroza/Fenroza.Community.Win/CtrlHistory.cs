@@ -331,18 +331,18 @@ namespace Fenroza.Community.Win
                         int focusedRowHandle = this.gridView2.FocusedRowHandle;
                         DataTable dataSource = this.gridControl2.DataSource as DataTable;
                         string str = dataSource.Rows[focusedRowHandle]["objectKey1"].ToString();
-                        string str2 = dataSource.Rows[focusedRowHandle]["pfcgbm"].ToString();
+                        string str2 = dataSource.Rows[focusedRowHandle]["checked"].ToString();
                         foreach (DataRow row in dataSource.Rows)
                         {
                             if (row["objectKey1"].ToString() == str)
                             {
                                 if (str2 == "true")
                                 {
-                                    row["pfcgbm"] = "false";
+                                    row["checked"] = "false";
                                 }
                                 else
                                 {
-                                    row["pfcgbm"] = "true";
+                                    row["checked"] = "true";
                                 }
                             }
                         }

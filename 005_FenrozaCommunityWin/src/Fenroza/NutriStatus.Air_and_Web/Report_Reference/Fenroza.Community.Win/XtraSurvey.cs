@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraCharts;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraPrinting.BarCode;
 
 namespace Fenroza.Community.Win {
     public partial class XtraSurvey : DevExpress.XtraReports.UI.XtraReport {

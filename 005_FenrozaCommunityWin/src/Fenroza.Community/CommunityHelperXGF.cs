@@ -1,0 +1,50 @@
+using System.Data;
+
+namespace Fenroza.Community
+{
+    /// <summary>
+    /// 社区营养的业务函数（饭菜记录、食物参考摄入记录、食物成分、膳食参考摄入量）。
+    /// 参数可以是完整的 SELECT（原样执行），或接在本表查询上的条件、AND 开头的子句。
+    /// </summary>
+    public class CommunityHelperXGF
+    {
+        /// <summary>饭菜记录（foodcg_master）</summary>
+        public static DataTable GetFoodcgMaster(string condition)
+        {
+            return CommunityHelper.Query("SELECT * FROM foodcg_master", condition);
+        }
+
+        /// <summary>饭菜记录的食物（foodcg_detail：MorBeg、NoonBeg 为早、午领取量，SupBeg、DinBeg 为晚、夜剩余量）</summary>
+        public static DataTable GetFoodcgDetail(string condition)
+        {
+            return CommunityHelper.Query("SELECT * FROM foodcg_detail", condition);
+        }
+
+        /// <summary>食物参考摄入记录（gcdc_master）</summary>
+        public static DataTable GetGcdcMaster(string condition)
+        {
+            return CommunityHelper.Query("SELECT * FROM gcdc_master", condition);
+        }
+
+        /// <summary>食物参考摄入记录的明细（gcdc_detail：Col2 为标准编码，Col3..Col8 为六项评分）</summary>
+        public static DataTable GetGcdcDetail(string condition)
+        {
+            return CommunityHelper.Query("SELECT * FROM gcdc_detail", condition);
+        }
+
+        /// <summary>食物成分（t_food，按 FOOD_NUMB 取）</summary>
+        public static DataTable GetFood(string condition)
+        {
+            return CommunityHelper.Query("SELECT * FROM t_food", condition);
+        }
+
+        /// <summary>
+        /// 一类食物的膳食参考摄入量（dris_level）：energy 为推荐供能比例，upperlimit 为本类的系数，
+        /// 以各类别编码为名的列为本类对该类的系数
+        /// </summary>
+        public static DataTable GetDris(string levelCode)
+        {
+            return CommunityHelper.Query("SELECT * FROM dris_level", "WHERE levelcode = '" + levelCode.Replace("'", "''") + "'");
+        }
+    }
+}

@@ -1,0 +1,87 @@
+// Stand-in for ZD.COM.NutriStar.NutriMonitor, another product's nutrition engine that can't be had:
+// it computes from the data that its callers pass. A grade is the mean of the scores; the analysis
+// of food records counts the kinds of food of each food group per day and compares them with the
+// kinds that the Chinese dietary guidelines (中国居民膳食指南 2016) recommend.
+using System;
+using System.Collections.Generic;
+using System.Data;
+
+namespace ZD.COM.NutriStar
+{
+    public class NutriMonitor
+    {
+        /// <summary>A food group of the guidelines: its food classes (first two digits of a food code) and the kinds a day.</summary>
+        private class FoodGroup
+        {
+            public string Name;
+            public string[] Classes;
+            public int KindsPerDay;
+        }
+
+        private static readonly FoodGroup[] Groups =
+        {
+            new FoodGroup { Name = "谷类、薯类、杂豆类", Classes = new[] { "01", "02", "03" }, KindsPerDay = 3 },
+            new FoodGroup { Name = "蔬菜、菌藻和水果类", Classes = new[] { "04", "05", "06" }, KindsPerDay = 4 },
+            new FoodGroup { Name = "鱼、蛋、禽肉、畜肉类", Classes = new[] { "08", "09", "11", "12" }, KindsPerDay = 3 },
+            new FoodGroup { Name = "奶、大豆、坚果类", Classes = new[] { "07", "10" }, KindsPerDay = 2 }
+        };
+
+        /// <summary>All groups together: kinds of food a day.</summary>
+        private const int TotalKindsPerDay = 12;
+
+        /// <summary>
+        /// The grade of a standard from its scores: their mean.
+        /// </summary>
+        public float GetStandardGrade(int[] scores)
+        {
+            if (scores == null || scores.Length == 0) return 0;
+            float sum = 0;
+            foreach (int score in scores) sum += score;
+            return sum / scores.Length;
+        }
+
+        /// <summary>
+        /// The variety of the foods eaten: foods (objectKey1 the food, objectKey its food class) over
+        /// the days of the records (thedate). One row per food group and one for all foods: the kinds
+        /// of food, the days, the kinds a day, the kinds a day recommended, and whether they reach it.
+        /// </summary>
+        public DataTable GetAnalyResult(DataTable foods, DataTable records)
+        {
+            DataTable result = new DataTable();
+            result.Columns.Add("foodgroup", typeof(string)).Caption = "食物类别";
+            result.Columns.Add("kinds", typeof(int)).Caption = "食物种数";
+            result.Columns.Add("days", typeof(int)).Caption = "天数";
+            result.Columns.Add("perday", typeof(double)).Caption = "平均每天种数";
+            result.Columns.Add("standard", typeof(int)).Caption = "推荐每天种数";
+            result.Columns.Add("evaluate", typeof(string)).Caption = "评价";
+
+            HashSet<string> days = new HashSet<string>();
+            foreach (DataRow record in records.Rows)
+                days.Add(record["thedate"].ToString());
+            int dayCount = Math.Max(days.Count, 1);
+
+            HashSet<string> all = new HashSet<string>();
+            foreach (FoodGroup group in Groups)
+            {
+                HashSet<string> kinds = new HashSet<string>();
+                foreach (DataRow food in foods.Rows)
+                {
+                    if (Array.IndexOf(group.Classes, food["objectKey"].ToString()) >= 0)
+                        kinds.Add(food["objectKey1"].ToString());
+                }
+                all.UnionWith(kinds);
+                AddResult(result, group.Name, kinds.Count, dayCount, group.KindsPerDay);
+            }
+            foreach (DataRow food in foods.Rows)
+                all.Add(food["objectKey1"].ToString());
+            AddResult(result, "合计", all.Count, dayCount, TotalKindsPerDay);
+            return result;
+        }
+
+        private static void AddResult(DataTable result, string group, int kinds, int days, int standard)
+        {
+            double perDay = Math.Round((double)kinds / days, 1);
+            result.Rows.Add(group, kinds, days, perDay, standard, perDay >= standard ? "达到" : "不足");
+        }
+    }
+}
