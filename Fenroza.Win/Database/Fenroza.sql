@@ -915,7 +915,8 @@ SELECT m.personid, m.thedate, m.thetime, m.objectValue, m.GC_CODE, m.personid AS
   d.Col3 AS score1, d.Col4 AS score2, d.Col5 AS score3, d.Col6 AS score4, d.Col7 AS score5, d.Col8 AS score6
 FROM gcdc_master m INNER JOIN gcdc_detail d ON d.GC_CODE = m.GC_CODE;
 
--- 食物成分（每100克）：FOOD_NUMB 食物编号，FOOD_CODE 食物编码（前两位为类别）
+-- 食物成分（每100克）：FOOD_NUMB 食物编号（FoodInfo 的 FoodCode），FOOD_CODE 成分表的编码，前两位为来源类别：
+-- 01 动物性食物，02..06 谷薯、蔬果等植物性食物，其余为油脂等纯能量食物
 CREATE TABLE t_food (
   FOOD_NUMB TEXT COLLATE NOCASE PRIMARY KEY,
   FOOD_CODE TEXT COLLATE NOCASE,
@@ -1015,13 +1016,13 @@ INSERT INTO gcdc_detail (GC_CODE, Col1, Col2, Col3, Col4, Col5, Col6, Col7, Col8
 ('2003', '蛋类', '402010096', 85, 90, 80, 85, 90, 80, 50);
 
 INSERT INTO t_food (FOOD_NUMB, FOOD_CODE, WATER, VITC, PROTEIN, FAT, CHO) VALUES
-('01001', '01001', 13.3, 0, 7.4, 0.8, 77.9),
-('01002', '01002', 12.7, 0, 11.2, 1.5, 73.6),
+('01001', '02001', 13.3, 0, 7.4, 0.8, 77.9),
+('01002', '02002', 12.7, 0, 11.2, 1.5, 73.6),
 ('04001', '04001', 94.6, 31, 1.5, 0.1, 3.2),
 ('04002', '04002', 94.4, 19, 0.9, 0.2, 4.0),
-('08001', '08001', 46.8, 0, 13.2, 37.0, 2.4),
-('10001', '10001', 89.8, 1, 3.0, 3.2, 3.4),
-('11001', '11001', 74.1, 0, 13.3, 8.8, 2.8);
+('08001', '01001', 46.8, 0, 13.2, 37.0, 2.4),
+('10001', '01002', 89.8, 1, 3.0, 3.2, 3.4),
+('11001', '01003', 74.1, 0, 13.3, 8.8, 2.8);
 
 INSERT INTO dd_material (matcode, matname, foodsodyes, v63, protein, fat, niacin, vita, vitb1, vitb2, vitc, vite, fe, ca, zn) VALUES
 ('101', '大米', '1', 100, 7.4, 0.8, 1.9, 0, 0.11, 0.05, 0, 0.46, 1.1, 13, 1.7),
@@ -1035,8 +1036,8 @@ INSERT INTO dd_material (matcode, matname, foodsodyes, v63, protein, fat, niacin
 INSERT INTO dt_preiod_fm (finyear, period, preiod_fmcode) VALUES ('2026', '12', '1');
 
 INSERT INTO dt_foodcg_fs (finyear, period, foodcg_fscode, foodcg_fmcode, dpreiod_fmcode, propotion) VALUES
-('2026', '12', '101', '11', '1', 1),
-('2026', '12', '102', '12', '1', 1.5);
+('2026', '12', '101', '11', '1', 0.5),
+('2026', '12', '102', '12', '1', 0.6);
 
 INSERT INTO dt_foodcg_detail (finyear, period, foodcg_fscode, mealcode) VALUES
 ('2026', '12', '101', '102,1101,1001'),

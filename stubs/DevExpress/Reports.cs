@@ -2,6 +2,8 @@
 // keeps the bands and controls that the code puts into it. It is "printed" as text: ExportToText writes
 // the visible controls band by band, a label as its text, a grid in a PrintableComponentContainer as
 // its column captions and rows (as the grid shows them), one line each, cells separated by tabs.
+// Bands print in page order (margins, header, detail, detail reports by level), the controls of a band
+// from top to bottom; a table prints row by row, a chart (DevExpress.XtraCharts) its titles and points.
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
@@ -70,8 +72,18 @@ namespace DevExpress.XtraReports.UI
         internal virtual void Print(List<string> lines)
         {
             if (!string.IsNullOrEmpty(Text)) lines.Add(Text);
-            foreach (XRControl control in Controls)
+            foreach (XRControl control in InLayoutOrder(Controls))
                 if (control.Visible) control.Print(lines);
+        }
+
+        /// <summary>The controls from top to bottom, then left to right, as they stand on the page.</summary>
+        private static List<XRControl> InLayoutOrder(List<XRControl> controls)
+        {
+            List<XRControl> sorted = new List<XRControl>(controls);
+            sorted.Sort((a, b) => a.LocationFloat.Y != b.LocationFloat.Y ? a.LocationFloat.Y.CompareTo(b.LocationFloat.Y)
+                : a.LocationFloat.X != b.LocationFloat.X ? a.LocationFloat.X.CompareTo(b.LocationFloat.X)
+                : controls.IndexOf(a).CompareTo(controls.IndexOf(b)));
+            return sorted;
         }
     }
 

@@ -60,9 +60,12 @@ namespace Fenroza.Tests
 
             string printed = Report("摄入平衡建议");
             Assert.Contains("餐期(2026-12-01至2026-12-02)", printed);
-            Assert.Contains("蛋白质\tg$\t164.3$\t65$\t252.8\t蛋白质摄入过度", printed);
-            Assert.Contains("钙\tmg$\t468.8$\t800$\t58.6\t钙摄入不足", printed);
+            // CG1003 is a lunch of plan 102 at 0.6: protein of rice, cabbage (87% edible) and pork, each 100 g times 0.05.
+            Assert.Contains("蛋白质\tg$\t65.7$\t65$\t101.1\t蛋白质摄入正常", printed);
+            Assert.Contains("钙\tmg$\t187.5$\t800$\t23.4\t钙摄入不足", printed);
             Assert.Contains("碳水化合物\t67.5g\t59.9\t50-65", printed);
+            Assert.Contains("动物性类\t3.4g\t62.6%", printed);
+            Assert.Contains("评价\t摄入动物性食物过多", printed);
             Assert.Empty(Messages);
         }
 
@@ -168,11 +171,16 @@ namespace Fenroza.Tests
             Tick(screen, "gridView2", "pfcgbmGridColumn", "gridControl2_Click");
         }
 
-        /// <summary>The text of the report window with this caption, which the screen shows.</summary>
+        /// <summary>The text of the report window with this caption, which the screen shows; the window is closed.</summary>
         private static string Report(string caption)
         {
             foreach (Form form in Application.OpenForms)
-                if (form is RibbonFormReport && form.Text == caption) return form.Controls["Report"].Text;
+            {
+                if (!(form is RibbonFormReport) || form.Text != caption) continue;
+                string text = form.Controls["Report"].Text;
+                form.Close();
+                return text;
+            }
             throw new Xunit.Sdk.XunitException("no report " + caption);
         }
 
