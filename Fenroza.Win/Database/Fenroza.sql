@@ -230,7 +230,8 @@ INSERT INTO PRIVILEGE (PRIVILEGE_CODE, PRIVILEGE_NAME, UPPER_CODE, SERIAL_INDEX,
 ('00110', '数据备份', '001', '010', '功能', 'Fenroza.UserWin.CtrlBackup', NULL),
 ('002', '社区营养', '0', '002', '菜单', NULL, NULL),
 ('00201', '菜谱维护', '002', '001', '功能', 'Fenroza.Community.Win.CtrlMenu', NULL),
-('00202', '膳食模板', '002', '002', '功能', 'Fenroza.Community.Win.CtrlDietaryModule', NULL);
+('00202', '膳食模板', '002', '002', '功能', 'Fenroza.Community.Win.CtrlDietaryModule', NULL),
+('00209', '每日膳食记录', '002', '009', '功能', 'Fenroza.Community.Win.CtrlDailyFoodRecord', NULL);
 
 INSERT INTO GROUP_INFO (GROUP_CODE, GROUP_NAME, DESCRIPTION) VALUES ('01', '系统管理员', '系统管理的全部功能');
 
@@ -837,3 +838,131 @@ INSERT INTO MealTimeDict (DictType, DictCode, DictDesc) VALUES
 ('A', '1', '早餐'),
 ('A', '2', '中餐'),
 ('A', '3', '晚餐');
+
+-- 每日膳食记录 (CtrlDailyFoodRecord, issue 16) ---------------------------------------------------
+-- 每日膳食记录：GUID 为记录编号，日期为 yyyy-MM-dd，日膳食类型 '餐' 为一餐的记录；明细以 父GUID 属于记录
+CREATE TABLE DailyCG (
+  GUID TEXT COLLATE NOCASE PRIMARY KEY,
+  食谱时间 TEXT COLLATE NOCASE,
+  用餐时间 TEXT COLLATE NOCASE,
+  备注 TEXT COLLATE NOCASE,
+  LastOperate TEXT COLLATE NOCASE,
+  UnitCode TEXT COLLATE NOCASE,
+  CreateTime TEXT COLLATE NOCASE,
+  日膳食类型 TEXT COLLATE NOCASE
+);
+
+-- 食重 × 热量时点 = 入选食重（克），不超过标准食重；确认记餐的食物编码、来源、加工方式、能量(kcal)、蛋白质(g)
+CREATE TABLE DailyCGDetail (
+  父GUID TEXT COLLATE NOCASE,
+  GUID TEXT COLLATE NOCASE,
+  序号 INTEGER,
+  食物名称 TEXT COLLATE NOCASE,
+  食物代码 TEXT COLLATE NOCASE,
+  标准食重 REAL,
+  入选食重 REAL,
+  食重 REAL,
+  热量时点 REAL,
+  地区 TEXT COLLATE NOCASE,
+  脚标1 REAL,
+  脚标2 REAL,
+  FInformationCode TEXT COLLATE NOCASE,
+  FRecID TEXT COLLATE NOCASE,
+  PauseCookingName TEXT COLLATE NOCASE,
+  EnergyKilocalorie REAL,
+  FProteinG REAL
+);
+
+-- 食物的加工方式：PauseCookingN 为加工后的能量（kcal/100g），FProteinG 为蛋白质（g/100g）
+CREATE TABLE InnerLeftSuppliers (
+  FInformation_Code TEXT COLLATE NOCASE,
+  FRecID TEXT COLLATE NOCASE,
+  PauseCookingName TEXT COLLATE NOCASE,
+  PauseCookingN REAL,
+  FProteinG REAL,
+  PRIMARY KEY (FInformation_Code, FRecID)
+);
+
+-- 食堂的食物（FoodKindCode '12'）
+CREATE TABLE Comm_PreFood (
+  FoodKindCode TEXT COLLATE NOCASE,
+  FoodCode TEXT COLLATE NOCASE,
+  FoodName TEXT COLLATE NOCASE,
+  PRIMARY KEY (FoodKindCode, FoodCode)
+);
+
+-- 食堂周菜谱：每餐一条（uintcode 为单位，Meal 为餐次，MDetailNo 为就餐人数的收集明细），明细为每500人的食物用量
+CREATE TABLE Comm_WeekMenuMaster (
+  DetailNo TEXT COLLATE NOCASE PRIMARY KEY,
+  uintcode TEXT COLLATE NOCASE,
+  Date TEXT COLLATE NOCASE,
+  OccurTimes INTEGER,
+  Meal TEXT COLLATE NOCASE,
+  MDetailNo TEXT COLLATE NOCASE
+);
+
+CREATE TABLE Comm_WeekMenuDetail (
+  DetailNo TEXT COLLATE NOCASE,
+  Food TEXT COLLATE NOCASE,
+  MealCode TEXT COLLATE NOCASE,
+  Quantity REAL,
+  PRIMARY KEY (DetailNo, Food, MealCode)
+);
+
+-- 收集数据中各餐次的就餐人数
+CREATE TABLE Comm_CollectMealSum (
+  MDetailNo TEXT COLLATE NOCASE PRIMARY KEY,
+  BreakfastQuantity REAL,
+  LunchQuantity REAL,
+  DinnerQuantity REAL
+);
+
+-- 每餐的营养素得分
+CREATE TABLE Comm_DayMenuSum (
+  DetailNo TEXT COLLATE NOCASE,
+  Meal TEXT COLLATE NOCASE,
+  CarbohydrateQ REAL,
+  AshQ REAL,
+  WaterQ REAL,
+  FatQ REAL,
+  DietaryFiberQ REAL,
+  ProteinQ REAL
+);
+
+-- 收集对象的字典：Name 为字典名（CustomerType 就餐对象类型），Value 为值，Label 为名称
+CREATE TABLE CollectObjectMaster (
+  Name TEXT COLLATE NOCASE,
+  Value TEXT COLLATE NOCASE,
+  Label TEXT COLLATE NOCASE,
+  PRIMARY KEY (Name, Value)
+);
+
+INSERT INTO InnerLeftSuppliers (FInformation_Code, FRecID, PauseCookingName, PauseCookingN, FProteinG) VALUES
+('01001', '1', '蒸', 116, 2.6),
+('01001', '2', '煮粥', 46, 1.1),
+('04001', '1', '清炒', 45, 1.5),
+('04001', '2', '水煮', 17, 1.5),
+('04002', '1', '生食', 19, 0.9),
+('04002', '2', '炒蛋', 86, 5.1);
+
+INSERT INTO Comm_PreFood (FoodKindCode, FoodCode, FoodName) VALUES
+('12', '01001', '大米'),
+('12', '01002', '小麦粉'),
+('12', '04001', '大白菜'),
+('12', '04002', '番茄');
+
+INSERT INTO Comm_WeekMenuMaster (DetailNo, uintcode, Date, OccurTimes, Meal, MDetailNo) VALUES
+('WM001', '00101', '2026-12-07', 1, '早餐', 'MC001'),
+('WM002', '00101', '2026-12-07', 1, '午餐', 'MC001');
+
+INSERT INTO Comm_WeekMenuDetail (DetailNo, Food, MealCode, Quantity) VALUES
+('WM001', '01002', 'B', 25000),
+('WM002', '01001', 'L', 50000),
+('WM002', '04001', 'L', 60000);
+
+INSERT INTO Comm_CollectMealSum (MDetailNo, BreakfastQuantity, LunchQuantity, DinnerQuantity) VALUES
+('MC001', 200, 250, 100);
+
+INSERT INTO CollectObjectMaster (Name, Value, Label) VALUES
+('CustomerType', '1', '学生'),
+('CustomerType', '2', '教职工');

@@ -74,6 +74,7 @@ namespace DevExpress.XtraEditors.Repository
         internal BaseEdit Owner;
 
         public event EventHandler Click;
+        public event EventHandler Enter;
 
         public string Name { get; set; }
         public bool AutoHeight { get; set; }
@@ -161,6 +162,14 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemCheckEdit : RepositoryItem
     {
+        private string _caption;
+
+        public string Caption
+        {
+            get { return _caption; }
+            set { _caption = value; Changed(); }
+        }
+
         public string DisplayValueChecked { get; set; }
         public string DisplayValueUnchecked { get; set; }
         public object ValueChecked { get; set; }
@@ -244,6 +253,7 @@ namespace DevExpress.XtraEditors
     public class GroupControl : GroupBox, ISupportInitialize
     {
         public BorderStyles BorderStyle { get; set; }
+        public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -284,6 +294,9 @@ namespace DevExpress.XtraEditors
         {
             Visible = false;
         }
+
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public new BorderStyles BorderStyle { get; set; }
 
         public void BeginInit() { }
         public void EndInit() { }
@@ -606,6 +619,30 @@ namespace DevExpress.XtraEditors
         }
     }
 
+    /// <summary>A check box with its caption; Checked is its value.</summary>
+    public class CheckEdit : BaseEdit
+    {
+        private readonly RepositoryItemCheckEdit _properties = new RepositoryItemCheckEdit();
+
+        public CheckEdit() : base(new CheckBox())
+        {
+            _properties.Owner = this;
+            ((CheckBox)Box).CheckedChanged += delegate { if (CheckedChanged != null) CheckedChanged(this, EventArgs.Empty); };
+        }
+
+        public event EventHandler CheckedChanged;
+
+        public RepositoryItemCheckEdit Properties { get { return _properties; } }
+
+        public bool Checked
+        {
+            get { return ((CheckBox)Box).Checked; }
+            set { ((CheckBox)Box).Checked = value; }
+        }
+
+        protected internal override void ApplyProperties() { Box.Text = _properties.Caption; }
+    }
+
     public class SpinEdit : TextEdit
     {
         public SpinEdit() : base(new TextBox(), new RepositoryItemSpinEdit())
@@ -643,6 +680,11 @@ namespace DevExpress.XtraEditors
         public static DialogResult Show(string text)
         {
             return Show(text, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.None);
+        }
+
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton)
+        {
+            return Show(text, caption, buttons, icon);
         }
 
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)

@@ -17,12 +17,27 @@ using DevExpress.XtraGrid.Views.Grid;
 using NPOI.HSSF.UserModel;
 using NPOI.SS.UserModel;
 
+namespace DevExpress.Data
+{
+    public enum SummaryItemType { Sum, Min, Max, Count, Average, Custom, None }
+}
+
 namespace DevExpress.XtraGrid.Columns
 {
+    /// <summary>The summary of a column in the view's footer: kept as set.</summary>
+    public class GridColumnSummaryItem
+    {
+        public string DisplayFormat { get; set; }
+        public DevExpress.Data.SummaryItemType SummaryType { get; set; } = DevExpress.Data.SummaryItemType.None;
+        public object Tag { get; set; }
+    }
+
     public class OptionsColumn
     {
         public bool AllowEdit { get; set; } = true;
         public bool AllowFocus { get; set; } = true;
+        public bool AllowMove { get; set; } = true;
+        public bool AllowSize { get; set; } = true;
         public DefaultBoolean AllowMerge { get; set; } = DefaultBoolean.Default;
     }
 
@@ -31,6 +46,8 @@ namespace DevExpress.XtraGrid.Columns
         private readonly OptionsColumn _optionsColumn = new OptionsColumn();
 
         public OptionsColumn OptionsColumn { get { return _optionsColumn; } }
+        public GridColumnSummaryItem SummaryItem { get; } = new GridColumnSummaryItem();
+        public RepositoryItem ColumnEdit { get; set; }
         public string Name { get; set; }
         public string Caption { get; set; }
         public string FieldName { get; set; }
@@ -79,6 +96,22 @@ namespace DevExpress.XtraGrid.Views.Base
 
     public delegate void CustomColumnDisplayTextEventHandler(object sender, CustomColumnDisplayTextEventArgs e);
 
+    public class CellValueChangedEventArgs : EventArgs
+    {
+        public CellValueChangedEventArgs(int rowHandle, GridColumn column, object value)
+        {
+            RowHandle = rowHandle;
+            Column = column;
+            Value = value;
+        }
+
+        public int RowHandle { get; private set; }
+        public GridColumn Column { get; private set; }
+        public object Value { get; private set; }
+    }
+
+    public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
+
     public class BaseView : Component, ISupportInitialize
     {
         public string Name { get; set; }
@@ -93,6 +126,8 @@ namespace DevExpress.XtraGrid.Views.Base
 
 namespace DevExpress.XtraGrid.Views.Grid
 {
+    public enum GroupFooterShowMode { Hidden, VisibleIfExpanded, VisibleAlways }
+
     public class RowCellClickEventArgs : MouseEventArgs
     {
         public RowCellClickEventArgs(MouseEventArgs e, int rowHandle, GridColumn column)
@@ -172,6 +207,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool AllowFilter { get; set; } = true;
         public bool AllowSort { get; set; } = true;
         public bool AllowGroup { get; set; } = true;
+        public bool AllowColumnMoving { get; set; } = true;
     }
 
     public class GridOptionsBehavior { public bool Editable { get; set; } = true; }
@@ -197,6 +233,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ColumnAutoWidth { get; set; }
         public bool ShowGroupPanel { get; set; }
         public bool ShowIndicator { get; set; }
+        public bool ShowFooter { get; set; }
     }
 
     public class GridView : BaseView
@@ -218,10 +255,15 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event RowClickEventHandler RowClick;
         public event CellMergeEventHandler CellMerge;
         public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
+        public event CellValueChangedEventHandler CellValueChanged;
+        public event EventHandler DoubleClick;
+        public event KeyEventHandler KeyDown;
+        public event KeyPressEventHandler KeyPress;
 
         public GridViewAppearances Appearance { get; } = new GridViewAppearances();
         public GridOptionsCustomization OptionsCustomization { get; } = new GridOptionsCustomization();
         public string GroupFormat { get; set; }
+        public GroupFooterShowMode GroupFooterShowMode { get; set; }
         public string NewItemRowText { get; set; }
         public GridColumnCollection Columns { get { return _columns; } }
         public GridOptionsBehavior OptionsBehavior { get; private set; }
@@ -282,7 +324,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void SetRowCellValue(int rowHandle, GridColumn column, object value)
         {
             if (rowHandle < 0 || rowHandle >= RowCount) return;
-            Rows[rowHandle][column.FieldName] = value ?? DBNull.Value;
+            bool empty = value == null || (value is string && (string)value == string.Empty && Rows.Table.Columns[column.FieldName].DataType != typeof(string));
+            Rows[rowHandle][column.FieldName] = empty ? DBNull.Value : value;
             GridControl.Refresh();
         }
 
@@ -304,6 +347,19 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void RefreshData() { GridControl.Refresh(); }
 
         internal void OnCurrentRowChanged(int rowHandle) { FocusedRowHandle = rowHandle; }
+
+        internal void OnCellValueChanged(int rowHandle, int columnIndex)
+        {
+            List<GridColumn> shown = ShownColumns();
+            if (CellValueChanged != null && rowHandle >= 0 && columnIndex >= 0 && columnIndex < shown.Count)
+                CellValueChanged(this, new CellValueChangedEventArgs(rowHandle, shown[columnIndex], GetRowCellValue(rowHandle, shown[columnIndex])));
+        }
+
+        internal void OnDoubleClick() { if (DoubleClick != null) DoubleClick(this, EventArgs.Empty); }
+
+        internal void OnKeyDown(KeyEventArgs e) { if (KeyDown != null) KeyDown(this, e); }
+
+        internal void OnKeyPress(KeyPressEventArgs e) { if (KeyPress != null) KeyPress(this, e); }
 
         internal void OnCellClick(MouseEventArgs e, int rowHandle, int columnIndex)
         {
@@ -400,6 +456,10 @@ namespace DevExpress.XtraGrid
             {
                 if (View != null) View.OnCellClick(new MouseEventArgs(e.Button, e.Clicks, e.X, e.Y, 0), e.RowIndex, e.ColumnIndex);
             };
+            _grid.CellValueChanged += delegate(object sender, DataGridViewCellEventArgs e) { if (View != null) View.OnCellValueChanged(e.RowIndex, e.ColumnIndex); };
+            _grid.CellDoubleClick += delegate { if (View != null) View.OnDoubleClick(); };
+            _grid.KeyDown += delegate(object sender, KeyEventArgs e) { if (View != null) View.OnKeyDown(e); };
+            _grid.KeyPress += delegate(object sender, KeyPressEventArgs e) { if (View != null) View.OnKeyPress(e); };
         }
 
         /// <summary>The view; a grid that is given none makes a GridView of its own.</summary>

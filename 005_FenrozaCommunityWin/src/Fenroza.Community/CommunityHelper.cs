@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Data;
 using System.Text.RegularExpressions;
+using Fenroza.Core.Win;
 using Fenroza.Data;
 
 namespace Fenroza.Community
@@ -232,6 +233,131 @@ namespace Fenroza.Community
             {
                 db.CloseConnection();
             }
+        }
+
+        #endregion
+
+        #region 每日膳食记录
+
+        /// <summary>
+        /// 每日膳食记录（主表）
+        /// </summary>
+        public static DataTable GetDailyCG(string condition)
+        {
+            return Query("SELECT * FROM DailyCG", condition);
+        }
+
+        /// <summary>
+        /// 每日膳食记录的食物明细；条件为空时是新记录的空明细
+        /// </summary>
+        public static DataTable GetDailyCGDetail(string condition)
+        {
+            return Query("SELECT * FROM DailyCGDetail", condition.Trim() == string.Empty ? "WHERE 1=0" : condition);
+        }
+
+        /// <summary>
+        /// 保存每日膳食记录及其明细（明细以父GUID属于记录，整体替换）。未指定日膳食类型的记录为“餐”。
+        /// </summary>
+        public static string SaveDailyCG(DataTable master, DataTable detail)
+        {
+            if (master.Rows.Count < 1)
+                return "0|0|保存失败：传入的记录行数不能为空！";
+            foreach (DataRow row in master.Rows)
+            {
+                if (row["日膳食类型"].ToString().Trim() == string.Empty)
+                    row["日膳食类型"] = "餐";
+            }
+            OLEDB db = DatabaseHelper.DefaultDb;
+            try
+            {
+                db.CreateConnection();
+                db.BeginTransaction();
+                BasicObject.ThrowException(Table("DailyCG", "GUID").Save(master));
+                BasicObject.ThrowException(Table("DailyCGDetail").Delete("父GUID='" + Escape(master.Rows[0]["GUID"].ToString()) + "'"));
+                BasicObject.ThrowException(Table("DailyCGDetail").Insert(detail));
+                db.CommitTransaction();
+                return "1|保存成功！";
+            }
+            catch (Exception ex)
+            {
+                db.RollbackTransaction();
+                return "0|" + ex.Message;
+            }
+            finally
+            {
+                db.CloseConnection();
+            }
+        }
+
+        public static string DeleteDailyCG(string guid)
+        {
+            OLEDB db = DatabaseHelper.DefaultDb;
+            try
+            {
+                db.CreateConnection();
+                db.BeginTransaction();
+                BasicObject.ThrowException(Table("DailyCGDetail").Delete("父GUID='" + Escape(guid) + "'"));
+                BasicObject.ThrowException(Table("DailyCG", "GUID").Delete("GUID='" + Escape(guid) + "'"));
+                db.CommitTransaction();
+                return "1|删除成功！";
+            }
+            catch (Exception ex)
+            {
+                db.RollbackTransaction();
+                return "0|" + ex.Message;
+            }
+            finally
+            {
+                db.CloseConnection();
+            }
+        }
+
+        /// <summary>
+        /// 上次食谱的食物：本单位食谱时间在 recipeTime 之前的最近一条“餐”记录的明细
+        /// </summary>
+        public static DataTable GetLastCg(string recipeTime)
+        {
+            string before = DateTime.Parse(recipeTime).ToString("yyyy-MM-dd");
+            string meals = "FROM DailyCG WHERE 日膳食类型='餐' AND UnitCode='" + Escape(GlobalHelper.UserUnitCode ?? string.Empty) + "'";
+            return Query("SELECT * FROM DailyCGDetail", "WHERE 父GUID IN (SELECT GUID " + meals + " AND 食谱时间 = (SELECT MAX(食谱时间) "
+                + meals + " AND 食谱时间 < '" + before + "')) ORDER BY 序号");
+        }
+
+        /// <summary>
+        /// 食堂周菜谱（每餐一条）
+        /// </summary>
+        public static DataTable GetWeekMenuMaster(string condition)
+        {
+            return Query("SELECT * FROM Comm_WeekMenuMaster", condition);
+        }
+
+        /// <summary>
+        /// 周菜谱一餐的食物及每500人的用量
+        /// </summary>
+        public static DataTable GetWeekMunuDetail(string condition)
+        {
+            return Query("SELECT * FROM Comm_WeekMenuDetail", condition);
+        }
+
+        /// <summary>
+        /// 收集数据中各餐次的就餐人数：按收集明细编号取
+        /// </summary>
+        public static DataTable GetMealSumFromCollect(string collectDetailNo)
+        {
+            return Query("SELECT * FROM Comm_CollectMealSum", "WHERE MDetailNo='" + Escape(collectDetailNo) + "'");
+        }
+
+        public static DataTable GetCollectDetailSum(string condition)
+        {
+            return Query("SELECT * FROM Comm_DayMenuSum", condition);
+        }
+
+        /// <summary>
+        /// 收集对象的字典（Name 为字典名，Value 为值，Label 为显示的名称）
+        /// </summary>
+        public static DataTable GetCollectObjectMaster(string condition)
+        {
+            return Query("SELECT * FROM CollectObjectMaster", condition);
         }
 
         #endregion

@@ -11,8 +11,6 @@ namespace Fenroza.Community.Win
 	using DevExpress.XtraGrid;
 	using DevExpress.XtraGrid.Columns;
 	using DevExpress.XtraGrid.Views.Base;
-	using DevExpress.XtraGrid.Views.BandedGrid;
-	using DevExpress.XtraGrid.Views.Card;
 	using DevExpress.XtraGrid.Views.Grid;
 	using Fenroza.Core.Win;
 	public partial class CtrlDailyFoodRecord : CtrlBase
@@ -215,16 +213,16 @@ namespace Fenroza.Community.Win
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void btnBrowseStudent_Click(object sender, EventArgs e)
 		{
-			this.popupBrowseStudent.ShowPopup();
-			this.dateEdit2.Text = this.dateEdit1.Text.Trim().ToString();
-            this.dateEdit3.Text = this.dateEdit1.Text.Trim().ToString();
+			this.popupEditAddableFood.ShowPopup();
+			this.dateAddableStart.Text = this.dateEdit1.Text.Trim().ToString();
+            this.dateAddableEnd.Text = this.dateEdit1.Text.Trim().ToString();
 			BtnStudentSearch_Click(null, null);
 		}
 		#endregion
 
 		private void btnStudentCancel_Click(object sender, EventArgs e)
 		{
-			this.popupBrowseStudent.ClosePopup();
+			this.popupEditAddableFood.ClosePopup();
 		}
 		#region private void BrwStudentPeroid_BeforeShowEvent(object sender, EventArgs e)
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -233,14 +231,14 @@ namespace Fenroza.Community.Win
 			try
             {
                 string strFilter =" where uintcode='"+(GlobalHelper.UserUnitCode ?? "").Replace("'", "''")+"'"; ;
-				string strDateStart = this.dateEdit2.Text.Trim().ToString();
-				string strDateEnd = this.dateEdit3.Text.Trim().ToString();
+				string strDateStart = this.dateAddableStart.Text.Trim().ToString();
+				string strDateEnd = this.dateAddableEnd.Text.Trim().ToString();
 				if ((strDateStart != "") && (strDateEnd != ""))
 				{
                     strFilter += " and dbo.Comm_WeekMenuMaster.Date between '" + strDateStart.Replace("'", "''") + "' and '" + strDateEnd.Replace("'", "''") + "' ";
 				}
 				DataTable dt = CommunityHelper.GetWeekMenuMaster(strFilter + " ORDER BY OccurTimes DESC,Date,Meal DESC");
-				this.gcStudentPeroid.DataSource = dt;
+				this.gridAddableFood.DataSource = dt;
 			}
 			catch (Exception ex)
 			{
@@ -256,7 +254,7 @@ namespace Fenroza.Community.Win
 			try
 			{
 
-				if (this.gvStudentPeroid.FocusedRowHandle >= 0)
+				if (this.viewAddableFood.FocusedRowHandle >= 0)
 				{
 					if (this.gvFood.RowCount > 0)
 					{
@@ -265,8 +263,8 @@ namespace Fenroza.Community.Win
 							this.AppendData("DailyFoodRecord");
 						}
 					}
-					string strDetailNo =this.gvStudentPeroid.GetFocusedDataRow()["DetailNo"].ToString();
-                    string strMDetailNo = this.gvStudentPeroid.GetFocusedDataRow()["MDetailNo"].ToString();
+					string strDetailNo =this.viewAddableFood.GetFocusedDataRow()["DetailNo"].ToString();
+                    string strMDetailNo = this.viewAddableFood.GetFocusedDataRow()["MDetailNo"].ToString();
 					//获取周菜谱明细
 					DataTable dtDetail = CommunityHelper.GetWeekMunuDetail(" WHERE DetailNo='" + strDetailNo.Replace("'", "''") + "'");
 					//获取各餐次就餐人数
@@ -339,7 +337,7 @@ namespace Fenroza.Community.Win
 						}
 					}
 					this.gcFood.DataSource = dtFood;
-					this.popupBrowseStudent.ClosePopup();
+					this.popupEditAddableFood.ClosePopup();
 				}
 			}
 			catch (Exception ex)

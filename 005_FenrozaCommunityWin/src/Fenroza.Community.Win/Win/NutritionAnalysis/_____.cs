@@ -6,9 +6,6 @@ namespace Fenroza.Community.Win {
     using DevExpress.XtraGrid.Columns;
     using DevExpress.XtraGrid.Views.Grid;
     using Fenroza.Core.Win;
-    using DevExpress.XtraCharts;
-    using DevExpress.XtraPivotGrid;
-    using DevExpress.XtraGrid.Views.Grid.ViewInfo;
     using DevExpress.XtraGrid.Views.Base;
     using Fenroza.Common;
     public partial class CtrlDailyFoodRecord : CtrlBase {
@@ -66,7 +63,7 @@ namespace Fenroza.Community.Win {
                         return;
                     }
                     if (dt1.Rows[i]["标准食重"].ToString().Trim() != "") {
-                        if (float.Parse(dt1.Rows[i]["标准食重"].ToString()) <= float.Parse(dt1.Rows[i]["入选食重"].ToString())) {
+                        if (float.Parse(dt1.Rows[i]["标准食重"].ToString()) < float.Parse(dt1.Rows[i]["入选食重"].ToString())) {
                             MessageHelper.Show("第" + dt1.Rows[i]["序号"].ToString() + "行 食物的入选食重大于标准食重");
                             return;
                         }
@@ -93,7 +90,7 @@ namespace Fenroza.Community.Win {
                     dtOriginal.Rows.Add(drRow);
                 }
                 for (int i = 0; i < dt1.Rows.Count; i++) {
-                    dt1.Rows[i]["GUID"] = drRow["GUID"].ToString();
+                    dt1.Rows[i]["父GUID"] = drRow["GUID"].ToString();
                     dt1.Rows[i]["入选食重"] = float.Parse(dt1.Rows[i]["入选食重"].ToString());
                     if (dt1.Rows[i]["热量时点"].ToString().Trim() == "")
                         dt1.Rows[i]["热量时点"] = "0";

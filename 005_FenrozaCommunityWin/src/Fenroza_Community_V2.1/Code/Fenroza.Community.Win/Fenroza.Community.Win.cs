@@ -187,13 +187,13 @@ namespace Fenroza.Community.Win
 			this.foodListGridView.OptionsCustomization.AllowFilter = false;
 			this.foodListGridView.OptionsCustomization.AllowSort = false;
 			this.foodListGridView.OptionsView.ShowGroupPanel = false;
-			this.foodListGridView.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.foodListGridView_KeyPress);
-			this.foodListGridView.DoubleClick += new System.EventHandler(this.foodListGridView_DoubleClick);
+			this.foodListGridView.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.GridView5_KeyPress);
+			this.foodListGridView.DoubleClick += new System.EventHandler(this.GridView5_DoubleClick);
 			// 
 			// foodNameCol
 			// 
-			this.foodNameCol.Caption = "英文名称";
-			this.foodNameCol.FieldName = "FoodName_E";
+			this.foodNameCol.Caption = "加工方式";
+			this.foodNameCol.FieldName = "PauseCookingName";
 			this.foodNameCol.Name = "foodNameCol";
 			this.foodNameCol.OptionsColumn.AllowFocus = false;
 			this.foodNameCol.OptionsColumn.AllowMove = false;
@@ -204,8 +204,8 @@ namespace Fenroza.Community.Win
 			// 
 			// foodUnitCol
 			// 
-			this.foodUnitCol.Caption = "单位";
-			this.foodUnitCol.FieldName = "PortionUnit";
+			this.foodUnitCol.Caption = "能量(KCAL)";
+			this.foodUnitCol.FieldName = "PauseCookingN";
 			this.foodUnitCol.Name = "foodUnitCol";
 			this.foodUnitCol.OptionsColumn.AllowFocus = false;
 			this.foodUnitCol.OptionsColumn.AllowMove = false;
@@ -216,8 +216,8 @@ namespace Fenroza.Community.Win
 			// 
 			// foodNameCHCol
 			// 
-			this.foodNameCHCol.Caption = "中文名称";
-			this.foodNameCHCol.FieldName = "FoodName_CH";
+			this.foodNameCHCol.Caption = "蛋白质(G)";
+			this.foodNameCHCol.FieldName = "FProteinG";
 			this.foodNameCHCol.Name = "foodNameCHCol";
 			this.foodNameCHCol.OptionsColumn.AllowFocus = false;
 			this.foodNameCHCol.OptionsColumn.AllowMove = false;
@@ -233,7 +233,7 @@ namespace Fenroza.Community.Win
 			this.btnShowFood.Size = new System.Drawing.Size(38, 23);
 			this.btnShowFood.TabIndex = 1;
 			this.btnShowFood.Text = "显示";
-			this.btnShowFood.Click += new System.EventHandler(this.btnShowFood_Click);
+			this.btnShowFood.Click += new System.EventHandler(this.GridView5_DoubleClick);
 			// 
 			// popupAddableFood
 			// 
@@ -500,12 +500,12 @@ namespace Fenroza.Community.Win
 			this.viewAddableFood.OptionsCustomization.AllowFilter = false;
 			this.viewAddableFood.OptionsCustomization.AllowSort = false;
 			this.viewAddableFood.OptionsView.ShowGroupPanel = false;
-			this.viewAddableFood.CustomColumnDisplayText += new DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventHandler(this.viewAddableFood_CustomColumnDisplayText);
+			this.viewAddableFood.CustomColumnDisplayText += new DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventHandler(this.GridView_CustomColumnDisplayText);
 			// 
 			// colPinyinName
 			// 
-			this.colPinyinName.Caption = "食物名称(拼音)";
-			this.colPinyinName.FieldName = "SortNo";
+			this.colPinyinName.Caption = "日期";
+			this.colPinyinName.FieldName = "Date";
 			this.colPinyinName.Name = "2jpvHktXWm";
 			this.colPinyinName.OptionsColumn.AllowEdit = false;
 			this.colPinyinName.Visible = true;
@@ -514,8 +514,8 @@ namespace Fenroza.Community.Win
 			// 
 			// colFullPinyinName
 			// 
-			this.colFullPinyinName.Caption = "食物名称(全拼)";
-			this.colFullPinyinName.FieldName = "FoodName_CH";
+			this.colFullPinyinName.Caption = "餐次";
+			this.colFullPinyinName.FieldName = "Meal";
 			this.colFullPinyinName.Name = "Uw4vfGiD1B";
 			this.colFullPinyinName.OptionsColumn.AllowEdit = false;
 			this.colFullPinyinName.Visible = true;
@@ -537,7 +537,7 @@ namespace Fenroza.Community.Win
 			this.btnViewDetails.Size = new System.Drawing.Size(59, 23);
 			this.btnViewDetails.TabIndex = 117;
 			this.btnViewDetails.Text = "查看详情";
-			this.btnViewDetails.Click += new System.EventHandler(this.btnViewDetails_Click);
+			this.btnViewDetails.Click += new System.EventHandler(this.gvStudentPeroid_DoubleClycle);
 			// 
 			// lblAddableTo
 			// 
@@ -567,7 +567,7 @@ namespace Fenroza.Community.Win
 			this.btnAddableQuery.Size = new System.Drawing.Size(65, 23);
 			this.btnAddableQuery.TabIndex = 116;
 			this.btnAddableQuery.Text = "查询";
-			this.btnAddableQuery.Click += new System.EventHandler(this.btnAddableQuery_Click);
+			this.btnAddableQuery.Click += new System.EventHandler(this.BtnStudentSearch_Click);
 			// 
 			// dateAddableEnd
 			// 
@@ -589,7 +589,7 @@ namespace Fenroza.Community.Win
 			this.btnAddableClose.Size = new System.Drawing.Size(65, 23);
 			this.btnAddableClose.TabIndex = 115;
 			this.btnAddableClose.Text = "关闭";
-			this.btnAddableClose.Click += new System.EventHandler(this.btnAddableClose_Click);
+			this.btnAddableClose.Click += new System.EventHandler(this.btnStudentCancel_Click);
 			// 
 			// lblSearchText
 			// 
@@ -786,7 +786,7 @@ namespace Fenroza.Community.Win
 			// colFoodName
 			// 
 			this.colFoodName.Caption = "食物名称";
-			this.colFoodName.FieldName = "Food_Name";
+			this.colFoodName.FieldName = "FFoodName";
 			this.colFoodName.Name = "CJXTdSArKP";
 			this.colFoodName.OptionsColumn.AllowEdit = false;
 			this.colFoodName.OptionsColumn.AllowFocus = false;
@@ -817,7 +817,7 @@ namespace Fenroza.Community.Win
 			// colEnergy
 			// 
 			this.colEnergy.Caption = "能量(KCAL)";
-			this.colEnergy.FieldName = "Fat";
+			this.colEnergy.FieldName = "EnergyKilocalorie";
 			this.colEnergy.Name = "2psFVNAIBZ";
 			this.colEnergy.OptionsColumn.AllowSize = false;
 			this.colEnergy.Visible = true;
@@ -849,7 +849,7 @@ namespace Fenroza.Community.Win
 			// colDescription
 			// 
 			this.colDescription.Caption = "描述";
-			this.colDescription.FieldName = "Description";
+			this.colDescription.FieldName = "PauseCookingName";
 			this.colDescription.Name = "qJevlQarmM";
 			this.colDescription.Visible = true;
 			this.colDescription.VisibleIndex = 6;
@@ -886,7 +886,7 @@ namespace Fenroza.Community.Win
 			// colFoodId
 			// 
 			this.colFoodId.Caption = "食物编号";
-			this.colFoodId.FieldName = "GUID";
+			this.colFoodId.FieldName = "FInformationCode";
 			this.colFoodId.Name = "ieuFFXG0k5";
 			this.colFoodId.OptionsColumn.AllowSize = false;
 			this.colFoodId.Visible = true;
@@ -1002,7 +1002,7 @@ namespace Fenroza.Community.Win
 			this.lstFoodNames.Size = new System.Drawing.Size(240, 430);
 			this.lstFoodNames.TabIndex = 80;
 			this.lstFoodNames.Tag = "最多显示列表";
-			this.lstFoodNames.DoubleClick += new System.EventHandler(this.lstFoodNames_DoubleClick);
+			this.lstFoodNames.DoubleClick += new System.EventHandler(this.ListBoxControl1_SelectedIndexChanged);
 			this.lstFoodNames.KeyDown += new System.Windows.Forms.KeyEventHandler(this.lstFoodNames_KeyDown);
 			// 
 			// lblFoodName
@@ -1021,7 +1021,7 @@ namespace Fenroza.Community.Win
 			this.btnHide.Size = new System.Drawing.Size(73, 21);
 			this.btnHide.TabIndex = 94;
 			this.btnHide.Text = "隐藏";
-			this.btnHide.Click += new System.EventHandler(this.btnHide_Click);
+			this.btnHide.Click += new System.EventHandler(this.GridView5_FocusedRowChanged);
 			// 
 			// btnSearch
 			// 
@@ -1031,7 +1031,7 @@ namespace Fenroza.Community.Win
 			this.btnSearch.Size = new System.Drawing.Size(73, 21);
 			this.btnSearch.TabIndex = 93;
 			this.btnSearch.Text = "搜索";
-			this.btnSearch.Click += new System.EventHandler(this.btnSearch_Click);
+			this.btnSearch.Click += new System.EventHandler(this.TextEdit1_TextChanged);
 			// 
 			// txtFoodName
 			// 
@@ -1040,8 +1040,8 @@ namespace Fenroza.Community.Win
 			this.txtFoodName.Size = new System.Drawing.Size(164, 21);
 			this.txtFoodName.TabIndex = 10;
 			this.txtFoodName.Tag = "注：全拼输入为英语输入法";
-			this.txtFoodName.EditValueChanged += new System.EventHandler(this.txtFoodName_EditValueChanged);
-			this.txtFoodName.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txtFoodName_KeyUp);
+			this.txtFoodName.EditValueChanged += new System.EventHandler(this.TextEdit1_TextChanged);
+			this.txtFoodName.KeyUp += new System.Windows.Forms.KeyEventHandler(this.TextEdit1_KeyDown);
 			// 
 			// btnRestoreFuzzy
 			// 
@@ -1062,7 +1062,7 @@ namespace Fenroza.Community.Win
 			this.btnPrint.TabIndex = 145;
 			this.btnPrint.Text = "打印";
 			this.btnPrint.Visible = false;
-			this.btnPrint.Click += new System.EventHandler(this.btnPrint_Click);
+			this.btnPrint.Click += new System.EventHandler(this.btnReset_Click);
 			// 
 			// btnExport
 			// 
@@ -1073,7 +1073,7 @@ namespace Fenroza.Community.Win
 			this.btnExport.TabIndex = 144;
 			this.btnExport.Text = "导出";
 			this.btnExport.Visible = false;
-			this.btnExport.Click += new System.EventHandler(this.btnExport_Click);
+			this.btnExport.Click += new System.EventHandler(this.BtnExport_Click);
 			// 
 			// btnFuzzyQuery
 			// 
@@ -1083,7 +1083,7 @@ namespace Fenroza.Community.Win
 			this.btnFuzzyQuery.Size = new System.Drawing.Size(131, 23);
 			this.btnFuzzyQuery.TabIndex = 142;
 			this.btnFuzzyQuery.Text = "是否使用模糊查询";
-			this.btnFuzzyQuery.Click += new System.EventHandler(this.btnFuzzyQuery_Click);
+			this.btnFuzzyQuery.Click += new System.EventHandler(this.TextEdit1_TextChanged);
 			// 
 			// btnClear
 			// 
@@ -1093,7 +1093,7 @@ namespace Fenroza.Community.Win
 			this.btnClear.Size = new System.Drawing.Size(71, 23);
 			this.btnClear.TabIndex = 136;
 			this.btnClear.Text = "清除";
-			this.btnClear.Click += new System.EventHandler(this.btnClear_Click);
+			this.btnClear.Click += new System.EventHandler(this.button4_Click);
 			// 
 			// btnAdd
 			// 
@@ -1103,7 +1103,7 @@ namespace Fenroza.Community.Win
 			this.btnAdd.Size = new System.Drawing.Size(71, 23);
 			this.btnAdd.TabIndex = 137;
 			this.btnAdd.Text = "新增";
-			this.btnAdd.Click += new System.EventHandler(this.btnAdd_Click);
+			this.btnAdd.Click += new System.EventHandler(this.button2_Click);
 			// 
 			// btnImportExcel
 			// 
@@ -1113,7 +1113,7 @@ namespace Fenroza.Community.Win
 			this.btnImportExcel.Size = new System.Drawing.Size(167, 23);
 			this.btnImportExcel.TabIndex = 140;
 			this.btnImportExcel.Text = "导入Excel数据库到客户端";
-			this.btnImportExcel.Click += new System.EventHandler(this.btnImportExcel_Click);
+			this.btnImportExcel.Click += new System.EventHandler(this.BtnFoodImport_Click);
 			// 
 			// chkBrandedFood
 			// 
@@ -1132,7 +1132,7 @@ namespace Fenroza.Community.Win
 			this.btnConditionReturn.Size = new System.Drawing.Size(109, 23);
 			this.btnConditionReturn.TabIndex = 148;
 			this.btnConditionReturn.Text = "条件接口返回";
-			this.btnConditionReturn.Click += new System.EventHandler(this.btnConditionReturn_Click);
+			this.btnConditionReturn.Click += new System.EventHandler(this.Return);
 			// 
 			// popupEditAddableFood
 			// 
@@ -1161,7 +1161,7 @@ namespace Fenroza.Community.Win
 			this.Controls.Add(this.popupEditAddableFood);
 			this.Name = "pJqalElFEH";
 			this.Size = new System.Drawing.Size(1020, 492);
-			this.Load += new System.EventHandler(this.CtrlDailyFoodRecord_Load);
+			this.Load += new System.EventHandler(this.ReDailyFoodRecord_Load);
 			((System.ComponentModel.ISupportInitialize)this.grpConfirmMeal).EndInit();
 			this.grpConfirmMeal.ResumeLayout(false);
 			this.grpConfirmMeal.PerformLayout();

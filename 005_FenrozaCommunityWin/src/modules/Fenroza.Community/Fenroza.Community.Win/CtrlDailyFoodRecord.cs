@@ -113,9 +113,9 @@ namespace Fenroza.Community.Win
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (PPkFhM26XD != null))
+            if (disposing && (components != null))
             {
-                PPkFhM26XD.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

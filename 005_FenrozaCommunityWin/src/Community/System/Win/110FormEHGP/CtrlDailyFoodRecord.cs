@@ -1,18 +1,10 @@
 using System;
 using System.Windows.Forms;
 using Fenroza.Core.Win;
-using NutriStar.Common.Entity;
-using Jalrarix.Service.Business;
-using Jalrarix.Adaptor.GenericDAO.Base;
-using Jalrarix.Context.OMEContext.MRContext;
 using Fenroza.Core;
-using NutriStar.Business.Shared;
 using System.Data;
-using DevExpress.XtraCharts;
 using DevExpress.XtraPrinting;
 using PinYinLib;
-using Jalrarix.LIB.Helper;
-using NutriStar.Business.XGF.AnalyzeService;
 
 namespace Fenroza.Community.Win
 {
@@ -30,26 +22,26 @@ namespace Fenroza.Community.Win
         private DevExpress.XtraEditors.GroupControl groupControl1;
         private DevExpress.XtraEditors.GroupControl groupControl2;
         private DevExpress.XtraEditors.PanelControl panelControl1;
-        private DevExpress.XtraEditors.ListBoxControl listBoxControl1;
+        private DevExpress.XtraEditors.ListBoxControl lstFoodNames;
         private DevExpress.XtraEditors.LabelControl labelControl1;
         private DevExpress.XtraEditors.SimpleButton simpleButton1;
         private DevExpress.XtraEditors.SimpleButton simpleButton2;
-        private DevExpress.XtraEditors.TextEdit textEdit1;
+        private DevExpress.XtraEditors.TextEdit txtFoodName;
         private DevExpress.XtraEditors.DateEdit dateEdit1;
         private DevExpress.XtraEditors.LabelControl labelControl2;
         private DevExpress.XtraEditors.LabelControl labelControl3;
         private DevExpress.XtraEditors.DateEdit dateEdit2;
-        private DevExpress.XtraEditors.GroupControl panelControl7;
-        private DevExpress.XtraGrid.GridControl gridControl5;
-        private DevExpress.XtraGrid.Views.Grid.GridView gridView5;
+        private DevExpress.XtraEditors.GroupControl grpFoodClassTree;
+        private DevExpress.XtraGrid.GridControl foodNameGrid;
+        private DevExpress.XtraGrid.Views.Grid.GridView foodListGridView;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn1;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn2;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn3;
         private DevExpress.XtraEditors.SimpleButton simpleButton3;
-        private DevExpress.XtraGrid.GridControl gridControl2;
-        private DevExpress.XtraGrid.Views.Grid.GridView gridView6;
+        private DevExpress.XtraGrid.GridControl gridFoodRecord;
+        private DevExpress.XtraGrid.Views.Grid.GridView viewFoodRecord;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn34;
-        private DevExpress.XtraGrid.Columns.GridColumn gridColumn35;
+        private DevExpress.XtraGrid.Columns.GridColumn colWeight;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn36;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn37;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn38;
@@ -109,6 +101,7 @@ namespace Fenroza.Community.Win
             : base()
         {
             InitializeComponent();
+            InitializeFamilies();
             flag = false;
         }
 
@@ -132,17 +125,17 @@ namespace Fenroza.Community.Win
                 IsEnterForNext = true;
 
                 DataTable dataTab = CommunityHelper.GetLoadFood();
-                listBoxControl1.Items.Clear();
+                lstFoodNames.Items.Clear();
                 if (dataTab.Rows.Count > 0)
                 {
                     for (int i = 0; i < dataTab.Rows.Count; i++)
-                        listBoxControl1.Items.Add(dataTab.Rows[i]["FInformationCode"].ToString());
+                        lstFoodNames.Items.Add(dataTab.Rows[i]["FoodCode"].ToString());
                 }
                 SetListCgDetail("");
                 Return(null, null);
                 outLeftKcalResult = "";
 
-                panelControl7.Visible = false;
+                grpFoodClassTree.Visible = false;
                 this.Tag = "1";//记录此控件已加载
             }
             catch (System.Exception ex)
@@ -169,10 +162,10 @@ namespace Fenroza.Community.Win
         /// <param name="filter"></param>
         private void SetListSort(string filter)
         {
-            DataTable dtRet = CommunityHelper.GetFoodIdName(filter + " order by CHARINDEX(substring(FModel,2,len(FModel)-1), FModel)");
-            listBoxControl1.DataSource = dtRet;
-            listBoxControl1.DisplayMember = "FModel";
-            listBoxControl1.ValueMember = "FInformationCode";
+            DataTable dtRet = CommunityHelper.GetFoodIdName(filter + " order by CHARINDEX(substring(FoodName,2,len(FoodName)-1), FoodName)");
+            lstFoodNames.DataSource = dtRet;
+            lstFoodNames.DisplayMember = "FoodName";
+            lstFoodNames.ValueMember = "FoodCode";
         }
 
         /// <summary>
@@ -183,7 +176,7 @@ namespace Fenroza.Community.Win
         {
             DataTable dtRet = CommunityHelper.GetDailyCGDetail(filter);
             dtRet.Columns.Add("FFoodName");
-            gridControl2.DataSource = dtRet;
+            gridFoodRecord.DataSource = dtRet;
         }
 
         /// <summary>
@@ -195,10 +188,10 @@ namespace Fenroza.Community.Win
         {
             try
             {
-                if (textEdit1.Text.Trim().ToString() != "")
+                if (txtFoodName.Text.Trim().ToString() != "")
                 {
-                    string keyword = textEdit1.Text.Trim().ToString().Replace("'", "''");
-                    string FModel = " and (FModel like '" + keyword + "%' or FModel like '%" + keyword + "%')";
+                    string keyword = txtFoodName.Text.Trim().ToString().Replace("'", "''");
+                    string FModel = " and (FoodName like '" + keyword + "%' or FoodName like '%" + keyword + "%')";
                     SetListSort(FModel);
                 }
             }
@@ -217,7 +210,7 @@ namespace Fenroza.Community.Win
         {
             if (e.KeyCode == Keys.Down)
             {
-                listBoxControl1.Focus();
+                lstFoodNames.Focus();
             }
         }
 
@@ -230,11 +223,11 @@ namespace Fenroza.Community.Win
         {
             try
             {
-                if (listBoxControl1.SelectedIndex >= 0)
+                if (lstFoodNames.SelectedIndex >= 0)
                 {
-                    string code = (listBoxControl1.SelectedValue).ToString();
-                    string model = (listBoxControl1.Text).ToString();
-                    DataTable dtRecord = gridControl2.DataSource as DataTable;
+                    string code = (lstFoodNames.SelectedValue).ToString();
+                    string model = (lstFoodNames.Text).ToString();
+                    DataTable dtRecord = gridFoodRecord.DataSource as DataTable;
                     for (int i = 0; i < dtRecord.Rows.Count; i++)
                     {
                         if (dtRecord.Rows[i]["FInformationCode"].ToString() == code)
@@ -247,10 +240,10 @@ namespace Fenroza.Community.Win
                     dr["FInformationCode"] = code;
                     dr["FFoodName"] = model;
                     dtRecord.Rows.Add(dr);
-                    gridControl2.DataSource = dtRecord;
-                    gridControl2.Focus();
-                    gridView6.FocusedColumn = gridColumn35;
-                    gridView6.FocusedRowHandle = gridView6.RowCount - 1;
+                    gridFoodRecord.DataSource = dtRecord;
+                    gridFoodRecord.Focus();
+                    viewFoodRecord.FocusedColumn = colWeight;
+                    viewFoodRecord.FocusedRowHandle = viewFoodRecord.RowCount - 1;
                     regAgain = false;
                     this.Tag = "2";//记录饮食记录表的日期有改动
                 }
@@ -272,12 +265,12 @@ namespace Fenroza.Community.Win
             {
                 ClearGridView5Data();
 
-                string lsFoodGuid = gridView6.GetFocusedDataRow()["FInformationCode"].ToString();
+                string lsFoodGuid = viewFoodRecord.GetFocusedDataRow()["FInformationCode"].ToString();
                 DataTable dt = CommunityHelperXGF.GetInnerLeftSuppliers("and FInformation_Code ='" + lsFoodGuid.Replace("'", "''") + "'");
                 if (dt.Rows.Count < 1) return;
-                gridControl5.DataSource = dt;
-                panelControl7.Visible = true;
-                gridControl5.Focus();
+                foodNameGrid.DataSource = dt;
+                grpFoodClassTree.Visible = true;
+                foodNameGrid.Focus();
             }
             catch (System.Exception ex)
             {
@@ -292,7 +285,7 @@ namespace Fenroza.Community.Win
         /// <param name="e"></param>
         private void GridView5_FocusedRowChanged(object sender, EventArgs e)
         {
-            panelControl7.Visible = false;
+            grpFoodClassTree.Visible = false;
         }
 
         /// <summary>
@@ -337,19 +330,19 @@ namespace Fenroza.Community.Win
         /// </summary>
         private void HandleGridView()
         {
-            int row = gridView6.FocusedRowHandle;
-            DataTable dtRecord = gridControl2.DataSource as DataTable;
+            int row = viewFoodRecord.FocusedRowHandle;
+            DataTable dtRecord = gridFoodRecord.DataSource as DataTable;
 
-            dtRecord.Rows[row]["FRecID"] = gridView5.GetFocusedDataRow()["FRecID"].ToString(); //食物来源ID
-            dtRecord.Rows[row]["PauseCookingName"] = gridView5.GetFocusedDataRow()["PauseCookingName"].ToString(); //加工方式
-            dtRecord.Rows[row]["EnergyKilocalorie"] = gridView5.GetFocusedDataRow()["PauseCookingN"].ToString(); //能量
-            dtRecord.Rows[row]["FProteinG"] = gridView5.GetFocusedDataRow()["FProteinG"].ToString();
-            gridControl2.DataSource = dtRecord;
+            dtRecord.Rows[row]["FRecID"] = foodListGridView.GetFocusedDataRow()["FRecID"].ToString(); //食物来源ID
+            dtRecord.Rows[row]["PauseCookingName"] = foodListGridView.GetFocusedDataRow()["PauseCookingName"].ToString(); //加工方式
+            dtRecord.Rows[row]["EnergyKilocalorie"] = foodListGridView.GetFocusedDataRow()["PauseCookingN"].ToString(); //能量
+            dtRecord.Rows[row]["FProteinG"] = foodListGridView.GetFocusedDataRow()["FProteinG"].ToString();
+            gridFoodRecord.DataSource = dtRecord;
 
-            gridView6.FocusedColumn = gridColumn35;
-            panelControl7.Visible = false;
-            textEdit1.Focus();
-            textEdit1.SelectAll();
+            viewFoodRecord.FocusedColumn = colWeight;
+            grpFoodClassTree.Visible = false;
+            txtFoodName.Focus();
+            txtFoodName.SelectAll();
         }
                 
         #endregion

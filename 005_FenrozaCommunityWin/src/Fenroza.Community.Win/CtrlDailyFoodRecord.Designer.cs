@@ -1,0 +1,275 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraTab;
+using Fenroza.Core.Win;
+
+namespace Fenroza.Community.Win
+{
+    /// <summary>
+    /// CtrlDailyFoodRecord 的设计器部分：声明 InitializeComponent（确认记餐）创建的控件，
+    /// 并创建其余几部分代码使用的控件，每部分一个页签：确认记餐（食物检索、加工方式）、
+    /// 食物用量（Excel 导入、周菜谱追加）、每日膳食记录（保存、查询、删除、重算食重）。
+    /// </summary>
+    public partial class CtrlDailyFoodRecord
+    {
+        #region InitializeComponent 创建的控件
+        private DevExpress.XtraEditors.GroupControl grpConfirmMeal;
+        private DevExpress.XtraGrid.Columns.GridColumn foodNameCol;
+        private DevExpress.XtraGrid.Columns.GridColumn foodUnitCol;
+        private DevExpress.XtraGrid.Columns.GridColumn foodNameCHCol;
+        private DevExpress.XtraEditors.SimpleButton btnShowFood;
+        private DevExpress.XtraEditors.PopupContainerControl popupAddableFood;
+        private DevExpress.XtraEditors.PopupContainerControl popupNutrientFilter;
+        private DevExpress.XtraEditors.GroupControl grpNutrientFilter;
+        private DevExpress.XtraEditors.SimpleButton btnNutrientSearch;
+        private DevExpress.XtraEditors.DateEdit dateNutrientEnd;
+        private DevExpress.XtraEditors.LabelControl lblNutrientTo;
+        private DevExpress.XtraEditors.DateEdit dateNutrientStart;
+        private DevExpress.XtraEditors.LabelControl lblNutrients;
+        private DevExpress.XtraGrid.GridControl gridNutrientItems;
+        private DevExpress.XtraGrid.Views.Grid.GridView viewNutrientItems;
+        private DevExpress.XtraGrid.Columns.GridColumn colItem;
+        private DevExpress.XtraGrid.Columns.GridColumn colSubItem;
+        private DevExpress.XtraGrid.GridControl gridAddableFood;
+        private DevExpress.XtraGrid.Views.Grid.GridView viewAddableFood;
+        private DevExpress.XtraGrid.Columns.GridColumn colPinyinName;
+        private DevExpress.XtraGrid.Columns.GridColumn colFullPinyinName;
+        private DevExpress.XtraEditors.LabelControl lblAddableFood;
+        private DevExpress.XtraEditors.SimpleButton btnViewDetails;
+        private DevExpress.XtraEditors.LabelControl lblAddableTo;
+        private DevExpress.XtraEditors.DateEdit dateAddableStart;
+        private DevExpress.XtraEditors.SimpleButton btnAddableQuery;
+        private DevExpress.XtraEditors.DateEdit dateAddableEnd;
+        private DevExpress.XtraEditors.SimpleButton btnAddableClose;
+        private DevExpress.XtraEditors.LabelControl lblSearchText;
+        private DevExpress.XtraEditors.TextEdit txtSearchItem;
+        private DevExpress.XtraEditors.PopupContainerEdit popupEditNutrient;
+        private DevExpress.XtraEditors.LabelControl lblSearchItem;
+        private DevExpress.XtraGrid.Columns.GridColumn colFoodName;
+        private DevExpress.XtraGrid.Columns.GridColumn colStandardPortion;
+        private DevExpress.XtraGrid.Columns.GridColumn colEnergy;
+        private DevExpress.XtraGrid.Columns.GridColumn colServing;
+        private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repoServing;
+        private DevExpress.XtraGrid.Columns.GridColumn colDescription;
+        private DevExpress.XtraGrid.Columns.GridColumn colUnitType;
+        private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repoUnitType;
+        private DevExpress.XtraGrid.Columns.GridColumn colNutritionStructure;
+        private DevExpress.XtraGrid.Columns.GridColumn colFoodId;
+        private DevExpress.XtraGrid.Columns.GridColumn colFoodType;
+        private DevExpress.XtraGrid.Columns.GridColumn colFoodNameE;
+        private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repoTextEdit1;
+        private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repoTextEdit2;
+        private DevExpress.XtraEditors.Repository.RepositoryItemComboBox repoComboBox;
+        private DevExpress.XtraEditors.Repository.RepositoryItemPopupContainerEdit repoPopupContainerEdit;
+        private DevExpress.XtraEditors.DateEdit dateEnd;
+        private DevExpress.XtraEditors.LabelControl lblEndDate;
+        private DevExpress.XtraEditors.LabelControl lblStartDate;
+        private DevExpress.XtraEditors.DateEdit dateStart;
+        private DevExpress.XtraEditors.PanelControl pnlFoodSearch;
+        private DevExpress.XtraEditors.LabelControl lblFoodName;
+        private DevExpress.XtraEditors.SimpleButton btnHide;
+        private DevExpress.XtraEditors.SimpleButton btnSearch;
+        private DevExpress.XtraEditors.SimpleButton btnRestoreFuzzy;
+        private DevExpress.XtraEditors.SimpleButton btnPrint;
+        private DevExpress.XtraEditors.SimpleButton btnExport;
+        private DevExpress.XtraEditors.SimpleButton btnFuzzyQuery;
+        private DevExpress.XtraEditors.SimpleButton btnClear;
+        private DevExpress.XtraEditors.SimpleButton btnAdd;
+        private DevExpress.XtraEditors.SimpleButton btnImportExcel;
+        private DevExpress.XtraEditors.CheckEdit chkBrandedFood;
+        private DevExpress.XtraEditors.SimpleButton btnConditionReturn;
+        private DevExpress.XtraEditors.PopupContainerEdit popupEditAddableFood;
+        #endregion
+
+        #region 食物用量（Excel 导入、周菜谱追加）
+        private GridControl gcFood;
+        private GridView gvFood;
+        private GridColumn colFood;
+        private TextEdit txtFoodQuantity;
+        private CheckEdit ceInGarden;
+        private SimpleButton btnBrowseStudent;
+        private bool _BlnNextRow;
+        #endregion
+
+        #region 每日膳食记录
+        private DateEdit fuxFx9oYLj;          // 用餐时间
+        private DateEdit qMVFloaDXG;          // 食谱时间
+        private TextEdit Dx5vFmOomh;          // 备注
+        private TextEdit s0oF2RoTfN;          // 食物检索
+        private CheckEdit d8KvlQ32dN;         // 全部入选食重
+        private GroupControl grpDailyDetail;
+        private GridControl PAhFOEHM9V;       // 膳食明细
+        private GridView gVKFiX43ch;
+        private GridColumn Hmtv2bVRqk;        // 标准食重
+        private GridColumn KflFVAu0Lt;        // 入选食重
+        private GridColumn ocTFk57ca2;        // 食重
+        private GridColumn uxTFH7rDBx;        // 热量时点
+        private PopupContainerEdit qf7vwm0Trc; // 膳食记录列表
+        private PopupContainerControl popupDailyList;
+        private DateEdit riWvtUjMCR;
+        private DateEdit L3avYixp2x;
+        private GridControl vaTF4uxgqZ;
+        private GridView FT1FznMfyN;
+        private GridControl mC3vWAYieK;       // 就餐对象
+        private GridView viewCustomerType;
+        private GridColumn zajvh3tYp3;
+        private SimpleButton button1;         // 删除
+        private SimpleButton button3;         // 保存
+        private SimpleButton button5;         // 查询
+        private SimpleButton button6;         // 重算食重
+        private SimpleButton button7;         // 检索
+        private SimpleButton btnLoadRecipe;   // 载入上次食谱
+        private string TivFfPO6x1;            // "新增" / "修改"
+        private string B28FaJgtIF;            // 修改中的记录 GUID
+        #endregion
+
+        private XtraTabControl tabFamilies;
+
+        /// <summary>
+        /// 页签及 InitializeComponent 以外的控件
+        /// </summary>
+        private void InitializeFamilies()
+        {
+            tabFamilies = new XtraTabControl();
+            tabFamilies.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            tabFamilies.Location = new Point(3, 30);
+            tabFamilies.Size = new Size(1014, 459);
+            XtraTabPage pageConfirm = new XtraTabPage { Text = "确认记餐" };
+            XtraTabPage pageFood = new XtraTabPage { Text = "食物用量" };
+            XtraTabPage pageDaily = new XtraTabPage { Text = "每日膳食记录" };
+            tabFamilies.TabPages.AddRange(new TabPage[] { pageConfirm, pageFood, pageDaily });
+
+            // 确认记餐：记录人、日期，其下为 InitializeComponent 的确认记餐
+            components = new System.ComponentModel.Container();
+            textEdit11 = new TextEdit { Location = new Point(56, 4), Size = new Size(100, 21) };
+            dateEdit2 = new DateEdit { Location = new Point(206, 4), Size = new Size(100, 21) };
+            dateEdit3 = new DateEdit { Location = new Point(330, 4), Size = new Size(100, 21) };
+            dateEdit4 = new DateEdit { Location = new Point(490, 4), Size = new Size(100, 21) };
+            Controls.Remove(grpConfirmMeal);
+            grpConfirmMeal.Location = new Point(0, 30);
+            grpConfirmMeal.Size = new Size(pageConfirm.Width, pageConfirm.Height - 30);
+            pageConfirm.Controls.AddRange(new Control[] {
+                new LabelControl { Text = "记录人", Location = new Point(8, 7) }, textEdit11,
+                new LabelControl { Text = "日期", Location = new Point(170, 7) }, dateEdit2,
+                new LabelControl { Text = "至", Location = new Point(312, 7) }, dateEdit3,
+                new LabelControl { Text = "记录日期", Location = new Point(436, 7) }, dateEdit4, grpConfirmMeal });
+            viewFoodRecord.FocusedRowChanged += new FocusedRowChangedEventHandler(GridView2_FocusedRowChanged);
+
+            // 食物用量：Excel 导入的食物及用量，周菜谱（上方的“可添加的食品”）追加的食物
+            dateEdit1 = new DateEdit { Location = new Point(40, 4), Size = new Size(100, 21) };
+            btnBrowseStudent = new SimpleButton { Text = "浏览周菜谱", Location = new Point(150, 3), Size = new Size(90, 23) };
+            btnBrowseStudent.Click += new EventHandler(btnBrowseStudent_Click);
+            ceInGarden = new CheckEdit { Location = new Point(250, 5), Size = new Size(90, 19) };
+            ceInGarden.Properties.Caption = "园内就餐";
+            txtFoodQuantity = new TextEdit { Location = new Point(410, 4), Size = new Size(80, 21) };
+            gcFood = new GridControl { Location = new Point(0, 30), Size = new Size(pageFood.Width, pageFood.Height - 30) };
+            gcFood.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            gvFood = new GridView { GridControl = gcFood };
+            gcFood.MainView = gvFood;
+            colFood = new GridColumn { Caption = "食物编码", FieldName = "Food", Visible = true };
+            gvFood.Columns.Add(colFood);
+            DataTable food = new DataTable();
+            string[,] foodColumns = { { "Food", "食物编码" }, { "Foodname", "食物名称" }, { "FoodQuantity", "用量" }, { "FoodRealQuantity", "实际用量" },
+                { "Meal", "餐次" }, { "BreakfastPerCent", "早餐%" }, { "LunchPerCent", "午餐%" }, { "DinnerPerCent", "晚餐%" },
+                { "Dinner2PerCent", "晚点%" }, { "InOtherPerCent", "园外%" } };
+            for (int i = 0; i < foodColumns.GetLength(0); i++)
+            {
+                food.Columns.Add(foodColumns[i, 0]);
+                if (i > 0) gvFood.Columns.Add(new GridColumn { Caption = foodColumns[i, 1], FieldName = foodColumns[i, 0], Visible = true, VisibleIndex = i });
+            }
+            gcFood.DataSource = food;
+            gvFood.KeyDown += new KeyEventHandler(gvFood_KeyDown);
+            pageFood.Controls.AddRange(new Control[] {
+                new LabelControl { Text = "日期", Location = new Point(8, 7) }, dateEdit1, btnBrowseStudent, ceInGarden,
+                new LabelControl { Text = "用量", Location = new Point(376, 7) }, txtFoodQuantity, gcFood });
+
+            // 每日膳食记录
+            fuxFx9oYLj = new DateEdit { Location = new Point(64, 4), Size = new Size(100, 21) };
+            qMVFloaDXG = new DateEdit { Location = new Point(232, 4), Size = new Size(100, 21) };
+            Dx5vFmOomh = new TextEdit { Location = new Point(376, 4), Size = new Size(150, 21) };
+            button3 = new SimpleButton { Text = "保存", Location = new Point(540, 3), Size = new Size(60, 23) };
+            button1 = new SimpleButton { Text = "删除", Location = new Point(606, 3), Size = new Size(60, 23) };
+            btnLoadRecipe = new SimpleButton { Text = "载入上次食谱", Location = new Point(672, 3), Size = new Size(96, 23) };
+            qf7vwm0Trc = new PopupContainerEdit { Location = new Point(840, 4), Size = new Size(120, 21) };
+            s0oF2RoTfN = new TextEdit { Location = new Point(64, 33), Size = new Size(150, 21) };
+            button7 = new SimpleButton { Text = "检索", Location = new Point(220, 32), Size = new Size(60, 23) };
+            button6 = new SimpleButton { Text = "重算食重", Location = new Point(290, 32), Size = new Size(76, 23) };
+            d8KvlQ32dN = new CheckEdit { Location = new Point(376, 34), Size = new Size(110, 19) };
+            d8KvlQ32dN.Properties.Caption = "全部入选食重";
+            button3.Click += new EventHandler(button3_Click);
+            button1.Click += new EventHandler(button1_Click);
+            btnLoadRecipe.Click += new EventHandler(LoadRecipe_Click);
+            button7.Click += new EventHandler(button7_Click);
+            button6.Click += new EventHandler(button6_Click);
+            s0oF2RoTfN.KeyDown += new KeyEventHandler(textEdit1_KeyDown);
+            d8KvlQ32dN.CheckedChanged += new EventHandler(chkAllQWeight_CheckedChanged);
+
+            grpDailyDetail = new GroupControl { Location = new Point(0, 60), Size = new Size(pageDaily.Width - 200, pageDaily.Height - 60) };
+            grpDailyDetail.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+            PAhFOEHM9V = new GridControl { Dock = DockStyle.Fill };
+            gVKFiX43ch = new GridView { GridControl = PAhFOEHM9V };
+            PAhFOEHM9V.MainView = gVKFiX43ch;
+            Hmtv2bVRqk = new GridColumn { Caption = "标准食重", FieldName = "标准食重", Visible = true, VisibleIndex = 3 };
+            KflFVAu0Lt = new GridColumn { Caption = "入选食重", FieldName = "入选食重", Visible = true, VisibleIndex = 4 };
+            ocTFk57ca2 = new GridColumn { Caption = "食重", FieldName = "食重", Visible = true, VisibleIndex = 5 };
+            uxTFH7rDBx = new GridColumn { Caption = "热量时点", FieldName = "热量时点", Visible = true, VisibleIndex = 6 };
+            gVKFiX43ch.Columns.AddRange(new GridColumn[] {
+                new GridColumn { Caption = "序号", FieldName = "序号", Visible = true, VisibleIndex = 0 },
+                new GridColumn { Caption = "食物代码", FieldName = "食物代码", Visible = true, VisibleIndex = 1 },
+                new GridColumn { Caption = "食物名称", FieldName = "食物名称", Visible = true, VisibleIndex = 2 },
+                Hmtv2bVRqk, KflFVAu0Lt, ocTFk57ca2, uxTFH7rDBx });
+            gVKFiX43ch.CellValueChanged += new CellValueChangedEventHandler(gridView1_CellValueChanged);
+            PAhFOEHM9V.EditorKeyPress += new KeyPressEventHandler(gridControl1_KeyPress);
+            grpDailyDetail.Controls.Add(PAhFOEHM9V);
+
+            // 膳食记录列表（按用餐时间查询，单击打开）
+            popupDailyList = new PopupContainerControl { Size = new Size(480, 300) };
+            riWvtUjMCR = new DateEdit { Location = new Point(8, 6), Size = new Size(100, 21) };
+            L3avYixp2x = new DateEdit { Location = new Point(134, 6), Size = new Size(100, 21) };
+            button5 = new SimpleButton { Text = "查询", Location = new Point(244, 5), Size = new Size(60, 23) };
+            button5.Click += new EventHandler(button5_Click);
+            vaTF4uxgqZ = new GridControl { Location = new Point(0, 34), Size = new Size(480, 266) };
+            FT1FznMfyN = new GridView { GridControl = vaTF4uxgqZ };
+            vaTF4uxgqZ.MainView = FT1FznMfyN;
+            FT1FznMfyN.OptionsBehavior.Editable = false;
+            FT1FznMfyN.Columns.AddRange(new GridColumn[] {
+                new GridColumn { Caption = "用餐时间", FieldName = "用餐时间", Visible = true, VisibleIndex = 0 },
+                new GridColumn { Caption = "食谱时间", FieldName = "食谱时间", Visible = true, VisibleIndex = 1 },
+                new GridColumn { Caption = "备注", FieldName = "备注", Visible = true, VisibleIndex = 2 } });
+            FT1FznMfyN.RowClick += new RowClickEventHandler(gridView2_RowClick);
+            popupDailyList.Controls.AddRange(new Control[] { riWvtUjMCR, new LabelControl { Text = "至", Location = new Point(114, 9) }, L3avYixp2x, button5, vaTF4uxgqZ });
+            qf7vwm0Trc.Properties.PopupControl = popupDailyList;
+
+            // 就餐对象（显示就餐对象类型的名称）
+            mC3vWAYieK = new GridControl { Location = new Point(pageDaily.Width - 196, 60), Size = new Size(192, pageDaily.Height - 60) };
+            mC3vWAYieK.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Right;
+            viewCustomerType = new GridView { GridControl = mC3vWAYieK };
+            mC3vWAYieK.MainView = viewCustomerType;
+            zajvh3tYp3 = new GridColumn { Caption = "就餐对象", FieldName = "CustomerTypeObjectId", Visible = true };
+            viewCustomerType.Columns.Add(zajvh3tYp3);
+            viewCustomerType.CustomColumnDisplayText += new CustomColumnDisplayTextEventHandler(GridView_CustomColumnDisplayText);
+
+            pageDaily.Controls.AddRange(new Control[] {
+                new LabelControl { Text = "用餐时间", Location = new Point(8, 7) }, fuxFx9oYLj,
+                new LabelControl { Text = "食谱时间", Location = new Point(176, 7) }, qMVFloaDXG,
+                new LabelControl { Text = "备注", Location = new Point(344, 7) }, Dx5vFmOomh, button3, button1, btnLoadRecipe,
+                new LabelControl { Text = "膳食记录", Location = new Point(780, 7) }, qf7vwm0Trc,
+                new LabelControl { Text = "食物", Location = new Point(8, 36) }, s0oF2RoTfN, button7, button6, d8KvlQ32dN,
+                grpDailyDetail, mC3vWAYieK });
+
+            Controls.Add(tabFamilies);
+
+            // 日期按 年-月-日 显示，与保存及查询条件中的日期一致
+            foreach (DateEdit date in new DateEdit[] { dateStart, dateEnd, dateNutrientStart, dateNutrientEnd, dateAddableStart, dateAddableEnd,
+                dateEdit1, dateEdit2, dateEdit3, dateEdit4, fuxFx9oYLj, qMVFloaDXG, riWvtUjMCR, L3avYixp2x })
+                date.Properties.DisplayFormat.FormatString = "yyyy-MM-dd";
+        }
+    }
+}
