@@ -273,9 +273,16 @@ namespace DevExpress.XtraEditors
         public void EndInit() { }
     }
 
-    /// <summary>A list of the rows of its DataSource (DisplayMember shown, ValueMember the value).</summary>
+    /// <summary>A list of the rows of its DataSource (DisplayMember shown, ValueMember the value), or of its
+    /// Items (each item its own value).</summary>
     public class ListBoxControl : ListBox, ISupportInitialize
     {
+        public new object SelectedValue
+        {
+            get { return DataSource == null ? SelectedItem : base.SelectedValue; }
+            set { base.SelectedValue = value; }
+        }
+
         public new BorderStyles BorderStyle
         {
             get { return _borderStyle; }
@@ -316,6 +323,9 @@ namespace DevExpress.XtraEditors
             Box = box;
             Box.Dock = DockStyle.Fill;
             Box.TextChanged += delegate { if (!_showing) SetValue(ParseText(Box.Text), false); };
+            Box.KeyDown += delegate(object sender, KeyEventArgs e) { OnKeyDown(e); };
+            Box.KeyUp += delegate(object sender, KeyEventArgs e) { OnKeyUp(e); };
+            Box.KeyPress += delegate(object sender, KeyPressEventArgs e) { OnKeyPress(e); };
             Controls.Add(Box);
         }
 

@@ -23,15 +23,18 @@ namespace Fenroza.Tests
         public void ConfirmMeal_FoodSearchedAddedAndItsCookingChosen()
         {
             CtrlBase screen = Open<CtrlBase>("00209");
-            Type(screen, "txtFoodName", "米");
             ListBoxControl foods = Get<ListBoxControl>(screen, "lstFoodNames");
+            Assert.Equal(4, foods.Items.Count);
+            foods.SelectedIndex = 3;
+            Call(screen, "ListBoxControl1_SelectedIndexChanged");
+            Type(screen, "txtFoodName", "米");
             Assert.Equal(1, foods.Items.Count);
             foods.SelectedIndex = 0;
             Call(screen, "ListBoxControl1_SelectedIndexChanged");
             Call(screen, "ListBoxControl1_SelectedIndexChanged");
             DataTable record = (DataTable)Get<GridControl>(screen, "gridFoodRecord").DataSource;
-            Assert.Equal(new[] { "大米" }, Column(record, "FFoodName"));
-            Assert.Equal(new[] { "01001" }, Column(record, "FInformationCode"));
+            Assert.Equal(new[] { "04002", "大米" }, Column(record, "FFoodName"));
+            Assert.Equal(new[] { "04002", "01001" }, Column(record, "FInformationCode"));
 
             Call(screen, "GridView2_FocusedRowChanged");
             Assert.True(Get<GroupControl>(screen, "grpFoodClassTree").Visible);
@@ -39,9 +42,9 @@ namespace Fenroza.Tests
             Assert.Equal(new[] { "蒸", "煮粥" }, Column((DataTable)Get<GridControl>(screen, "foodNameGrid").DataSource, "PauseCookingName"));
             cooking.FocusedRowHandle = 1;
             Call(screen, "GridView5_DoubleClick");
-            Assert.Equal("煮粥", record.Rows[0]["PauseCookingName"]);
-            Assert.Equal("46", record.Rows[0]["EnergyKilocalorie"].ToString());
-            Assert.Equal("1.1", record.Rows[0]["FProteinG"].ToString());
+            Assert.Equal("煮粥", record.Rows[1]["PauseCookingName"]);
+            Assert.Equal("46", record.Rows[1]["EnergyKilocalorie"].ToString());
+            Assert.Equal("1.1", record.Rows[1]["FProteinG"].ToString());
             Assert.False(Get<GroupControl>(screen, "grpFoodClassTree").Visible);
             Assert.Equal(new[] { "此食品已在列表中" }, Messages);
         }

@@ -262,7 +262,7 @@ namespace Fenroza.Community.Win
                 new LabelControl { Text = "备注", Location = new Point(344, 7) }, Dx5vFmOomh, button3, button1, btnLoadRecipe,
                 new LabelControl { Text = "膳食记录", Location = new Point(780, 7) }, qf7vwm0Trc,
                 new LabelControl { Text = "食物", Location = new Point(8, 36) }, s0oF2RoTfN, button7, button6, d8KvlQ32dN,
-                grpDailyDetail, mC3vWAYieK });
+                grpDailyDetail, mC3vWAYieK, popupDailyList });
 
             Controls.Add(tabFamilies);
 
