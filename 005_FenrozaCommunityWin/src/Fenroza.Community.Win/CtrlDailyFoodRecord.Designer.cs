@@ -266,6 +266,10 @@ namespace Fenroza.Community.Win
 
             Controls.Add(tabFamilies);
 
+            // 导出（食物用量）与打印（每日膳食记录）：InitializeComponent 叠放并隐藏了这两个按钮，并排显示
+            btnPrint.Visible = btnExport.Visible = true;
+            btnExport.Left = btnPrint.Right + 4;
+
             // 日期按 年-月-日 显示，与保存及查询条件中的日期一致
             foreach (DateEdit date in new DateEdit[] { dateStart, dateEnd, dateNutrientStart, dateNutrientEnd, dateAddableStart, dateAddableEnd,
                 dateEdit1, dateEdit2, dateEdit3, dateEdit4, fuxFx9oYLj, qMVFloaDXG, riWvtUjMCR, L3avYixp2x })

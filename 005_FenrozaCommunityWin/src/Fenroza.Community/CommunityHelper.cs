@@ -267,39 +267,31 @@ namespace Fenroza.Community
                 if (row["日膳食类型"].ToString().Trim() == string.Empty)
                     row["日膳食类型"] = "餐";
             }
-            OLEDB db = DatabaseHelper.DefaultDb;
-            try
-            {
-                db.CreateConnection();
-                db.BeginTransaction();
-                BasicObject.ThrowException(Table("DailyCG", "GUID").Save(master));
-                BasicObject.ThrowException(Table("DailyCGDetail").Delete("父GUID='" + Escape(master.Rows[0]["GUID"].ToString()) + "'"));
-                BasicObject.ThrowException(Table("DailyCGDetail").Insert(detail));
-                db.CommitTransaction();
-                return "1|保存成功！";
-            }
-            catch (Exception ex)
-            {
-                db.RollbackTransaction();
-                return "0|" + ex.Message;
-            }
-            finally
-            {
-                db.CloseConnection();
-            }
+            string guid = Escape(master.Rows[0]["GUID"].ToString());
+            return InTransaction("1|保存成功！", () => Table("DailyCG", "GUID").Save(master),
+                () => Table("DailyCGDetail").Delete("父GUID='" + guid + "'"), () => Table("DailyCGDetail").Insert(detail));
         }
 
         public static string DeleteDailyCG(string guid)
+        {
+            return InTransaction("1|删除成功！", () => Table("DailyCGDetail").Delete("父GUID='" + Escape(guid) + "'"),
+                () => Table("DailyCG", "GUID").Delete("GUID='" + Escape(guid) + "'"));
+        }
+
+        /// <summary>
+        /// 在一个事务中依次执行各步（保存、删除），一步失败则全部回滚并返回其消息
+        /// </summary>
+        private static string InTransaction(string success, params Func<string>[] steps)
         {
             OLEDB db = DatabaseHelper.DefaultDb;
             try
             {
                 db.CreateConnection();
                 db.BeginTransaction();
-                BasicObject.ThrowException(Table("DailyCGDetail").Delete("父GUID='" + Escape(guid) + "'"));
-                BasicObject.ThrowException(Table("DailyCG", "GUID").Delete("GUID='" + Escape(guid) + "'"));
+                foreach (Func<string> step in steps)
+                    BasicObject.ThrowException(step());
                 db.CommitTransaction();
-                return "1|删除成功！";
+                return success;
             }
             catch (Exception ex)
             {
