@@ -162,6 +162,14 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemCheckEdit : RepositoryItem
     {
+        private string _caption;
+
+        public string Caption
+        {
+            get { return _caption; }
+            set { _caption = value; Changed(); }
+        }
+
         public string DisplayValueChecked { get; set; }
         public string DisplayValueUnchecked { get; set; }
         public object ValueChecked { get; set; }
@@ -248,6 +256,7 @@ namespace DevExpress.XtraEditors
     public class GroupControl : GroupBox, ISupportInitialize
     {
         public BorderStyles BorderStyle { get; set; }
+        public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -267,9 +276,16 @@ namespace DevExpress.XtraEditors
         public void EndInit() { }
     }
 
-    /// <summary>A list of the rows of its DataSource (DisplayMember shown, ValueMember the value).</summary>
+    /// <summary>A list of the rows of its DataSource (DisplayMember shown, ValueMember the value), or of its
+    /// Items (each item its own value).</summary>
     public class ListBoxControl : ListBox, ISupportInitialize
     {
+        public new object SelectedValue
+        {
+            get { return DataSource == null ? SelectedItem : base.SelectedValue; }
+            set { base.SelectedValue = value; }
+        }
+
         public new BorderStyles BorderStyle
         {
             get { return _borderStyle; }
@@ -289,6 +305,9 @@ namespace DevExpress.XtraEditors
             Visible = false;
         }
 
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public new BorderStyles BorderStyle { get; set; }
+
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -307,6 +326,9 @@ namespace DevExpress.XtraEditors
             Box = box;
             Box.Dock = DockStyle.Fill;
             Box.TextChanged += delegate { if (!_showing) SetValue(ParseText(Box.Text), false); };
+            Box.KeyDown += delegate(object sender, KeyEventArgs e) { OnKeyDown(e); };
+            Box.KeyUp += delegate(object sender, KeyEventArgs e) { OnKeyUp(e); };
+            Box.KeyPress += delegate(object sender, KeyPressEventArgs e) { OnKeyPress(e); };
             Controls.Add(Box);
         }
 
@@ -612,6 +634,30 @@ namespace DevExpress.XtraEditors
         }
     }
 
+    /// <summary>A check box with its caption; Checked is its value.</summary>
+    public class CheckEdit : BaseEdit
+    {
+        private readonly RepositoryItemCheckEdit _properties = new RepositoryItemCheckEdit();
+
+        public CheckEdit() : base(new CheckBox())
+        {
+            _properties.Owner = this;
+            ((CheckBox)Box).CheckedChanged += delegate { if (CheckedChanged != null) CheckedChanged(this, EventArgs.Empty); };
+        }
+
+        public event EventHandler CheckedChanged;
+
+        public RepositoryItemCheckEdit Properties { get { return _properties; } }
+
+        public bool Checked
+        {
+            get { return ((CheckBox)Box).Checked; }
+            set { ((CheckBox)Box).Checked = value; }
+        }
+
+        protected internal override void ApplyProperties() { Box.Text = _properties.Caption; }
+    }
+
     public class SpinEdit : TextEdit
     {
         public SpinEdit() : base(new TextBox(), new RepositoryItemSpinEdit())
@@ -649,6 +695,11 @@ namespace DevExpress.XtraEditors
         public static DialogResult Show(string text)
         {
             return Show(text, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.None);
+        }
+
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton)
+        {
+            return Show(text, caption, buttons, icon);
         }
 
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)

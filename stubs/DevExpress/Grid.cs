@@ -1,24 +1,43 @@
 // Stand-in for DevExpress.XtraGrid (DevExpress WinForms suite): a GridControl whose GridView shows,
 // edits and reports the rows of its DataSource in a Windows Forms DataGridView. A row handle is the
 // row's position in the view. A view without columns takes those of its DataSource; with cell merging
-// on, a cell equal to the one above it (and not kept apart by CellMerge) shows empty.
+// on, a cell equal to the one above it (and not kept apart by CellMerge) shows empty. ExportToXls writes
+// what the view shows to an Excel 97-2003 workbook (NPOI).
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using System.IO;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
+using NPOI.HSSF.UserModel;
+using NPOI.SS.UserModel;
+
+namespace DevExpress.Data
+{
+    public enum SummaryItemType { Sum, Min, Max, Count, Average, Custom, None }
+}
 
 namespace DevExpress.XtraGrid.Columns
 {
+    /// <summary>The summary of a column in the view's footer: kept as set.</summary>
+    public class GridColumnSummaryItem
+    {
+        public string DisplayFormat { get; set; }
+        public DevExpress.Data.SummaryItemType SummaryType { get; set; } = DevExpress.Data.SummaryItemType.None;
+        public object Tag { get; set; }
+    }
+
     public class OptionsColumn
     {
         public bool AllowEdit { get; set; } = true;
         public bool AllowFocus { get; set; } = true;
+        public bool AllowMove { get; set; } = true;
+        public bool AllowSize { get; set; } = true;
         public DefaultBoolean AllowMerge { get; set; } = DefaultBoolean.Default;
     }
 
@@ -27,6 +46,8 @@ namespace DevExpress.XtraGrid.Columns
         private readonly OptionsColumn _optionsColumn = new OptionsColumn();
 
         public OptionsColumn OptionsColumn { get { return _optionsColumn; } }
+        public GridColumnSummaryItem SummaryItem { get; } = new GridColumnSummaryItem();
+        public RepositoryItem ColumnEdit { get; set; }
         public string Name { get; set; }
         public string Caption { get; set; }
         public string FieldName { get; set; }
@@ -76,6 +97,22 @@ namespace DevExpress.XtraGrid.Views.Base
 
     public delegate void CustomColumnDisplayTextEventHandler(object sender, CustomColumnDisplayTextEventArgs e);
 
+    public class CellValueChangedEventArgs : EventArgs
+    {
+        public CellValueChangedEventArgs(int rowHandle, GridColumn column, object value)
+        {
+            RowHandle = rowHandle;
+            Column = column;
+            Value = value;
+        }
+
+        public int RowHandle { get; private set; }
+        public GridColumn Column { get; private set; }
+        public object Value { get; private set; }
+    }
+
+    public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
+
     public class BaseView : Component, ISupportInitialize
     {
         public string Name { get; set; }
@@ -90,6 +127,8 @@ namespace DevExpress.XtraGrid.Views.Base
 
 namespace DevExpress.XtraGrid.Views.Grid
 {
+    public enum GroupFooterShowMode { Hidden, VisibleIfExpanded, VisibleAlways }
+
     public class RowCellClickEventArgs : MouseEventArgs
     {
         public RowCellClickEventArgs(MouseEventArgs e, int rowHandle, GridColumn column)
@@ -170,6 +209,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool AllowFilter { get; set; } = true;
         public bool AllowSort { get; set; } = true;
         public bool AllowGroup { get; set; } = true;
+        public bool AllowColumnMoving { get; set; } = true;
     }
 
     public class GridOptionsBehavior { public bool Editable { get; set; } = true; }
@@ -195,6 +235,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ColumnAutoWidth { get; set; }
         public bool ShowGroupPanel { get; set; }
         public bool ShowIndicator { get; set; }
+        public bool ShowFooter { get; set; }
     }
 
     public class GridView : BaseView
@@ -216,10 +257,15 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event RowClickEventHandler RowClick;
         public event CellMergeEventHandler CellMerge;
         public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
+        public event CellValueChangedEventHandler CellValueChanged;
+        public event EventHandler DoubleClick;
+        public event KeyEventHandler KeyDown;
+        public event KeyPressEventHandler KeyPress;
 
         public GridViewAppearances Appearance { get; } = new GridViewAppearances();
         public GridOptionsCustomization OptionsCustomization { get; } = new GridOptionsCustomization();
         public string GroupFormat { get; set; }
+        public GroupFooterShowMode GroupFooterShowMode { get; set; }
         public string NewItemRowText { get; set; }
         public GridColumnCollection Columns { get { return _columns; } }
         public GridOptionsBehavior OptionsBehavior { get; private set; }
@@ -280,7 +326,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void SetRowCellValue(int rowHandle, GridColumn column, object value)
         {
             if (rowHandle < 0 || rowHandle >= RowCount) return;
-            Rows[rowHandle][column.FieldName] = value ?? DBNull.Value;
+            bool empty = value == null || (value is string && (string)value == string.Empty && Rows.Table.Columns[column.FieldName].DataType != typeof(string));
+            Rows[rowHandle][column.FieldName] = empty ? DBNull.Value : value;
             GridControl.Refresh();
         }
 
@@ -302,6 +349,19 @@ namespace DevExpress.XtraGrid.Views.Grid
         public void RefreshData() { GridControl.Refresh(); }
 
         internal void OnCurrentRowChanged(int rowHandle) { FocusedRowHandle = rowHandle; }
+
+        internal void OnCellValueChanged(int rowHandle, int columnIndex)
+        {
+            List<GridColumn> shown = ShownColumns();
+            if (CellValueChanged != null && rowHandle >= 0 && columnIndex >= 0 && columnIndex < shown.Count)
+                CellValueChanged(this, new CellValueChangedEventArgs(rowHandle, shown[columnIndex], GetRowCellValue(rowHandle, shown[columnIndex])));
+        }
+
+        internal void OnDoubleClick() { if (DoubleClick != null) DoubleClick(this, EventArgs.Empty); }
+
+        internal void OnKeyDown(KeyEventArgs e) { if (KeyDown != null) KeyDown(this, e); }
+
+        internal void OnKeyPress(KeyPressEventArgs e) { if (KeyPress != null) KeyPress(this, e); }
 
         internal void OnCellClick(MouseEventArgs e, int rowHandle, int columnIndex)
         {
@@ -400,6 +460,10 @@ namespace DevExpress.XtraGrid
                 if (View != null) View.OnCellClick(new MouseEventArgs(e.Button, e.Clicks, e.X, e.Y, 0), e.RowIndex, e.ColumnIndex);
                 OnClick(EventArgs.Empty);
             };
+            _grid.CellValueChanged += delegate(object sender, DataGridViewCellEventArgs e) { if (View != null) View.OnCellValueChanged(e.RowIndex, e.ColumnIndex); };
+            _grid.CellDoubleClick += delegate { if (View != null) View.OnDoubleClick(); };
+            _grid.KeyDown += delegate(object sender, KeyEventArgs e) { if (View != null) View.OnKeyDown(e); };
+            _grid.KeyPress += delegate(object sender, KeyPressEventArgs e) { if (View != null) View.OnKeyPress(e); };
         }
 
         /// <summary>The view; a grid that is given none makes a GridView of its own.</summary>
@@ -445,6 +509,36 @@ namespace DevExpress.XtraGrid
         }
 
         public void RefreshDataSource() { Refresh(); }
+
+        /// <summary>Writes the view's shown columns (their captions over them) and rows, numbers as numbers
+        /// and the rest as the cells show them, to the first sheet of a new .xls workbook.</summary>
+        public void ExportToXls(string filePath)
+        {
+            HSSFWorkbook workbook = new HSSFWorkbook();
+            ISheet sheet = workbook.CreateSheet("Sheet1");
+            List<GridColumn> shown = View == null ? new List<GridColumn>() : View.ShownColumns();
+            IRow header = sheet.CreateRow(0);
+            for (int c = 0; c < shown.Count; c++)
+                header.CreateCell(c).SetCellValue(shown[c].Caption ?? shown[c].FieldName);
+            for (int r = 0; View != null && r < View.RowCount; r++)
+            {
+                IRow row = sheet.CreateRow(r + 1);
+                for (int c = 0; c < shown.Count; c++)
+                {
+                    object value = View.GetRowCellValue(r, shown[c]);
+                    string text = View.GetDisplayText(r, shown[c]);
+                    if (value is double || value is float || value is decimal || value is int || value is long || value is short)
+                    {
+                        if (text == Convert.ToString(value)) row.CreateCell(c).SetCellValue(Convert.ToDouble(value));
+                        else if (text != "") row.CreateCell(c).SetCellValue(text);
+                    }
+                    else if (text != "")
+                        row.CreateCell(c).SetCellValue(text);
+                }
+            }
+            using (FileStream file = File.Create(filePath))
+                workbook.Write(file);
+        }
 
         public override void Refresh()
         {

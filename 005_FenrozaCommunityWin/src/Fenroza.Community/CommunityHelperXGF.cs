@@ -1,9 +1,10 @@
 using System.Data;
+using Fenroza.Data;
 
 namespace Fenroza.Community
 {
     /// <summary>
-    /// 社区营养的业务函数（饭菜记录、食物参考摄入记录、食物成分、膳食参考摄入量）。
+    /// 社区营养的业务函数（饭菜记录、食物参考摄入记录、食物成分、膳食参考摄入量、供应）。
     /// 参数可以是完整的 SELECT（原样执行），或接在本表查询上的条件、AND 开头的子句。
     /// </summary>
     public class CommunityHelperXGF
@@ -45,6 +46,20 @@ namespace Fenroza.Community
         public static DataTable GetDris(string levelCode)
         {
             return CommunityHelper.Query("SELECT * FROM dris_level", "WHERE levelcode = '" + levelCode.Replace("'", "''") + "'");
+        }
+
+        /// <summary>
+        /// 食物的加工方式（FInformation_Code 为食物编码，PauseCookingName 加工方式，
+        /// PauseCookingN 加工后的能量 kcal，FProteinG 蛋白质 g）
+        /// </summary>
+        public static DataTable GetInnerLeftSuppliers(string condition)
+        {
+            string text = condition.Trim();
+            if (text.ToLower().StartsWith("select"))
+                return DatabaseHelper.DefaultDb.GetDataTable(text);
+            if (text.ToLower().StartsWith("and"))
+                text = "WHERE 1=1 " + text;
+            return DatabaseHelper.DefaultDb.GetDataTable("SELECT * FROM InnerLeftSuppliers " + text + " ORDER BY FRecID");
         }
     }
 }
