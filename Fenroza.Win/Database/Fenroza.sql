@@ -230,7 +230,10 @@ INSERT INTO PRIVILEGE (PRIVILEGE_CODE, PRIVILEGE_NAME, UPPER_CODE, SERIAL_INDEX,
 ('00110', '数据备份', '001', '010', '功能', 'Fenroza.UserWin.CtrlBackup', NULL),
 ('002', '社区营养', '0', '002', '菜单', NULL, NULL),
 ('00201', '菜谱维护', '002', '001', '功能', 'Fenroza.Community.Win.CtrlMenu', NULL),
-('00202', '膳食模板', '002', '002', '功能', 'Fenroza.Community.Win.CtrlDietaryModule', NULL);
+('00202', '膳食模板', '002', '002', '功能', 'Fenroza.Community.Win.CtrlDietaryModule', NULL),
+('00203', '学校管理', '002', '003', '功能', 'Fenroza.Community.Win.CtrlSchool', NULL),
+('00204', '学生管理', '002', '004', '功能', 'Fenroza.Community.Win.CtrlStudents', NULL),
+('00205', '示范学校扶困', '002', '005', '功能', 'Fenroza.Community.Win.StudentSchool', NULL);
 
 INSERT INTO GROUP_INFO (GROUP_CODE, GROUP_NAME, DESCRIPTION) VALUES ('01', '系统管理员', '系统管理的全部功能');
 
@@ -837,3 +840,98 @@ INSERT INTO MealTimeDict (DictType, DictCode, DictDesc) VALUES
 ('A', '1', '早餐'),
 ('A', '2', '中餐'),
 ('A', '3', '晚餐');
+
+-- 社区营养：学校管理、学生管理、示范学校扶困 (issue 12) ---------------------------------------------
+-- 系统表 T编号：列 Se01 为编号（主键）；T1400 行政区划（Se02 名称，Se03 上级编码），
+-- T1410 学校（Se02 名称，Se03 所属行政区编码，Se31 行政区名称，Se06 结对时间，Se11 电话，Se14 学校形式，
+-- Se15 办学类型，Se16 办学性质，Se17 教育层次，Se19 学校编码，Se21 班级人数，Se22 教学点数，存放类别名称），
+-- T1420 学生（Se02 单位编码，Se03 年级，Se04 班级，Se05 学号，Se06 姓名，Se07 性别，Se08 出生日期，Se09 民族，
+-- Se10 备注，Se11 身高，Se12 体重，Se13 住校生，Se14 贫困生，Se15 留守儿童（True/False））
+CREATE TABLE T1400 (
+  Se01 TEXT COLLATE NOCASE PRIMARY KEY,
+  Se02 TEXT COLLATE NOCASE,
+  Se03 TEXT COLLATE NOCASE
+);
+
+CREATE TABLE T1410 (
+  Se01 TEXT COLLATE NOCASE PRIMARY KEY,
+  Se02 TEXT COLLATE NOCASE, Se03 TEXT COLLATE NOCASE, Se06 TEXT COLLATE NOCASE, Se11 TEXT COLLATE NOCASE,
+  Se14 TEXT COLLATE NOCASE, Se15 TEXT COLLATE NOCASE, Se16 TEXT COLLATE NOCASE, Se17 TEXT COLLATE NOCASE,
+  Se19 TEXT COLLATE NOCASE, Se21 TEXT COLLATE NOCASE, Se22 TEXT COLLATE NOCASE, Se31 TEXT COLLATE NOCASE
+);
+
+-- 学校及其类别名称（TypeName 学校形式，NatureName 办学性质）
+CREATE VIEW V1410 AS
+SELECT *, Se14 AS TypeName, Se16 AS NatureName, Se15 AS Se15Name, Se16 AS Se16Name, Se17 AS Se17Name,
+       Se21 AS Se21Name, Se22 AS Se22Name
+FROM T1410;
+
+CREATE TABLE T1420 (
+  Se01 TEXT COLLATE NOCASE PRIMARY KEY,
+  Se02 TEXT COLLATE NOCASE, Se03 TEXT COLLATE NOCASE, Se04 TEXT COLLATE NOCASE, Se05 TEXT COLLATE NOCASE,
+  Se06 TEXT COLLATE NOCASE, Se07 TEXT COLLATE NOCASE, Se08 TEXT COLLATE NOCASE, Se09 TEXT COLLATE NOCASE,
+  Se10 TEXT COLLATE NOCASE, Se11 TEXT COLLATE NOCASE, Se12 TEXT COLLATE NOCASE, Se13 TEXT COLLATE NOCASE,
+  Se14 TEXT COLLATE NOCASE, Se15 TEXT COLLATE NOCASE
+);
+
+-- 示范学校扶困：TeacherNo、TeacherName 为申请的学校（单位编码、名称），UserId、UserName 为录入人，
+-- 日期为 yyyy-MM-dd HH:mm:ss；State：-1 暂存，0 申请中
+CREATE TABLE StudentsCq (
+  sysId TEXT COLLATE NOCASE PRIMARY KEY,
+  TeacherNo TEXT COLLATE NOCASE,
+  TeacherName TEXT COLLATE NOCASE,
+  UserName TEXT COLLATE NOCASE,
+  UserId TEXT COLLATE NOCASE,
+  ApplyDate TEXT COLLATE NOCASE,
+  CreateTime TEXT COLLATE NOCASE,
+  UpdateTime TEXT COLLATE NOCASE,
+  EndDate TEXT COLLATE NOCASE,
+  Price REAL,
+  Quantity1 REAL, Quantity2 REAL, Quantity3 REAL, Quantity4 REAL, Quantity5 REAL, Quantity6 REAL,
+  Remark TEXT COLLATE NOCASE,
+  State TEXT COLLATE NOCASE
+);
+
+INSERT INTO T1400 (Se01, Se02, Se03) VALUES
+('11', '北京市', '0'),
+('1101', '市辖区', '11'),
+('110101', '东城区', '1101'),
+('110102', '西城区', '1101'),
+('44', '广东省', '0'),
+('4401', '广州市', '44'),
+('440103', '荔湾区', '4401'),
+('440104', '越秀区', '4401');
+
+-- 学校的类别（141 办学类型，142 办学性质，1416 学校形式，143 教育层次，146 班级人数，147 教学点数）及民族
+INSERT INTO CATEGORY_DICT (CATEGORY_CODE, CATEGORY_NAME, UPPER_CODE, SERIAL_INDEX) VALUES
+('00307', '民族', '003', '006'),
+('0030701', '汉族', '00307', '001'),
+('0030702', '回族', '00307', '002'),
+('0030703', '藏族', '00307', '003'),
+('0030704', '维吾尔族', '00307', '004'),
+('0030705', '壮族', '00307', '005'),
+('014', '学校字典', '0', '003'),
+('141', '办学类型', '014', '001'),
+('14101', '小学', '141', '001'),
+('14102', '初级中学', '141', '002'),
+('14103', '高级中学', '141', '003'),
+('14104', '九年一贯制学校', '141', '004'),
+('142', '办学性质', '014', '002'),
+('14201', '公办', '142', '001'),
+('14202', '民办', '142', '002'),
+('1416', '学校形式', '014', '003'),
+('141601', '完全小学', '1416', '001'),
+('141602', '教学点', '1416', '002'),
+('141603', '寄宿制学校', '1416', '003'),
+('143', '教育层次', '014', '004'),
+('14301', '小学', '143', '001'),
+('14302', '初中', '143', '002'),
+('14303', '高中', '143', '003'),
+('146', '班级人数', '014', '005'),
+('14601', '45人及以下', '146', '001'),
+('14602', '46至55人', '146', '002'),
+('14603', '56人及以上', '146', '003'),
+('147', '教学点数', '014', '006'),
+('14701', '1个', '147', '001'),
+('14702', '2至5个', '147', '002'),
+('14703', '6个及以上', '147', '003');

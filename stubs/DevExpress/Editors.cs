@@ -66,6 +66,11 @@ namespace DevExpress.XtraEditors.Controls
     }
 }
 
+namespace DevExpress.XtraEditors.Mask
+{
+    public enum MaskType { None, DateTime, DateTimeAdvancingCaret, Numeric, RegEx, Regular, Simple, Custom }
+}
+
 namespace DevExpress.XtraEditors.Repository
 {
     public class RepositoryItem : Component, ISupportInitialize
@@ -97,6 +102,7 @@ namespace DevExpress.XtraEditors.Repository
     public class MaskProperties
     {
         public string EditMask { get; set; }
+        public DevExpress.XtraEditors.Mask.MaskType MaskType { get; set; }
     }
 
     public class RepositoryItemTextEdit : RepositoryItem
@@ -161,6 +167,14 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemCheckEdit : RepositoryItem
     {
+        private string _caption;
+
+        public string Caption
+        {
+            get { return _caption; }
+            set { _caption = value; Changed(); }
+        }
+
         public string DisplayValueChecked { get; set; }
         public string DisplayValueUnchecked { get; set; }
         public object ValueChecked { get; set; }
@@ -284,6 +298,13 @@ namespace DevExpress.XtraEditors
         {
             Visible = false;
         }
+
+        public new BorderStyles BorderStyle
+        {
+            get { return _borderStyle; }
+            set { _borderStyle = value; base.BorderStyle = value == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle; }
+        }
+        private BorderStyles _borderStyle;
 
         public void BeginInit() { }
         public void EndInit() { }
@@ -578,6 +599,13 @@ namespace DevExpress.XtraEditors
 
         public new RepositoryItemDateEdit Properties { get { return (RepositoryItemDateEdit)base.Properties; } }
 
+        /// <summary>The date, DateTime.MinValue when there is none.</summary>
+        public DateTime DateTime
+        {
+            get { return EditValue is DateTime ? (DateTime)EditValue : DateTime.MinValue; }
+            set { EditValue = value; }
+        }
+
         public override object EditValue
         {
             get { return base.EditValue; }
@@ -603,6 +631,36 @@ namespace DevExpress.XtraEditors
             if (EditValue is DateTime) calendar.SetDate((DateTime)EditValue);
             calendar.DateSelected += delegate(object sender, DateRangeEventArgs e) { EditValue = e.Start; ClosePopup(); };
             return calendar;
+        }
+    }
+
+    /// <summary>A check box: its value is Checked, its caption Properties.Caption.</summary>
+    public class CheckEdit : BaseEdit
+    {
+        private readonly RepositoryItemCheckEdit _properties = new RepositoryItemCheckEdit();
+
+        public CheckEdit() : base(new CheckBox())
+        {
+            _properties.Owner = this;
+        }
+
+        public RepositoryItemCheckEdit Properties { get { return _properties; } }
+
+        public bool Checked
+        {
+            get { return ((CheckBox)Box).Checked; }
+            set { ((CheckBox)Box).Checked = value; }
+        }
+
+        public override object EditValue
+        {
+            get { return Checked; }
+            set { Checked = value != null && !(value is DBNull) && Convert.ToBoolean(value); }
+        }
+
+        protected internal override void ApplyProperties()
+        {
+            Box.Text = _properties.Caption;
         }
     }
 

@@ -20,6 +20,9 @@ namespace DevExpress.XtraGrid.Columns
         public bool AllowEdit { get; set; } = true;
         public bool AllowFocus { get; set; } = true;
         public DefaultBoolean AllowMerge { get; set; } = DefaultBoolean.Default;
+        public bool AllowMove { get; set; } = true;
+        public bool AllowSize { get; set; } = true;
+        public bool ReadOnly { get; set; }
     }
 
     public class GridColumn
@@ -74,6 +77,12 @@ namespace DevExpress.XtraGrid.Views.Base
     }
 
     public delegate void CustomColumnDisplayTextEventHandler(object sender, CustomColumnDisplayTextEventArgs e);
+
+    /// <summary>A view of rows (GridView).</summary>
+    public abstract class ColumnView : BaseView
+    {
+        public abstract DataRow GetDataRow(int rowHandle);
+    }
 
     public class BaseView : Component, ISupportInitialize
     {
@@ -168,6 +177,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool AllowFilter { get; set; } = true;
         public bool AllowSort { get; set; } = true;
         public bool AllowGroup { get; set; } = true;
+        public bool AllowColumnMoving { get; set; } = true;
     }
 
     public class GridOptionsBehavior { public bool Editable { get; set; } = true; }
@@ -195,7 +205,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ShowIndicator { get; set; }
     }
 
-    public class GridView : BaseView
+    public class GridView : ColumnView
     {
         private readonly GridColumnCollection _columns = new GridColumnCollection();
         private int _focusedRowHandle = -1;
@@ -252,7 +262,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>The focused row is the selected one.</summary>
         public int SelectedRowsCount { get { return _focusedRowHandle >= 0 ? 1 : 0; } }
 
-        public DataRow GetDataRow(int rowHandle)
+        public override DataRow GetDataRow(int rowHandle)
         {
             return rowHandle < 0 || rowHandle >= RowCount ? null : Rows[rowHandle].Row;
         }

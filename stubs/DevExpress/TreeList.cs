@@ -95,6 +95,12 @@ namespace DevExpress.XtraTreeList.Nodes
             return null;
         }
 
+        /// <summary>The text of a column's value.</summary>
+        public string GetDisplayText(object column)
+        {
+            return Convert.ToString(GetValue(column));
+        }
+
         public void SetValue(object column, object value)
         {
             int index = Tree.ColumnIndex(column);

@@ -141,7 +141,7 @@ namespace Fenroza.Community
         /// <summary>
         /// 本表的查询加上条件后执行
         /// </summary>
-        private static DataTable Query(string select, string condition)
+        internal static DataTable Query(string select, string condition)
         {
             string text = condition == null ? string.Empty : condition.Trim();
             string sql;
@@ -164,12 +164,12 @@ namespace Fenroza.Community
             return Regex.IsMatch(condition, @"^[^\s']+$") && !Regex.IsMatch(condition, @"^(select|where|order|and)\b", RegexOptions.IgnoreCase);
         }
 
-        private static string Escape(string value)
+        internal static string Escape(string value)
         {
             return value.Replace("'", "''");
         }
 
-        private static BasicObject Table(string name, params string[] keys)
+        internal static BasicObject Table(string name, params string[] keys)
         {
             return new BasicObject { TableName = name, Keys = new ArrayList(keys), DB = DatabaseHelper.DefaultDb };
         }

@@ -9,7 +9,6 @@ namespace Fenroza.Community.Win {
   using Fenroza.Common;
   using Fenroza.Community;
   using DevExpress.XtraGrid.Views.Grid;
-  using ZD.COM.NutriStar;
 
 
   public class CtrlStudents: CtrlBase {

@@ -12,7 +12,6 @@ namespace Fenroza.Community.Win
     using System.Drawing;
     using System.Windows.Forms;
     using Fenroza.Core.Win;
-    using ZD.COM.NutriStar;
     using Fenroza.Common;
     using System.Collections.Generic;
 
@@ -441,6 +440,7 @@ namespace Fenroza.Community.Win
             this.btnClear.Size = new System.Drawing.Size(90, 23);
             this.btnClear.TabIndex = 35;
             this.btnClear.Text = "清空";
+            this.btnClear.Click += new System.EventHandler(this.sbClear_Click);
             // 
             // pccXzqh
             // 
@@ -497,7 +497,7 @@ namespace Fenroza.Community.Win
             this.sbBrowse.Size = new System.Drawing.Size(90, 23);
             this.sbBrowse.TabIndex = 33;
             this.sbBrowse.Text = "查看列表";
-            this.sbBrowse.Click += new System.EventHandler(this.sbQuery_Click);
+            this.sbBrowse.Click += new System.EventHandler(this.sbSearch_Click);
             // 
             // sbSave
             // 
@@ -508,7 +508,7 @@ namespace Fenroza.Community.Win
             this.sbSave.Size = new System.Drawing.Size(92, 23);
             this.sbSave.TabIndex = 34;
             this.sbSave.Text = "保存";
-            this.sbSave.Click += new System.EventHandler(this.sbClear_Click);
+            this.sbSave.Click += new System.EventHandler(this.sbQuery_Click);
             // 
             // teSchoolTel
             // 
@@ -764,6 +764,7 @@ namespace Fenroza.Community.Win
         {
             FormHelper.Clear(this.gcLeft, true);
             this.barein = string.Empty;
+            this.teCode.Tag = string.Empty;
         }
 
         public bool CheckLogic()
@@ -828,7 +829,7 @@ namespace Fenroza.Community.Win
                         throw new Exception("该学校编号已被使用！");
                     }
                     dr = dt.NewRow();
-                    dr["Se01"] = FormHelper.GetSystemUniqueId();
+                    dr["Se01"] = this.teCode.Text.Trim();
                 }
                 dr["Se02"] = this.teName.Text;
                 dr["Se03"] = this.pceXzqh.Tag;
@@ -844,7 +845,7 @@ namespace Fenroza.Community.Win
                 dr["Se19"] = this.teCode.Text;
                 dr["Se21"] = "";
 
-                if (this.baewr == 1) dt.Rows.Add(dr);
+                if (dr.RowState == DataRowState.Detached) dt.Rows.Add(dr);
                 string result = SysClass.SaveSysTable("1410", dt);
                 MessageHelper.Show(result);
             }
@@ -896,7 +897,7 @@ namespace Fenroza.Community.Win
                 if (dr != null)
                 {
                     this.teCode.Text = dr["Se01"].ToString();
-                    this.barein = dr["Se02"].ToString();
+                    this.barein = dr["Se01"].ToString();
                     this.teName.Text = dr["Se02"].ToString();
                     
                     this.ceAttr.Text = dr["TypeName"].ToString();

@@ -1,0 +1,265 @@
+using System;
+using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraTreeList;
+using Fenroza.Community;
+using Fenroza.Core.Win;
+using Xunit;
+
+namespace Fenroza.Tests
+{
+    /// <summary>
+    /// Community nutrition (005): schools (学校管理), students (学生管理) and the aid of model schools
+    /// (示范学校扶困), from the menu.
+    /// </summary>
+    public class CommunitySchoolTests : ScreenTest
+    {
+        [Fact]
+        public void School_EnteredInARegionSavedListedOpenedAndChanged()
+        {
+            CtrlBase screen = Open<CtrlBase>("00203");
+            Assert.Equal(new object[] { "公办", "民办" }, Get<ComboBoxEdit>(screen, "ceNature").Properties.Items.ToArray());
+            PickRegion(screen, "tlDict", "440104", "tlDict_MouseDoubleClick");
+            Assert.Equal("广东省广州市越秀区", Get<PopupContainerEdit>(screen, "pceXzqh").Text);
+            EnterSchool(screen, "S001", "越秀一小", "公办");
+            Click(screen, "sbSave");
+
+            GridView list = Get<GridView>(screen, "gvSch");
+            Assert.Equal(new[] { "越秀一小" }, Column(list, "Se02"));
+            Assert.Equal(new[] { "S001" }, Column(list, "Se01"));
+            Assert.Equal(new[] { "公办" }, Column(list, "NatureName"));
+            Assert.Equal("440104", list.GetDataRow(0)["Se03"]);
+
+            RowClick(screen, "gvSch_RowClick", 0);
+            Assert.Equal("S001", Get<TextEdit>(screen, "teCode").Text);
+            Type(screen, "teName", "越秀第一小学");
+            Click(screen, "sbSave");
+            Assert.Equal(new[] { "越秀第一小学" }, Column(list, "Se02"));
+            Assert.Equal(new[] { "1|1|保存成功！", "1|1|保存成功！" }, Messages);
+        }
+
+        [Fact]
+        public void School_ACodeAlreadyUsedIsRefusedAndClearStartsANewOne()
+        {
+            CtrlBase screen = Open<CtrlBase>("00203");
+            EnterSchool(screen, "S001", "越秀一小", "公办");
+            Click(screen, "sbSave");
+            RowClick(screen, "gvSch_RowClick", 0);
+            Click(screen, "btnClear");
+            EnterSchool(screen, "S001", "荔湾一小", "民办");
+            Click(screen, "sbSave");
+            EnterSchool(screen, "S002", "荔湾一小", "民办");
+            Click(screen, "sbSave");
+
+            Assert.Equal(new[] { "1|1|保存成功！", "该学校编号已被使用！", "1|1|保存成功！" }, Messages);
+            DataTable schools = Query("SELECT * FROM V1410 ORDER BY Se01");
+            Assert.Equal(new[] { "越秀一小", "荔湾一小" }, Column(schools, "Se02"));
+        }
+
+        [Fact]
+        public void School_ListedByTheRegionQueried()
+        {
+            CtrlBase screen = Open<CtrlBase>("00203");
+            PickRegion(screen, "tlDict", "440104", "tlDict_MouseDoubleClick");
+            EnterSchool(screen, "S001", "越秀一小", "公办");
+            Click(screen, "sbSave");
+            PickRegion(screen, "tlDict", "110101", "tlDict_MouseDoubleClick");
+            Assert.Equal("北京市东城区", Get<PopupContainerEdit>(screen, "pceXzqh").Text);
+            Click(screen, "btnClear");
+            EnterSchool(screen, "S002", "东城一小", "公办");
+            Click(screen, "sbSave");
+
+            PickRegion(screen, "tlQueryDict", "44", "tlQueryDict_MouseDoubleClick");
+            Click(screen, "sbQuery");
+            Assert.Equal(new[] { "越秀一小" }, Column(Get<GridView>(screen, "gvSch"), "Se02"));
+        }
+
+        [Fact]
+        public void Students_NewSavedListedSearchedAndOpened()
+        {
+            CtrlBase screen = Open<CtrlBase>("00204");
+            Assert.Equal("00101", Get<TextEdit>(screen, "txtUnitCode").Text);
+            Assert.Contains("汉族", Get<ComboBoxEdit>(screen, "cboNation").Properties.Items);
+            EnterStudent(screen, "2026001", "张三", "男");
+            Get<CheckEdit>(screen, "chkSecondFlag").Checked = true;
+            Click(screen, "btnSave");
+            EnterStudent(screen, "2026002", "李四", "女");
+            Click(screen, "btnSave");
+
+            GridView list = Get<GridView>(screen, "viewStudents");
+            Assert.Equal(new[] { "张三", "李四" }, Column(list, "Se06"));
+            Type(screen, "txtSearchName", "李");
+            Click(screen, "btnSearch");
+            Assert.Equal(new[] { "李四" }, Column(list, "Se06"));
+            Type(screen, "txtSearchName", "");
+            Get<CheckEdit>(screen, "chkSearchSecondFlag").Checked = true;
+            Click(screen, "btnSearch");
+            Assert.Equal(new[] { "张三" }, Column(list, "Se06"));
+
+            RowClick(screen, "viewStudents_RowClick", 0);
+            Assert.Equal("2026001", Get<TextEdit>(screen, "txtStudentNo").Text);
+            Assert.Equal("张三", Get<TextEdit>(screen, "txtStudentName").Text);
+            Assert.Equal("三年级", Get<TextEdit>(screen, "txtGrade").Text);
+            Assert.True(Get<CheckEdit>(screen, "chkSecondFlag").Checked);
+            Assert.False(Get<CheckEdit>(screen, "chkFirstFlag").Checked);
+            Type(screen, "txtWeight", "31.5");
+            Click(screen, "btnSave");
+            Assert.Equal(2, Query("SELECT * FROM T1420").Rows.Count);
+            Assert.Equal("31.5", Query("SELECT * FROM T1420 WHERE Se05='2026001'").Rows[0]["Se12"]);
+            Assert.Equal(new[] { "1|1|保存成功！", "1|1|保存成功！", "1|1|保存成功！" }, Messages);
+        }
+
+        [Fact]
+        public void Students_ANumberUsedInTheUnitIsRefused()
+        {
+            CtrlBase screen = Open<CtrlBase>("00204");
+            EnterStudent(screen, "2026001", "张三", "男");
+            Click(screen, "btnSave");
+            EnterStudent(screen, "2026001", "王五", "男");
+            Click(screen, "btnSave");
+            Click(screen, "btnNew");
+            Type(screen, "txtStudentName", "");
+            Click(screen, "btnSave");
+            Assert.Equal(new[] { "1|1|保存成功！", "该学号已被使用！", "请输入学生姓名" }, Messages);
+            Assert.Equal(new[] { "张三" }, Column(Query("SELECT * FROM T1420"), "Se06"));
+        }
+
+        [Fact]
+        public void ModelSchoolAid_AppliedListedByDateAndOpened()
+        {
+            CtrlBase screen = Open<CtrlBase>("00205");
+            Assert.Equal("营养科", Get<TextEdit>(screen, "txtTeacherName").Text);
+            EnterAid(screen, "2000");
+            Answers.Enqueue(DialogResult.OK);
+            Click(screen, "btnSave");
+
+            GridView list = Get<GridView>(screen, "gridView");
+            Assert.Equal(new[] { "营养科" }, Column(list, "Name"));
+            Assert.Equal(new[] { "0" }, Column(list, "State"));
+            DataRow aid = CommunityHelperXGF.GetStudentsCq("").Rows[0];
+            Assert.Equal(DateTime.Today.ToString("yyyy-MM-dd") + " 00:00:00", aid["ApplyDate"]);
+            Assert.Equal("0000", aid["UserId"]);
+
+            Click(screen, "btnAdd");
+            Assert.Equal("", Get<TextEdit>(screen, "txtPrice").Text);
+            RowCellClick(screen, 0);
+            Assert.Equal("2000", Get<TextEdit>(screen, "txtPrice").Text);
+            Assert.Equal(DateTime.Today.AddMonths(6), Get<DateEdit>(screen, "dateEnd").DateTime);
+
+            Get<DateEdit>(screen, "dateQueryStart").DateTime = DateTime.Today.AddDays(1);
+            Get<DateEdit>(screen, "dateQueryEnd").DateTime = DateTime.Today.AddDays(1);
+            Click(screen, "btnQuery");
+            Assert.Equal(0, list.RowCount);
+            Assert.Equal(new[] { "是否提交申请？选“取消”则暂存。", "保存成功！" }, Messages);
+        }
+
+        [Fact]
+        public void ModelSchoolAid_DraftSavedAgainButAnApplicationNot()
+        {
+            CtrlBase screen = Open<CtrlBase>("00205");
+            EnterAid(screen, "2000");
+            Answers.Enqueue(DialogResult.Cancel);
+            Click(screen, "btnSave");
+            Assert.Equal("-1", CommunityHelperXGF.GetStudentsCq("").Rows[0]["State"]);
+
+            RowCellClick(screen, 0);
+            Type(screen, "txtPrice", "2500");
+            Answers.Enqueue(DialogResult.OK);
+            Click(screen, "btnSave");
+            DataTable aids = CommunityHelperXGF.GetStudentsCq("");
+            Assert.Equal(new[] { "2500" }, Column(aids, "Price"));
+            Assert.Equal(new[] { "0" }, Column(aids, "State"));
+
+            Click(screen, "btnAdd");
+            EnterAid(screen, "3000");
+            Click(screen, "btnSave");
+            Assert.Equal(1, CommunityHelperXGF.GetStudentsCq("").Rows.Count);
+            Assert.Equal("本校已有提交的扶困申请，不能再次申请！", Messages[Messages.Count - 1]);
+        }
+
+        [Fact]
+        public void ModelSchoolAid_EmptyFieldsRefused()
+        {
+            CtrlBase screen = Open<CtrlBase>("00205");
+            Click(screen, "btnSave");
+            EnterAid(screen, "");
+            Click(screen, "btnSave");
+            EnterAid(screen, "2000");
+            Type(screen, "txtQuantity3", "");
+            Click(screen, "btnSave");
+            Get<DateEdit>(screen, "dateQueryStart").EditValue = null;
+            Click(screen, "btnQuery");
+            Assert.Equal(new[] { "请选择结束日期！", "请输入价格！", "请输入等离子彩电数量！", "请选择开始时间！" }, Messages);
+            Assert.Equal(0, CommunityHelperXGF.GetStudentsCq("").Rows.Count);
+
+            KeyPressEventArgs letter = new KeyPressEventArgs('a');
+            Invoke(screen, "txtQuantity1_KeyPress", null, letter);
+            Assert.True(letter.Handled);
+            KeyPressEventArgs point = new KeyPressEventArgs('.');
+            Invoke(screen, "txtPrice_KeyPress", null, point);
+            Assert.False(point.Handled);
+        }
+
+        private void PickRegion(CtrlBase screen, string tree, string code, string handler)
+        {
+            TreeList list = Get<TreeList>(screen, tree);
+            list.FocusedNode = FormHelper.GetNodeByKeyValue(list.Nodes, "Se01", code);
+            Invoke(screen, handler, null, null);
+        }
+
+        private static void EnterSchool(CtrlBase screen, string code, string name, string nature)
+        {
+            Type(screen, "teCode", code);
+            Type(screen, "teName", name);
+            Type(screen, "ceNature", nature);
+            Type(screen, "ceStype", "小学");
+            Type(screen, "deBindSdate", "2026-09-01");
+        }
+
+        private static void EnterStudent(CtrlBase screen, string no, string name, string gender)
+        {
+            Click(screen, "btnNew");
+            Type(screen, "txtStudentNo", no);
+            Type(screen, "txtStudentName", name);
+            Type(screen, "cboGender", gender);
+            Type(screen, "txtGrade", "三年级");
+            Type(screen, "txtClass", "二班");
+            Type(screen, "dateBirthday", "2017-05-01");
+        }
+
+        private static void EnterAid(CtrlBase screen, string price)
+        {
+            Get<DateEdit>(screen, "dateEnd").DateTime = DateTime.Today.AddMonths(6);
+            Type(screen, "txtPrice", price);
+            foreach (string quantity in new[] { "txtQuantity1", "txtQuantity2", "txtQuantity3", "txtQuantity4", "txtQuantity5", "txtQuantity6" })
+                Type(screen, quantity, "2");
+        }
+
+        private static void RowClick(CtrlBase screen, string handler, int row)
+        {
+            Invoke(screen, handler, null, new RowClickEventArgs(new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0), row));
+        }
+
+        private static void RowCellClick(CtrlBase screen, int row)
+        {
+            Invoke(screen, "gridView_RowCellClick", null, new RowCellClickEventArgs(new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0), row, null));
+        }
+
+        private static void Invoke(object screen, string handler, params object[] args)
+        {
+            screen.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, args);
+            Application.DoEvents();
+        }
+
+        private static string[] Column(GridView view, string field)
+        {
+            string[] values = new string[view.RowCount];
+            for (int i = 0; i < values.Length; i++)
+                values[i] = view.GetDataRow(i)[field].ToString();
+            return values;
+        }
+    }
+}
