@@ -233,7 +233,8 @@ INSERT INTO PRIVILEGE (PRIVILEGE_CODE, PRIVILEGE_NAME, UPPER_CODE, SERIAL_INDEX,
 ('00202', '膳食模板', '002', '002', '功能', 'Fenroza.Community.Win.CtrlDietaryModule', NULL),
 ('00203', '学校管理', '002', '003', '功能', 'Fenroza.Community.Win.CtrlSchool', NULL),
 ('00204', '学生管理', '002', '004', '功能', 'Fenroza.Community.Win.CtrlStudents', NULL),
-('00205', '示范学校扶困', '002', '005', '功能', 'Fenroza.Community.Win.StudentSchool', NULL);
+('00205', '示范学校扶困', '002', '005', '功能', 'Fenroza.Community.Win.StudentSchool', NULL),
+('00206', '学校基本情况', '002', '006', '功能', 'Fenroza.Community.Win.CtrlSchoolInformation', NULL);
 
 INSERT INTO GROUP_INFO (GROUP_CODE, GROUP_NAME, DESCRIPTION) VALUES ('01', '系统管理员', '系统管理的全部功能');
 
@@ -841,7 +842,7 @@ INSERT INTO MealTimeDict (DictType, DictCode, DictDesc) VALUES
 ('A', '2', '中餐'),
 ('A', '3', '晚餐');
 
--- 社区营养：学校管理、学生管理、示范学校扶困 (issue 12) ---------------------------------------------
+-- 社区营养：学校管理、学生管理、示范学校扶困、学校基本情况 (issue 12) -----------------------------
 -- 系统表 T编号：列 Se01 为编号（主键）；T1400 行政区划（Se02 名称，Se03 上级编码），
 -- T1410 学校（Se02 名称，Se03 所属行政区编码，Se31 行政区名称，Se06 结对时间，Se11 电话，Se14 学校形式，
 -- Se15 办学类型，Se16 办学性质，Se17 教育层次，Se19 学校编码，Se21 班级人数，Se22 教学点数，存放类别名称），
@@ -935,3 +936,77 @@ INSERT INTO CATEGORY_DICT (CATEGORY_CODE, CATEGORY_NAME, UPPER_CODE, SERIAL_INDE
 ('14701', '1个', '147', '001'),
 ('14702', '2至5个', '147', '002'),
 ('14703', '6个及以上', '147', '003');
+
+-- 学校基本情况普查表：CityId 为填表单位（T_HRDepartment 的 BDepartment），EstablishTime 为填表日期，
+-- EstablishNumber 为填表人，State：-1 暂存，0 已提交
+CREATE TABLE T_School (
+  SchoolID TEXT COLLATE NOCASE PRIMARY KEY,
+  SchoolName TEXT COLLATE NOCASE,
+  SchoolCode TEXT COLLATE NOCASE,
+  Principal TEXT COLLATE NOCASE,
+  Tel TEXT COLLATE NOCASE,
+  BuildYear TEXT COLLATE NOCASE,
+  StudentCount REAL, ClassCount REAL, BoarderCount REAL, PoorCount REAL,
+  TeacherCount REAL, CookCount REAL, DoctorCount REAL,
+  HasCanteen TEXT COLLATE NOCASE,
+  CanteenArea REAL,
+  MealFee REAL,
+  MealMode TEXT COLLATE NOCASE,
+  MealTimes TEXT COLLATE NOCASE,
+  SurveyYear TEXT COLLATE NOCASE,
+  SurveyMonth TEXT COLLATE NOCASE,
+  CheckDate TEXT COLLATE NOCASE,
+  SchoolKind TEXT COLLATE NOCASE,
+  CityId TEXT COLLATE NOCASE,
+  ProvinceName TEXT COLLATE NOCASE,
+  EstablishTime TEXT COLLATE NOCASE,
+  EstablishNumber TEXT COLLATE NOCASE,
+  OfficeAssetsOut TEXT COLLATE NOCASE,
+  State TEXT COLLATE NOCASE,
+  UpdateTime TEXT COLLATE NOCASE,
+  CreateTime TEXT COLLATE NOCASE
+);
+
+-- 填表单位（部门）：DepartmentName 名称，BDepartment 编码
+CREATE TABLE T_HRDepartment (
+  BDepartment TEXT COLLATE NOCASE PRIMARY KEY,
+  DepartmentName TEXT COLLATE NOCASE
+);
+
+-- 单位信息：JGDM 为机构所在的区县编码（6位）
+CREATE TABLE pub_unitinfo (
+  CUnitNo TEXT COLLATE NOCASE PRIMARY KEY,
+  CUnitname TEXT COLLATE NOCASE,
+  JGDM TEXT COLLATE NOCASE
+);
+
+-- 行政区划字典：cTypeCode '6' 省，'2' 区县
+CREATE TABLE idicetandtb (
+  cTypeCode TEXT COLLATE NOCASE,
+  cCode TEXT COLLATE NOCASE,
+  cName TEXT COLLATE NOCASE,
+  PRIMARY KEY (cTypeCode, cCode)
+);
+
+-- 代码名称：CIDENTTYPE 类别，CIDENTCODE 代码，CINAME 名称
+CREATE TABLE sysidt (
+  CIDENTTYPE TEXT COLLATE NOCASE,
+  CIDENTCODE TEXT COLLATE NOCASE,
+  CINAME TEXT COLLATE NOCASE,
+  PRIMARY KEY (CIDENTTYPE, CIDENTCODE)
+);
+
+INSERT INTO T_HRDepartment (BDepartment, DepartmentName) VALUES ('00101', '营养科');
+
+INSERT INTO pub_unitinfo (CUnitNo, CUnitname, JGDM) VALUES ('00101', '营养科', '440104');
+
+INSERT INTO idicetandtb (cTypeCode, cCode, cName) VALUES
+('6', '11', '北京市'),
+('6', '44', '广东省'),
+('2', '110101', '东城区'),
+('2', '440103', '荔湾区'),
+('2', '440104', '越秀区');
+
+INSERT INTO sysidt (CIDENTTYPE, CIDENTCODE, CINAME) VALUES
+('SchoolState', '-1', '暂存'),
+('SchoolState', '0', '已提交');

@@ -291,6 +291,12 @@ namespace DevExpress.XtraEditors
         public void EndInit() { }
     }
 
+    /// <summary>A panel that scrolls its content.</summary>
+    public class XtraScrollableControl : Panel
+    {
+        public XtraScrollableControl() { AutoScroll = true; }
+    }
+
     /// <summary>A panel that shows only when its editor drops it down.</summary>
     public class PopupContainerControl : Panel, ISupportInitialize
     {

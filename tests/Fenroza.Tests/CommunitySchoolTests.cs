@@ -203,6 +203,71 @@ namespace Fenroza.Tests
             Assert.False(point.Handled);
         }
 
+        [Fact]
+        public void SchoolCensus_EnteredSavedAsDraftThenSubmittedAndLoadedAgain()
+        {
+            CtrlBase screen = Open<CtrlBase>("00206");
+            Assert.Equal("广东省", Get<TextEdit>(screen, "pBM2A8w9ip").Text);
+            Assert.Equal("越秀区", Get<TextEdit>(screen, "IDLhtJf52S").Text);
+            Assert.Equal("admin", Get<TextEdit>(screen, "VsIUzyfXZf").Text);
+            Assert.Equal("营养科", Get<ComboBoxEdit>(screen, "M6PgPTrZtQ").Text);
+            Click(screen, "simpleButton2");
+            EnterCensus(screen, "越秀一小", "620");
+            Answers.Enqueue(DialogResult.Cancel);
+            Click(screen, "simpleButton3");
+            Type(screen, "zxngTgkxff", "640");
+            Answers.Enqueue(DialogResult.OK);
+            Click(screen, "simpleButton3");
+            Click(screen, "simpleButton3");
+
+            DataRow census = Assert.Single(CommunityHelper.GetSchoolTable("").Select());
+            Assert.Equal("越秀一小", census["SchoolName"]);
+            Assert.Equal("640", census["StudentCount"].ToString());
+            Assert.Equal("00101", census["CityId"]);
+            Assert.Equal("广东省", census["ProvinceName"]);
+            Assert.Equal("0", census["State"]);
+            Assert.Equal(DateTime.Today.ToString("yyyy-MM-dd") + " 00:00:00", census["EstablishTime"]);
+            Assert.Equal(new[] { "保存成功！", "保存成功！", "当前普查表不能保存：请新增，或选择暂存的普查表！" }, Messages.FindAll(m => !m.StartsWith("是否")));
+
+            Click(screen, "simpleButton2");
+            Assert.Equal("", Get<TextEdit>(screen, "hGmoBJbqgT").Text);
+            Click(screen, "simpleButton1");
+            GridView list = Get<GridView>(screen, "aIkgcQ7djA");
+            Assert.Equal(new[] { "已提交" }, Column(list, "StateName"));
+            list.FocusedRowHandle = 0;
+            RowClick(screen, "gvLawPersonTable_RowClick", 0);
+            Assert.Equal("越秀一小", Get<TextEdit>(screen, "hGmoBJbqgT").Text);
+            Assert.Equal("640", Get<TextEdit>(screen, "zxngTgkxff").Text);
+            Assert.Equal(DateTime.Today.ToString("yyyy年MM月dd日"), Get<TextEdit>(screen, "XPYUN4Faqv").Text);
+        }
+
+        [Fact]
+        public void SchoolCensus_ListedByTheDatesAndTheUnitAndCheckedOnSave()
+        {
+            CtrlBase screen = Open<CtrlBase>("00206");
+            Click(screen, "simpleButton2");
+            EnterCensus(screen, "越秀一小", "620");
+            Type(screen, "NdI2MCTt87", "13");
+            Click(screen, "simpleButton3");
+            Type(screen, "NdI2MCTt87", "9");
+            Type(screen, "YbvhyMsiSo", "");
+            Click(screen, "simpleButton3");
+            Type(screen, "YbvhyMsiSo", "营养科");
+            Answers.Enqueue(DialogResult.Cancel);
+            Click(screen, "simpleButton3");
+            Assert.Equal(new[] { "请输入一个12之内的月份！", "请填写完整的校验信息！", "是否提交普查表？选“取消”则暂存。", "保存成功！" }, Messages);
+
+            GridView list = Get<GridView>(screen, "aIkgcQ7djA");
+            Get<DateEdit>(screen, "tDug9C27XW").DateTime = DateTime.Today.AddDays(1);
+            Get<DateEdit>(screen, "t2ZgmAP8AE").DateTime = DateTime.Today.AddDays(2);
+            Click(screen, "simpleButton1");
+            Assert.Equal(0, list.RowCount);
+            Get<DateEdit>(screen, "tDug9C27XW").DateTime = DateTime.Today.AddDays(-1);
+            Click(screen, "simpleButton1");
+            Assert.Equal(new[] { "越秀一小" }, Column(list, "SchoolName"));
+            Assert.Equal(new[] { "暂存" }, Column(list, "StateName"));
+        }
+
         private void PickRegion(CtrlBase screen, string tree, string code, string handler)
         {
             TreeList list = Get<TreeList>(screen, tree);
@@ -236,6 +301,16 @@ namespace Fenroza.Tests
             Type(screen, "txtPrice", price);
             foreach (string quantity in new[] { "txtQuantity1", "txtQuantity2", "txtQuantity3", "txtQuantity4", "txtQuantity5", "txtQuantity6" })
                 Type(screen, quantity, "2");
+        }
+
+        private static void EnterCensus(CtrlBase screen, string name, string students)
+        {
+            Type(screen, "hGmoBJbqgT", name);
+            Type(screen, "zxngTgkxff", students);
+            Type(screen, "textEdit8", "45");
+            Type(screen, "khg5RqwU4F", "120.5");
+            Type(screen, "textEdit13", "2026");
+            Type(screen, "NdI2MCTt87", "9");
         }
 
         private static void RowClick(CtrlBase screen, string handler, int row)

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Data;
+using System.Globalization;
 using System.Text.RegularExpressions;
 using Fenroza.Data;
 
@@ -232,6 +233,91 @@ namespace Fenroza.Community
             {
                 db.CloseConnection();
             }
+        }
+
+        #endregion
+
+        #region 学校、学生
+
+        /// <summary>
+        /// 字典（地区、状态、导航）：以完整的查询取得
+        /// </summary>
+        public static DataTable GetStateDict(string sql)
+        {
+            return Query("SELECT * FROM sysidt", sql);
+        }
+
+        /// <summary>
+        /// 单位信息（pub_unitinfo）
+        /// </summary>
+        public static DataTable GetUnitInfo(string sql)
+        {
+            return Query("SELECT * FROM pub_unitinfo", sql);
+        }
+
+        /// <summary>
+        /// 行政区划字典（idicetandtb）
+        /// </summary>
+        public static DataTable GetPoliticalDic(string sql)
+        {
+            return Query("SELECT * FROM idicetandtb", sql);
+        }
+
+        /// <summary>
+        /// 学校基本情况普查表（T_School）
+        /// </summary>
+        public static DataTable GetSchoolTable(string sql)
+        {
+            return Query("SELECT * FROM T_School", sql);
+        }
+
+        /// <summary>
+        /// 保存普查表（按 SchoolID 存在则更新，否则插入）
+        /// </summary>
+        public static string SaveSchoolTable(DataTable dt)
+        {
+            return Table("T_School", "SchoolID").Save(DateText(dt, "EstablishTime", "UpdateTime", "CreateTime", "CheckDate"));
+        }
+
+        /// <summary>
+        /// 学生调查（BUS_XSKJSJSYQK）
+        /// </summary>
+        public static DataTable GetStudentsTable(string sql)
+        {
+            return Query("SELECT * FROM BUS_XSKJSJSYQK", sql);
+        }
+
+        /// <summary>
+        /// 保存学生调查（按 Cphysurveyid 存在则更新，否则插入）
+        /// </summary>
+        public static string SaveStudentsTable(DataTable dt)
+        {
+            return Table("BUS_XSKJSJSYQK", "Cphysurveyid").Save(DateText(dt, "Checkdate", "UpdateDate"));
+        }
+
+        /// <summary>
+        /// 学生（学生管理的 T1420）
+        /// </summary>
+        public static DataTable GetStudentsInfo(string sql)
+        {
+            return Query("SELECT * FROM T1420", sql);
+        }
+
+        /// <summary>
+        /// 日期列（界面填入的日期，按程序的区域格式）按库中的格式 yyyy-MM-dd HH:mm:ss 保存
+        /// </summary>
+        internal static DataTable DateText(DataTable dt, params string[] columns)
+        {
+            foreach (DataRow row in dt.Rows)
+            {
+                foreach (string column in columns)
+                {
+                    DateTime date;
+                    if (row.RowState != DataRowState.Deleted && dt.Columns.Contains(column) && DateTime.TryParse(row[column].ToString(), out date))
+                        row[column] = date.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
+                }
+            }
+            return dt;
         }
 
         #endregion

@@ -1,6 +1,4 @@
-using System;
 using System.Data;
-using System.Globalization;
 
 namespace Fenroza.Community
 {
@@ -10,9 +8,6 @@ namespace Fenroza.Community
     public class CommunityHelperXGF
     {
         #region 示范学校扶困
-
-        /// <summary>扶困记录中的日期列：按库中的格式（yyyy-MM-dd HH:mm:ss）保存</summary>
-        private static readonly string[] StudentsCqDates = { "ApplyDate", "EndDate", "CreateTime", "UpdateTime" };
 
         public static DataTable GetStudentsCq(string condition)
         {
@@ -24,7 +19,7 @@ namespace Fenroza.Community
         /// </summary>
         public static string UpdateStudentsCq(DataTable dt)
         {
-            return CommunityHelper.Table("StudentsCq", "sysId").Save(StudentsCqDate(dt));
+            return CommunityHelper.Table("StudentsCq", "sysId").Save(CommunityHelper.DateText(dt, "ApplyDate", "EndDate", "CreateTime", "UpdateTime"));
         }
 
         /// <summary>
@@ -32,21 +27,7 @@ namespace Fenroza.Community
         /// </summary>
         public static string SaveStudentsCq(DataTable dt)
         {
-            return CommunityHelper.Table("StudentsCq", "sysId").Insert(StudentsCqDate(dt));
-        }
-
-        private static DataTable StudentsCqDate(DataTable dt)
-        {
-            foreach (DataRow row in dt.Rows)
-            {
-                foreach (string column in StudentsCqDates)
-                {
-                    DateTime date;
-                    if (row.RowState != DataRowState.Deleted && dt.Columns.Contains(column) && DateTime.TryParse(row[column].ToString(), out date))
-                        row[column] = date.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
-                }
-            }
-            return dt;
+            return CommunityHelper.Table("StudentsCq", "sysId").Insert(CommunityHelper.DateText(dt, "ApplyDate", "EndDate", "CreateTime", "UpdateTime"));
         }
 
         #endregion

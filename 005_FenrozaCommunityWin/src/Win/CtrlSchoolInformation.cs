@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using Fenroza.Common;
-using ZD.COM.NutriStar;
 using Fenroza.Core.Win;
 using DevExpress.XtraEditors;
 
@@ -31,7 +30,7 @@ namespace Fenroza.Community.Win
                         sql += " and CityId='" + BDepartment.Replace("'", "''") + "'";
                     }
                 }
-                BindGridView(sql);
+                EditGridProperty(sql);
             }
             catch { }
         }

@@ -6,13 +6,10 @@ using Fenroza.Community.Win;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.BandedGrid;
-using ZD.COM.NutriStar;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using Fenroza.Community;
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.Utils;
 
 namespace Fenroza.Community.Win
@@ -27,7 +24,7 @@ namespace Fenroza.Community.Win
         private string regionValue;
         private string principalId;
         private string contactTel;
-        private IContainer components;
+        private IContainer tUWUPI572C;
         private PanelControl panelMain;
         private LabelControl labelControl1;
         private DateEdit dateRegister;
@@ -502,10 +499,10 @@ namespace Fenroza.Community.Win
         private SimpleButton simpleButton3;
         private PanelControl panelControl2;
         private LabelControl labelControl301;
-        private PopupContainerEdit popupContainerEdit1;
+        private PopupContainerEdit LQEg2sgTZ1;
         private PopupContainerControl popupContainerControl1;
-        private GridControl gridControl1;
-        private GridView gridView1;
+        private GridControl qmxgL06KwI;
+        private GridView aIkgcQ7djA;
         private GridView gridView2;
         private SimpleButton simpleButton4;
         private LabelControl labelControl302;
@@ -523,9 +520,9 @@ namespace Fenroza.Community.Win
         private LabelControl labelControl308;
         private LabelControl labelControl309;
         private LabelControl labelControl310;
-        private ComboBoxEdit comboBoxEdit1;
-        private DateEdit dateEdit1;
-        private DateEdit dateEdit2;
+        private ComboBoxEdit M6PgPTrZtQ;
+        private DateEdit tDug9C27XW;
+        private DateEdit t2ZgmAP8AE;
         private LabelControl labelControl311;
         private LabelControl labelControl312;
         private LabelControl labelControl313;

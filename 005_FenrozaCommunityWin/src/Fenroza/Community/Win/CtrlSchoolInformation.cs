@@ -196,7 +196,7 @@ namespace Fenroza.Community.Win
                 }
                 else
                 {
-                    dr[SysClass.Trans("2462515000")] = SysClass.Trans("2562515040");
+                    dr[SysClass.Trans("2362514970")] = SysClass.Trans("2562515040");
                 }
                 dr[SysClass.Trans("2662515060")] = System.DateTime.ParseExact(System.DateTime.Now.ToString(SysClass.Trans("2762515120")), SysClass.Trans("2862515160"), null);
                 if (jIbUV6m1PP == SysClass.Trans("2962515220"))
