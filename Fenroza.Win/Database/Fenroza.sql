@@ -234,7 +234,8 @@ INSERT INTO PRIVILEGE (PRIVILEGE_CODE, PRIVILEGE_NAME, UPPER_CODE, SERIAL_INDEX,
 ('00203', '学校管理', '002', '003', '功能', 'Fenroza.Community.Win.CtrlSchool', NULL),
 ('00204', '学生管理', '002', '004', '功能', 'Fenroza.Community.Win.CtrlStudents', NULL),
 ('00205', '示范学校扶困', '002', '005', '功能', 'Fenroza.Community.Win.StudentSchool', NULL),
-('00206', '学校基本情况', '002', '006', '功能', 'Fenroza.Community.Win.CtrlSchoolInformation', NULL);
+('00206', '学校基本情况', '002', '006', '功能', 'Fenroza.Community.Win.CtrlSchoolInformation', NULL),
+('00207', '学生调查', '002', '007', '功能', 'Fenroza.Community.Win.CtrlStudentsSurvey', NULL);
 
 INSERT INTO GROUP_INFO (GROUP_CODE, GROUP_NAME, DESCRIPTION) VALUES ('01', '系统管理员', '系统管理的全部功能');
 
@@ -842,7 +843,7 @@ INSERT INTO MealTimeDict (DictType, DictCode, DictDesc) VALUES
 ('A', '2', '中餐'),
 ('A', '3', '晚餐');
 
--- 社区营养：学校管理、学生管理、示范学校扶困、学校基本情况 (issue 12) -----------------------------
+-- 社区营养：学校管理、学生管理、示范学校扶困、学校基本情况、学生调查 (issue 12) -------------------
 -- 系统表 T编号：列 Se01 为编号（主键）；T1400 行政区划（Se02 名称，Se03 上级编码），
 -- T1410 学校（Se02 名称，Se03 所属行政区编码，Se31 行政区名称，Se06 结对时间，Se11 电话，Se14 学校形式，
 -- Se15 办学类型，Se16 办学性质，Se17 教育层次，Se19 学校编码，Se21 班级人数，Se22 教学点数，存放类别名称），
@@ -1010,3 +1011,39 @@ INSERT INTO idicetandtb (cTypeCode, cCode, cName) VALUES
 INSERT INTO sysidt (CIDENTTYPE, CIDENTCODE, CINAME) VALUES
 ('SchoolState', '-1', '暂存'),
 ('SchoolState', '0', '已提交');
+
+-- 学生调查：cstauts 为 M0 暂存、空为已保存；CINPUTTIME 为录入时间，ccode 为区县编码（idicetandtb）；
+-- cInput、cInputName 为填报人，cOrgCode、cOrgAreaCode 为填报单位所在的省、区县（名称）
+CREATE TABLE BUS_XSKJSJSYQK (
+  Cphysurveyid TEXT COLLATE NOCASE PRIMARY KEY,
+  StudentNo TEXT COLLATE NOCASE,
+  StudentName TEXT COLLATE NOCASE,
+  Sex TEXT COLLATE NOCASE,
+  BirthYear TEXT COLLATE NOCASE,
+  BirthMonth TEXT COLLATE NOCASE,
+  BirthDay TEXT COLLATE NOCASE,
+  Nation TEXT COLLATE NOCASE,
+  Grade TEXT COLLATE NOCASE,
+  ClassName TEXT COLLATE NOCASE,
+  IDCard TEXT COLLATE NOCASE,
+  Q1 TEXT COLLATE NOCASE,
+  Q2 TEXT COLLATE NOCASE,
+  Q3 TEXT COLLATE NOCASE,
+  Q4 TEXT COLLATE NOCASE,
+  Remark TEXT COLLATE NOCASE,
+  UnitName TEXT COLLATE NOCASE,
+  cCompID TEXT COLLATE NOCASE,
+  cInput TEXT COLLATE NOCASE,
+  cInputName TEXT COLLATE NOCASE,
+  cOrgCode TEXT COLLATE NOCASE,
+  cOrgAreaCode TEXT COLLATE NOCASE,
+  Checkdate TEXT COLLATE NOCASE,
+  UpdateDate TEXT COLLATE NOCASE,
+  cstauts TEXT COLLATE NOCASE,
+  CINPUTTIME TEXT COLLATE NOCASE DEFAULT (datetime('now', 'localtime')),
+  ccode TEXT COLLATE NOCASE
+);
+
+-- 学生调查以用户的 cUnitno 取其单位（pub_unitinfo）
+ALTER TABLE USER_INFO ADD COLUMN cUnitno TEXT COLLATE NOCASE;
+UPDATE USER_INFO SET cUnitno = DEPT_CODE;

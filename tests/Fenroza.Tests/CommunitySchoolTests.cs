@@ -268,6 +268,75 @@ namespace Fenroza.Tests
             Assert.Equal(new[] { "暂存" }, Column(list, "StateName"));
         }
 
+        [Fact]
+        public void StudentSurvey_StudentLookedUpSavedFoundByDateAndAreaOpenedAndCleared()
+        {
+            AddStudent("2026001", "张三", "2017-05-01");
+            CtrlBase screen = Open<CtrlBase>("00207");
+            Assert.Equal("全部", Get<ComboBoxEdit>(screen, "ioLiiNvLAV").Text);
+            Click(screen, "simpleButton2");
+            Type(screen, "LQPi49189F", "2026001");
+            Invoke(screen, "StudentNo_KeyDown", null, new KeyEventArgs(Keys.Enter));
+            Assert.Equal("张三", Get<TextEdit>(screen, "Y4W62u3jdu").Text);
+            Assert.Equal("三年级", Get<TextEdit>(screen, "L026WB5ZRX").Text);
+            Assert.Equal("5", Get<TextEdit>(screen, "X7qGIiHy81").Text);
+            Type(screen, "Hdy6uykjnj", "1");
+            Type(screen, "textEdit5", "440104");
+            Answers.Enqueue(DialogResult.OK);
+            Click(screen, "simpleButton3");
+            Assert.Equal(new[] { "确认保存？", "保存成功" }, Messages);
+            DataRow survey = Assert.Single(CommunityHelper.GetStudentsTable("").Select());
+            Assert.Equal("2017-05-01 00:00:00", survey["Checkdate"]);
+            Assert.Equal("营养科", survey["UnitName"]);
+            Assert.Equal("0000", survey["cInput"]);
+
+            GridView list = Get<GridView>(screen, "EQQilej11x");
+            Get<DateEdit>(screen, "XkhiOqywk5").DateTime = DateTime.Today.AddDays(-1);
+            Get<DateEdit>(screen, "N4hiDbS0rD").DateTime = DateTime.Today.AddDays(1);
+            Type(screen, "ioLiiNvLAV", "荔湾区");
+            Click(screen, "simpleButton1");
+            Assert.Equal(0, list.RowCount);
+            Type(screen, "ioLiiNvLAV", "越秀区");
+            Click(screen, "simpleButton1");
+            Assert.Equal(new[] { "张三" }, Column(list, "StudentName"));
+
+            Click(screen, "simpleButton2");
+            Assert.Equal("", Get<TextEdit>(screen, "Y4W62u3jdu").Text);
+            list.FocusedRowHandle = 0;
+            RowClick(screen, "gridView3_RowClick", 0);
+            Assert.Equal("张三", Get<TextEdit>(screen, "Y4W62u3jdu").Text);
+            Assert.Equal("1", Get<TextEdit>(screen, "Hdy6uykjnj").Text);
+            Click(screen, "simpleButton4");
+            Assert.Equal("", Get<TextEdit>(screen, "Hdy6uykjnj").Text);
+        }
+
+        [Fact]
+        public void StudentSurvey_OpenedAndSavedAgainKeepsItsWriterAndDate()
+        {
+            AddStudent("2026001", "张三", "2017-05-01");
+            CtrlBase screen = Open<CtrlBase>("00207");
+            Click(screen, "simpleButton2");
+            Type(screen, "LQPi49189F", "2026001");
+            Invoke(screen, "StudentNo_KeyDown", null, new KeyEventArgs(Keys.Enter));
+            Type(screen, "Hdy6uykjnj", "2");
+            Get<DateEdit>(screen, "npZ68Y6TCq").DateTime = new DateTime(2026, 11, 30);
+            Answers.Enqueue(DialogResult.Cancel);
+            Click(screen, "simpleButton3");
+
+            Click(screen, "simpleButton2");
+            Get<GridView>(screen, "EQQilej11x").FocusedRowHandle = 0;
+            RowClick(screen, "gridView3_RowClick", 0);
+            Assert.Equal(new DateTime(2026, 11, 30), Get<DateEdit>(screen, "npZ68Y6TCq").DateTime);
+            Type(screen, "Hdy6uykjnj", "1");
+            Answers.Enqueue(DialogResult.OK);
+            Click(screen, "simpleButton3");
+            DataRow survey = Assert.Single(CommunityHelper.GetStudentsTable("").Select());
+            Assert.Equal("1", survey["Q1"]);
+            Assert.Equal("0000", survey["cInput"]);
+            Assert.Equal("admin", survey["cInputName"]);
+            Assert.Equal("2026-11-30 00:00:00", survey["UpdateDate"]);
+        }
+
         private void PickRegion(CtrlBase screen, string tree, string code, string handler)
         {
             TreeList list = Get<TreeList>(screen, tree);
@@ -311,6 +380,13 @@ namespace Fenroza.Tests
             Type(screen, "khg5RqwU4F", "120.5");
             Type(screen, "textEdit13", "2026");
             Type(screen, "NdI2MCTt87", "9");
+        }
+
+        private static void AddStudent(string no, string name, string birthday)
+        {
+            DataTable student = SysClass.GetMasterIndexBy("1420", "1=0");
+            Add(student, "Se01", no, "Se02", "00101", "Se03", "三年级", "Se04", "二班", "Se05", no, "Se06", name, "Se07", "男", "Se08", birthday, "Se09", "汉族");
+            Assert.StartsWith("1|", SysClass.SaveSysTable("1420", student));
         }
 
         private static void RowClick(CtrlBase screen, string handler, int row)

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using ZD.COM.NutriStar;
 using DevExpress.XtraGrid.Views.Grid;
 using Fenroza.Core.Win;
 namespace Fenroza.Community.Win

@@ -1,11 +1,9 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using DevExpress.XtraCharts;
 
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
-using ZD.COM.NutriStar;
 using Fenroza.Core.Win;
 using Fenroza.Community.BusinessLogic;
 
@@ -43,9 +41,9 @@ namespace Fenroza.Community.Win
                 this.ioLiiNvLAV.Text = this.ioLiiNvLAV.Properties.Items[0].ToString();
             }
             //初始化
-            this.XkhiOqywk5.Text = DateTime.Parse(DateTime.Now.ToString("yyyy1年3月1日")).AddMonths(-1).ToShortDateString();
-            this.N4hiDbS0rD.Text = DateTime.Today.ToString("yyyy1年7月1日");
-            this.npZ68Y6TCq.Text = DateTime.Today.ToString("yyyy1年7月1日");
+            this.XkhiOqywk5.Text = DateTime.Parse(DateTime.Now.ToString("yyyy年3月1日")).AddMonths(-1).ToShortDateString();
+            this.N4hiDbS0rD.Text = DateTime.Today.ToString("yyyy年7月1日");
+            this.npZ68Y6TCq.Text = DateTime.Today.ToString("yyyy年7月1日");
 
             Select_Search(Constant.SEARCH_SQL);
 
@@ -284,11 +282,11 @@ namespace Fenroza.Community.Win
                     Set_ControlValue(dt.Rows[0], null, qsfbCivKy8);
                     Set_ControlValue(dt.Rows[0], null, Viv6cKP70Q);
 
-                    if (dt.Rows[0]["datetime"].ToString() != "") this.npZ68Y6TCq.Text = DateTime.Parse(dt.Rows[0]["datetime"].ToString()).ToString("yyyy-MM-dd");
-                    TBRCode = dt.Rows[0]["CWriteCode"].ToString();
+                    if (dt.Rows[0]["UpdateDate"].ToString() != "") this.npZ68Y6TCq.Text = DateTime.Parse(dt.Rows[0]["UpdateDate"].ToString()).ToString("yyyy-MM-dd");
+                    TBRCode = dt.Rows[0]["cInput"].ToString();
                     atHGFeJg4o = dt.Rows[0]["cOrgCode"].ToString();
                     FSQGv81Pc8 = dt.Rows[0]["cOrgAreaCode"].ToString();
-                    CphG1PpDn0 = dt.Rows[0]["CWriterName"].ToString();
+                    CphG1PpDn0 = dt.Rows[0]["cInputName"].ToString();
 
 
                 }

@@ -1,22 +1,16 @@
-using DevExpress.Data;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
-using ExceptionLogger;
-using jr.FrameWork;
 using Fenroza.Common;
 using Fenroza.Core.Win;
-using Fenroza.Interfaces;
 using PinYinLib;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using System.Timers;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using ZD.COM.NutriStar;
 
 namespace Fenroza.Community.Win
 {
@@ -36,7 +30,7 @@ namespace Fenroza.Community.Win
 
 		private LabelControl labelControl2;
 
-		private DateEdit dateEdit1;
+		private DateEdit npZ68Y6TCq;
 
 		private LabelControl labelControl3;
 
@@ -666,13 +660,13 @@ namespace Fenroza.Community.Win
 
 		private LabelControl labelControl256;
 
-		private PopupContainerEdit popupContainerEdit1;
+		private PopupContainerEdit m3Yi5u5ICl;
 
 		private PopupContainerControl popupContainerControl1;
 
-		private GridControl gridControl1;
+		private GridControl PfBi2KpHKp;
 
-		private GridView gridView1;
+		private GridView EQQilej11x;
 
 		private DevExpress.XtraGrid.Columns.GridColumn gridColumn1;
 
@@ -690,13 +684,13 @@ namespace Fenroza.Community.Win
 
 		private DevExpress.XtraGrid.Columns.GridColumn gridColumn4;
 
-		private DateEdit dateEdit2;
+		private DateEdit XkhiOqywk5;
 
 		private LabelControl labelControl259;
 
-		private DateEdit dateEdit3;
+		private DateEdit N4hiDbS0rD;
 
-		private ComboBoxEdit comboBoxEdit1;
+		private ComboBoxEdit ioLiiNvLAV;
 
 		private SimpleButton simpleButton4;
 
