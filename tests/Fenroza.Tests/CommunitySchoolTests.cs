@@ -163,7 +163,12 @@ namespace Fenroza.Tests
             EnterAid(screen, "2000");
             Answers.Enqueue(DialogResult.Cancel);
             Click(screen, "btnSave");
-            Assert.Equal("-1", CommunityHelperXGF.GetStudentsCq("").Rows[0]["State"]);
+            Type(screen, "txtPrice", "2200");
+            Answers.Enqueue(DialogResult.Cancel);
+            Click(screen, "btnSave");
+            DataRow draft = Assert.Single(CommunityHelperXGF.GetStudentsCq("").Select());
+            Assert.Equal("-1", draft["State"]);
+            Assert.Equal("2200", draft["Price"].ToString());
 
             RowCellClick(screen, 0);
             Type(screen, "txtPrice", "2500");

@@ -136,7 +136,7 @@ namespace Fenroza.Community.Win
                 if (lolll != null)
                 {
                     DataRow dr = lolll.NewRow();
-                    dr[StringTable.Get(95434)] = FormHelper.GetSystemUniqueId();
+                    dr[StringTable.Get(95434)] = Id;
                     dr[StringTable.Get(95450)] = txtTeacherNo.Text.Trim();
                     dr[StringTable.Get(95472)] = txtTeacherName.Text.Trim();
                     dr[StringTable.Get(95494)] = UserName;
