@@ -231,6 +231,11 @@ INSERT INTO PRIVILEGE (PRIVILEGE_CODE, PRIVILEGE_NAME, UPPER_CODE, SERIAL_INDEX,
 ('002', '社区营养', '0', '002', '菜单', NULL, NULL),
 ('00201', '菜谱维护', '002', '001', '功能', 'Fenroza.Community.Win.CtrlMenu', NULL),
 ('00202', '膳食模板', '002', '002', '功能', 'Fenroza.Community.Win.CtrlDietaryModule', NULL),
+('00203', '学校管理', '002', '003', '功能', 'Fenroza.Community.Win.CtrlSchool', NULL),
+('00204', '学生管理', '002', '004', '功能', 'Fenroza.Community.Win.CtrlStudents', NULL),
+('00205', '示范学校扶困', '002', '005', '功能', 'Fenroza.Community.Win.StudentSchool', NULL),
+('00206', '学校基本情况', '002', '006', '功能', 'Fenroza.Community.Win.CtrlSchoolInformation', NULL),
+('00207', '学生调查', '002', '007', '功能', 'Fenroza.Community.Win.CtrlStudentsSurvey', NULL),
 ('00208', '饮食记录分析', '002', '008', '功能', 'Fenroza.Community.Win.CtrlHistory', NULL),
 ('00209', '每日膳食记录', '002', '009', '功能', 'Fenroza.Community.Win.CtrlDailyFoodRecord', NULL);
 
@@ -1181,3 +1186,208 @@ INSERT INTO Comm_CollectMealSum (MDetailNo, BreakfastQuantity, LunchQuantity, Di
 INSERT INTO CollectObjectMaster (Name, Value, Label) VALUES
 ('CustomerType', '1', '学生'),
 ('CustomerType', '2', '教职工');
+
+-- 社区营养：学校管理、学生管理、示范学校扶困、学校基本情况、学生调查 (issue 12) -------------------
+-- 系统表 T编号：列 Se01 为编号（主键）；T1400 行政区划（Se02 名称，Se03 上级编码），
+-- T1410 学校（Se02 名称，Se03 所属行政区编码，Se31 行政区名称，Se06 结对时间，Se11 电话，Se14 学校形式，
+-- Se15 办学类型，Se16 办学性质，Se17 教育层次，Se19 学校编码，Se21 班级人数，Se22 教学点数，存放类别名称），
+-- T1420 学生（Se02 单位编码，Se03 年级，Se04 班级，Se05 学号，Se06 姓名，Se07 性别，Se08 出生日期，Se09 民族，
+-- Se10 备注，Se11 身高，Se12 体重，Se13 住校生，Se14 贫困生，Se15 留守儿童（True/False））
+CREATE TABLE T1400 (
+  Se01 TEXT COLLATE NOCASE PRIMARY KEY,
+  Se02 TEXT COLLATE NOCASE,
+  Se03 TEXT COLLATE NOCASE
+);
+
+CREATE TABLE T1410 (
+  Se01 TEXT COLLATE NOCASE PRIMARY KEY,
+  Se02 TEXT COLLATE NOCASE, Se03 TEXT COLLATE NOCASE, Se06 TEXT COLLATE NOCASE, Se11 TEXT COLLATE NOCASE,
+  Se14 TEXT COLLATE NOCASE, Se15 TEXT COLLATE NOCASE, Se16 TEXT COLLATE NOCASE, Se17 TEXT COLLATE NOCASE,
+  Se19 TEXT COLLATE NOCASE, Se21 TEXT COLLATE NOCASE, Se22 TEXT COLLATE NOCASE, Se31 TEXT COLLATE NOCASE
+);
+
+-- 学校及其类别名称（TypeName 学校形式，NatureName 办学性质）
+CREATE VIEW V1410 AS
+SELECT *, Se14 AS TypeName, Se16 AS NatureName, Se15 AS Se15Name, Se16 AS Se16Name, Se17 AS Se17Name,
+       Se21 AS Se21Name, Se22 AS Se22Name
+FROM T1410;
+
+CREATE TABLE T1420 (
+  Se01 TEXT COLLATE NOCASE PRIMARY KEY,
+  Se02 TEXT COLLATE NOCASE, Se03 TEXT COLLATE NOCASE, Se04 TEXT COLLATE NOCASE, Se05 TEXT COLLATE NOCASE,
+  Se06 TEXT COLLATE NOCASE, Se07 TEXT COLLATE NOCASE, Se08 TEXT COLLATE NOCASE, Se09 TEXT COLLATE NOCASE,
+  Se10 TEXT COLLATE NOCASE, Se11 TEXT COLLATE NOCASE, Se12 TEXT COLLATE NOCASE, Se13 TEXT COLLATE NOCASE,
+  Se14 TEXT COLLATE NOCASE, Se15 TEXT COLLATE NOCASE
+);
+
+-- 示范学校扶困：TeacherNo、TeacherName 为申请的学校（单位编码、名称），UserId、UserName 为录入人，
+-- 日期为 yyyy-MM-dd HH:mm:ss；State：-1 暂存，0 申请中
+CREATE TABLE StudentsCq (
+  sysId TEXT COLLATE NOCASE PRIMARY KEY,
+  TeacherNo TEXT COLLATE NOCASE,
+  TeacherName TEXT COLLATE NOCASE,
+  UserName TEXT COLLATE NOCASE,
+  UserId TEXT COLLATE NOCASE,
+  ApplyDate TEXT COLLATE NOCASE,
+  CreateTime TEXT COLLATE NOCASE,
+  UpdateTime TEXT COLLATE NOCASE,
+  EndDate TEXT COLLATE NOCASE,
+  Price REAL,
+  Quantity1 REAL, Quantity2 REAL, Quantity3 REAL, Quantity4 REAL, Quantity5 REAL, Quantity6 REAL,
+  Remark TEXT COLLATE NOCASE,
+  State TEXT COLLATE NOCASE
+);
+
+INSERT INTO T1400 (Se01, Se02, Se03) VALUES
+('11', '北京市', '0'),
+('1101', '市辖区', '11'),
+('110101', '东城区', '1101'),
+('110102', '西城区', '1101'),
+('44', '广东省', '0'),
+('4401', '广州市', '44'),
+('440103', '荔湾区', '4401'),
+('440104', '越秀区', '4401');
+
+-- 学校的类别（141 办学类型，142 办学性质，1416 学校形式，143 教育层次，146 班级人数，147 教学点数）及民族
+INSERT INTO CATEGORY_DICT (CATEGORY_CODE, CATEGORY_NAME, UPPER_CODE, SERIAL_INDEX) VALUES
+('00307', '民族', '003', '006'),
+('0030701', '汉族', '00307', '001'),
+('0030702', '回族', '00307', '002'),
+('0030703', '藏族', '00307', '003'),
+('0030704', '维吾尔族', '00307', '004'),
+('0030705', '壮族', '00307', '005'),
+('014', '学校字典', '0', '003'),
+('141', '办学类型', '014', '001'),
+('14101', '小学', '141', '001'),
+('14102', '初级中学', '141', '002'),
+('14103', '高级中学', '141', '003'),
+('14104', '九年一贯制学校', '141', '004'),
+('142', '办学性质', '014', '002'),
+('14201', '公办', '142', '001'),
+('14202', '民办', '142', '002'),
+('1416', '学校形式', '014', '003'),
+('141601', '完全小学', '1416', '001'),
+('141602', '教学点', '1416', '002'),
+('141603', '寄宿制学校', '1416', '003'),
+('143', '教育层次', '014', '004'),
+('14301', '小学', '143', '001'),
+('14302', '初中', '143', '002'),
+('14303', '高中', '143', '003'),
+('146', '班级人数', '014', '005'),
+('14601', '45人及以下', '146', '001'),
+('14602', '46至55人', '146', '002'),
+('14603', '56人及以上', '146', '003'),
+('147', '教学点数', '014', '006'),
+('14701', '1个', '147', '001'),
+('14702', '2至5个', '147', '002'),
+('14703', '6个及以上', '147', '003');
+
+-- 学校基本情况普查表：CityId 为填表单位（T_HRDepartment 的 BDepartment），EstablishTime 为填表日期，
+-- EstablishNumber 为填表人，State：-1 暂存，0 已提交
+CREATE TABLE T_School (
+  SchoolID TEXT COLLATE NOCASE PRIMARY KEY,
+  SchoolName TEXT COLLATE NOCASE,
+  SchoolCode TEXT COLLATE NOCASE,
+  Principal TEXT COLLATE NOCASE,
+  Tel TEXT COLLATE NOCASE,
+  BuildYear TEXT COLLATE NOCASE,
+  StudentCount REAL, ClassCount REAL, BoarderCount REAL, PoorCount REAL,
+  TeacherCount REAL, CookCount REAL, DoctorCount REAL,
+  HasCanteen TEXT COLLATE NOCASE,
+  CanteenArea REAL,
+  MealFee REAL,
+  MealMode TEXT COLLATE NOCASE,
+  MealTimes TEXT COLLATE NOCASE,
+  SurveyYear TEXT COLLATE NOCASE,
+  SurveyMonth TEXT COLLATE NOCASE,
+  CheckDate TEXT COLLATE NOCASE,
+  SchoolKind TEXT COLLATE NOCASE,
+  CityId TEXT COLLATE NOCASE,
+  ProvinceName TEXT COLLATE NOCASE,
+  EstablishTime TEXT COLLATE NOCASE,
+  EstablishNumber TEXT COLLATE NOCASE,
+  OfficeAssetsOut TEXT COLLATE NOCASE,
+  State TEXT COLLATE NOCASE,
+  UpdateTime TEXT COLLATE NOCASE,
+  CreateTime TEXT COLLATE NOCASE
+);
+
+-- 填表单位（部门）：DepartmentName 名称，BDepartment 编码
+CREATE TABLE T_HRDepartment (
+  BDepartment TEXT COLLATE NOCASE PRIMARY KEY,
+  DepartmentName TEXT COLLATE NOCASE
+);
+
+-- 单位信息：JGDM 为机构所在的区县编码（6位）
+CREATE TABLE pub_unitinfo (
+  CUnitNo TEXT COLLATE NOCASE PRIMARY KEY,
+  CUnitname TEXT COLLATE NOCASE,
+  JGDM TEXT COLLATE NOCASE
+);
+
+-- 行政区划字典：cTypeCode '6' 省，'2' 区县
+CREATE TABLE idicetandtb (
+  cTypeCode TEXT COLLATE NOCASE,
+  cCode TEXT COLLATE NOCASE,
+  cName TEXT COLLATE NOCASE,
+  PRIMARY KEY (cTypeCode, cCode)
+);
+
+-- 代码名称：CIDENTTYPE 类别，CIDENTCODE 代码，CINAME 名称
+CREATE TABLE sysidt (
+  CIDENTTYPE TEXT COLLATE NOCASE,
+  CIDENTCODE TEXT COLLATE NOCASE,
+  CINAME TEXT COLLATE NOCASE,
+  PRIMARY KEY (CIDENTTYPE, CIDENTCODE)
+);
+
+INSERT INTO T_HRDepartment (BDepartment, DepartmentName) VALUES ('00101', '营养科');
+
+INSERT INTO pub_unitinfo (CUnitNo, CUnitname, JGDM) VALUES ('00101', '营养科', '440104');
+
+INSERT INTO idicetandtb (cTypeCode, cCode, cName) VALUES
+('6', '11', '北京市'),
+('6', '44', '广东省'),
+('2', '110101', '东城区'),
+('2', '440103', '荔湾区'),
+('2', '440104', '越秀区');
+
+INSERT INTO sysidt (CIDENTTYPE, CIDENTCODE, CINAME) VALUES
+('SchoolState', '-1', '暂存'),
+('SchoolState', '0', '已提交');
+
+-- 学生调查：cstauts 为 M0 暂存、空为已保存；CINPUTTIME 为录入时间，ccode 为区县编码（idicetandtb）；
+-- cInput、cInputName 为填报人，cOrgCode、cOrgAreaCode 为填报单位所在的省、区县（名称）
+CREATE TABLE BUS_XSKJSJSYQK (
+  Cphysurveyid TEXT COLLATE NOCASE PRIMARY KEY,
+  StudentNo TEXT COLLATE NOCASE,
+  StudentName TEXT COLLATE NOCASE,
+  Sex TEXT COLLATE NOCASE,
+  BirthYear TEXT COLLATE NOCASE,
+  BirthMonth TEXT COLLATE NOCASE,
+  BirthDay TEXT COLLATE NOCASE,
+  Nation TEXT COLLATE NOCASE,
+  Grade TEXT COLLATE NOCASE,
+  ClassName TEXT COLLATE NOCASE,
+  IDCard TEXT COLLATE NOCASE,
+  Q1 TEXT COLLATE NOCASE,
+  Q2 TEXT COLLATE NOCASE,
+  Q3 TEXT COLLATE NOCASE,
+  Q4 TEXT COLLATE NOCASE,
+  Remark TEXT COLLATE NOCASE,
+  UnitName TEXT COLLATE NOCASE,
+  cCompID TEXT COLLATE NOCASE,
+  cInput TEXT COLLATE NOCASE,
+  cInputName TEXT COLLATE NOCASE,
+  cOrgCode TEXT COLLATE NOCASE,
+  cOrgAreaCode TEXT COLLATE NOCASE,
+  Checkdate TEXT COLLATE NOCASE,
+  UpdateDate TEXT COLLATE NOCASE,
+  cstauts TEXT COLLATE NOCASE,
+  CINPUTTIME TEXT COLLATE NOCASE DEFAULT (datetime('now', 'localtime')),
+  ccode TEXT COLLATE NOCASE
+);
+
+-- 学生调查以用户的 cUnitno 取其单位（pub_unitinfo）
+ALTER TABLE USER_INFO ADD COLUMN cUnitno TEXT COLLATE NOCASE;
+UPDATE USER_INFO SET cUnitno = DEPT_CODE;

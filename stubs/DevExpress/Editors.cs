@@ -66,6 +66,11 @@ namespace DevExpress.XtraEditors.Controls
     }
 }
 
+namespace DevExpress.XtraEditors.Mask
+{
+    public enum MaskType { None, DateTime, DateTimeAdvancingCaret, Numeric, RegEx, Regular, Simple, Custom }
+}
+
 namespace DevExpress.XtraEditors.Repository
 {
     public class RepositoryItem : Component, ISupportInitialize
@@ -98,6 +103,7 @@ namespace DevExpress.XtraEditors.Repository
     public class MaskProperties
     {
         public string EditMask { get; set; }
+        public DevExpress.XtraEditors.Mask.MaskType MaskType { get; set; }
     }
 
     public class RepositoryItemTextEdit : RepositoryItem
@@ -297,6 +303,12 @@ namespace DevExpress.XtraEditors
         public void EndInit() { }
     }
 
+    /// <summary>A panel that scrolls its content.</summary>
+    public class XtraScrollableControl : Panel
+    {
+        public XtraScrollableControl() { AutoScroll = true; }
+    }
+
     /// <summary>A panel that shows only when its editor drops it down.</summary>
     public class PopupContainerControl : Panel, ISupportInitialize
     {
@@ -306,7 +318,12 @@ namespace DevExpress.XtraEditors
         }
 
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public new BorderStyles BorderStyle { get; set; }
+        public new BorderStyles BorderStyle
+        {
+            get { return _borderStyle; }
+            set { _borderStyle = value; base.BorderStyle = value == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle; }
+        }
+        private BorderStyles _borderStyle;
 
         public void BeginInit() { }
         public void EndInit() { }
@@ -604,6 +621,13 @@ namespace DevExpress.XtraEditors
 
         public new RepositoryItemDateEdit Properties { get { return (RepositoryItemDateEdit)base.Properties; } }
 
+        /// <summary>The date, DateTime.MinValue when there is none.</summary>
+        public DateTime DateTime
+        {
+            get { return EditValue is DateTime ? (DateTime)EditValue : DateTime.MinValue; }
+            set { EditValue = value; }
+        }
+
         public override object EditValue
         {
             get { return base.EditValue; }
@@ -655,7 +679,16 @@ namespace DevExpress.XtraEditors
             set { ((CheckBox)Box).Checked = value; }
         }
 
-        protected internal override void ApplyProperties() { Box.Text = _properties.Caption; }
+        public override object EditValue
+        {
+            get { return Checked; }
+            set { Checked = value != null && !(value is DBNull) && Convert.ToBoolean(value); }
+        }
+
+        protected internal override void ApplyProperties()
+        {
+            Box.Text = _properties.Caption;
+        }
     }
 
     public class SpinEdit : TextEdit

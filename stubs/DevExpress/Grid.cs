@@ -39,6 +39,7 @@ namespace DevExpress.XtraGrid.Columns
         public bool AllowMove { get; set; } = true;
         public bool AllowSize { get; set; } = true;
         public DefaultBoolean AllowMerge { get; set; } = DefaultBoolean.Default;
+        public bool ReadOnly { get; set; }
     }
 
     public class GridColumn
@@ -112,6 +113,12 @@ namespace DevExpress.XtraGrid.Views.Base
     }
 
     public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
+
+    /// <summary>A view of rows (GridView).</summary>
+    public abstract class ColumnView : BaseView
+    {
+        public abstract DataRow GetDataRow(int rowHandle);
+    }
 
     public class BaseView : Component, ISupportInitialize
     {
@@ -238,7 +245,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ShowFooter { get; set; }
     }
 
-    public class GridView : BaseView
+    public class GridView : ColumnView
     {
         private readonly GridColumnCollection _columns = new GridColumnCollection();
         private int _focusedRowHandle = -1;
@@ -300,7 +307,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>The focused row is the selected one.</summary>
         public int SelectedRowsCount { get { return _focusedRowHandle >= 0 ? 1 : 0; } }
 
-        public DataRow GetDataRow(int rowHandle)
+        public override DataRow GetDataRow(int rowHandle)
         {
             return rowHandle < 0 || rowHandle >= RowCount ? null : Rows[rowHandle].Row;
         }

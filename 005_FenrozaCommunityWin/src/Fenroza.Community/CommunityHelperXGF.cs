@@ -4,7 +4,7 @@ using Fenroza.Data;
 namespace Fenroza.Community
 {
     /// <summary>
-    /// 社区营养的业务函数（饭菜记录、食物参考摄入记录、食物成分、膳食参考摄入量、供应）。
+    /// 社区营养的业务函数（饭菜记录、食物参考摄入记录、食物成分、膳食参考摄入量、供应、示范学校扶困）。
     /// 参数可以是完整的 SELECT（原样执行），或接在本表查询上的条件、AND 开头的子句。
     /// </summary>
     public class CommunityHelperXGF
@@ -61,5 +61,30 @@ namespace Fenroza.Community
                 text = "WHERE 1=1 " + text;
             return DatabaseHelper.DefaultDb.GetDataTable("SELECT * FROM InnerLeftSuppliers " + text + " ORDER BY FRecID");
         }
+
+        #region 示范学校扶困
+
+        public static DataTable GetStudentsCq(string condition)
+        {
+            return CommunityHelper.Query("SELECT * FROM StudentsCq", condition);
+        }
+
+        /// <summary>
+        /// 保存扶困记录：按 sysId 存在则更新，否则插入
+        /// </summary>
+        public static string UpdateStudentsCq(DataTable dt)
+        {
+            return CommunityHelper.Table("StudentsCq", "sysId").Save(CommunityHelper.DateText(dt, "ApplyDate", "EndDate", "CreateTime", "UpdateTime"));
+        }
+
+        /// <summary>
+        /// 新增扶困记录
+        /// </summary>
+        public static string SaveStudentsCq(DataTable dt)
+        {
+            return CommunityHelper.Table("StudentsCq", "sysId").Insert(CommunityHelper.DateText(dt, "ApplyDate", "EndDate", "CreateTime", "UpdateTime"));
+        }
+
+        #endregion
     }
 }
