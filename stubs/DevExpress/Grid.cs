@@ -1,17 +1,21 @@
 // Stand-in for DevExpress.XtraGrid (DevExpress WinForms suite): a GridControl whose GridView shows,
 // edits and reports the rows of its DataSource in a Windows Forms DataGridView. A row handle is the
 // row's position in the view. A view without columns takes those of its DataSource; with cell merging
-// on, a cell equal to the one above it (and not kept apart by CellMerge) shows empty.
+// on, a cell equal to the one above it (and not kept apart by CellMerge) shows empty. ExportToXls writes
+// what the view shows to an Excel 97-2003 workbook (NPOI).
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using System.IO;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
+using NPOI.HSSF.UserModel;
+using NPOI.SS.UserModel;
 
 namespace DevExpress.XtraGrid.Columns
 {
@@ -441,6 +445,36 @@ namespace DevExpress.XtraGrid
         }
 
         public void RefreshDataSource() { Refresh(); }
+
+        /// <summary>Writes the view's shown columns (their captions over them) and rows, numbers as numbers
+        /// and the rest as the cells show them, to the first sheet of a new .xls workbook.</summary>
+        public void ExportToXls(string filePath)
+        {
+            HSSFWorkbook workbook = new HSSFWorkbook();
+            ISheet sheet = workbook.CreateSheet("Sheet1");
+            List<GridColumn> shown = View == null ? new List<GridColumn>() : View.ShownColumns();
+            IRow header = sheet.CreateRow(0);
+            for (int c = 0; c < shown.Count; c++)
+                header.CreateCell(c).SetCellValue(shown[c].Caption ?? shown[c].FieldName);
+            for (int r = 0; View != null && r < View.RowCount; r++)
+            {
+                IRow row = sheet.CreateRow(r + 1);
+                for (int c = 0; c < shown.Count; c++)
+                {
+                    object value = View.GetRowCellValue(r, shown[c]);
+                    string text = View.GetDisplayText(r, shown[c]);
+                    if (value is double || value is float || value is decimal || value is int || value is long || value is short)
+                    {
+                        if (text == Convert.ToString(value)) row.CreateCell(c).SetCellValue(Convert.ToDouble(value));
+                        else if (text != "") row.CreateCell(c).SetCellValue(text);
+                    }
+                    else if (text != "")
+                        row.CreateCell(c).SetCellValue(text);
+                }
+            }
+            using (FileStream file = File.Create(filePath))
+                workbook.Write(file);
+        }
 
         public override void Refresh()
         {
