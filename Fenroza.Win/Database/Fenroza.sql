@@ -230,7 +230,8 @@ INSERT INTO PRIVILEGE (PRIVILEGE_CODE, PRIVILEGE_NAME, UPPER_CODE, SERIAL_INDEX,
 ('00110', '数据备份', '001', '010', '功能', 'Fenroza.UserWin.CtrlBackup', NULL),
 ('002', '社区营养', '0', '002', '菜单', NULL, NULL),
 ('00201', '菜谱维护', '002', '001', '功能', 'Fenroza.Community.Win.CtrlMenu', NULL),
-('00202', '膳食模板', '002', '002', '功能', 'Fenroza.Community.Win.CtrlDietaryModule', NULL);
+('00202', '膳食模板', '002', '002', '功能', 'Fenroza.Community.Win.CtrlDietaryModule', NULL),
+('00210', '数据收集', '002', '010', '功能', 'Fenroza.Community.Win.XtraUserControl2', NULL);
 
 INSERT INTO GROUP_INFO (GROUP_CODE, GROUP_NAME, DESCRIPTION) VALUES ('01', '系统管理员', '系统管理的全部功能');
 
@@ -837,3 +838,90 @@ INSERT INTO MealTimeDict (DictType, DictCode, DictDesc) VALUES
 ('A', '1', '早餐'),
 ('A', '2', '中餐'),
 ('A', '3', '晚餐');
+
+-- 社区营养：数据收集 (XtraUserControl2, issue 16) ------------------------------------------------
+-- 收集记录：info 为 JSON（$.type 结束日期，$.card 检查日期）；delflag -4、deletefalg -2 为已删除；
+-- createdate 为入库时间，associatecode '0' 为未关联
+CREATE TABLE gcdc_master (
+  id TEXT COLLATE NOCASE PRIMARY KEY,
+  pDate TEXT COLLATE NOCASE,
+  creator TEXT COLLATE NOCASE,
+  creatorno TEXT COLLATE NOCASE,
+  info TEXT COLLATE NOCASE,
+  delflag INTEGER DEFAULT 0,
+  deletefalg INTEGER DEFAULT 0,
+  createdate TEXT COLLATE NOCASE DEFAULT (datetime('now', 'localtime')),
+  associatecode TEXT COLLATE NOCASE DEFAULT '0',
+  UnitCode TEXT COLLATE NOCASE,
+  UnitName TEXT COLLATE NOCASE
+);
+
+-- 收集记录的明细：每个录入项目一行（maID 为 gcdc_master.id），各项数值
+CREATE TABLE gcdc_detail (
+  id TEXT COLLATE NOCASE,
+  maID TEXT COLLATE NOCASE,
+  ITEM_CODE TEXT COLLATE NOCASE,
+  ITEM_NAME TEXT COLLATE NOCASE,
+  Hoe REAL,
+  Hoe_now REAL,
+  dmile REAL,
+  sety REAL,
+  sety_now REAL,
+  noty REAL,
+  noty_now REAL,
+  ccreport REAL
+);
+
+-- 录入项目模板（ITEM_TYPE 为模板类别，如 C12）
+CREATE TABLE STUITEM (
+  ITEM_TYPE TEXT COLLATE NOCASE,
+  ITEM_CODE TEXT COLLATE NOCASE,
+  ITEM_NAME TEXT COLLATE NOCASE,
+  SERIAL_INDEX TEXT COLLATE NOCASE,
+  PRIMARY KEY (ITEM_TYPE, ITEM_CODE)
+);
+
+-- 收集数据集（由牙板工作簿导入）及其明细
+CREATE TABLE 收集数据 (
+  调查编号 TEXT COLLATE NOCASE PRIMARY KEY,
+  调查日期 TEXT COLLATE NOCASE,
+  数据开始时间 TEXT COLLATE NOCASE,
+  数据结束时间 TEXT COLLATE NOCASE,
+  入库时间 TEXT COLLATE NOCASE,
+  状态 TEXT COLLATE NOCASE,
+  入库人编号 TEXT COLLATE NOCASE,
+  单位编号 TEXT COLLATE NOCASE,
+  单位名称 TEXT COLLATE NOCASE
+);
+
+CREATE TABLE 收集数据明细 (
+  调查编号 TEXT COLLATE NOCASE,
+  牙板编号 TEXT COLLATE NOCASE,
+  牙板名称 TEXT COLLATE NOCASE,
+  牙位 TEXT COLLATE NOCASE,
+  是否发音 TEXT COLLATE NOCASE,
+  是否存活 TEXT COLLATE NOCASE,
+  传染性 TEXT COLLATE NOCASE,
+  所属系统 TEXT COLLATE NOCASE
+);
+
+-- 自定义数据集：字典类别（如 陈氏牙板对照表）中按数据易读编号取成绩、性别
+CREATE TABLE 自定义数据集 (
+  字典类别 TEXT COLLATE NOCASE,
+  数据易读编号 TEXT COLLATE NOCASE,
+  管理类别 TEXT COLLATE NOCASE,
+  成绩 TEXT COLLATE NOCASE,
+  性别 TEXT COLLATE NOCASE,
+  PRIMARY KEY (字典类别, 数据易读编号)
+);
+
+INSERT INTO STUITEM (ITEM_TYPE, ITEM_CODE, ITEM_NAME, SERIAL_INDEX) VALUES
+('C12', 'C1201', '早餐', '001'),
+('C12', 'C1202', '午餐', '002'),
+('C12', 'C1203', '晚餐', '003');
+
+INSERT INTO 自定义数据集 (字典类别, 数据易读编号, 管理类别, 成绩, 性别) VALUES
+('陈氏牙板对照表', 'YB01', '上颌', '优', '男'),
+('陈氏牙板对照表', 'YB02', '上颌', '良', '女'),
+('陈氏牙板对照表', 'YB03', '下颌', '中', '男'),
+('陈氏牙板对照表', 'YB04', '下颌', '差', '女');

@@ -303,6 +303,7 @@ namespace DevExpress.XtraEditors
             Box = box;
             Box.Dock = DockStyle.Fill;
             Box.TextChanged += delegate { if (!_showing) SetValue(ParseText(Box.Text), false); };
+            Box.KeyPress += delegate(object sender, KeyPressEventArgs e) { OnKeyPress(e); };
             Controls.Add(Box);
         }
 
@@ -584,6 +585,13 @@ namespace DevExpress.XtraEditors
             set { base.EditValue = value is string ? ParseText((string)value) : value; }
         }
 
+        /// <summary>The date edited; DateTime.MinValue when there is none.</summary>
+        public DateTime DateTime
+        {
+            get { return EditValue is DateTime ? (DateTime)EditValue : DateTime.MinValue; }
+            set { EditValue = value; }
+        }
+
         protected override object ParseText(string text)
         {
             DateTime date;
@@ -643,6 +651,11 @@ namespace DevExpress.XtraEditors
         public static DialogResult Show(string text)
         {
             return Show(text, string.Empty, MessageBoxButtons.OK, MessageBoxIcon.None);
+        }
+
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
+        {
+            return Show(text, caption, buttons, icon);
         }
 
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)

@@ -85,6 +85,9 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public GridControl GridControl { get; set; }
 
+        /// <summary>Focuses the grid that shows the view.</summary>
+        public bool Focus() { return GridControl != null && GridControl.Focus(); }
+
         public void BeginInit() { }
 
         public void EndInit() { }
@@ -486,4 +489,16 @@ namespace DevExpress.XtraGrid
 
         public void EndInit() { }
     }
+}
+
+namespace DevExpress.XtraGrid.Views.BandedGrid
+{
+    /// <summary>A column under a band of a banded view.</summary>
+    public class BandedGridColumn : GridColumn { }
+
+    /// <summary>A band: a header over columns.</summary>
+    public class GridBand { }
+
+    /// <summary>A grid view whose columns are grouped under bands; shown as a grid view.</summary>
+    public class AdvBandedGridView : GridView { }
 }

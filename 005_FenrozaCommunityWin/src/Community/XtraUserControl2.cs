@@ -18,7 +18,7 @@ namespace Fenroza.Community.Win
         [MethodImpl(MethodImplOptions.NoInlining)]
         public XtraUserControl2()
         {
-            this.GYqlfGT1BY = null;
+            this.components = null;
             this.state = 0;
             this.Cwr2BZ8c3q();
             this.createLoad();
@@ -156,7 +156,7 @@ namespace Fenroza.Community.Win
                         {
                             str = "AND delflag !=-4 " + " AND deletefalg !=-2 " + " AND json_value(info,'$.type')='" + text + "' " + "AND json_value(info,'$.type')='" + text + "'";
                             str = str + " AND json_value(info,'$.card')='" + str3 + "' AND json_value(info,'$.type')='" + text + "'";
-                            table = CommunityHelperXGF.GetGcdcMaster("'AND creator='" + GlobalHelper.UserUnitCode + "'" + str);
+                            table = CommunityHelperXGF.GetGcdcMaster("AND UnitCode='" + GlobalHelper.UserUnitCode + "'" + str);
                             if (table.Rows.Count > 0)
                             {
                                 MessageHelper.Show("本月已录入，如需修改请先查询再行修改。");
@@ -164,7 +164,7 @@ namespace Fenroza.Community.Win
                             else
                             {
                                 str = "AND delflag !=-4 " + " AND deletefalg !=-2 " + " AND json_value(info,'$.type')='" + text + "' " + "AND json_value(info,'$.card')='" + str3 + "'";
-                                table2 = CommunityHelperXGF.GetGcdcMaster("'AND creator='" + GlobalHelper.UserUnitCode + "'" + str);
+                                table2 = CommunityHelperXGF.GetGcdcMaster("AND UnitCode='" + GlobalHelper.UserUnitCode + "'" + str);
                                 if (table2.Rows.Count > 0)
                                 {
                                     MessageHelper.Show("今日已录入，如需修改请先查询再行修改。");
@@ -179,7 +179,7 @@ namespace Fenroza.Community.Win
                         {
                             str = "AND delflag !=-4 " + " AND deletefalg !=-2 " + " AND json_value(info,'$.type')='" + text + "' " + "AND json_value(info,'$.type')='" + text + "'";
                             str = str + " AND json_value(info,'$.card')='" + str3 + "' AND json_value(info,'$.type')='" + text + "' AND id<>'" + this.sysId + "'";
-                            table = CommunityHelperXGF.GetGcdcMaster("'AND creator='" + GlobalHelper.UserUnitCode + "'" + str);
+                            table = CommunityHelperXGF.GetGcdcMaster("AND UnitCode='" + GlobalHelper.UserUnitCode + "'" + str);
                             if (table.Rows.Count > 0)
                             {
                                 MessageHelper.Show("本月已录入，如需修改请先查询再行修改。");
@@ -187,7 +187,7 @@ namespace Fenroza.Community.Win
                             else
                             {
                                 str = "AND delflag !=-4 " + " AND deletefalg !=-2 " + " AND json_value(info,'$.type')='" + text + "' " + "AND json_value(info,'$.card')='" + str3 + "'";
-                                table2 = CommunityHelperXGF.GetGcdcMaster("'AND creator='" + GlobalHelper.UserUnitCode + "'" + str);
+                                table2 = CommunityHelperXGF.GetGcdcMaster("AND UnitCode='" + GlobalHelper.UserUnitCode + "'" + str);
                                 if (table2.Rows.Count > 0)
                                 {
                                     MessageHelper.Show("今日已录入，如需修改请先查询再行修改。");
@@ -230,10 +230,7 @@ namespace Fenroza.Community.Win
                 }
                 emptyRow["creator"] = GlobalHelper.UserName;
                 emptyRow["creatorno"] = GlobalHelper.UserNO;
-                emptyRow["info"] = time;
-                emptyRow["info"] = DateTime.Parse(this.tEElzQh3BG.Text.ToString()).ToString("");
-                emptyRow["info"] = DateTime.Parse(this.xCQl4D5Hma.Text.ToString()).ToString("");
-                emptyRow["info"] = DateTime.Now;
+                emptyRow["info"] = "{\"type\":\"" + this.tEElzQh3BG.Text.Trim() + "\",\"card\":\"" + this.xCQl4D5Hma.Text.Trim() + "\"}";
                 emptyRow["delflag"] = -1;
                 emptyRow["UnitCode"] = GlobalHelper.UserUnitCode;
                 emptyRow["UnitName"] = GlobalHelper.UserUnitName;
@@ -277,7 +274,7 @@ namespace Fenroza.Community.Win
                     num++;
                 }
                 string str3 = CommunityHelperXGF.SaveGcMasterDetail(dataTable, inputlist);
-                if (str3.Substring(0, 1) == "t")
+                if (str3.Substring(0, 1) == "1")
                 {
                     this.tEElzQh3BG.Tag = this.tEElzQh3BG.Text.ToString();
                     this.SeatchLoad();

@@ -136,12 +136,48 @@ namespace Fenroza.Community
 
         #endregion
 
+        #region 数据收集
+
+        /// <summary>
+        /// 自定义数据集（如 陈氏牙板对照表 的成绩）
+        /// </summary>
+        public static DataTable GetGradeName(string condition)
+        {
+            return Query("SELECT * FROM 自定义数据集", condition);
+        }
+
+        /// <summary>
+        /// 收集数据明细
+        /// </summary>
+        public static DataTable GetGcdc(string condition)
+        {
+            return Query("SELECT * FROM 收集数据明细", condition);
+        }
+
+        /// <summary>
+        /// 已录入的收集记录的编号及日期；条件为空时按日期倒序取全部
+        /// </summary>
+        public static DataTable GetCollectMasterIdDate(string condition)
+        {
+            return Query("SELECT id, pDate FROM gcdc_master", condition.Trim() == string.Empty ? "ORDER BY pDate DESC" : condition);
+        }
+
+        /// <summary>
+        /// 收集记录的明细
+        /// </summary>
+        public static DataTable GetCollectObjectDetail(string condition)
+        {
+            return Query("SELECT * FROM gcdc_detail", condition);
+        }
+
+        #endregion
+
         #region 辅助
 
         /// <summary>
         /// 本表的查询加上条件后执行
         /// </summary>
-        private static DataTable Query(string select, string condition)
+        internal static DataTable Query(string select, string condition)
         {
             string text = condition == null ? string.Empty : condition.Trim();
             string sql;
@@ -164,12 +200,12 @@ namespace Fenroza.Community
             return Regex.IsMatch(condition, @"^[^\s']+$") && !Regex.IsMatch(condition, @"^(select|where|order|and)\b", RegexOptions.IgnoreCase);
         }
 
-        private static string Escape(string value)
+        internal static string Escape(string value)
         {
             return value.Replace("'", "''");
         }
 
-        private static BasicObject Table(string name, params string[] keys)
+        internal static BasicObject Table(string name, params string[] keys)
         {
             return new BasicObject { TableName = name, Keys = new ArrayList(keys), DB = DatabaseHelper.DefaultDb };
         }

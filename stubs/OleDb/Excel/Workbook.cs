@@ -64,7 +64,9 @@ namespace System.Data.OleDb
             string[] columns = new string[names.Count], marks = new string[names.Count];
             for (int c = 0; c < names.Count; c++)
             {
-                columns[c] = "[" + names[c] + "] " + (numeric[c] ? "DOUBLE" : "TEXT");
+                // A column with no value at all is text, as Jet takes it.
+                bool blank = rows.TrueForAll(values => values[c] == null);
+                columns[c] = "[" + names[c] + "] " + (numeric[c] && !blank ? "DOUBLE" : "TEXT");
                 marks[c] = "@p" + c;
             }
             connection = new SqliteConnection("Data Source=:memory:;Version=3");

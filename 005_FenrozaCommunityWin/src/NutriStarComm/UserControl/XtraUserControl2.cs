@@ -1,14 +1,9 @@
-using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraPrinting;
-using ExcelHelper;
 using Fenroza.Core.Win;
-using Fenroza.Login;
-using Fenroza.Query;
 using PinYinLib;
 using System;
 using System.Collections.Generic;
@@ -18,10 +13,8 @@ using System.Data.OleDb;
 using System.Diagnostics;
 using System.Linq;
 using System.Windows.Forms;
-using ZD.COM.NutriStar;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using Commons.Community.CollectedData;
 namespace Fenroza.Community.Win
 {
     /// <summary>
@@ -296,7 +289,7 @@ namespace Fenroza.Community.Win
                     }
 
                     #region 从form1传的参数
-                    string strDateBegin = this.EOrLvtOYjo.Text.Trim().ToString();
+                    string strDateBegin = this.wG5LnepoSy.Text.Trim().ToString();
                     string strDateEnd = this.CGQLEgvaWj.Text.Trim().ToString();
                     if (Convert.ToDateTime(strDateEnd) < Convert.ToDateTime(strDateBegin))
                     {
@@ -306,7 +299,7 @@ namespace Fenroza.Community.Win
                     string strDate = "' and 数据开始时间 ='" + strDateBegin + "'";
                     strDate = strDate + " and 数据结束时间 ='" + strDateEnd + "'";
 
-                    DataTable tableDate = CommunityHelperXGF.GetGcdcMaster("select * from 收集数据 where 单位编号=" + GlobalHelper.UserUnitCode + strDate + "");
+                    DataTable tableDate = CommunityHelperXGF.GetGcdcMaster("select * from 收集数据 where 单位编号='" + GlobalHelper.UserUnitCode + strDate + "");
 
                     if (tableDate.Rows.Count > 0)
                     {
@@ -314,8 +307,8 @@ namespace Fenroza.Community.Win
                         return;
                     }
                     strDate = "' and 数据开始时间 ='" + strDateBegin + "'";
-                    strDate = strDate + " and 数据结束时间 <='" + strDateEnd + "')";
-                    tableDate = CommunityHelperXGF.GetGcdcMaster("select * from 收集数据 where 单位编号=" + GlobalHelper.UserUnitCode + strDate + "");
+                    strDate = strDate + " and 数据结束时间 <='" + strDateEnd + "'";
+                    tableDate = CommunityHelperXGF.GetGcdcMaster("select * from 收集数据 where 单位编号='" + GlobalHelper.UserUnitCode + strDate + "");
                     if (tableDate.Rows.Count > 0)
                     {
                         MessageHelper.Show("收集结束时间范围已有归档数据集！");
@@ -402,7 +395,7 @@ namespace Fenroza.Community.Win
                 }
 
                 XtraDetailReport f8 = new XtraDetailReport();
-                f8.CgOrJc = "查工";
+                f8.CgOrJc = "其他统计";
                 f8.dt = dt;
 
                 RibbonFormReport frm = new RibbonFormReport();
