@@ -136,42 +136,6 @@ namespace Fenroza.Community
 
         #endregion
 
-        #region 数据收集
-
-        /// <summary>
-        /// 自定义数据集（如 陈氏牙板对照表 的成绩）
-        /// </summary>
-        public static DataTable GetGradeName(string condition)
-        {
-            return Query("SELECT * FROM 自定义数据集", condition);
-        }
-
-        /// <summary>
-        /// 收集数据明细
-        /// </summary>
-        public static DataTable GetGcdc(string condition)
-        {
-            return Query("SELECT * FROM 收集数据明细", condition);
-        }
-
-        /// <summary>
-        /// 已录入的收集记录的编号及日期；条件为空时按日期倒序取全部
-        /// </summary>
-        public static DataTable GetCollectMasterIdDate(string condition)
-        {
-            return Query("SELECT id, pDate FROM gcdc_master", condition.Trim() == string.Empty ? "ORDER BY pDate DESC" : condition);
-        }
-
-        /// <summary>
-        /// 收集记录的明细
-        /// </summary>
-        public static DataTable GetCollectObjectDetail(string condition)
-        {
-            return Query("SELECT * FROM gcdc_detail", condition);
-        }
-
-        #endregion
-
         #region 辅助
 
         /// <summary>
@@ -268,6 +232,42 @@ namespace Fenroza.Community
             {
                 db.CloseConnection();
             }
+        }
+
+        #endregion
+
+        #region 数据收集
+
+        /// <summary>
+        /// 自定义数据集（如 陈氏牙板对照表 的成绩）
+        /// </summary>
+        public static DataTable GetGradeName(string condition)
+        {
+            return Query("SELECT * FROM 自定义数据集", condition);
+        }
+
+        /// <summary>
+        /// 收集数据明细
+        /// </summary>
+        public static DataTable GetGcdc(string condition)
+        {
+            return Query("SELECT * FROM 收集数据明细", condition);
+        }
+
+        /// <summary>
+        /// 已录入的收集记录的编号及日期；条件为空时按日期倒序取全部
+        /// </summary>
+        public static DataTable GetCollectMasterIdDate(string condition)
+        {
+            return Query("SELECT id, pDate FROM gcdc_master", condition.Trim() == string.Empty ? "ORDER BY pDate DESC" : condition);
+        }
+
+        /// <summary>
+        /// 收集记录的明细
+        /// </summary>
+        public static DataTable GetCollectObjectDetail(string condition)
+        {
+            return Query("SELECT * FROM gcdc_detail", condition);
         }
 
         #endregion
