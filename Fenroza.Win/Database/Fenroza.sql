@@ -237,7 +237,8 @@ INSERT INTO PRIVILEGE (PRIVILEGE_CODE, PRIVILEGE_NAME, UPPER_CODE, SERIAL_INDEX,
 ('00206', '学校基本情况', '002', '006', '功能', 'Fenroza.Community.Win.CtrlSchoolInformation', NULL),
 ('00207', '学生调查', '002', '007', '功能', 'Fenroza.Community.Win.CtrlStudentsSurvey', NULL),
 ('00208', '饮食记录分析', '002', '008', '功能', 'Fenroza.Community.Win.CtrlHistory', NULL),
-('00209', '每日膳食记录', '002', '009', '功能', 'Fenroza.Community.Win.CtrlDailyFoodRecord', NULL);
+('00209', '每日膳食记录', '002', '009', '功能', 'Fenroza.Community.Win.CtrlDailyFoodRecord', NULL),
+('00210', '数据收集', '002', '010', '功能', 'Fenroza.Community.Win.XtraUserControl2', NULL);
 
 INSERT INTO GROUP_INFO (GROUP_CODE, GROUP_NAME, DESCRIPTION) VALUES ('01', '系统管理员', '系统管理的全部功能');
 
@@ -889,15 +890,29 @@ FROM foodcg_master m INNER JOIN foodcg_detail d ON d.CG_CODE = m.CG_CODE
 LEFT JOIN FoodInfo f ON f.FoodCode = d.FOOD_CODE;
 
 -- 食物参考摄入记录（GC_CODE 为数字编码，objectValue 为记录号）及其食物组：Col1 食物组，Col2 标准编码，
--- Col3..Col8 六项评分，Col9 摄入量（克）
+-- Col3..Col8 六项评分，Col9 摄入量（克）。
+-- 数据收集（XtraUserControl2）的收集记录也在此：id 为编号，info 为 JSON（$.type 结束日期，$.card 检查日期）；
+-- delflag -4、deletefalg -2 为已删除；createdate 为入库时间，associatecode '0' 为未关联；
+-- 其明细每个录入项目一行（maID 为 gcdc_master.id），Hoe..ccreport 为各项数值
 CREATE TABLE gcdc_master (
-  GC_CODE TEXT COLLATE NOCASE PRIMARY KEY,
+  id TEXT COLLATE NOCASE PRIMARY KEY,
+  GC_CODE TEXT COLLATE NOCASE,
   objectValue TEXT COLLATE NOCASE,
   personid TEXT COLLATE NOCASE,
   thedate TEXT COLLATE NOCASE,
   thetime TEXT COLLATE NOCASE,
   BEGIN_TIME TEXT COLLATE NOCASE,
-  END_TIME TEXT COLLATE NOCASE
+  END_TIME TEXT COLLATE NOCASE,
+  pDate TEXT COLLATE NOCASE,
+  creator TEXT COLLATE NOCASE,
+  creatorno TEXT COLLATE NOCASE,
+  info TEXT COLLATE NOCASE,
+  delflag INTEGER DEFAULT 0,
+  deletefalg INTEGER DEFAULT 0,
+  createdate TEXT COLLATE NOCASE DEFAULT (datetime('now', 'localtime')),
+  associatecode TEXT COLLATE NOCASE DEFAULT '0',
+  UnitCode TEXT COLLATE NOCASE,
+  UnitName TEXT COLLATE NOCASE
 );
 
 CREATE TABLE gcdc_detail (
@@ -911,6 +926,18 @@ CREATE TABLE gcdc_detail (
   Col7 INTEGER,
   Col8 INTEGER,
   Col9 REAL,
+  id TEXT COLLATE NOCASE,
+  maID TEXT COLLATE NOCASE,
+  ITEM_CODE TEXT COLLATE NOCASE,
+  ITEM_NAME TEXT COLLATE NOCASE,
+  Hoe REAL,
+  Hoe_now REAL,
+  dmile REAL,
+  sety REAL,
+  sety_now REAL,
+  noty REAL,
+  noty_now REAL,
+  ccreport REAL,
   PRIMARY KEY (GC_CODE, Col2)
 );
 
@@ -1005,10 +1032,10 @@ INSERT INTO foodcg_detail (CG_CODE, FOOD_CODE, MorBeg, MorEnd, NoonBeg, NoonEnd,
 ('1003', '04002', 150, 0, 0, 0, 0, 0),
 ('1003', '11001', 50, 0, 0, 0, 0, 0);
 
-INSERT INTO gcdc_master (GC_CODE, objectValue, personid, thedate, thetime, BEGIN_TIME, END_TIME) VALUES
-('2001', 'GC2001', '00101', '2026-12-01', '早餐', '2026-12-01 07:00', '2026-12-01 08:00'),
-('2002', 'GC2002', '00101', '2026-12-01', '中餐', '2026-12-01 11:30', '2026-12-01 12:30'),
-('2003', 'GC2003', '00101', '2026-12-02', '中餐', '2026-12-02 11:30', '2026-12-02 12:30');
+INSERT INTO gcdc_master (id, GC_CODE, objectValue, personid, thedate, thetime, BEGIN_TIME, END_TIME, createdate, associatecode) VALUES
+('2001', '2001', 'GC2001', '00101', '2026-12-01', '早餐', '2026-12-01 07:00', '2026-12-01 08:00', '2026-12-01 08:00:00', '1'),
+('2002', '2002', 'GC2002', '00101', '2026-12-01', '中餐', '2026-12-01 11:30', '2026-12-01 12:30', '2026-12-01 12:30:00', '1'),
+('2003', '2003', 'GC2003', '00101', '2026-12-02', '中餐', '2026-12-02 11:30', '2026-12-02 12:30', '2026-12-02 12:30:00', '1');
 
 INSERT INTO gcdc_detail (GC_CODE, Col1, Col2, Col3, Col4, Col5, Col6, Col7, Col8, Col9) VALUES
 ('2001', '谷薯类', '402010091', 80, 85, 90, 75, 80, 70, 120),
@@ -1391,3 +1418,58 @@ CREATE TABLE BUS_XSKJSJSYQK (
 -- 学生调查以用户的 cUnitno 取其单位（pub_unitinfo）
 ALTER TABLE USER_INFO ADD COLUMN cUnitno TEXT COLLATE NOCASE;
 UPDATE USER_INFO SET cUnitno = DEPT_CODE;
+
+-- 社区营养：数据收集 (XtraUserControl2, issue 16) ------------------------------------------------
+-- 录入项目模板（ITEM_TYPE 为模板类别，如 C12）
+CREATE TABLE STUITEM (
+  ITEM_TYPE TEXT COLLATE NOCASE,
+  ITEM_CODE TEXT COLLATE NOCASE,
+  ITEM_NAME TEXT COLLATE NOCASE,
+  SERIAL_INDEX TEXT COLLATE NOCASE,
+  PRIMARY KEY (ITEM_TYPE, ITEM_CODE)
+);
+
+-- 收集数据集（由牙板工作簿导入）及其明细
+CREATE TABLE 收集数据 (
+  调查编号 TEXT COLLATE NOCASE PRIMARY KEY,
+  调查日期 TEXT COLLATE NOCASE,
+  数据开始时间 TEXT COLLATE NOCASE,
+  数据结束时间 TEXT COLLATE NOCASE,
+  入库时间 TEXT COLLATE NOCASE,
+  状态 TEXT COLLATE NOCASE,
+  入库人编号 TEXT COLLATE NOCASE,
+  单位编号 TEXT COLLATE NOCASE,
+  单位名称 TEXT COLLATE NOCASE
+);
+
+CREATE TABLE 收集数据明细 (
+  调查编号 TEXT COLLATE NOCASE,
+  牙板编号 TEXT COLLATE NOCASE,
+  牙板名称 TEXT COLLATE NOCASE,
+  牙位 TEXT COLLATE NOCASE,
+  是否发音 TEXT COLLATE NOCASE,
+  是否存活 TEXT COLLATE NOCASE,
+  传染性 TEXT COLLATE NOCASE,
+  所属系统 TEXT COLLATE NOCASE
+);
+
+-- 自定义数据集：字典类别（如 陈氏牙板对照表）中按数据易读编号取成绩、性别
+CREATE TABLE 自定义数据集 (
+  字典类别 TEXT COLLATE NOCASE,
+  数据易读编号 TEXT COLLATE NOCASE,
+  管理类别 TEXT COLLATE NOCASE,
+  成绩 TEXT COLLATE NOCASE,
+  性别 TEXT COLLATE NOCASE,
+  PRIMARY KEY (字典类别, 数据易读编号)
+);
+
+INSERT INTO STUITEM (ITEM_TYPE, ITEM_CODE, ITEM_NAME, SERIAL_INDEX) VALUES
+('C12', 'C1201', '早餐', '001'),
+('C12', 'C1202', '午餐', '002'),
+('C12', 'C1203', '晚餐', '003');
+
+INSERT INTO 自定义数据集 (字典类别, 数据易读编号, 管理类别, 成绩, 性别) VALUES
+('陈氏牙板对照表', 'YB01', '上颌', '优', '男'),
+('陈氏牙板对照表', 'YB02', '上颌', '良', '女'),
+('陈氏牙板对照表', 'YB03', '下颌', '中', '男'),
+('陈氏牙板对照表', 'YB04', '下颌', '差', '女');

@@ -735,6 +735,11 @@ namespace DevExpress.XtraEditors
             return Show(text, caption, buttons, icon);
         }
 
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
+        {
+            return Show(text, caption, buttons, icon);
+        }
+
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
         {
             using (Form box = new Form())

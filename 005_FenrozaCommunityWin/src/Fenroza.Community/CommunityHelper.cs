@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Data;
 using System.Globalization;
 using System.Text.RegularExpressions;
@@ -183,47 +184,42 @@ namespace Fenroza.Community
         {
             if (masters.Rows.Count < 1)
                 return "0|0|保存失败：传入的记录行数不能为空！";
-            OLEDB db = DatabaseHelper.DefaultDb;
             string key = master.Keys[0].ToString();
-            try
+            List<Func<string>> steps = new List<Func<string>> { () => master.Save(masters) };
+            if (replace)
             {
-                db.CreateConnection();
-                db.BeginTransaction();
-                BasicObject.ThrowException(master.Save(masters));
-                if (replace)
+                foreach (DataRow row in masters.Rows)
                 {
-                    foreach (DataRow row in masters.Rows)
-                        BasicObject.ThrowException(detail.Delete(key + "='" + Escape(row[key].ToString()) + "'"));
+                    string condition = key + "='" + Escape(row[key].ToString()) + "'";
+                    steps.Add(() => detail.Delete(condition));
                 }
-                BasicObject.ThrowException(detail.Insert(details));
-                db.CommitTransaction();
-                return "1|保存成功！";
             }
-            catch (Exception ex)
-            {
-                db.RollbackTransaction();
-                return "0|" + ex.Message;
-            }
-            finally
-            {
-                db.CloseConnection();
-            }
+            steps.Add(() => detail.Insert(details));
+            return InTransaction("1|保存成功！", steps.ToArray());
         }
 
         /// <summary>
         /// 在一个事务中删除明细及主表中符合条件的行
         /// </summary>
-        private static string DeleteMasterDetail(BasicObject master, BasicObject detail, string condition)
+        internal static string DeleteMasterDetail(BasicObject master, BasicObject detail, string condition)
+        {
+            return InTransaction("1|删除成功！", () => detail.Delete(condition), () => master.Delete(condition));
+        }
+
+        /// <summary>
+        /// 在一个事务中依次执行各步（保存、删除），一步失败则全部回滚并返回其消息
+        /// </summary>
+        internal static string InTransaction(string success, params Func<string>[] steps)
         {
             OLEDB db = DatabaseHelper.DefaultDb;
             try
             {
                 db.CreateConnection();
                 db.BeginTransaction();
-                BasicObject.ThrowException(detail.Delete(condition));
-                BasicObject.ThrowException(master.Delete(condition));
+                foreach (Func<string> step in steps)
+                    BasicObject.ThrowException(step());
                 db.CommitTransaction();
-                return "1|删除成功！";
+                return success;
             }
             catch (Exception ex)
             {
@@ -305,32 +301,6 @@ namespace Fenroza.Community
         {
             return InTransaction("1|删除成功！", () => Table("DailyCGDetail").Delete("父GUID='" + Escape(guid) + "'"),
                 () => Table("DailyCG", "GUID").Delete("GUID='" + Escape(guid) + "'"));
-        }
-
-        /// <summary>
-        /// 在一个事务中依次执行各步（保存、删除），一步失败则全部回滚并返回其消息
-        /// </summary>
-        private static string InTransaction(string success, params Func<string>[] steps)
-        {
-            OLEDB db = DatabaseHelper.DefaultDb;
-            try
-            {
-                db.CreateConnection();
-                db.BeginTransaction();
-                foreach (Func<string> step in steps)
-                    BasicObject.ThrowException(step());
-                db.CommitTransaction();
-                return success;
-            }
-            catch (Exception ex)
-            {
-                db.RollbackTransaction();
-                return "0|" + ex.Message;
-            }
-            finally
-            {
-                db.CloseConnection();
-            }
         }
 
         /// <summary>
@@ -464,6 +434,34 @@ namespace Fenroza.Community
                 }
             }
             return dt;
+        }
+
+        #endregion
+
+        #region 数据收集
+
+        /// <summary>
+        /// 自定义数据集（如 陈氏牙板对照表 的成绩）
+        /// </summary>
+        public static DataTable GetGradeName(string condition)
+        {
+            return Query("SELECT * FROM 自定义数据集", condition);
+        }
+
+        /// <summary>
+        /// 已录入的收集记录（有录入日期 pDate 的）的编号及日期；条件为空时按日期倒序取全部
+        /// </summary>
+        public static DataTable GetCollectMasterIdDate(string condition)
+        {
+            return Query("SELECT id, pDate FROM gcdc_master", condition.Trim() == string.Empty ? "WHERE pDate IS NOT NULL ORDER BY pDate DESC" : condition);
+        }
+
+        /// <summary>
+        /// 收集记录的明细
+        /// </summary>
+        public static DataTable GetCollectObjectDetail(string condition)
+        {
+            return Query("SELECT * FROM gcdc_detail", condition);
         }
 
         #endregion

@@ -1,10 +1,12 @@
+using System;
+using System.Collections.Generic;
 using System.Data;
 using Fenroza.Data;
 
 namespace Fenroza.Community
 {
     /// <summary>
-    /// 社区营养的业务函数（饭菜记录、食物参考摄入记录、食物成分、膳食参考摄入量、供应、示范学校扶困）。
+    /// 社区营养的业务函数（饭菜记录、食物参考摄入记录、食物成分、膳食参考摄入量、供应、示范学校扶困、收集数据）。
     /// 参数可以是完整的 SELECT（原样执行），或接在本表查询上的条件、AND 开头的子句。
     /// </summary>
     public class CommunityHelperXGF
@@ -83,6 +85,44 @@ namespace Fenroza.Community
         public static string SaveStudentsCq(DataTable dt)
         {
             return CommunityHelper.Table("StudentsCq", "sysId").Insert(CommunityHelper.DateText(dt, "ApplyDate", "EndDate", "CreateTime", "UpdateTime"));
+        }
+
+        #endregion
+
+        #region 收集数据
+
+        /// <summary>
+        /// 在一个事务中保存主表中新增、修改的行，删除其原有明细后插入明细。
+        /// 主表有 调查编号 列时为收集数据集（收集数据，明细 收集数据明细 以 调查编号 对应），
+        /// 否则为收集记录（gcdc_master，明细 gcdc_detail 以 maID 对应 id）。
+        /// </summary>
+        public static string SaveGcMasterDetail(DataTable master, DataTable detail)
+        {
+            master = master.GetChanges(DataRowState.Added | DataRowState.Modified);
+            if (master == null)
+                return "0|0|保存失败：传入的记录行数不能为空！";
+            bool dataSet = master.Columns.Contains("调查编号");
+            string key = dataSet ? "调查编号" : "id";
+            string link = dataSet ? "调查编号" : "maID";
+            BasicObject masters = CommunityHelper.Table(dataSet ? "收集数据" : "gcdc_master", key);
+            BasicObject details = CommunityHelper.Table(dataSet ? "收集数据明细" : "gcdc_detail", link);
+            List<Func<string>> steps = new List<Func<string>> { () => masters.Save(master) };
+            foreach (DataRow row in master.Rows)
+            {
+                string condition = link + "='" + CommunityHelper.Escape(row[key].ToString()) + "'";
+                steps.Add(() => details.Delete(condition));
+            }
+            steps.Add(() => details.Insert(detail));
+            return CommunityHelper.InTransaction("1|保存成功！", steps.ToArray());
+        }
+
+        /// <summary>
+        /// 删除收集数据集（调查编号）及其明细
+        /// </summary>
+        public static string DeleteGcMasterDetail(string id)
+        {
+            return CommunityHelper.DeleteMasterDetail(CommunityHelper.Table("收集数据", "调查编号"), CommunityHelper.Table("收集数据明细"),
+                "调查编号='" + CommunityHelper.Escape(id) + "'");
         }
 
         #endregion
