@@ -240,13 +240,5 @@ namespace Fenroza.Tests
             Type(screen, "W46LKUBpBf", file);
             Click(screen, "btnSaveData");
         }
-
-        private static string[] Column(GridView view, string field)
-        {
-            string[] values = new string[view.RowCount];
-            for (int i = 0; i < values.Length; i++)
-                values[i] = view.GetDataRow(i)[field].ToString();
-            return values;
-        }
     }
 }

@@ -409,13 +409,5 @@ namespace Fenroza.Tests
             screen.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(screen, args);
             Application.DoEvents();
         }
-
-        private static string[] Column(GridView view, string field)
-        {
-            string[] values = new string[view.RowCount];
-            for (int i = 0; i < values.Length; i++)
-                values[i] = view.GetDataRow(i)[field].ToString();
-            return values;
-        }
     }
 }

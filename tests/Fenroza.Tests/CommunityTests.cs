@@ -244,13 +244,5 @@ namespace Fenroza.Tests
             Add(foods, "MenuCode", "MNU202600001", "FoodCode", "04002", "FoodName", "番茄", "FoodWeight", 100);
             Assert.Equal("1|保存成功！", CommunityHelper.SaveMenu(menu, foods));
         }
-
-        private static string[] Column(GridView view, string field)
-        {
-            string[] values = new string[view.RowCount];
-            for (int i = 0; i < values.Length; i++)
-                values[i] = view.GetDataRow(i)[field].ToString();
-            return values;
-        }
     }
 }

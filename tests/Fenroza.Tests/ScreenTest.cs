@@ -80,6 +80,15 @@ namespace Fenroza.Tests
             Get<Control>(screen, edit).Text = text;
         }
 
+        /// <summary>The values of a grid's column, as text, row by row.</summary>
+        protected static string[] Column(DevExpress.XtraGrid.Views.Grid.GridView view, string field)
+        {
+            string[] values = new string[view.RowCount];
+            for (int i = 0; i < values.Length; i++)
+                values[i] = view.GetDataRow(i)[field].ToString();
+            return values;
+        }
+
         private void AnswerDialogs(object sender, EventArgs e)
         {
             foreach (Form form in new List<Form>(EnumerateForms()))
