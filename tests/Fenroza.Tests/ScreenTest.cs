@@ -26,6 +26,8 @@ namespace Fenroza.Tests
 
         protected ScreenTest()
         {
+            // Mono's file dialogs open at the desktop folder, which a bare test machine may lack.
+            System.IO.Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
             _dialogs.Tick += AnswerDialogs;
             _dialogs.Start();
         }
