@@ -7,6 +7,7 @@
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
+using System.Linq;
 using System.Text;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
@@ -72,18 +73,9 @@ namespace DevExpress.XtraReports.UI
         internal virtual void Print(List<string> lines)
         {
             if (!string.IsNullOrEmpty(Text)) lines.Add(Text);
-            foreach (XRControl control in InLayoutOrder(Controls))
+            // From top to bottom, then left to right, as they stand on the page (OrderBy keeps equal ones in order).
+            foreach (XRControl control in Controls.OrderBy(c => c.LocationFloat.Y).ThenBy(c => c.LocationFloat.X))
                 if (control.Visible) control.Print(lines);
-        }
-
-        /// <summary>The controls from top to bottom, then left to right, as they stand on the page.</summary>
-        private static List<XRControl> InLayoutOrder(List<XRControl> controls)
-        {
-            List<XRControl> sorted = new List<XRControl>(controls);
-            sorted.Sort((a, b) => a.LocationFloat.Y != b.LocationFloat.Y ? a.LocationFloat.Y.CompareTo(b.LocationFloat.Y)
-                : a.LocationFloat.X != b.LocationFloat.X ? a.LocationFloat.X.CompareTo(b.LocationFloat.X)
-                : controls.IndexOf(a).CompareTo(controls.IndexOf(b)));
-            return sorted;
         }
     }
 
@@ -116,11 +108,9 @@ namespace DevExpress.XtraReports.UI
         /// <summary>Its rank when printed: top margin, report header, detail, detail reports (by level), bottom margin.</summary>
         internal virtual int PrintRank { get { return 2; } }
 
-        internal static List<Band> InPrintOrder(List<Band> bands)
+        internal static IEnumerable<Band> InPrintOrder(List<Band> bands)
         {
-            List<Band> sorted = new List<Band>(bands);
-            sorted.Sort((a, b) => a.PrintRank != b.PrintRank ? a.PrintRank.CompareTo(b.PrintRank) : bands.IndexOf(a).CompareTo(bands.IndexOf(b)));
-            return sorted;
+            return bands.OrderBy(band => band.PrintRank);
         }
     }
 

@@ -142,19 +142,6 @@ namespace Fenroza.Community.Win
         }
 
         /// <summary>
-        /// 份数：选择当前食物的加工方式
-        /// </summary>
-        private void repoServing_Enter(object sender, EventArgs e)
-        {
-            GridView2_FocusedRowChanged(sender, e);
-        }
-
-        private void repoServing_Click(object sender, EventArgs e)
-        {
-            GridView2_FocusedRowChanged(sender, e);
-        }
-
-        /// <summary>
         /// 测量单位：收起加工方式
         /// </summary>
         private void repoUnitType_Enter(object sender, EventArgs e)
@@ -178,14 +165,6 @@ namespace Fenroza.Community.Win
         {
             txtFoodName.Text = "";
             SetListSort("");
-        }
-
-        /// <summary>
-        /// 食品成分品牌化：重新检索食物
-        /// </summary>
-        private void chkBrandedFood_CheckedChanged(object sender, EventArgs e)
-        {
-            TextEdit1_TextChanged(sender, e);
         }
 
         #endregion

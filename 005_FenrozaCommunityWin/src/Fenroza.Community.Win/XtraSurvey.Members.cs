@@ -259,14 +259,12 @@ namespace Fenroza.Community.Win
         /// </summary>
         private DataTable GetFoodTable()
         {
-            DataTable foods = null;
-            foreach (DataRow row in dtfoodcg.Rows)
-            {
-                DataTable detail = CommunityHelperXGF.GetFoodcgDetail(" and CG_CODE in (" + row["CG_CODE"] + ")");
-                if (foods == null) foods = detail;
-                else foods.Merge(detail);
-            }
-            return foods;
+            if (dtfoodcg.Rows.Count == 0)
+                return null;
+            string[] codes = new string[dtfoodcg.Rows.Count];
+            for (int i = 0; i < codes.Length; i++)
+                codes[i] = dtfoodcg.Rows[i]["CG_CODE"].ToString();
+            return CommunityHelperXGF.GetFoodcgDetail(" and CG_CODE in (" + string.Join(",", codes) + ")");
         }
 
         /// <summary>

@@ -178,9 +178,10 @@ namespace Fenroza.Community
         }
 
         /// <summary>
-        /// 在一个事务中保存主表的行，（replace 时先删除其原有明细）再插入明细
+        /// 在一个事务中保存主表的行，（replace 时先删除其原有明细）再插入明细；
+        /// 明细以 link 列（缺省为主表的键）属于主表的行
         /// </summary>
-        private static string SaveMasterDetail(BasicObject master, DataTable masters, BasicObject detail, DataTable details, bool replace)
+        internal static string SaveMasterDetail(BasicObject master, DataTable masters, BasicObject detail, DataTable details, bool replace, string link = null)
         {
             if (masters.Rows.Count < 1)
                 return "0|0|保存失败：传入的记录行数不能为空！";
@@ -190,7 +191,7 @@ namespace Fenroza.Community
             {
                 foreach (DataRow row in masters.Rows)
                 {
-                    string condition = key + "='" + Escape(row[key].ToString()) + "'";
+                    string condition = (link ?? key) + "='" + Escape(row[key].ToString()) + "'";
                     steps.Add(() => detail.Delete(condition));
                 }
             }
@@ -285,16 +286,12 @@ namespace Fenroza.Community
         /// </summary>
         public static string SaveDailyCG(DataTable master, DataTable detail)
         {
-            if (master.Rows.Count < 1)
-                return "0|0|保存失败：传入的记录行数不能为空！";
             foreach (DataRow row in master.Rows)
             {
                 if (row["日膳食类型"].ToString().Trim() == string.Empty)
                     row["日膳食类型"] = "餐";
             }
-            string guid = Escape(master.Rows[0]["GUID"].ToString());
-            return InTransaction("1|保存成功！", () => Table("DailyCG", "GUID").Save(master),
-                () => Table("DailyCGDetail").Delete("父GUID='" + guid + "'"), () => Table("DailyCGDetail").Insert(detail));
+            return SaveMasterDetail(Table("DailyCG", "GUID"), master, Table("DailyCGDetail"), detail, true, "父GUID");
         }
 
         public static string DeleteDailyCG(string guid)

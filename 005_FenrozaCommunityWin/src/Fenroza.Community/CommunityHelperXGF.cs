@@ -1,5 +1,3 @@
-using System;
-using System.Collections.Generic;
 using System.Data;
 using Fenroza.Data;
 
@@ -56,12 +54,7 @@ namespace Fenroza.Community
         /// </summary>
         public static DataTable GetInnerLeftSuppliers(string condition)
         {
-            string text = condition.Trim();
-            if (text.ToLower().StartsWith("select"))
-                return DatabaseHelper.DefaultDb.GetDataTable(text);
-            if (text.ToLower().StartsWith("and"))
-                text = "WHERE 1=1 " + text;
-            return DatabaseHelper.DefaultDb.GetDataTable("SELECT * FROM InnerLeftSuppliers " + text + " ORDER BY FRecID");
+            return CommunityHelper.Query("SELECT * FROM InnerLeftSuppliers", condition + " ORDER BY FRecID");
         }
 
         #region 示范学校扶困
@@ -106,14 +99,7 @@ namespace Fenroza.Community
             string link = dataSet ? "调查编号" : "maID";
             BasicObject masters = CommunityHelper.Table(dataSet ? "收集数据" : "gcdc_master", key);
             BasicObject details = CommunityHelper.Table(dataSet ? "收集数据明细" : "gcdc_detail", link);
-            List<Func<string>> steps = new List<Func<string>> { () => masters.Save(master) };
-            foreach (DataRow row in master.Rows)
-            {
-                string condition = link + "='" + CommunityHelper.Escape(row[key].ToString()) + "'";
-                steps.Add(() => details.Delete(condition));
-            }
-            steps.Add(() => details.Insert(detail));
-            return CommunityHelper.InTransaction("1|保存成功！", steps.ToArray());
+            return CommunityHelper.SaveMasterDetail(masters, master, details, detail, true, link);
         }
 
         /// <summary>

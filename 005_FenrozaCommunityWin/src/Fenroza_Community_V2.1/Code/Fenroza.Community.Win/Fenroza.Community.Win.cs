@@ -843,8 +843,8 @@ namespace Fenroza.Community.Win
 			this.repoServing.AutoHeight = false;
 			this.repoServing.Name = "5L6v8selse";
 			this.repoServing.ReadOnly = true;
-			this.repoServing.Enter += new System.EventHandler(this.repoServing_Enter);
-			this.repoServing.Click += new System.EventHandler(this.repoServing_Click);
+			this.repoServing.Enter += new System.EventHandler(this.GridView2_FocusedRowChanged);
+			this.repoServing.Click += new System.EventHandler(this.GridView2_FocusedRowChanged);
 			// 
 			// colDescription
 			// 
@@ -1122,7 +1122,7 @@ namespace Fenroza.Community.Win
 			this.chkBrandedFood.Properties.Caption = "食品成分品牌化";
 			this.chkBrandedFood.Size = new System.Drawing.Size(131, 19);
 			this.chkBrandedFood.TabIndex = 146;
-			this.chkBrandedFood.CheckedChanged += new System.EventHandler(this.chkBrandedFood_CheckedChanged);
+			this.chkBrandedFood.CheckedChanged += new System.EventHandler(this.TextEdit1_TextChanged);
 			// 
 			// btnConditionReturn
 			// 
