@@ -449,6 +449,8 @@ namespace CLHZdtR5XkDjeT7sCp
             { 152838, "input3" },
             { 152864, "input4" },
             { 152882, "请选择要导入的收集记录！" },
+            // CtrlDietory
+            // FoodBuyDub
 
         };
 
