@@ -238,7 +238,8 @@ INSERT INTO PRIVILEGE (PRIVILEGE_CODE, PRIVILEGE_NAME, UPPER_CODE, SERIAL_INDEX,
 ('00207', '学生调查', '002', '007', '功能', 'Fenroza.Community.Win.CtrlStudentsSurvey', NULL),
 ('00208', '饮食记录分析', '002', '008', '功能', 'Fenroza.Community.Win.CtrlHistory', NULL),
 ('00209', '每日膳食记录', '002', '009', '功能', 'Fenroza.Community.Win.CtrlDailyFoodRecord', NULL),
-('00210', '数据收集', '002', '010', '功能', 'Fenroza.Community.Win.XtraUserControl2', NULL);
+('00210', '数据收集', '002', '010', '功能', 'Fenroza.Community.Win.XtraUserControl2', NULL),
+('00213', '食物采购单', '002', '013', '功能', 'Fenroza.Community.Win.FoodBuyDub', NULL);
 
 INSERT INTO GROUP_INFO (GROUP_CODE, GROUP_NAME, DESCRIPTION) VALUES ('01', '系统管理员', '系统管理的全部功能');
 
@@ -866,7 +867,17 @@ CREATE TABLE foodcg_master (
   personid TEXT COLLATE NOCASE,
   thedate TEXT COLLATE NOCASE,
   evaluate TEXT COLLATE NOCASE,
-  mealcode TEXT COLLATE NOCASE
+  mealcode TEXT COLLATE NOCASE,
+  sysid TEXT COLLATE NOCASE,
+  orgsysid TEXT COLLATE NOCASE,
+  orgname TEXT COLLATE NOCASE,
+  creatorno TEXT COLLATE NOCASE,
+  creator TEXT COLLATE NOCASE,
+  createtime TEXT COLLATE NOCASE,
+  flag INTEGER DEFAULT 0,
+  startdate TEXT COLLATE NOCASE,
+  enddate TEXT COLLATE NOCASE,
+  updatetime TEXT COLLATE NOCASE
 );
 
 CREATE TABLE foodcg_detail (
@@ -878,6 +889,13 @@ CREATE TABLE foodcg_detail (
   NoonEnd REAL,
   SupBeg REAL,
   DinBeg REAL,
+  sysid TEXT COLLATE NOCASE,
+  food TEXT COLLATE NOCASE,
+  amount REAL,
+  energy REAL,
+  pid TEXT COLLATE NOCASE,
+  classsysid TEXT COLLATE NOCASE,
+  orgSysId TEXT COLLATE NOCASE,
   PRIMARY KEY (CG_CODE, FOOD_CODE)
 );
 
@@ -957,7 +975,8 @@ CREATE TABLE t_food (
   VITC REAL,
   PROTEIN REAL,
   FAT REAL,
-  CHO REAL
+  CHO REAL,
+  food_name TEXT COLLATE NOCASE
 );
 
 -- 物料（每100克的营养素；v63 可食部百分比，foodsodyes 为食物标志）
@@ -1473,3 +1492,34 @@ INSERT INTO 自定义数据集 (字典类别, 数据易读编号, 管理类别, 
 ('陈氏牙板对照表', 'YB02', '上颌', '良', '女'),
 ('陈氏牙板对照表', 'YB03', '下颌', '中', '男'),
 ('陈氏牙板对照表', 'YB04', '下颌', '差', '女');
+
+-- 社区营养：食物采购单 (FoodBuyDub, issue 17) ---------------------------------------------------
+-- 采购单在 foodcg_master（sysid 为编号，CG_CODE 为空，orgsysid/orgname 单位，thedate 采购日期，
+-- startdate 至 enddate 为期间，flag -1 为从工作簿导入），其食物在 foodcg_detail（pid 为所属采购单，
+-- sysid 食物编码，food 名称，MorBeg、NoonBeg 早、午领取量，SupBeg、DinBeg 晚、夜剩余量，amount 用量，energy 能量）。
+-- 食物（sfhb '0' 为未合并的食物），每个单位一份
+CREATE VIEW view_foodclass AS
+SELECT '0' AS sfhb, f.FoodCode AS sysid, u.UNIT_CODE AS orgsysid, f.FoodName AS foodname
+FROM FoodInfo f CROSS JOIN UNIT_INFO u;
+
+-- 食堂周菜谱按周（周一起）归并：sysid 为 单位-周一日期，menudate 至 menudate2 为该周有菜谱的日期
+CREATE VIEW view_group_weekmenu_header AS
+SELECT uintcode || '-' || date(Date, '-6 days', 'weekday 1') AS sysid, uintcode AS orgsysid,
+  MIN(Date) AS menudate, MAX(Date) AS menudate2
+FROM Comm_WeekMenuMaster GROUP BY uintcode, date(Date, '-6 days', 'weekday 1');
+
+-- 一周菜谱的食物（classsysid 食物编码）及其各餐每500人用量之和（amount，克）
+CREATE VIEW view_weekmenu AS
+SELECT m.uintcode || '-' || date(m.Date, '-6 days', 'weekday 1') AS pid, d.Food AS classsysid, SUM(d.Quantity) AS amount
+FROM Comm_WeekMenuDetail d INNER JOIN Comm_WeekMenuMaster m ON m.DetailNo = d.DetailNo
+GROUP BY m.uintcode, date(m.Date, '-6 days', 'weekday 1'), d.Food;
+
+-- 每日膳食记录一条一行：menudate 食谱日期，foods 其食物
+CREATE VIEW gcdc_detail_daily AS
+SELECT m.GUID AS sysid, m.UnitCode AS orgsysid, substr(m.食谱时间, 1, 10) AS menudate, m.用餐时间 AS mealtime,
+  group_concat(d.食物名称, '、') AS foods
+FROM DailyCG m LEFT JOIN DailyCGDetail d ON d.父GUID = m.GUID
+GROUP BY m.GUID;
+
+UPDATE t_food SET food_name = (SELECT FoodName FROM FoodInfo WHERE FoodCode = t_food.FOOD_NUMB);
+

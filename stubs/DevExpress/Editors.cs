@@ -114,6 +114,14 @@ namespace DevExpress.XtraEditors.Repository
         private int _maxLength;
         private char _passwordChar;
 
+        /// <summary>A key typed into a cell that this item edits (raised by the grid).</summary>
+        public event KeyPressEventHandler KeyPress;
+
+        internal void OnKeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (KeyPress != null) KeyPress(sender, e);
+        }
+
         public FormatInfo DisplayFormat { get { return _displayFormat; } }
         public FormatInfo EditFormat { get { return _editFormat; } }
         public MaskProperties Mask { get { return _mask; } }

@@ -462,7 +462,12 @@ namespace DevExpress.XtraGrid
                 _editor = e.Control;
                 _editor.KeyDown += delegate(object o, KeyEventArgs k) { if (EditorKeyDown != null) EditorKeyDown(this, k); };
                 _editor.KeyUp += delegate(object o, KeyEventArgs k) { if (EditorKeyUp != null) EditorKeyUp(this, k); };
-                _editor.KeyPress += delegate(object o, KeyPressEventArgs k) { if (EditorKeyPress != null) EditorKeyPress(this, k); };
+                _editor.KeyPress += delegate(object o, KeyPressEventArgs k)
+                {
+                    if (EditorKeyPress != null) EditorKeyPress(this, k);
+                    RepositoryItemTextEdit item = _grid.CurrentCell == null ? null : ((GridColumn)_grid.Columns[_grid.CurrentCell.ColumnIndex].Tag).ColumnEdit as RepositoryItemTextEdit;
+                    if (item != null) item.OnKeyPress(this, k);
+                };
             };
             _grid.CurrentCellChanged += delegate { if (_grid.CurrentCell != null && View != null) View.OnCurrentRowChanged(_grid.CurrentCell.RowIndex); };
             _grid.CellMouseClick += delegate(object sender, DataGridViewCellMouseEventArgs e)

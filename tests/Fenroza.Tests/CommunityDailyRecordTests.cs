@@ -240,7 +240,7 @@ namespace Fenroza.Tests
             return (DataTable)Get<GridControl>(screen, "PAhFOEHM9V").DataSource;
         }
 
-        private static void WriteWorkbook(string path, string[] header, params object[][] rows)
+        internal static void WriteWorkbook(string path, string[] header, params object[][] rows)
         {
             HSSFWorkbook workbook = new HSSFWorkbook();
             ISheet sheet = workbook.CreateSheet("食物");

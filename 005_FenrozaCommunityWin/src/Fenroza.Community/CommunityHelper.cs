@@ -462,5 +462,29 @@ namespace Fenroza.Community
         }
 
         #endregion
+
+        #region 采购单
+
+        /// <summary>
+        /// 食物（视图 view_foodclass：sysid 为食物编码，foodname 为名称，orgsysid 为单位，sfhb '0' 为未合并的食物）
+        /// </summary>
+        public static DataTable GetTopFoodCG(string condition)
+        {
+            return Query("SELECT * FROM view_foodclass", condition);
+        }
+
+        /// <summary>
+        /// 本单位食谱日期在 from 至 to 之间的每日膳食记录的食物：classsysid、sysid 为食物编码，amount 入选食重（克），
+        /// energy 能量（kcal），refId 所属记录
+        /// </summary>
+        public static DataTable GetDailyDetailInDate(string from, string to)
+        {
+            return Query("SELECT d.食物代码 AS classsysid, d.食物代码 AS sysid, d.入选食重 AS amount, d.EnergyKilocalorie AS energy, d.父GUID AS refId "
+                + "FROM DailyCGDetail d INNER JOIN DailyCG m ON m.GUID = d.父GUID",
+                "WHERE m.UnitCode = '" + Escape(GlobalHelper.UserUnitCode ?? string.Empty) + "' AND substr(m.食谱时间, 1, 10) BETWEEN '"
+                + Escape(from) + "' AND '" + Escape(to) + "' ORDER BY m.食谱时间, d.序号");
+        }
+
+        #endregion
     }
 }

@@ -112,5 +112,28 @@ namespace Fenroza.Community
         }
 
         #endregion
+
+        #region 采购单
+
+        /// <summary>
+        /// 在一个事务中保存采购单（foodcg_master，键 sysid）并以其食物替换原有明细（foodcg_detail，以 pid 属于采购单）
+        /// </summary>
+        public static string SaveMasterDetail(DataTable master, DataTable detail)
+        {
+            return CommunityHelper.SaveMasterDetail(CommunityHelper.Table("foodcg_master", "sysid"), master,
+                CommunityHelper.Table("foodcg_detail"), detail, true, "pid");
+        }
+
+        /// <summary>
+        /// 删除采购单及其食物
+        /// </summary>
+        public static string DeleteMasterDetail(string sysId)
+        {
+            string id = CommunityHelper.Escape(sysId);
+            return CommunityHelper.InTransaction("1|删除成功！", () => CommunityHelper.Table("foodcg_detail").Delete("pid='" + id + "'"),
+                () => CommunityHelper.Table("foodcg_master", "sysid").Delete("sysid='" + id + "'"));
+        }
+
+        #endregion
     }
 }

@@ -8,137 +8,133 @@ namespace Fenroza.Community.Win
     using ZD.COM.NutriStar;
     using DevExpress.Utils;
     using DevExpress.XtraCharts;
-    using DevExpress.XtraCharts.Wizard;
     using DevExpress.Data;
     using DevExpress.XtraEditors;
     using DevExpress.XtraEditors.Controls;
     using DevExpress.XtraEditors.Repository;
     using DevExpress.XtraGrid;
     using DevExpress.XtraGrid.Columns;
-    using DevExpress.XtraGrid.Views.Layout;
     using DevExpress.XtraGrid.Views.Grid;
-    using DevExpress.XtraPivotGrid;
     using DevExpress.XtraTreeList;
     using Fenroza.Common;
-    using Excel = Microsoft.Office.Interop.Excel;
     using DevExpress.XtraReports.UI;
     public partial class FoodBuyDub : CtrlBase
     {
         public string sysId;
         public int state;
-        private bool IsRefresh = false;
+        private bool vjeOyHHU8 = false;
         private System.ComponentModel.IContainer components = null;
-        private PopupContainerControl pcc_QueryBill;
-        private DateEdit dtPickerBeginDate;
-        private DateEdit dtPickerEndDate;
-        private LabelControl lbV1;
-        private LabelControl labelControl23;
-        private GridControl dgvListBillFoodUnit;
-        private GridView gridView11;
-        private GridColumn col_91603475;
-        private GridColumn col_BMCCDM;
-        private GridColumn col_TYMC;
-        private GridColumn col_GGMC;
-        private SimpleButton btnQueryListBill;
-        private PopupContainerEdit pc_QueryBill;
-        private LabelControl labelControl21;
-        private DateEdit dtClearDate;
-        private LabelControl labelControl12;
-        private PanelControl panelControl2;
-        private LabelControl lbV2;
-        private TextEdit txtFilter;
-        private ListBoxControl lbFood;
-        private GridView gridView5;
-        private SimpleButton simbtnCancel;
-        private SimpleButton simbtnSave;
-        private PanelControl panelControl1;
-        private GridControl GvListDetail;
-        private GridView grvListDetail;
-        private GridColumn grvListDetailbianma;
-        private GridColumn grvListDetailcode;
-        private GridColumn grvListDetailname;
-        private GridColumn grvListDetailgg;
-        private GridColumn grvListDetailsl;
-        private GridColumn grvListDetaildj;
-        private GridColumn grvListDetailjsdj;
-        private SimpleButton simbtnAdd3;
-        private SimpleButton simbtnDel3;
-        private SimpleButton simbtnEdit3;
-        private LabelControl lbV15;
-        private LabelControl lbV18;
-        private LabelControl lbV19;
-        private LabelControl lbV17;
-        private LabelControl lbV16;
-        private LabelControl lbV14;
-        private PanelControl panelControl7;
-        private LabelControl lbV11;
-        private LabelControl lbV9;
-        private PanelControl pnlDetail;
-        private GroupControl gbPrint;
-        private RepositoryItemTextEdit txtjsdj;
-        private RepositoryItemTextEdit txtdj;
-        private GridColumn grvListDetailbz;
-        private DateEdit dtVoucherDate;
-        private LabelControl lbV3;
-        private GridColumn gridColumn3;
-        private GridColumn gridColumn4;
-        private GridColumn gridColumn5;
-        private SimpleButton simpleButton1;
-        private GridColumn gridColumn6;
-        private LabelControl labelControl2;
-        private DateEdit dateEdit1;
-        private LabelControl labelControl3;
-        private RepositoryItemComboBox txtgly;
-        private RepositoryItemPopupContainerEdit ccbfood;
-        private RepositoryItemTextEdit txtbillcode;
-        private SimpleButton simbtnAddNew2;
-        private GroupControl pnlHelp;
-        private SimpleButton btnOpt;
-        private GridControl gxmxGridControl1;
-        private GridView gxmxGridView1;
-        private GridColumn gridColumn1;
-        private GridColumn gridColumn2;
-        private SimpleButton btn_clear;
-        private DateEdit dtEndDateCreateTime;
-        private DateEdit dtStartDateCreateTime;
-        private LabelControl labelControl1;
-        private LabelControl labelControl4;
-        private SimpleButton btnFind;
-        private SimpleButton btnEnd;
-        private GroupControl gpSearch;
-        private SimpleButton simpleButton2;
-        private DateEdit dateEdit2;
-        private LabelControl labelControl8;
-        private DateEdit dateEdit3;
-        private LabelControl labelControl9;
-        private GridControl gridControl1;
-        private GridView gridView1;
-        private GridColumn gridColumn7;
-        private GridColumn gridColumn8;
-        private RepositoryItemCheckEdit ckSFGDY;
-        private SimpleButton btnPrint;
-        private SimpleButton btnExcel;
-        private SimpleButton btnExport;
-        private SimpleButton btnImport;
-        private PanelControl panelControl5;
-        private PopupContainerControl popupContainerControl1;
-        private TextEdit tempBillCode;
-        private SimpleButton SimpBtAddNewBill;
-        private SimpleButton btnSaveNewBill;
-        private DateEdit dtStartDate;
-        private DateEdit dtEndDate;
-        private LabelControl labelControl5;
-        private LabelControl labelControl6;
-        private DateEdit dateEdit4;
-        private LabelControl labelControl10;
-        private PopupContainerEdit pc_TempBill;
-        private SimpleButton btnImportNewBill;
-        private LabelControl labelControl7;
+        private PopupContainerControl popupRecordContainer;
+        private DateEdit dateRecordStart;
+        private DateEdit dateRecordEnd;
+        private LabelControl lblRecordSeparator;
+        private LabelControl lblRecordTo;
+        private GridControl gridRecords;
+        private GridView gridViewRecords;
+        private GridColumn colRecord1;
+        private GridColumn colRecord2;
+        private GridColumn colRecord3;
+        private GridColumn colRecord4;
+        private SimpleButton btnRecordQuery;
+        private PopupContainerEdit popupRecordEdit;
+        private LabelControl lblRecordRange;
+        private DateEdit dateBuy;
+        private LabelControl lblRecord;
+        private PanelControl panelToolbar;
+        private LabelControl lblBuyDate;
+        private TextEdit txtSearch;
+        private ListBoxControl listFoods;
+        private GridView gridViewUnused;
+        private SimpleButton btnToolbar5;
+        private SimpleButton btnToolbar2;
+        private PanelControl panelFilter;
+        private GridControl gridBuy;
+        private GridView gridViewBuy;
+        private GridColumn colBuy1;
+        private GridColumn colBuy2;
+        private GridColumn colBuy3;
+        private GridColumn colBuy4;
+        private GridColumn colBuy5;
+        private GridColumn colBuy6;
+        private GridColumn colBuy7;
+        private SimpleButton btnToolbar4;
+        private SimpleButton btnToolbar3;
+        private SimpleButton btnList1;
+        private LabelControl lblPeriodTo;
+        private LabelControl lblPeriod;
+        private LabelControl lblExtraRange;
+        private LabelControl lblExtraTo;
+        private LabelControl lblExtraDate;
+        private LabelControl lblHistoryTo;
+        private PanelControl panelLeft;
+        private LabelControl lblHistoryRange;
+        private LabelControl lblSearch;
+        private PanelControl panelHints;
+        private GroupControl groupMain;
+        private RepositoryItemTextEdit repositoryLimitedText;
+        private RepositoryItemTextEdit repositoryNumberText;
+        private GridColumn colBuy8;
+        private DateEdit datePeriodStart;
+        private LabelControl lblQueryTo;
+        private GridColumn colBuy9;
+        private GridColumn colBuy10;
+        private GridColumn colBuy11;
+        private SimpleButton btnList2;
+        private GridColumn colRecord5;
+        private LabelControl lblQueryRange;
+        private DateEdit datePeriodEnd;
+        private LabelControl lblHint8;
+        private RepositoryItemComboBox repositoryCombo;
+        private RepositoryItemPopupContainerEdit repositoryPopup;
+        private RepositoryItemTextEdit repositoryText;
+        private SimpleButton btnToolbar1;
+        private GroupControl groupHistory;
+        private SimpleButton btnHistory2;
+        private GridControl gridHistory;
+        private GridView gridViewHistory;
+        private GridColumn colHistory1;
+        private GridColumn colHistory2;
+        private SimpleButton btnHistory3;
+        private DateEdit dateHistoryEnd;
+        private DateEdit dateHistoryStart;
+        private LabelControl lblHint5;
+        private LabelControl lblHint4;
+        private SimpleButton btnHistory1;
+        private SimpleButton btnQuery3;
+        private GroupControl groupQuery;
+        private SimpleButton btnQuery2;
+        private DateEdit dateQueryEnd;
+        private LabelControl lblHint3;
+        private DateEdit dateQueryStart;
+        private LabelControl lblHint2;
+        private GridControl gridQuery;
+        private GridView gridViewQuery;
+        private GridColumn colQuery1;
+        private GridColumn colQuery2;
+        private RepositoryItemCheckEdit repositoryQueryCheck;
+        private SimpleButton btnToolbar7;
+        private SimpleButton btnQuery1;
+        private SimpleButton btnToolbar8;
+        private SimpleButton btnToolbar6;
+        private PanelControl panelMain;
+        private PopupContainerControl popupExtraContainer;
+        private TextEdit txtExtra;
+        private SimpleButton btnExtraSelect;
+        private SimpleButton btnExtraConfirm;
+        private DateEdit dateExtraStart;
+        private DateEdit dateExtraEnd;
+        private LabelControl lblHintTitle;
+        private LabelControl lblHint7;
+        private DateEdit dateExtraDate;
+        private LabelControl lblHint6;
+        private PopupContainerEdit popupExtraEdit;
+        private SimpleButton btnMainHidden;
+        private LabelControl lblHint1;
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public FoodBuyDub()
         {
             state = 0;
-            IsRefresh = false;
+            vjeOyHHU8 = false;
             components = null;
             InitializeComponent();
         }
@@ -156,9 +152,9 @@ namespace Fenroza.Community.Win
                 System.Data.DataTable dataTable = CommunityHelperXGF.GetFood(filter + CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(0));
                 if (dataTable != null)
                 {
-                    this.lbFood.DataSource = dataTable;
-                    this.lbFood.DisplayMember = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(106);
-                    this.lbFood.ValueMember = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(128);
+                    this.listFoods.DataSource = dataTable;
+                    this.listFoods.DisplayMember = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(106);
+                    this.listFoods.ValueMember = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(128);
                 }
             }
             catch (System.Exception ex)
@@ -171,13 +167,13 @@ namespace Fenroza.Community.Win
         {
             try
             {
-                this.txtFilter.Focus();
+                this.txtSearch.Focus();
                 this.ImportantDateTime();
                 sysId = "";
                 state = 0;
                 System.Data.DataTable foodcgDetail = CommunityHelperXGF.GetFoodcgDetail(CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(150));
-                GvListDetail.DataSource = foodcgDetail;
-                this.dtVoucherDate.Tag = this.dtVoucherDate.DateTime.Date.ToString(CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(160));
+                gridBuy.DataSource = foodcgDetail;
+                this.datePeriodStart.Tag = this.datePeriodStart.DateTime.Date.ToString(CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(160));
             }
             catch (System.Exception ex)
             {
@@ -188,16 +184,16 @@ namespace Fenroza.Community.Win
         private void QueryListDetailGridBind(string BillCode)
         {
             System.Data.DataTable foodcgDetail = CommunityHelperXGF.GetFoodcgDetail(BillCode);
-            GvListDetail.DataSource = foodcgDetail;
+            gridBuy.DataSource = foodcgDetail;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void ImportantDateTime()
         {
             try
             {
-                this.dtClearDate.DateTime = System.DateTime.Now.Date;
-                this.dtVoucherDate.DateTime = System.DateTime.Now.Date;
-                this.dateEdit1.DateTime = System.DateTime.Now.Date;
+                this.dateBuy.DateTime = System.DateTime.Now.Date;
+                this.datePeriodStart.DateTime = System.DateTime.Now.Date;
+                this.datePeriodEnd.DateTime = System.DateTime.Now.Date;
             }
             catch (System.Exception ex)
             {
@@ -209,22 +205,22 @@ namespace Fenroza.Community.Win
         {
             try
             {
-                this.pnlHelp.Visible = false;
+                this.groupHistory.Visible = false;
                 System.Data.DataTable loadFood = CommunityHelper.GetLoadFood();
-                this.lbFood.Items.Clear();
+                this.listFoods.Items.Clear();
                 if (loadFood.Rows.Count > 0)
                 {
-                    this.lbFood.DataSource = loadFood;
-                    this.lbFood.DisplayMember = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(184);
-                    this.lbFood.ValueMember = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(206);
+                    this.listFoods.DataSource = loadFood;
+                    this.listFoods.DisplayMember = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(184);
+                    this.listFoods.ValueMember = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(206);
                 }
-                this.dtClearDate.DateTime = System.DateTime.Now.Date;
-                this.dtPickerEndDate.DateTime = System.DateTime.Now.Date;
-                this.dtPickerBeginDate.DateTime = System.DateTime.Now.Date;
-                this.dtVoucherDate.DateTime = System.DateTime.Now.Date;
+                this.dateBuy.DateTime = System.DateTime.Now.Date;
+                this.dateRecordEnd.DateTime = System.DateTime.Now.Date;
+                this.dateRecordStart.DateTime = System.DateTime.Now.Date;
+                this.datePeriodStart.DateTime = System.DateTime.Now.Date;
                 base.IsEnterForNext = true;
-                this.dtVoucherDate.Tag = this.dtVoucherDate.DateTime.Date.ToString(CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(228));
-                this.dateEdit1.DateTime = System.DateTime.Now.Date;
+                this.datePeriodStart.Tag = this.datePeriodStart.DateTime.Date.ToString(CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(228));
+                this.datePeriodEnd.DateTime = System.DateTime.Now.Date;
                 this.FormatGridColumn();
                 state = 0;
                 string str = string.Empty;
@@ -252,7 +248,7 @@ namespace Fenroza.Community.Win
                 }
                 System.Data.DataTable dataTable;
                 string str2 = unit.Substring(0, 2);
-                dataTable = CommunityHelperXGF.GetPoliticalDict(CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(306) + str2.Replace("'", "''") + CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(344) + unit.Replace("'", "''") + CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(390));
+                dataTable = CommunityHelper.GetPoliticalDic(CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(306) + str2.Replace("'", "''") + CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(344) + unit.Replace("'", "''") + CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(390));
                 this.Tag = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(410);
             }
             catch (System.Exception ex)
@@ -266,11 +262,11 @@ namespace Fenroza.Community.Win
             try
             {
                 string filter = string.Empty;
-                if (this.txtFilter.Text.Trim() != string.Empty)
+                if (this.txtSearch.Text.Trim() != string.Empty)
                 {
-                    filter = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(418) + this.txtFilter.Text.Trim().Replace("'", "''") + CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(468) + this.txtFilter.Text.Trim().Replace("'", "''") + CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(520);
+                    filter = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(418) + this.txtSearch.Text.Trim().Replace("'", "''") + CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(468) + this.txtSearch.Text.Trim().Replace("'", "''") + CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(520);
                 }
-                this.lbFood.Items.Clear();
+                this.listFoods.Items.Clear();
                 this.BindFood(filter);
             }
             catch (System.Exception ex)
@@ -295,7 +291,7 @@ namespace Fenroza.Community.Win
         {
             try
             {
-                System.Data.DataTable dataTable = this.GvListDetail.DataSource as System.Data.DataTable;
+                System.Data.DataTable dataTable = this.gridBuy.DataSource as System.Data.DataTable;
                 if (dataTable.Rows.Count > 0)
                 {
                     for (int i = 0; i < dataTable.Rows.Count; i++)

@@ -18,8 +18,8 @@ namespace Fenroza.Community.Win {
 
         private void FocusSearchOnKeyPress(object o, KeyPressEventArgs w) {
             if (w.KeyChar == ' ' || w.KeyChar == '\t' || w.KeyChar == '\r') {
-                HIXyIsGyM0.Focus();
-                HIXyIsGyM0.SelectAll();
+                txtSearch.Focus();
+                txtSearch.SelectAll();
             }
         }
 
@@ -37,9 +37,9 @@ namespace Fenroza.Community.Win {
                     if (MessageHelper.Show("是否删除", "提示", MessageBoxButtons.OKCancel,
                         MessageBoxIcon.Question) == DialogResult.OK) {
                         string szDeleteResult = CommunityHelperXGF.DeleteMasterDetail(sysId);
-                        if (szDeleteResult.Substring(0, 1) == "S") {
-                            s0OyT1sVw(null, null);
-                            VgkCVdL1U(null, null);
+                        if (szDeleteResult.Substring(0, 1) == "1") {
+                            BtnAddNewC_Click(null, null);
+                            RefreshButton_Click(null, null);
                             Tag = "child";
                         }
                         FormHelper.ShowResult(szDeleteResult);
@@ -56,30 +56,30 @@ namespace Fenroza.Community.Win {
 
         private void FocusListOnKeyDown(object o, KeyEventArgs w) {
             if (w.KeyValue == 40) {//37=left；38=up；39=right；40=down
-                aeTytiMJFR.Focus();
+                listFoods.Focus();
             }
         }
 
         private void OnWeekMenuCustomColumnDisplayText(object o, CustomColumnDisplayTextEventArgs w) {
             if (w.Column.Name == "GnuAyKqp4L") {//食物
-                DataRow row = a37M72yNq.GetDataRow(w.RowHandle);
+                DataRow row = gridViewRecords.GetDataRow(w.RowHandle);
                 w.DisplayText = row["classname"].ToString() + "(食物包括：" + row["contain"].ToString();
             }
         }
 
         private void ShowWeekMenuPicker(object o, EventArgs w) {
             try {
-                irXyHmfOpO.Location = new Point(156, 0);
-                DateTime start = DateTime.Parse(HtByLrKhw8.Text.ToString());
-                DateTime end = DateTime.Parse(WZiyD3ILDB.Text.ToString());
+                groupQuery.Location = new Point(156, 0);
+                DateTime start = DateTime.Parse(datePeriodStart.Text.ToString());
+                DateTime end = DateTime.Parse(datePeriodEnd.Text.ToString());
                 if (start > end) {
                     MessageHelper.Show("开始日期不能大于结束日期");
                     return;
                 }
-                HKFyNIAhUS.Text = start.ToShortDateString();
-                p9Rym5Llt2.Text = end.ToShortDateString();
+                dateQueryStart.Text = start.ToShortDateString();
+                dateQueryEnd.Text = end.ToShortDateString();
                 RefreshWeekMenus(null, null);//刷新
-                irXyHmfOpO.Visible = true;
+                groupQuery.Visible = true;
             } catch (Exception ex) {
                 MessageHelper.Show(ex.Message);
             }
@@ -87,11 +87,11 @@ namespace Fenroza.Community.Win {
 
         private void ImportWeekMenu(object o, EventArgs w) {
             try {
-                if (sA0ypJvyJt.SelectedRowsCount < 1) {
+                if (gridViewQuery.SelectedRowsCount < 1) {
                     MessageHelper.Show("请选择带入的周菜单日期");
                     return;
                 }
-                string pszWeekName = sA0ypJvyJt.GetFocusedDataRow()["sysid"].ToString();
+                string pszWeekName = gridViewQuery.GetFocusedDataRow()["sysid"].ToString();
                 System.Data.DataTable ds = CommunityHelper.GetWeekMunuDetail(
                     "select * from view_weekmenu where pid='" + EscapeSql(pszWeekName) + "' ");
                 if (ds.Rows.Count < 1) {
@@ -100,7 +100,7 @@ namespace Fenroza.Community.Win {
                 }
                 if (MessageHelper.Show("带入关联周菜单食物，请检查是否已生成？",
                     "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel) return;
-                DataTable dt = CxvyntZ0sP.DataSource as DataTable;
+                DataTable dt = gridBuy.DataSource as DataTable;
                 if (dt == null) {
                     dt = CommunityHelperXGF.GetFoodcgDetail("select * from foodcg_detail where orgSysId='0'");
                 }
@@ -112,15 +112,15 @@ namespace Fenroza.Community.Win {
                     string classSysId = ds.Rows[i]["classsysid"].ToString();
                     row["sysid"] = classSysId;
                     DataTable dtFood = CommunityHelper.GetTopFoodCG("select * from view_foodclass where sfhb='0' and sysid='"
-                        + EscapeSql(classSysId) + "' and orgsysid='" + EscapeSql(HtByLrKhw8.Text.Trim().ToString()) + "' ");
+                        + EscapeSql(classSysId) + "' and orgsysid='" + EscapeSql(GlobalHelper.UserUnitCode) + "' ");
                     if (dtFood.Rows.Count > 0)
                         row["food"] = dtFood.Rows[0]["foodname"].ToString();
 
                     row["amount"] = ds.Rows[i]["amount"].ToString();
                     dt.Rows.Add(row);
                 }
-                CxvyntZ0sP.DataSource = dt;
-                irXyHmfOpO.Visible = false;
+                gridBuy.DataSource = dt;
+                groupQuery.Visible = false;
             }
             catch (Exception ex) {
                 MessageHelper.Show(ex.Message);
@@ -130,8 +130,8 @@ namespace Fenroza.Community.Win {
         private void RefreshWeekMenus(object o, EventArgs w) {
             try {
                 string whereStr = "where orgsysid='" + EscapeSql(GlobalHelper.UserUnitCode) + "' ";
-                string date1 = HKFyNIAhUS.Text.Trim().ToString();
-                string date2 = p9Rym5Llt2.Text.Trim().ToString();
+                string date1 = dateQueryStart.Text.Trim().ToString();
+                string date2 = dateQueryEnd.Text.Trim().ToString();
                 if (date1 != "" && date2 != "") {
                     whereStr += " and menudate between '" + EscapeSql(date1) + "' and '" + EscapeSql(date2) + "'";
                 }
@@ -142,7 +142,7 @@ namespace Fenroza.Community.Win {
                     dt.Rows[i]["showDate"] = dt.Rows[i]["menudate"].ToString() + "至" + dt.Rows[i]["menudate2"].ToString();
 
                 }
-                SrVyAGkYxP.DataSource = dt;
+                gridQuery.DataSource = dt;
             }
             catch (Exception ex) {
                 MessageHelper.Show(ex.Message);
@@ -194,18 +194,18 @@ namespace Fenroza.Community.Win {
         }
 
         private void HideWeekMenuPicker(object o, EventArgs w) {
-            irXyHmfOpO.Visible = false;
+            groupQuery.Visible = false;
         }
 
         private void RefreshDailyRecords(object o, EventArgs w) {
             try {
                 string whereStr = "where orgsysid='" + EscapeSql(GlobalHelper.UserUnitCode) + "' ";
-                if (rVwetbsOQy.Text.Trim().ToString() != "" && OJOeepuGFu.Text.Trim().ToString() != "") {
-                    whereStr += " and menudate between '" + EscapeSql(rVwetbsOQy.Text.Trim().ToString())
-                        + "' and '" + EscapeSql(OJOeepuGFu.Text.Trim().ToString()) + "'";
+                if (dateHistoryStart.Text.Trim().ToString() != "" && dateHistoryEnd.Text.Trim().ToString() != "") {
+                    whereStr += " and menudate between '" + EscapeSql(dateHistoryStart.Text.Trim().ToString())
+                        + "' and '" + EscapeSql(dateHistoryEnd.Text.Trim().ToString()) + "'";
                 }
                 DataTable dt = CommunityHelper.GetDailyCG("select * from gcdc_detail_daily " + whereStr);
-                JkSeYA6k3i.DataSource = dt;
+                gridHistory.DataSource = dt;
             }
             catch (Exception ex) {
                 MessageHelper.Show(ex.Message);
@@ -214,34 +214,34 @@ namespace Fenroza.Community.Win {
 
         private void ShowDailyPicker(object o, EventArgs w) {
             try {
-                isterEi1Q4.Location = new Point(0, 10);
-                rVwetbsOQy.Text = HtByLrKhw8.Text.Trim().ToString();
-                OJOeepuGFu.Text = WZiyD3ILDB.Text.Trim().ToString();
+                groupHistory.Location = new Point(0, 10);
+                dateHistoryStart.Text = datePeriodStart.Text.Trim().ToString();
+                dateHistoryEnd.Text = datePeriodEnd.Text.Trim().ToString();
                 RefreshDailyRecords(null, null);
-                isterEi1Q4.Visible = true;
+                groupHistory.Visible = true;
             } catch (Exception ex) {
                 MessageHelper.Show(ex.Message);
             }
         }
 
         private void HideDailyPicker(object o, EventArgs w) {
-            isterEi1Q4.Visible = false;
+            groupHistory.Visible = false;
         }
 
         private void ImportDailyRecords(object o, EventArgs w) {//带入每日的食物记录
             try {
-                if (rVwetbsOQy.Text.Trim().ToString() == "" || OJOeepuGFu.Text.Trim().ToString() == "") {
+                if (dateHistoryStart.Text.Trim().ToString() == "" || dateHistoryEnd.Text.Trim().ToString() == "") {
                     MessageHelper.Show("请设置日期范围");
                     return;
                 }
-                DataTable dt = CommunityHelper.GetDailyDetailInDate(rVwetbsOQy.Text.Trim().ToString(), OJOeepuGFu.Text.Trim().ToString());
+                DataTable dt = CommunityHelper.GetDailyDetailInDate(dateHistoryStart.Text.Trim().ToString(), dateHistoryEnd.Text.Trim().ToString());
                 if (dt.Rows.Count < 1) {
                     MessageHelper.Show("没有可带入的食物");
                     return;
                 }
                 DataTable dt1 = CommunityHelperXGF.GetFoodcgDetail("select * from foodcg_detail where 1=2");
-                CxvyntZ0sP.DataSource = dt1;
-                DataTable dt2 = CxvyntZ0sP.DataSource as DataTable;
+                gridBuy.DataSource = dt1;
+                DataTable dt2 = gridBuy.DataSource as DataTable;
                 if (dt2 == null) {
                     dt2 = CommunityHelperXGF.GetFoodcgDetail("select * from foodcg_detail where orgSysId='0'");
                 }
@@ -250,7 +250,7 @@ namespace Fenroza.Community.Win {
                     string classSysId = dt.Rows[j]["classsysid"].ToString();
                     string foodId = dt.Rows[j]["sysid"].ToString();
                     DataTable dt4 = CommunityHelper.GetTopFoodCG("select * from view_foodclass where sfhb='0' and sysid='"
-                            + EscapeSql(foodId) + "' and orgsysid='" + EscapeSql(HtByLrKhw8.Text.Trim().ToString()) + "' ");
+                            + EscapeSql(foodId) + "' and orgsysid='" + EscapeSql(GlobalHelper.UserUnitCode) + "' ");
                     bool isHave = false;
                     for (int k = 0; k < dt2.Rows.Count; k++) {
                         if (classSysId == dt2.Rows[k]["classsysid"].ToString()) {
@@ -273,7 +273,7 @@ namespace Fenroza.Community.Win {
                     if (!isHave) {
                         DataRow row = dt2.NewRow();
                         row["pid"] = dt.Rows[j]["refId"].ToString();
-                        row["sysid"] = classSysId;
+                        row["sysid"] = row["classsysid"] = classSysId;
                         row["amount"] = dt.Rows[j]["amount"].ToString();
                         row["energy"] = dt.Rows[j]["energy"].ToString();
                         if (dt4.Rows.Count > 0) {
@@ -281,9 +281,9 @@ namespace Fenroza.Community.Win {
                         }
                         dt2.Rows.Add(row);
                     }
-                    CxvyntZ0sP.DataSource = dt2;
+                    gridBuy.DataSource = dt2;
                 }
-                isterEi1Q4.Visible = false;
+                groupHistory.Visible = false;
             } catch (Exception ex) {
                 MessageHelper.Show(ex.Message);
             }
@@ -291,7 +291,7 @@ namespace Fenroza.Community.Win {
 
         private void OnGridKeyPress(object o, KeyPressEventArgs w) {
             try {
-                if (Stgy1pUnAH.FocusedColumn != qsAyKiL8GV//排除仅食物食物组可编辑列处理
+                if (gridViewBuy.FocusedColumn != colBuy2//排除仅食物食物组可编辑列处理
                     && w.KeyChar != '\b') {
                     string strList = "0123456789.";
                     if (strList.IndexOf(w.KeyChar.ToString()) < 0) {
@@ -306,11 +306,11 @@ namespace Fenroza.Community.Win {
 
         private void OnGridKeyDown(object o, KeyEventArgs w) {
             //解决第一列Enter键切换问题
-            if (Stgy1pUnAH.FocusedColumn == qsAyKiL8GV) {
+            if (gridViewBuy.FocusedColumn == colBuy2) {
                 if (w.KeyCode == Keys.Return) {
                     if (vjeOyHHU8) {
-                        HIXyIsGyM0.Focus();
-                        HIXyIsGyM0.SelectAll();
+                        txtSearch.Focus();
+                        txtSearch.SelectAll();
                         vjeOyHHU8 = false;
                     }
                     else {
@@ -333,7 +333,7 @@ namespace Fenroza.Community.Win {
                     base.CreateWaitDialog();
                     string FilePath = fileDialog.FileName.ToString();
                     base.CloseWaitDialog();
-                    CxvyntZ0sP.ExportToXls(FilePath);
+                    gridBuy.ExportToXls(FilePath);
                     AskOpenExportedFile(FilePath);
                 }
             }

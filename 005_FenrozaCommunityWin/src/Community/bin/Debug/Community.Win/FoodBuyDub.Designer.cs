@@ -224,7 +224,7 @@ namespace Fenroza.Community.Win
             this.gridViewRecords.OptionsView.ColumnAutoWidth = false;
             this.gridViewRecords.OptionsView.ShowGroupPanel = false;
             this.gridViewRecords.CustomColumnDisplayText +=
-                new DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventHandler(this.gridViewRecords_CustomColumnDisplayText);
+                new DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventHandler(this.OnWeekMenuCustomColumnDisplayText);
             this.gridViewRecords.RowCellClick +=
                 new DevExpress.XtraGrid.Views.Grid.RowCellClickEventHandler(this.gridViewRecords_RowCellClick);
             this.colRecord1.Caption =
@@ -321,7 +321,7 @@ namespace Fenroza.Community.Win
             this.btnRecordQuery.Size = new System.Drawing.Size(75, 21);
             this.btnRecordQuery.TabIndex = 34;
             this.btnRecordQuery.Text = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(7574);
-            this.btnRecordQuery.Click += new System.EventHandler(this.btnRecordQuery_Click);
+            this.btnRecordQuery.Click += new System.EventHandler(this.RefreshButton_Click);
             this.popupRecordEdit.EditValue = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(7582);
             this.popupRecordEdit.Location = new System.Drawing.Point(520, 7);
             this.popupRecordEdit.Name = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(7600);
@@ -387,7 +387,7 @@ namespace Fenroza.Community.Win
             this.btnToolbar5.Size = new System.Drawing.Size(109, 23);
             this.btnToolbar5.TabIndex = 149;
             this.btnToolbar5.Text = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(7832);
-            this.btnToolbar5.Click += new System.EventHandler(this.btnToolbar5_Click);
+            this.btnToolbar5.Click += new System.EventHandler(this.ShowDailyPicker);
             this.panelFilter.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
             this.panelFilter.Controls.Add(this.datePeriodEnd);
             this.panelFilter.Controls.Add(this.lblBuyDate);
@@ -456,7 +456,7 @@ namespace Fenroza.Community.Win
             this.btnToolbar1.Size = new System.Drawing.Size(83, 23);
             this.btnToolbar1.TabIndex = 108;
             this.btnToolbar1.Text = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(8074);
-            this.btnToolbar1.Click += new System.EventHandler(this.btnToolbar1_Click);
+            this.btnToolbar1.Click += new System.EventHandler(this.BtnAddNewC_Click);
             this.btnToolbar6.Image =
                 (System.Drawing.Image)
                 resources.GetObject(
@@ -466,8 +466,8 @@ namespace Fenroza.Community.Win
             this.btnToolbar6.Size = new System.Drawing.Size(75, 23);
             this.btnToolbar6.TabIndex = 138;
             this.btnToolbar6.Text = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(8166);
-            this.btnToolbar6.Visible = false;
-            this.btnToolbar6.Click += new System.EventHandler(this.btnToolbar6_Click);
+            this.btnToolbar6.Visible = true;
+            this.btnToolbar6.Click += new System.EventHandler(this.ImportButton_Click);
             this.btnToolbar2.Image =
                 (System.Drawing.Image)
                 resources.GetObject(
@@ -477,7 +477,7 @@ namespace Fenroza.Community.Win
             this.btnToolbar2.Size = new System.Drawing.Size(83, 23);
             this.btnToolbar2.TabIndex = 107;
             this.btnToolbar2.Text = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(8222);
-            this.btnToolbar2.Click += new System.EventHandler(this.btnToolbar2_Click);
+            this.btnToolbar2.Click += new System.EventHandler(this.SimbtnSave_Click);
             this.btnToolbar4.Image =
                 (System.Drawing.Image)
                 resources.GetObject(
@@ -487,7 +487,7 @@ namespace Fenroza.Community.Win
             this.btnToolbar4.Size = new System.Drawing.Size(108, 23);
             this.btnToolbar4.TabIndex = 133;
             this.btnToolbar4.Text = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(8314);
-            this.btnToolbar4.Click += new System.EventHandler(this.btnToolbar4_Click);
+            this.btnToolbar4.Click += new System.EventHandler(this.ShowWeekMenuPicker);
             this.btnToolbar8.Image =
                 (System.Drawing.Image)
                 resources.GetObject(
@@ -497,8 +497,8 @@ namespace Fenroza.Community.Win
             this.btnToolbar8.Size = new System.Drawing.Size(165, 23);
             this.btnToolbar8.TabIndex = 132;
             this.btnToolbar8.Text = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(8410);
-            this.btnToolbar8.Visible = false;
-            this.btnToolbar8.Click += new System.EventHandler(this.btnToolbar8_Click);
+            this.btnToolbar8.Visible = true;
+            this.btnToolbar8.Click += new System.EventHandler(this.ExportToExcel);
             this.btnToolbar3.Image =
                 (System.Drawing.Image)
                 resources.GetObject(
@@ -508,7 +508,7 @@ namespace Fenroza.Community.Win
             this.btnToolbar3.Size = new System.Drawing.Size(83, 23);
             this.btnToolbar3.TabIndex = 111;
             this.btnToolbar3.Text = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(8490);
-            this.btnToolbar3.Click += new System.EventHandler(this.btnToolbar3_Click);
+            this.btnToolbar3.Click += new System.EventHandler(this.OnDeleteClick);
             this.btnToolbar7.Image =
                 (System.Drawing.Image)
                 resources.GetObject(
@@ -518,8 +518,8 @@ namespace Fenroza.Community.Win
             this.btnToolbar7.Size = new System.Drawing.Size(91, 23);
             this.btnToolbar7.TabIndex = 139;
             this.btnToolbar7.Text = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(8554);
-            this.btnToolbar7.Visible = false;
-            this.btnToolbar7.Click += new System.EventHandler(this.btnToolbar7_Click);
+            this.btnToolbar7.Visible = true;
+            this.btnToolbar7.Click += new System.EventHandler(this.PrintButton_Click);
             this.popupExtraEdit.Location = new System.Drawing.Point(632, 4);
             this.popupExtraEdit.Name = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(8566);
             this.popupExtraEdit.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[]
@@ -560,7 +560,7 @@ namespace Fenroza.Community.Win
             this.btnExtraConfirm.Size = new System.Drawing.Size(83, 23);
             this.btnExtraConfirm.TabIndex = 142;
             this.btnExtraConfirm.Text = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(8712);
-            this.btnExtraConfirm.Click += new System.EventHandler(this.btnExtraConfirm_Click);
+            this.btnExtraConfirm.Click += new System.EventHandler(this.ConfirmImportButton_Click);
             this.btnExtraSelect.Image =
                 (System.Drawing.Image)
                 resources.GetObject(
@@ -570,7 +570,7 @@ namespace Fenroza.Community.Win
             this.btnExtraSelect.Size = new System.Drawing.Size(83, 23);
             this.btnExtraSelect.TabIndex = 141;
             this.btnExtraSelect.Text = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(8788);
-            this.btnExtraSelect.Click += new System.EventHandler(this.btnExtraSelect_Click);
+            this.btnExtraSelect.Click += new System.EventHandler(this.BrowseButton_Click);
             this.dateExtraEnd.EditValue = new System.DateTime(2012, 10, 12, 21, 2, 38, 531);
             this.dateExtraEnd.Location = new System.Drawing.Point(351, 12);
             this.dateExtraEnd.Name = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(8796);
@@ -663,7 +663,7 @@ namespace Fenroza.Community.Win
             this.btnHistory3.Size = new System.Drawing.Size(59, 23);
             this.btnHistory3.TabIndex = 109;
             this.btnHistory3.Text = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(9124);
-            this.btnHistory3.Click += new System.EventHandler(this.btnHistory3_Click);
+            this.btnHistory3.Click += new System.EventHandler(this.HideDailyPicker);
             this.gridHistory.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.gridHistory.Location = new System.Drawing.Point(2, 60);
             this.gridHistory.MainView = this.gridViewHistory;
@@ -709,7 +709,7 @@ namespace Fenroza.Community.Win
             this.btnHistory2.Size = new System.Drawing.Size(65, 23);
             this.btnHistory2.TabIndex = 108;
             this.btnHistory2.Text = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(9346);
-            this.btnHistory2.Click += new System.EventHandler(this.btnHistory2_Click);
+            this.btnHistory2.Click += new System.EventHandler(this.ImportDailyRecords);
             this.btnHistory1.Image =
                 (System.Drawing.Image)
                 resources.GetObject(
@@ -719,7 +719,7 @@ namespace Fenroza.Community.Win
             this.btnHistory1.Size = new System.Drawing.Size(65, 23);
             this.btnHistory1.TabIndex = 83;
             this.btnHistory1.Text = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(9422);
-            this.btnHistory1.Click += new System.EventHandler(this.btnHistory1_Click);
+            this.btnHistory1.Click += new System.EventHandler(this.RefreshDailyRecords);
             this.dateHistoryEnd.EditValue = null;
             this.dateHistoryEnd.Location = new System.Drawing.Point(228, 32);
             this.dateHistoryEnd.Name = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(9430);
@@ -777,9 +777,9 @@ namespace Fenroza.Community.Win
             this.txtSearch.TabIndex = 10;
             this.txtSearch.Tag = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(9630);
             this.txtSearch.EditValueChanged +=
-                new System.EventHandler(this.txtSearch_EditValueChanged);
+                new System.EventHandler(this.TxtTempClear_TextChanged);
             this.txtSearch.KeyUp +=
-                new System.Windows.Forms.KeyEventHandler(this.txtSearch_KeyUp);
+                new System.Windows.Forms.KeyEventHandler(this.FocusListOnKeyDown);
             this.listFoods.Anchor =
                 (System.Windows.Forms.AnchorStyles) (((System.Windows.Forms.AnchorStyles.Top |
                                                        System.Windows.Forms.AnchorStyles.Bottom) |
@@ -794,7 +794,7 @@ namespace Fenroza.Community.Win
             this.listFoods.DoubleClick +=
                 new System.EventHandler(this.listFoods_DoubleClick);
             this.listFoods.KeyPress +=
-                new System.Windows.Forms.KeyPressEventHandler(this.listFoods_KeyPress);
+                new System.Windows.Forms.KeyPressEventHandler(this.FocusSearchOnKeyPress);
             this.gridViewUnused.Name = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(9698);
             this.btnList1.Anchor =
                 (System.Windows.Forms.AnchorStyles) ((System.Windows.Forms.AnchorStyles.Top |
@@ -863,7 +863,7 @@ namespace Fenroza.Community.Win
             this.btnQuery3.Size = new System.Drawing.Size(62, 23);
             this.btnQuery3.TabIndex = 145;
             this.btnQuery3.Text = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(9966);
-            this.btnQuery3.Click += new System.EventHandler(this.btnQuery3_Click);
+            this.btnQuery3.Click += new System.EventHandler(this.HideWeekMenuPicker);
             this.btnQuery2.Image =
                 (System.Drawing.Image)
                 resources.GetObject(
@@ -873,7 +873,7 @@ namespace Fenroza.Community.Win
             this.btnQuery2.Size = new System.Drawing.Size(62, 23);
             this.btnQuery2.TabIndex = 144;
             this.btnQuery2.Text = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(10034);
-            this.btnQuery2.Click += new System.EventHandler(this.btnQuery2_Click);
+            this.btnQuery2.Click += new System.EventHandler(this.ImportWeekMenu);
             this.btnQuery1.Image =
                 (System.Drawing.Image)
                 resources.GetObject(
@@ -883,7 +883,7 @@ namespace Fenroza.Community.Win
             this.btnQuery1.Size = new System.Drawing.Size(62, 23);
             this.btnQuery1.TabIndex = 142;
             this.btnQuery1.Text = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(10118);
-            this.btnQuery1.Click += new System.EventHandler(this.btnQuery1_Click);
+            this.btnQuery1.Click += new System.EventHandler(this.RefreshWeekMenus);
             this.dateQueryEnd.EditValue = null;
             this.dateQueryEnd.Location = new System.Drawing.Point(198, 26);
             this.dateQueryEnd.Name = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(10126);
@@ -1156,9 +1156,9 @@ namespace Fenroza.Community.Win
                                                             this.gridViewBuy
                                                         });
             this.gridBuy.EditorKeyUp +=
-                new System.Windows.Forms.KeyEventHandler(this.gridBuy_EditorKeyUp);
+                new System.Windows.Forms.KeyEventHandler(this.OnGridKeyDown);
             this.gridBuy.EditorKeyPress +=
-                new System.Windows.Forms.KeyPressEventHandler(this.gridBuy_EditorKeyPress);
+                new System.Windows.Forms.KeyPressEventHandler(this.OnGridKeyPress);
             this.gridViewBuy.Appearance.ColumnFilterButton.BackColor =
                 System.Drawing.Color.FromArgb(221, 236, 254);
             this.gridViewBuy.Appearance.ColumnFilterButton.BackColor2 =
@@ -1447,7 +1447,7 @@ namespace Fenroza.Community.Win
             this.repositoryNumberText.AutoHeight = false;
             this.repositoryNumberText.Name = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(10958);
             this.repositoryNumberText.KeyPress +=
-                new System.Windows.Forms.KeyPressEventHandler(this.repositoryNumberText_KeyPress);
+                new System.Windows.Forms.KeyPressEventHandler(this.OnGridKeyPress);
             this.repositoryText.AutoHeight = false;
             this.repositoryText.Name = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(10976);
             this.repositoryCombo.AutoHeight = false;
@@ -1547,7 +1547,7 @@ namespace Fenroza.Community.Win
             this.panelMain.Size = new System.Drawing.Size(1000, 546);
             this.panelMain.TabIndex = 104;
             this.panelMain.Resize +=
-                new System.EventHandler(this.panelMain_Resize);
+                new System.EventHandler(this.EmptyEventHandler);
             this.Appearance.Font =
                 new System.Drawing.Font(
                     CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(12008), 12f,
@@ -1560,7 +1560,7 @@ namespace Fenroza.Community.Win
             this.Name = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(12016);
             this.Size = new System.Drawing.Size(1000, 546);
             this.Load +=
-                new System.EventHandler(this.FoodBuyDub_Load);
+                new System.EventHandler(this.FoodBack_Load);
             ((System.ComponentModel.ISupportInitialize) (this.popupRecordContainer)).EndInit();
             this.popupRecordContainer.ResumeLayout(false);
             this.popupRecordContainer.PerformLayout();

@@ -8,7 +8,6 @@ namespace Fenroza.Community.Win
     using DevExpress.XtraGrid.Columns;
     using DevExpress.XtraGrid.Views.Base;
     using DevExpress.XtraGrid.Views.Grid;
-    using DevExpress.XtraGrid.Views.Grid.ViewInfo;
     using DevExpress.XtraReports.UI;
     using Fenroza.Common;
     using Fenroza.Core.Win;
@@ -26,10 +25,10 @@ namespace Fenroza.Community.Win
         {
             try
             {
-                gK7eUOJS24.Text = Jenz5OVEA.Text.Trim().ToString();
-                jMnefew6K1.Text = HtByLrKhw8.Text.Trim().ToString();
-                NXWeXTmieQ.Text = WZiyD3ILDB.Text.Trim().ToString();
-                this.JKte8W458O.ShowPopup();
+                dateExtraDate.Text = dateBuy.Text.Trim().ToString();
+                dateExtraStart.Text = datePeriodStart.Text.Trim().ToString();
+                dateExtraEnd.Text = datePeriodEnd.Text.Trim().ToString();
+                this.popupExtraEdit.ShowPopup();
             }
             catch (Exception exception)
             {
@@ -61,7 +60,7 @@ namespace Fenroza.Community.Win
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void RefreshButton_Click(object sender, EventArgs e)
         {
-            this.wV618H9DE(null, null);
+            this.QueryBills(null, null);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -86,7 +85,7 @@ namespace Fenroza.Community.Win
                 if (dialog.ShowDialog() == DialogResult.OK)
                 {
                     string fileName = dialog.FileName;
-                    this.Td2esJCmUN.Text = fileName;
+                    this.txtExtra.Text = fileName;
                 }
             }
             catch (Exception exception)
@@ -100,7 +99,7 @@ namespace Fenroza.Community.Win
         {
             try
             {
-                string str = this.Td2esJCmUN.Text.Trim().ToString();
+                string str = this.txtExtra.Text.Trim().ToString();
                 if (str == "")
                 {
                     MessageHelper.Show(CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(5794));
@@ -132,8 +131,8 @@ namespace Fenroza.Community.Win
                             DataTable table2 = CommunityHelper.GetFoodIdName(CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(6132) + foodNO + CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(6168));
                             row[CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(6174)] = table2.Rows[0][CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(6196)].ToString();
                         }
-                        string str3 = this.jMnefew6K1.Text.Trim().ToString();
-                        string str4 = this.NXWeXTmieQ.Text.Trim().ToString();
+                        string str3 = this.dateExtraStart.Text.Trim().ToString();
+                        string str4 = this.dateExtraEnd.Text.Trim().ToString();
                         if (DateTime.Parse(str4) < DateTime.Parse(str3))
                         {
                             MessageHelper.Show(CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(6218));
@@ -165,11 +164,11 @@ namespace Fenroza.Community.Win
                                     row2[CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(6686)] = GlobalHelper.UserUnitName;
                                     row2[CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(6708)] = GlobalHelper.UserNO;
                                     row2[CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(6728)] = GlobalHelper.UserName;
-                                    row2[CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(6748)] = this.gK7eUOJS24.Text.Trim().ToString();
+                                    row2[CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(6748)] = this.dateExtraDate.Text.Trim().ToString();
                                     row2[CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(6760)] = DateTime.Now;
                                     row2[CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(6782)] = -1;
-                                    row2[CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(6802)] = this.jMnefew6K1.Text;
-                                    row2[CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(6822)] = this.NXWeXTmieQ.Text;
+                                    row2[CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(6802)] = this.dateExtraStart.Text;
+                                    row2[CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(6822)] = this.dateExtraEnd.Text;
                                     row2[CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(6838)] = DateTime.Now;
                                     master.Rows.Add(row2);
                                     foreach (DataRow row3 in table.Rows)
@@ -180,13 +179,13 @@ namespace Fenroza.Community.Win
                                     if (str6.Substring(0, 1) == CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(6898))
                                     {
                                         MessageHelper.Show(CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(6904));
-                                        this.Jenz5OVEA.Text = this.gK7eUOJS24.Text.Trim().ToString();
-                                        this.HtByLrKhw8.Text = this.jMnefew6K1.Text.Trim().ToString();
-                                        this.WZiyD3ILDB.Text = this.NXWeXTmieQ.Text.Trim().ToString();
-                                        this.CxvyntZ0sP.DataSource = table;
-                                        this.HIXyIsGyM0.Focus();
-                                        this.e253NNJCx();
-                                        this.JKte8W458O.ClosePopup();
+                                        this.dateBuy.Text = this.dateExtraDate.Text.Trim().ToString();
+                                        this.datePeriodStart.Text = this.dateExtraStart.Text.Trim().ToString();
+                                        this.datePeriodEnd.Text = this.dateExtraEnd.Text.Trim().ToString();
+                                        this.gridBuy.DataSource = table;
+                                        this.txtSearch.Focus();
+                                        this.FormatGridColumn();
+                                        this.popupExtraEdit.ClosePopup();
                                     }
                                     else
                                     {
@@ -209,28 +208,28 @@ namespace Fenroza.Community.Win
         {
             try
             {
-                if ((this.CxvyntZ0sP.DataSource == null) || (this.Stgy1pUnAH.RowCount < 1))
+                if ((this.gridBuy.DataSource == null) || (this.gridViewBuy.RowCount < 1))
                 {
                     MessageHelper.Show(CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(6956));
                 }
                 else
                 {
                     base.CreateWaitDialog();
-                    if ((this.HtByLrKhw8.Text.Trim() == "") || (this.WZiyD3ILDB.Text.Trim() == ""))
+                    if ((this.datePeriodStart.Text.Trim() == "") || (this.datePeriodEnd.Text.Trim() == ""))
                     {
                         base.CloseWaitDialog();
                         MessageHelper.Show(CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(6976));
-                        this.HtByLrKhw8.Focus();
+                        this.datePeriodStart.Focus();
                     }
                     else
                     {
-                        string str = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(6996) + this.HtByLrKhw8.Text.Trim() + CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(7014) + this.WZiyD3ILDB.Text.Trim();
+                        string str = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(6996) + this.datePeriodStart.Text.Trim() + CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(7014) + this.datePeriodEnd.Text.Trim();
                         XtraDetailReport report = new XtraDetailReport();
                         report.date = str;
-                        report.dateForExport = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(7024) + this.HtByLrKhw8.Text.Trim() + CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(7034) + this.WZiyD3ILDB.Text.Trim();
+                        report.dateForExport = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(7024) + this.datePeriodStart.Text.Trim() + CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(7034) + this.datePeriodEnd.Text.Trim();
                         report.CgOrJc = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(7044);
                         report.Landscape = false;
-                        report.dt = this.CxvyntZ0sP.DataSource as DataTable;
+                        report.dt = this.gridBuy.DataSource as DataTable;
                         RibbonFormReport report2 = new RibbonFormReport();
                         report2.Text = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(7060);
                         report.thisLoad();
@@ -250,9 +249,9 @@ namespace Fenroza.Community.Win
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (uYPiMQ2S0 != null))
+            if (disposing && (components != null))
             {
-                uYPiMQ2S0.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }
