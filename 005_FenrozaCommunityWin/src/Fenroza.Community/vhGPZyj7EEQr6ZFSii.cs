@@ -597,7 +597,7 @@ namespace CLHZdtR5XkDjeT7sCp
             { 7472, "lblRecordTo" },
             { 7502, "至" },
             { 7508, "lblRecordRange" },
-            { 7538, "采购期间" },
+            { 7538, "采购日期" },
             { 7552, "btnRecordQuery" },
             { 7574, "查询" },
             { 7582, "采购单列表" },
