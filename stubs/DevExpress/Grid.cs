@@ -360,6 +360,14 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         internal void OnCurrentRowChanged(int rowHandle) { FocusedRowHandle = rowHandle; }
 
+        /// <summary>The cell the user moved to: its column becomes the focused column, its row the focused row.</summary>
+        internal void OnCurrentCellChanged(int rowHandle, int columnIndex)
+        {
+            List<GridColumn> shown = ShownColumns();
+            if (columnIndex >= 0 && columnIndex < shown.Count) _focusedColumn = shown[columnIndex];
+            FocusedRowHandle = rowHandle;
+        }
+
         internal void OnCellValueChanged(int rowHandle, int columnIndex)
         {
             List<GridColumn> shown = ShownColumns();
@@ -469,7 +477,7 @@ namespace DevExpress.XtraGrid
                     if (item != null) item.OnKeyPress(this, k);
                 };
             };
-            _grid.CurrentCellChanged += delegate { if (_grid.CurrentCell != null && View != null) View.OnCurrentRowChanged(_grid.CurrentCell.RowIndex); };
+            _grid.CurrentCellChanged += delegate { if (_grid.CurrentCell != null && View != null) View.OnCurrentCellChanged(_grid.CurrentCell.RowIndex, _grid.CurrentCell.ColumnIndex); };
             _grid.CellMouseClick += delegate(object sender, DataGridViewCellMouseEventArgs e)
             {
                 if (View != null) View.OnCellClick(new MouseEventArgs(e.Button, e.Clicks, e.X, e.Y, 0), e.RowIndex, e.ColumnIndex);
@@ -507,7 +515,7 @@ namespace DevExpress.XtraGrid
                     if (View.Columns.Count == 0 && Rows != null) View.PopulateColumns(Rows.Table);
                     _grid.ReadOnly = !View.OptionsBehavior.Editable;
                     foreach (GridColumn column in View.ShownColumns())
-                        _grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = column.FieldName, HeaderText = column.Caption, Name = column.Name, ReadOnly = !column.OptionsColumn.AllowEdit, Tag = column });
+                        _grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = column.FieldName, HeaderText = column.Caption, Name = column.Name, ReadOnly = !column.OptionsColumn.AllowEdit || column.OptionsColumn.ReadOnly, Tag = column });
                 }
                 _grid.DataSource = Rows;
                 if (View != null)

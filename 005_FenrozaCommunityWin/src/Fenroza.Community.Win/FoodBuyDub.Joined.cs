@@ -114,7 +114,6 @@ namespace Fenroza.Community.Win
                 row["food"] = food.Row[listFoods.DisplayMember].ToString();
                 dt.Rows.Add(row);
                 gridViewBuy.FocusedRowHandle = dt.Rows.Count - 1;
-                gridViewBuy.FocusedColumn = colBuy3;
             }
             catch (Exception ex)
             {
