@@ -360,6 +360,14 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         internal void OnCurrentRowChanged(int rowHandle) { FocusedRowHandle = rowHandle; }
 
+        /// <summary>The cell the user moved to: its column becomes the focused column, its row the focused row.</summary>
+        internal void OnCurrentCellChanged(int rowHandle, int columnIndex)
+        {
+            List<GridColumn> shown = ShownColumns();
+            if (columnIndex >= 0 && columnIndex < shown.Count) _focusedColumn = shown[columnIndex];
+            FocusedRowHandle = rowHandle;
+        }
+
         internal void OnCellValueChanged(int rowHandle, int columnIndex)
         {
             List<GridColumn> shown = ShownColumns();
@@ -462,9 +470,14 @@ namespace DevExpress.XtraGrid
                 _editor = e.Control;
                 _editor.KeyDown += delegate(object o, KeyEventArgs k) { if (EditorKeyDown != null) EditorKeyDown(this, k); };
                 _editor.KeyUp += delegate(object o, KeyEventArgs k) { if (EditorKeyUp != null) EditorKeyUp(this, k); };
-                _editor.KeyPress += delegate(object o, KeyPressEventArgs k) { if (EditorKeyPress != null) EditorKeyPress(this, k); };
+                _editor.KeyPress += delegate(object o, KeyPressEventArgs k)
+                {
+                    if (EditorKeyPress != null) EditorKeyPress(this, k);
+                    RepositoryItemTextEdit item = _grid.CurrentCell == null ? null : ((GridColumn)_grid.Columns[_grid.CurrentCell.ColumnIndex].Tag).ColumnEdit as RepositoryItemTextEdit;
+                    if (item != null) item.OnKeyPress(this, k);
+                };
             };
-            _grid.CurrentCellChanged += delegate { if (_grid.CurrentCell != null && View != null) View.OnCurrentRowChanged(_grid.CurrentCell.RowIndex); };
+            _grid.CurrentCellChanged += delegate { if (_grid.CurrentCell != null && View != null) View.OnCurrentCellChanged(_grid.CurrentCell.RowIndex, _grid.CurrentCell.ColumnIndex); };
             _grid.CellMouseClick += delegate(object sender, DataGridViewCellMouseEventArgs e)
             {
                 if (View != null) View.OnCellClick(new MouseEventArgs(e.Button, e.Clicks, e.X, e.Y, 0), e.RowIndex, e.ColumnIndex);
@@ -502,7 +515,7 @@ namespace DevExpress.XtraGrid
                     if (View.Columns.Count == 0 && Rows != null) View.PopulateColumns(Rows.Table);
                     _grid.ReadOnly = !View.OptionsBehavior.Editable;
                     foreach (GridColumn column in View.ShownColumns())
-                        _grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = column.FieldName, HeaderText = column.Caption, Name = column.Name, ReadOnly = !column.OptionsColumn.AllowEdit, Tag = column });
+                        _grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = column.FieldName, HeaderText = column.Caption, Name = column.Name, ReadOnly = !column.OptionsColumn.AllowEdit || column.OptionsColumn.ReadOnly, Tag = column });
                 }
                 _grid.DataSource = Rows;
                 if (View != null)
