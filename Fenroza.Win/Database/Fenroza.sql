@@ -238,7 +238,8 @@ INSERT INTO PRIVILEGE (PRIVILEGE_CODE, PRIVILEGE_NAME, UPPER_CODE, SERIAL_INDEX,
 ('00207', '学生调查', '002', '007', '功能', 'Fenroza.Community.Win.CtrlStudentsSurvey', NULL),
 ('00208', '饮食记录分析', '002', '008', '功能', 'Fenroza.Community.Win.CtrlHistory', NULL),
 ('00209', '每日膳食记录', '002', '009', '功能', 'Fenroza.Community.Win.CtrlDailyFoodRecord', NULL),
-('00210', '数据收集', '002', '010', '功能', 'Fenroza.Community.Win.XtraUserControl2', NULL);
+('00210', '数据收集', '002', '010', '功能', 'Fenroza.Community.Win.XtraUserControl2', NULL),
+('00212', '统计查询', '002', '012', '功能', 'Fenroza.Community.Win.CtrlQueryDetail', NULL);
 
 INSERT INTO GROUP_INFO (GROUP_CODE, GROUP_NAME, DESCRIPTION) VALUES ('01', '系统管理员', '系统管理的全部功能');
 
@@ -1138,14 +1139,15 @@ CREATE TABLE Comm_PreFood (
   PRIMARY KEY (FoodKindCode, FoodCode)
 );
 
--- 食堂周菜谱：每餐一条（uintcode 为单位，Meal 为餐次，MDetailNo 为就餐人数的收集明细），明细为每500人的食物用量
+-- 食堂周菜谱：每餐一条（uintcode 为单位，Meal 为餐次，MDetailNo 为就餐人数的收集明细，CustomerType 为就餐对象），明细为每500人的食物用量
 CREATE TABLE Comm_WeekMenuMaster (
   DetailNo TEXT COLLATE NOCASE PRIMARY KEY,
   uintcode TEXT COLLATE NOCASE,
   Date TEXT COLLATE NOCASE,
   OccurTimes INTEGER,
   Meal TEXT COLLATE NOCASE,
-  MDetailNo TEXT COLLATE NOCASE
+  MDetailNo TEXT COLLATE NOCASE,
+  CustomerType TEXT COLLATE NOCASE
 );
 
 CREATE TABLE Comm_WeekMenuDetail (
@@ -1176,11 +1178,15 @@ CREATE TABLE Comm_DayMenuSum (
   ProteinQ REAL
 );
 
--- 收集对象的字典：Name 为字典名（CustomerType 就餐对象类型），Value 为值，Label 为名称
+-- 收集对象的字典：Name 为字典名（CustomerType 就餐对象类型，Shop 门店：Code 为其周菜谱的单位代码，Person 人员，
+-- Enterprise 制单及报送单位：EnterpriseName），Value 为值，Label 为名称，UnitCode 为所属单位
 CREATE TABLE CollectObjectMaster (
   Name TEXT COLLATE NOCASE,
   Value TEXT COLLATE NOCASE,
   Label TEXT COLLATE NOCASE,
+  UnitCode TEXT COLLATE NOCASE,
+  Code TEXT COLLATE NOCASE,
+  EnterpriseName TEXT COLLATE NOCASE,
   PRIMARY KEY (Name, Value)
 );
 
@@ -1473,3 +1479,95 @@ INSERT INTO 自定义数据集 (字典类别, 数据易读编号, 管理类别, 
 ('陈氏牙板对照表', 'YB02', '上颌', '良', '女'),
 ('陈氏牙板对照表', 'YB03', '下颌', '中', '男'),
 ('陈氏牙板对照表', 'YB04', '下颌', '差', '女');
+
+-- 社区营养：统计查询 CtrlQueryDetail（营养统计、门店周菜谱、采购统计、膳食评价；打印 XtraDetailReport）(issue 15) ------
+-- 集体（人员、年级）每次收集的营养素摄入汇总：collectObjectId 收集对象（人员），Created 收集日期，gradeId 人群，
+-- UserCount 人数，Energy（kcal）、Calcium（mg）、Iron（mg）为这些人的摄入量合计，Structure 膳食结构评价（合理、一般），
+-- Creator 录入员
+CREATE TABLE collective_Grade_ComponentIngestSummary (
+  collectObjectId TEXT COLLATE NOCASE,
+  Created TEXT COLLATE NOCASE,
+  gradeId TEXT COLLATE NOCASE,
+  UserCount REAL,
+  Energy REAL,
+  Calcium REAL,
+  Iron REAL,
+  Structure TEXT COLLATE NOCASE,
+  Creator TEXT COLLATE NOCASE
+);
+
+-- 各人群（fenrozaCrowdCode）每人每日的膳食参考摄入量
+CREATE TABLE LC_DRIs_Value (
+  fenrozaCrowdCode TEXT COLLATE NOCASE PRIMARY KEY,
+  fenrozaCrowdName TEXT COLLATE NOCASE,
+  Water REAL,
+  Energy REAL,
+  Calcium REAL,
+  Iron REAL
+);
+
+-- 食物采购统计：饭菜记录的每个食物类别一张单据（GMD_ID），AH_VISITUNIT 为单位（personid），AM_VISITMENUDATE 为日期；
+-- 明细为其食物，FoodQty 为早、午领取量减晚、夜剩余量（克）
+CREATE VIEW viw_HealthOrganDietMaster AS
+SELECT DISTINCT m.CG_CODE || '-' || f.FoodClass AS GMD_ID, m.objectValue AS AH_VISITNUMBER, m.evaluate AS AH_VISITNAME,
+  m.personid AS AH_VISITUNIT, m.thedate AS AM_VISITMENUDATE, f.FoodClass AS AD_FOODCATEGORY
+FROM foodcg_master m INNER JOIN foodcg_detail d ON d.CG_CODE = m.CG_CODE
+INNER JOIN FoodInfo f ON f.FoodCode = d.FOOD_CODE;
+
+CREATE VIEW viw_HealthOrganDietDetail AS
+SELECT m.CG_CODE || '-' || f.FoodClass AS GMD_ID, f.FoodName AS FoodCG, d.FOOD_CODE AS GOC_Name, m.evaluate AS AM_PURPOSE,
+  m.mealcode AS AM_SOURCE, d.MorBeg + d.NoonBeg - d.SupBeg - d.DinBeg AS FoodQty, '采购' AS DataType, f.FoodClass AS AD_FOODCATEGORY,
+  NULL AS PerPrice
+FROM foodcg_master m INNER JOIN foodcg_detail d ON d.CG_CODE = m.CG_CODE
+INNER JOIN FoodInfo f ON f.FoodCode = d.FOOD_CODE;
+
+-- 支出情况统计：食物参考摄入记录（gcdc_master）为单据，明细为其食物组，BasicKC..BasicSLS 为六项评分
+CREATE VIEW viw_HealthOrganExpenseMaster AS
+SELECT GC_CODE AS GMD_ID, objectValue AS AH_VISITNUMBER, thetime AS AH_VISITNAME, personid AS AH_VISITUNIT, thedate AS AM_VISITMENUDATE
+FROM gcdc_master WHERE GC_CODE IS NOT NULL;
+
+CREATE VIEW viw_HealthOrganExpenseDetail AS
+SELECT m.GC_CODE AS GMD_ID, m.objectValue AS AH_VISITNUMBER, m.thetime AS AH_VISITNAME, d.Col1 AS FoodCG, d.Col1 AS AD_FOODCATEGORY,
+  d.Col3 AS BasicKC, d.Col4 AS BasicDBZ, d.Col5 AS BasicZFZ, d.Col6 AS BasicTWZ, d.Col7 AS BasicNS, d.Col8 AS BasicSLS
+FROM gcdc_master m INNER JOIN gcdc_detail d ON d.GC_CODE = m.GC_CODE;
+
+-- 门店周菜谱：dlddh 为门店（周菜谱的单位），menudate 为日期，kfts_dm 为就餐对象，cpmc 为餐，detail_dm 为餐次编码，
+-- spmc 为食品，JshjName 为打印时填入的就餐对象名称
+CREATE VIEW viw_WeekMenu AS
+SELECT m.uintcode AS dlddh, datetime(m.Date) AS menudate, m.CustomerType AS kfts_dm, m.Meal AS cpmc, d.MealCode AS detail_dm,
+  f.FoodName AS spmc, d.Quantity AS Quantity, '' AS JshjName
+FROM Comm_WeekMenuMaster m INNER JOIN Comm_WeekMenuDetail d ON d.DetailNo = m.DetailNo
+LEFT JOIN FoodInfo f ON f.FoodCode = d.Food;
+
+-- 周菜谱的餐次编码（DictType 'W'）
+INSERT INTO MealTimeDict (DictType, DictCode, DictDesc) VALUES
+('W', 'B', '早餐'),
+('W', 'L', '午餐'),
+('W', 'D', '晚餐');
+
+UPDATE Comm_WeekMenuMaster SET CustomerType = '1';
+
+INSERT INTO CollectObjectMaster (Name, Value, Label, UnitCode, Code, EnterpriseName) VALUES
+('Shop', 'MD01', '第一食堂', '00101', '00101', NULL),
+('Enterprise', 'E01', '营养科', '00101', NULL, '营养科配送中心'),
+('Person', 'P001', '张三', '00101', NULL, NULL),
+('Person', 'P002', '李四', '00101', NULL, NULL);
+
+INSERT INTO LC_DRIs_Value (fenrozaCrowdCode, fenrozaCrowdName, Water, Energy, Calcium, Iron) VALUES
+('A22', '成年男性', 1700, 2250, 800, 12),
+('A24', '成年女性', 1500, 1800, 800, 20),
+('A25', '学生', 1400, 2000, 1000, 15);
+
+INSERT INTO collective_Grade_ComponentIngestSummary (collectObjectId, Created, gradeId, UserCount, Energy, Calcium, Iron, Structure, Creator) VALUES
+('P001', '2026-11-20', 'A22', 1, 2100, 640, 13, '合理', 'admin'),
+('P002', '2026-11-25', 'A24', 1, 1700, 500, 15, '一般', 'admin'),
+('P001', '2026-12-01', 'A22', 1, 2300, 720, 12, '合理', 'admin'),
+('P002', '2026-12-02', 'A24', 1, 1650, 560, 18, '合理', '0000');
+
+-- 每日采购信息统计的每日膳食记录
+INSERT INTO DailyCG (GUID, 食谱时间, 用餐时间, 备注, UnitCode, 日膳食类型) VALUES
+('DCG-Q1', '2026-12-03', '2026-12-03', '午餐采购', '00101', '餐');
+
+INSERT INTO DailyCGDetail (父GUID, GUID, 序号, 食物名称, 食物代码, 标准食重, 入选食重, 食重, 热量时点, 地区, PauseCookingName) VALUES
+('DCG-Q1', 'DCG-Q1-1', 1, '大米', '01001', 300, 300, 300, 1, '本地', '蒸'),
+('DCG-Q1', 'DCG-Q1-2', 2, '大白菜', '04001', 200, 200, 200, 1, '本地', '清炒');

@@ -49,6 +49,16 @@ namespace DevExpress.XtraEditors.Controls
         public override string ToString() { return Description ?? Convert.ToString(Value); }
     }
 
+    public class RadioGroupItem
+    {
+        public RadioGroupItem() { }
+
+        public RadioGroupItem(object value, string description) { Value = value; Description = description; }
+
+        public object Value { get; set; }
+        public string Description { get; set; }
+    }
+
     public class ImageComboBoxItem
     {
         public ImageComboBoxItem(string description, object value, int imageIndex)
@@ -140,6 +150,20 @@ namespace DevExpress.XtraEditors.Repository
     }
 
     public class RepositoryItemMemoEdit : RepositoryItemTextEdit { }
+
+    public class RepositoryItemRadioGroup : RepositoryItem
+    {
+        private readonly RadioGroupItemCollection _items = new RadioGroupItemCollection();
+
+        public RadioGroupItemCollection Items { get { return _items; } }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public int Columns { get; set; }
+    }
+
+    public class RadioGroupItemCollection : List<RadioGroupItem>
+    {
+        public void AddRange(RadioGroupItem[] items) { base.AddRange(items); }
+    }
 
     public class RepositoryItemComboBox : RepositoryItemButtonEdit
     {
@@ -451,6 +475,31 @@ namespace DevExpress.XtraEditors
 
         public new RepositoryItemComboBox Properties { get { return (RepositoryItemComboBox)base.Properties; } }
 
+        /// <summary>The position of the value among the items, -1 when it is none of them; set, it takes that item.</summary>
+        public int SelectedIndex
+        {
+            get { return Properties.Items.IndexOf(EditValue); }
+            set { EditValue = value < 0 ? null : Properties.Items[value]; }
+        }
+
+        /// <summary>Raised when the value becomes another item (chosen or set).</summary>
+        public event EventHandler SelectedIndexChanged
+        {
+            add { EditValueChanged += Wrap(value); }
+            remove { }
+        }
+
+        private EventHandler Wrap(EventHandler handler)
+        {
+            object last = null;
+            return delegate(object sender, EventArgs e)
+            {
+                if (SelectedIndex < 0 || Equals(last, EditValue)) return;
+                last = EditValue;
+                handler(sender, e);
+            };
+        }
+
         private void FillItems()
         {
             ComboBox combo = (ComboBox)Box;
@@ -553,6 +602,8 @@ namespace DevExpress.XtraEditors
             if (_dropDown != null) _dropDown.Close();
             _dropDown = null;
         }
+
+        public bool IsPopupOpen { get { return _dropDown != null && _dropDown.Visible; } }
     }
 
     public class PopupContainerEdit : PopupBaseEdit
@@ -659,6 +710,70 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A check box with its caption; Checked is its value.</summary>
+    /// <summary>Radio buttons, one for each item; the value is the chosen item's value.</summary>
+    public class RadioGroup : BaseEdit
+    {
+        private readonly RepositoryItemRadioGroup _properties = new RepositoryItemRadioGroup();
+        private int _selectedIndex = -1;
+
+        public RadioGroup() : base(new FlowLayoutPanel { FlowDirection = FlowDirection.LeftToRight, WrapContents = true })
+        {
+            _properties.Owner = this;
+        }
+
+        public event EventHandler SelectedIndexChanged;
+
+        public RepositoryItemRadioGroup Properties { get { return _properties; } }
+
+        public int SelectedIndex
+        {
+            get { return _selectedIndex; }
+            set
+            {
+                if (_selectedIndex == value) return;
+                _selectedIndex = value;
+                ApplyProperties();
+                if (SelectedIndexChanged != null) SelectedIndexChanged(this, EventArgs.Empty);
+            }
+        }
+
+        public override object EditValue
+        {
+            get { return _selectedIndex < 0 || _selectedIndex >= _properties.Items.Count ? null : _properties.Items[_selectedIndex].Value; }
+            set { SelectedIndex = _properties.Items.FindIndex(item => Equals(item.Value, value)); }
+        }
+
+        /// <summary>The chosen item's caption.</summary>
+        public override string Text
+        {
+            get { return _selectedIndex < 0 || _selectedIndex >= _properties.Items.Count ? string.Empty : _properties.Items[_selectedIndex].Description; }
+            set { SelectedIndex = _properties.Items.FindIndex(item => item.Description == value); }
+        }
+
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            ApplyProperties();
+        }
+
+        protected internal override void ApplyProperties()
+        {
+            if (Box.Controls.Count != _properties.Items.Count)
+            {
+                Box.Controls.Clear();
+                for (int i = 0; i < _properties.Items.Count; i++)
+                {
+                    int index = i;
+                    RadioButton button = new RadioButton { Text = _properties.Items[i].Description, AutoSize = true };
+                    button.CheckedChanged += delegate { if (button.Checked) SelectedIndex = index; };
+                    Box.Controls.Add(button);
+                }
+            }
+            for (int i = 0; i < Box.Controls.Count; i++)
+                ((RadioButton)Box.Controls[i]).Checked = i == _selectedIndex;
+        }
+    }
+
     public class CheckEdit : BaseEdit
     {
         private readonly RepositoryItemCheckEdit _properties = new RepositoryItemCheckEdit();
@@ -677,6 +792,18 @@ namespace DevExpress.XtraEditors
         {
             get { return ((CheckBox)Box).Checked; }
             set { ((CheckBox)Box).Checked = value; }
+        }
+
+        public CheckState CheckState
+        {
+            get { return ((CheckBox)Box).CheckState; }
+            set { ((CheckBox)Box).CheckState = value; }
+        }
+
+        public event EventHandler CheckStateChanged
+        {
+            add { CheckedChanged += value; }
+            remove { CheckedChanged -= value; }
         }
 
         public override object EditValue

@@ -20,6 +20,8 @@ using NPOI.SS.UserModel;
 namespace DevExpress.Data
 {
     public enum SummaryItemType { Sum, Min, Max, Count, Average, Custom, None }
+
+    public enum UnboundColumnType { Bound, Integer, Decimal, DateTime, String, Boolean, Object }
 }
 
 namespace DevExpress.XtraGrid.Columns
@@ -40,6 +42,7 @@ namespace DevExpress.XtraGrid.Columns
         public bool AllowSize { get; set; } = true;
         public DefaultBoolean AllowMerge { get; set; } = DefaultBoolean.Default;
         public bool ReadOnly { get; set; }
+        public DefaultBoolean AllowSort { get; set; } = DefaultBoolean.Default;
     }
 
     public class GridColumn
@@ -56,11 +59,16 @@ namespace DevExpress.XtraGrid.Columns
         public int VisibleIndex { get; set; }
         public int Width { get; set; }
         public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
+        public DevExpress.Data.UnboundColumnType UnboundType { get; set; }
     }
 
     public class GridColumnCollection : List<GridColumn>
     {
         public void AddRange(GridColumn[] columns) { base.AddRange(columns); }
+
+        /// <summary>The column of a field, null when there is none.</summary>
+        public GridColumn this[string fieldName] { get { return Find(column => column.FieldName == fieldName); } }
     }
 }
 
@@ -212,6 +220,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         public AppearanceObject SelectedRow { get; } = new AppearanceObject();
         public AppearanceObject TopNewRow { get; } = new AppearanceObject();
         public AppearanceObject VertLine { get; } = new AppearanceObject();
+        public AppearanceObject BandPanel { get; } = new AppearanceObject();
+        public AppearanceObject BandPanelBackground { get; } = new AppearanceObject();
+        public AppearanceObject HeaderPanelBackground { get; } = new AppearanceObject();
     }
 
     public class GridOptionsCustomization
@@ -220,6 +231,19 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool AllowSort { get; set; } = true;
         public bool AllowGroup { get; set; } = true;
         public bool AllowColumnMoving { get; set; } = true;
+        public bool AllowBandMoving { get; set; } = true;
+    }
+
+    public class GridOptionsPrint
+    {
+        public bool AutoWidth { get; set; } = true;
+        public bool SplitCellPreviewAcrossPages { get; set; }
+        public bool UsePrintStyles { get; set; }
+    }
+
+    public class GridViewPrintAppearances
+    {
+        public AppearanceObject GroupRow { get; } = new AppearanceObject();
     }
 
     public class GridOptionsBehavior { public bool Editable { get; set; } = true; }
@@ -282,6 +306,10 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridOptionsFilter OptionsFilter { get; private set; }
         public GridOptionsSelection OptionsSelection { get; private set; }
         public GridOptionsView OptionsView { get; private set; }
+        public GridOptionsPrint OptionsPrint { get; } = new GridOptionsPrint();
+        public GridViewPrintAppearances AppearancePrint { get; } = new GridViewPrintAppearances();
+        public int RowSeparatorHeight { get; set; }
+        public System.Drawing.Rectangle CustomizationFormBounds { get; set; }
 
         private DataView Rows { get { return GridControl == null ? null : GridControl.Rows; } }
 
@@ -428,8 +456,16 @@ namespace DevExpress.XtraGrid
         public void AddRange(RepositoryItem[] items) { base.AddRange(items); }
     }
 
-    public class GridControl : Control, ISupportInitialize
+    /// <summary>The navigator under a grid: only its looks, kept as set.</summary>
+    public class ControlNavigator
     {
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+    }
+
+    public class GridControl : Control, ISupportInitialize, DevExpress.XtraPrinting.IPrintable
+    {
+        public ControlNavigator EmbeddedNavigator { get; } = new ControlNavigator();
+
         private readonly DataGridView _grid = new DataGridView
         {
             Dock = DockStyle.Fill, AutoGenerateColumns = false, ReadOnly = true, AllowUserToAddRows = false,
@@ -568,8 +604,31 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
     public class BandedGridColumn : GridColumn { }
 
     /// <summary>A band: a header over columns.</summary>
-    public class GridBand { }
+    public class GridBand
+    {
+        public string Name { get; set; }
+        public string Caption { get; set; }
+        public int Width { get; set; }
+        public int MinWidth { get; set; }
+        public bool Visible { get; set; } = true;
+        public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
+        public List<BandedGridColumn> Columns { get; } = new List<BandedGridColumn>();
+    }
+
+    public class GridBandCollection : List<GridBand>
+    {
+        public void AddRange(GridBand[] bands) { base.AddRange(bands); }
+    }
 
     /// <summary>A grid view whose columns are grouped under bands; shown as a grid view.</summary>
-    public class AdvBandedGridView : GridView { }
+    public class AdvBandedGridView : GridView
+    {
+        public GridBandCollection Bands { get; } = new GridBandCollection();
+    }
+
+    /// <summary>A grid view whose columns stand under bands; shown as a grid view.</summary>
+    public class BandedGridView : GridView
+    {
+        public GridBandCollection Bands { get; } = new GridBandCollection();
+    }
 }

@@ -41,6 +41,67 @@ namespace DevExpress.XtraPrinting
     {
         public PrintPreviewExportOptions PrintPreview { get; } = new PrintPreviewExportOptions();
     }
+
+    /// <summary>A control that can be printed (a grid).</summary>
+    public interface IPrintable { }
+
+    public class XtraPageSettings
+    {
+        public bool Landscape { get; set; }
+    }
+
+    /// <summary>Prints links; its preview window shows the links' components.</summary>
+    public class PrintingSystem
+    {
+        private readonly System.Collections.Generic.List<object> _components = new System.Collections.Generic.List<object>();
+
+        public XtraPageSettings PageSettings { get; } = new XtraPageSettings();
+
+        internal void Add(object component) { _components.Add(component); }
+
+        /// <summary>A window with the documents' components.</summary>
+        public System.Windows.Forms.Form PreviewFormEx
+        {
+            get
+            {
+                System.Windows.Forms.Form form = new System.Windows.Forms.Form { Text = "打印预览", Size = new System.Drawing.Size(800, 600) };
+                foreach (object component in _components)
+                {
+                    System.Windows.Forms.Control control = component as System.Windows.Forms.Control;
+                    if (control == null) continue;
+                    control.Dock = System.Windows.Forms.DockStyle.Fill;
+                    form.Controls.Add(control);
+                }
+                return form;
+            }
+        }
+    }
+}
+
+namespace DevExpress.XtraPrintingLinks
+{
+    using DevExpress.XtraPrinting;
+
+    /// <summary>A link that prints one component.</summary>
+    public class PrintableComponentLink
+    {
+        public PrintableComponentLink(PrintingSystem printingSystem) { PrintingSystem = printingSystem; }
+
+        public PrintingSystem PrintingSystem { get; set; }
+        public IPrintable Component { get; set; }
+
+        public void CreateDocument() { if (PrintingSystem != null && Component != null) PrintingSystem.Add(Component); }
+    }
+
+    /// <summary>Links printed one after the other.</summary>
+    public class CompositeLink
+    {
+        public PrintingSystem PrintingSystem { get; set; }
+        public bool Landscape { get; set; }
+        public System.Drawing.Printing.PaperKind PaperKind { get; set; }
+        public string RtfReportHeader { get; set; }
+        public System.Collections.Generic.List<PrintableComponentLink> Links { get; } = new System.Collections.Generic.List<PrintableComponentLink>();
+    }
 }
 
 namespace DevExpress.XtraReports.UI

@@ -40,9 +40,18 @@ namespace DevExpress.Utils
         public bool UseImage { get; set; }
     }
 
+    public enum HorzAlignment { Default, Near, Center, Far }
+
+    public class TextOptions
+    {
+        public HorzAlignment HAlignment { get; set; }
+    }
+
     public class AppearanceObject
     {
         private readonly AppearanceOptions _options = new AppearanceOptions();
+
+        public TextOptions TextOptions { get; } = new TextOptions();
 
         public Font Font { get; set; }
         public Color ForeColor { get; set; }

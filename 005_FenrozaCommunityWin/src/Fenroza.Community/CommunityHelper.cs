@@ -462,5 +462,119 @@ namespace Fenroza.Community
         }
 
         #endregion
+
+        #region 统计查询
+
+        /// <summary>
+        /// 集体（人员、人群）的营养素摄入汇总（collective_Grade_ComponentIngestSummary），以完整的查询或条件取得；
+        /// 统计查询不分餐次（mealCode 为空）
+        /// </summary>
+        public static DataTable GetGradeSumFromCollect(string condition, string mealCode)
+        {
+            return Query("SELECT * FROM collective_Grade_ComponentIngestSummary", condition);
+        }
+
+        /// <summary>
+        /// 营养统计：指标 target（编码）及其项目 item 在 begin..end（yyyy-MM-dd）内按月（或按日）的统计。
+        /// 微量营养素（Target006 钙、Target007 铁）：人群 item 的人数、人均摄入量、RNI 及达标率（人均摄入量占 RNI 的百分比）；
+        /// 膳食结构（Target008）：评价为 subItem（合理、一般）的记录数及人数；
+        /// 调查人员（Target010）：社区人员统计为调查的人数，数据录入员统计为每个录入员录入的记录数。
+        /// </summary>
+        public static DataTable GetTargetStatistic(string target, string item, string subItem, string begin, string end, bool byMonth)
+        {
+            string period = "substr(s.Created, 1, " + (byMonth ? 7 : 10) + ")";
+            string from = " FROM collective_Grade_ComponentIngestSummary s WHERE s.Created >= '" + Escape(begin) + "' AND s.Created <= '" + Escape(end) + "'";
+            string sql;
+            if (target == "Target006" || target == "Target007")
+            {
+                string nutrient = target == "Target006" ? "Calcium" : "Iron";
+                sql = "SELECT " + period + " AS 期间, SUM(s.UserCount) AS 人数, ROUND(SUM(s." + nutrient + ") / SUM(s.UserCount), 1) AS 人均摄入量, d." + nutrient
+                    + " AS RNI, ROUND(SUM(s." + nutrient + ") * 100 / SUM(s.UserCount) / d." + nutrient + ", 1) AS 达标率" + from.Replace(" s WHERE", " s, LC_DRIs_Value d WHERE")
+                    + " AND s.gradeId = '" + Escape(item) + "' AND d.fenrozaCrowdCode = s.gradeId GROUP BY " + period + ", d." + nutrient;
+            }
+            else if (target == "Target008")
+                sql = "SELECT " + period + " AS 期间, s.Structure AS 评价, COUNT(*) AS 记录数, SUM(s.UserCount) AS 人数" + from
+                    + " AND s.Structure = '" + Escape(subItem) + "' GROUP BY " + period + ", s.Structure";
+            else if (subItem == "数据录入员统计")
+                sql = "SELECT " + period + " AS 期间, s.Creator AS 录入员, COUNT(*) AS 记录数" + from + " GROUP BY " + period + ", s.Creator";
+            else
+                sql = "SELECT " + period + " AS 期间, COUNT(DISTINCT s.collectObjectId) AS 人数, COUNT(*) AS 记录数" + from + " GROUP BY " + period;
+            return DatabaseHelper.DefaultDb.GetDataTable(sql + " ORDER BY 1");
+        }
+
+        /// <summary>
+        /// 门店周菜谱（视图 viw_WeekMenu：每餐每个食品一行）
+        /// </summary>
+        public static DataTable GetWeekMenu(string condition)
+        {
+            return Query("SELECT * FROM viw_WeekMenu", condition);
+        }
+
+        /// <summary>
+        /// 人员在 dateFrom..dateTo 内有饭菜记录的天数
+        /// </summary>
+        public static float GetWeekMenuCount(string personCode, string dateFrom, string dateTo)
+        {
+            DataTable dt = DatabaseHelper.DefaultDb.GetDataTable("SELECT COUNT(DISTINCT thedate) AS days FROM foodcg_master WHERE personid = '" + Escape(personCode)
+                + "' AND thedate >= '" + Escape(dateFrom) + "' AND thedate <= '" + Escape(dateTo) + "'");
+            return float.Parse(dt.Rows[0]["days"].ToString());
+        }
+
+        /// <summary>
+        /// 食物采购按食物类别的合计数量（条件为 viw_HealthOrganDietMaster a 上的条件）；起始日期、结束日期由调用者填入
+        /// </summary>
+        public static DataTable GetFoodCGQtySum(string condition)
+        {
+            return DatabaseHelper.DefaultDb.GetDataTable("SELECT a.AD_FOODCATEGORY, SUM(b.FoodQty) AS FoodQty, '' AS 起始日期, '' AS 结束日期"
+                + " FROM viw_HealthOrganDietMaster a INNER JOIN viw_HealthOrganDietDetail b ON b.GMD_ID = a.GMD_ID WHERE " + condition
+                + " GROUP BY a.AD_FOODCATEGORY ORDER BY a.AD_FOODCATEGORY");
+        }
+
+        /// <summary>
+        /// 食物采购单据（viw_HealthOrganDietMaster），以完整的查询取得
+        /// </summary>
+        public static DataTable GetTopFoodCG(string sql)
+        {
+            return Query("SELECT * FROM viw_HealthOrganDietMaster", sql);
+        }
+
+        /// <summary>
+        /// 本单位 begin..end 内每日膳食记录的食物（每个食物一行）
+        /// </summary>
+        public static DataTable GetDailycgCompleteInfo(string begin, string end, string condition)
+        {
+            return Query("SELECT m.GUID AS AH_VISITNUMBER, m.备注 AS AH_VISITNAME, d.食物名称 AS FoodCG, d.食物代码 AS GOC_Name, m.日膳食类型 AS DataType,"
+                + " d.PauseCookingName AS AM_PURPOSE, d.地区 AS AM_SOURCE, d.食重 AS FoodQty, NULL AS PerPrice, f.FoodClass AS AD_FOODCATEGORY,"
+                + " m.用餐时间 AS BasicDate FROM DailyCG m INNER JOIN DailyCGDetail d ON d.父GUID = m.GUID LEFT JOIN FoodInfo f ON f.FoodCode = d.食物代码",
+                DailycgCondition(begin, end, condition) + " ORDER BY m.用餐时间, d.序号");
+        }
+
+        /// <summary>
+        /// 本单位 begin..end 内每日膳食记录的食物按类别的合计食重及起止日期
+        /// </summary>
+        public static DataTable GetDailycgCompleteSum(string begin, string end, string condition)
+        {
+            return Query("SELECT f.FoodClass AS AD_FOODCATEGORY, SUM(d.食重) AS FoodQty, MIN(m.用餐时间) AS 起始日期, MAX(m.用餐时间) AS 结束日期"
+                + " FROM DailyCG m INNER JOIN DailyCGDetail d ON d.父GUID = m.GUID LEFT JOIN FoodInfo f ON f.FoodCode = d.食物代码",
+                DailycgCondition(begin, end, condition) + " GROUP BY f.FoodClass ORDER BY f.FoodClass");
+        }
+
+        /// <summary>
+        /// 人员在 dateFrom..dateTo 内饭菜记录中每日每个食物的食用量（早、午领取量减晚、夜剩余量，克）
+        /// </summary>
+        public static DataTable GetPersonFood(string personCode, string dateFrom, string dateTo)
+        {
+            return DatabaseHelper.DefaultDb.GetDataTable("SELECT thedate, pfcgbm AS FOOD_CODE, name AS FoodName, SUM(amount1 + amount2 - amount3 - amount4) AS FoodQty"
+                + " FROM foodcg WHERE personid = '" + Escape(personCode) + "' AND thedate >= '" + Escape(dateFrom) + "' AND thedate <= '" + Escape(dateTo)
+                + "' GROUP BY thedate, pfcgbm, name ORDER BY thedate, pfcgbm");
+        }
+
+        private static string DailycgCondition(string begin, string end, string condition)
+        {
+            return "WHERE m.UnitCode = '" + Escape(GlobalHelper.UserUnitCode ?? string.Empty) + "' AND m.用餐时间 >= '" + Escape(begin)
+                + "' AND m.用餐时间 <= '" + Escape(end) + "' AND (" + condition + ")";
+        }
+
+        #endregion
     }
 }

@@ -235,7 +235,7 @@ namespace Fenroza.Community.Win
             this.btnSearchQuery.Size = new System.Drawing.Size(95, 23);
             this.btnSearchQuery.TabIndex = 8;
             this.btnSearchQuery.Text = "查  询";
-            this.btnSearchQuery.Click += new System.EventHandler(this.btnSearchQuery_Click);
+            this.btnSearchQuery.Click += new System.EventHandler(this.OnBtnQueryClick);
             // 
             // dteEndDate
             // 
@@ -263,7 +263,7 @@ namespace Fenroza.Community.Win
             new DevExpress.XtraEditors.Controls.RadioGroupItem("U", "自定义")});
             this.rgpDataRangeTypes.Size = new System.Drawing.Size(181, 47);
             this.rgpDataRangeTypes.TabIndex = 0;
-            this.rgpDataRangeTypes.SelectedIndexChanged += new System.EventHandler(this.rgpDataRangeTypes_SelectedIndexChanged);
+            this.rgpDataRangeTypes.SelectedIndexChanged += new System.EventHandler(this.PeriodType_SelectedIndexChanged);
             // 
             // dteBeginDate
             // 
@@ -344,7 +344,7 @@ namespace Fenroza.Community.Win
             this.btnResetRanks.Size = new System.Drawing.Size(71, 23);
             this.btnResetRanks.TabIndex = 152;
             this.btnResetRanks.Text = "重  置";
-            this.btnResetRanks.Click += new System.EventHandler(this.btnResetRanks_Click);
+            this.btnResetRanks.Click += new System.EventHandler(this.simpleButton2_Click);
             // 
             // btnSelectRanks
             // 
@@ -354,7 +354,7 @@ namespace Fenroza.Community.Win
             this.btnSelectRanks.Size = new System.Drawing.Size(71, 23);
             this.btnSelectRanks.TabIndex = 139;
             this.btnSelectRanks.Text = "选  择";
-            this.btnSelectRanks.Click += new System.EventHandler(this.btnSelectRanks_Click);
+            this.btnSelectRanks.Click += new System.EventHandler(this.button1_Click);
             // 
             // groupBox1
             // 
@@ -412,7 +412,7 @@ namespace Fenroza.Community.Win
             this.rgpCustomDataRange.Properties.Caption = "自定义日期范围：";
             this.rgpCustomDataRange.Size = new System.Drawing.Size(110, 19);
             this.rgpCustomDataRange.TabIndex = 4;
-            this.rgpCustomDataRange.CheckStateChanged += new System.EventHandler(this.rgpCustomDataRange_CheckStateChanged);
+            this.rgpCustomDataRange.CheckStateChanged += new System.EventHandler(this.checkEdit1_CheckedChanged);
             // 
             // cbeControlType
             // 
@@ -448,7 +448,7 @@ namespace Fenroza.Community.Win
             this.ceCustomerRange.Properties.Caption = "选择客户范围";
             this.ceCustomerRange.Size = new System.Drawing.Size(110, 19);
             this.ceCustomerRange.TabIndex = 2;
-            this.ceCustomerRange.CheckStateChanged += new System.EventHandler(this.ceCustomerRange_CheckStateChanged);
+            this.ceCustomerRange.CheckStateChanged += new System.EventHandler(this.cbx_date_CheckedChanged);
             // 
             // rgpCustomerRange
             // 
@@ -1346,8 +1346,8 @@ namespace Fenroza.Community.Win
             this.grdViewCustomerSum.OptionsCustomization.AllowSort = false;
             this.grdViewCustomerSum.OptionsView.AllowCellMerge = true;
             this.grdViewCustomerSum.OptionsView.ShowGroupPanel = false;
-            this.grdViewCustomerSum.CellMerge += new DevExpress.XtraGrid.Views.Grid.CellMergeEventHandler(this.grdViewCustomerSum_CellMerge);
-            this.grdViewCustomerSum.CustomColumnDisplayText += new DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventHandler(this.grdViewCustomerSum_CustomColumnDisplayText);
+            this.grdViewCustomerSum.CellMerge += new DevExpress.XtraGrid.Views.Grid.CellMergeEventHandler(this.gridViewWM_CellMerge);
+            this.grdViewCustomerSum.CustomColumnDisplayText += new DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventHandler(this.gridView1_CustomColumnDisplayText);
             // 
             // colCustomerName
             // 
@@ -1616,7 +1616,7 @@ namespace Fenroza.Community.Win
             this.Controls.Add(this.pnlConditions);
             this.Name = "CtrlQueryDetail";
             this.Size = new System.Drawing.Size(1020, 660);
-            this.Load += new System.EventHandler(this.CtrlQueryDetail_Load);
+            this.Load += new System.EventHandler(this.CtrlQueryDetailLoad);
             ((System.ComponentModel.ISupportInitialize)(this.pnlConditions)).EndInit();
             this.pnlConditions.ResumeLayout(false);
             this.pnlConditions.PerformLayout();

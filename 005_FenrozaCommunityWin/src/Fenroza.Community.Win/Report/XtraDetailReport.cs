@@ -50,10 +50,12 @@ namespace Fenroza.Community.Win
                     OtherStatisticsPrint();
                     break;
                 case "个人营养状况统计":
+                case "Target006,A22;Target007,A24":
                     nB5scfKG9j.Visible = true;
                     PersonalCountPrint();
                     break;
                 case "群体营养成分比例分析":
+                case "Target008,A25":
                     NLaSQHGqyo.Visible = true;
                     GrouppNappartament();
                     break;

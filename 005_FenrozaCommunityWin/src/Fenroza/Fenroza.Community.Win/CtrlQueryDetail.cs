@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors.Controls;
-using NutriStar;
-using DevExpress.XtraEditors.DXErrorProvider;
 using Microsoft.Office.Interop;
 using Microsoft.Office.Interop.Excel;
 using System.Data.OleDb;
@@ -13,8 +11,6 @@ using DevExpress.XtraCharts;
 using Fenroza.Core.Win;
 using Fenroza.Common;
 using Fenroza.Core;
-using Fenroza.Community.UIClass;
-using Fenroza.Community.BusinessLogic;
 
 
 

@@ -238,7 +238,7 @@ namespace Fenroza.Community.Win
                 uK9HJ5kSJO = "常温保鲜";
             }
 
-            DKuGKf0PXr(null, null);
+            OnBtnQueryClick(null, null);
         }
     }
 }

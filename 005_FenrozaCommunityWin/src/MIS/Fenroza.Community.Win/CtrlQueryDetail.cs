@@ -12,6 +12,7 @@ namespace Fenroza.Community.Win
         public CtrlQueryDetail()
         {
             InitializeComponent();
+            InitializeFamilies();
         }
 
         #region ShowRefresh

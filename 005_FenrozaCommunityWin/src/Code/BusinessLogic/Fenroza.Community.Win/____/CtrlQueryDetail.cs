@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Fenroza.Core.Win;
 using System.Data;
 using Microsoft.Win32;
-using Fenroza.Community.ItemInformationWinForm;
 using DevExpress.XtraPrintingLinks;
 using ZD.COM.NutriStar;
 
@@ -19,7 +18,7 @@ namespace Fenroza.Community.Win
             {
                 if (popupContainerEdit1.IsPopupOpen)
                     popupContainerEdit1.ClosePopup();
-                string whereD = "a.AH_VISITUNIT = " + GlobalHelper.UserUnitCode + "";
+                string whereD = "a.AH_VISITUNIT = '" + GlobalHelper.UserUnitCode + "'";
                 if (groupControl.Text == "囤积统计")
                 {
                     if (DtpQueryBeginDate.Text.Trim() != "" && DtpQueryEndDate.Text.Trim() != "")
@@ -31,7 +30,7 @@ namespace Fenroza.Community.Win
                 {
                     if (DtpQueryBeginDate.Text.Trim() != "" && DtpQueryEndDate.Text.Trim() != "")
                     {
-                        whereD = " and (a.AM_VISITMENUDATE >= '" + DtpQueryBeginDate.Text.Trim().Replace("'", "''") + "' and a.AM_VISITMENUDATE <= '" + DtpQueryEndDate.Text.Trim().Replace("'", "''") + "') ";
+                        whereD += " and (a.AM_VISITMENUDATE >= '" + DtpQueryBeginDate.Text.Trim().Replace("'", "''") + "' and a.AM_VISITMENUDATE <= '" + DtpQueryEndDate.Text.Trim().Replace("'", "''") + "') ";
                     }
                 }
                 if (StatisticObject == "食物采购统计")
@@ -49,10 +48,10 @@ namespace Fenroza.Community.Win
                         gridViewFoodcgSum.Columns["AM_PURPOSE"].VisibleIndex = 4;
                         gridViewFoodcgSum.Columns["AM_SOURCE"].VisibleIndex = 5;
                         gridViewFoodcgSum.Columns["FoodQty"].VisibleIndex = 6;
-                        DataTable master = CommunityHelperXGF.GetFoodcgMaster("select gmd_id,AH_VISITNUMBER,AH_VISITNAME from viw_HealthOrganDietMaster where (" + whereD + ")");
+                        DataTable master = CommunityHelperXGF.GetFoodcgMaster("select gmd_id,AH_VISITNUMBER,AH_VISITNAME,AM_VISITMENUDATE from viw_HealthOrganDietMaster a where (" + whereD + ")");
                         DataTable FoodcgDetail = CommunityHelperXGF.GetFoodcgDetail("select * from viw_HealthOrganDietDetail where 1 = 0");
-                        FoodcgDetail.Columns.Add("FoodcgBasicID", typeof(string));
                         FoodcgDetail.Columns.Add("ItemChName", typeof(string));
+                        FoodcgDetail.Columns.Add("BasicDate", typeof(string));
 
                         for (int i = 0; i < master.Rows.Count; i++)
                         {
@@ -148,8 +147,8 @@ namespace Fenroza.Community.Win
                         gridViewGcdcSum.Columns["FoodCG"].Visible = true;
                         gridViewGcdcSum.Columns["AH_VISITNUMBER"].Visible = true;
                         gcSumDetailXH.Caption = "";
-                        DataTable master = CommunityHelperXGF.GetGcdcMaster("select GMD_ID,AH_VISITNUMBER,AH_VISITNAME from viw_HealthOrganExpenseMaster where (" + whereD + ")");
-                        DataTable GcdcDetail = CommunityHelperXGF.GetGcdcDetail("select GMD_ID,AH_VISITNUMBER,AH_VISITNAME from viw_HealthOrganExpenseDetail where 1 = 0");
+                        DataTable master = CommunityHelperXGF.GetGcdcMaster("select GMD_ID,AH_VISITNUMBER,AH_VISITNAME,AM_VISITMENUDATE from viw_HealthOrganExpenseMaster a where (" + whereD + ")");
+                        DataTable GcdcDetail = CommunityHelperXGF.GetGcdcDetail("select * from viw_HealthOrganExpenseDetail where 1 = 0");
                         GcdcDetail.Columns.Add("ItemChName", typeof(string));
                         GcdcDetail.Columns.Add("BasicDate", typeof(string));
                         if (master.Rows.Count > 0)
@@ -178,8 +177,8 @@ namespace Fenroza.Community.Win
                         gridViewGcdcSum.Columns["AH_VISITNUMBER"].Visible = false;
                         gridViewGcdcSum.Columns["FoodCG"].Visible = false;
                         gcSumDetailXH.Caption = "序号";
-                        DataTable master = CommunityHelperXGF.GetGcdcMaster("select GMD_ID,AH_VISITNUMBER,AH_VISITNAME from viw_HealthOrganExpenseMaster where (" + whereD + ")");
-                        DataTable GcdcDetail = CommunityHelperXGF.GetGcdcDetail("select GMD_ID,AH_VISITNUMBER,AH_VISITNAME from viw_HealthOrganExpenseDetail where 1 = 0");
+                        DataTable master = CommunityHelperXGF.GetGcdcMaster("select GMD_ID,AH_VISITNUMBER,AH_VISITNAME,AM_VISITMENUDATE from viw_HealthOrganExpenseMaster a where (" + whereD + ")");
+                        DataTable GcdcDetail = CommunityHelperXGF.GetGcdcDetail("select * from viw_HealthOrganExpenseDetail where 1 = 0");
                         if (master.Rows.Count > 0)
                         {
                             for (int i = 0; i < master.Rows.Count; i++)

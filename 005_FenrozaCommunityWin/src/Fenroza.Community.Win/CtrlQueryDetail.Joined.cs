@@ -1,0 +1,121 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using DevExpress.XtraGrid;
+using Fenroza.Core.Win;
+
+namespace Fenroza.Community.Win
+{
+    /// <summary>
+    /// CtrlQueryDetail 中各部分调用、而没有文件写出的方法，以及 InitializeComponent 所连接、没有对应方法的事件
+    /// </summary>
+    public partial class CtrlQueryDetail
+    {
+        /// <summary>
+        /// 查询：按所选的统计类别、子项、期间（按月、按日）及日期统计，显示在该类别的表格中。
+        /// 能量平衡情况类的周菜谱由“门店周菜谱”取得。
+        /// </summary>
+        private void OnBtnQueryClick(object sender, EventArgs e)
+        {
+            GridControl grid = hC6G0PuGpV.Visible ? hC6G0PuGpV : na0VZiaHZ3.Visible ? na0VZiaHZ3 : kh6Vdk6nES.Visible ? kh6Vdk6nES : null;
+            if (UVsHR5Tt4f == null || grid == null)
+                return;
+            if (XkEGuJO2B0.Text.Trim() == "" || yKpG7K8uqk.Text.Trim() == "")
+            {
+                MessageHelper.Show("请选择起止日期！");
+                return;
+            }
+            try
+            {
+                // 子项：微量营养素为其指标（钙、铁各一项），其余类别为评价或统计方式
+                string subItem = hHhGbQsUyh.Properties.Items.Contains(hHhGbQsUyh.Text) ? hHhGbQsUyh.Text : hHhGbQsUyh.Properties.Items[0].ToString();
+                string[] targets = UVsHR5Tt4f.Split(';');
+                string[] target = targets[Math.Min(hHhGbQsUyh.Properties.Items.IndexOf(subItem), targets.Length - 1)].Split(',');
+                grid.DataSource = CommunityHelper.GetTargetStatistic(target[0], target[1], subItem, XkEGuJO2B0.Text.Trim(), yKpG7K8uqk.Text.Trim(), aLMGNsaSvf.Text == "按月");
+            }
+            catch (Exception ex)
+            {
+                MessageHelper.Show(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// 数据导出Excel：当前的营养统计导出为 .xls 文件
+        /// </summary>
+        private void btnExport_Click(object sender, EventArgs e)
+        {
+            GridControl grid = hC6G0PuGpV.Visible ? hC6G0PuGpV : na0VZiaHZ3.Visible ? na0VZiaHZ3 : kh6Vdk6nES.Visible ? kh6Vdk6nES : Es8V3X1osx;
+            DataTable dt = grid.DataSource as DataTable;
+            if (dt == null || dt.Rows.Count < 1)
+            {
+                MessageHelper.Show("没有可导出的数据！");
+                return;
+            }
+            SaveFileDialog dialog = new SaveFileDialog { Filter = "Excel 文件(*.xls)|*.xls", FileName = "营养摄入统计.xls" };
+            if (dialog.ShowDialog() != DialogResult.OK)
+                return;
+            ExportXlSXGF(dt.Copy(), dialog.FileName);
+            OpenExportFile(dialog.FileName);
+        }
+
+        /// <summary>
+        /// 显示方式（表格、图表）：排行表格的视图
+        /// </summary>
+        private void rgpDisplayMode_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            grdProductRanking.MainView = rgpDisplayMode.SelectedIndex == 1 ? grdViewRankingDetail : grdViewRankingTable;
+            grdProductRanking.DataSource = grdProductRanking.DataSource;
+        }
+
+        /// <summary>
+        /// 切换：排行与客户汇总两种表格
+        /// </summary>
+        private void btnSwitchView_Click(object sender, EventArgs e)
+        {
+            grdCustomerSum.Visible = grdProductRanking.Visible;
+            grdProductRanking.Visible = !grdCustomerSum.Visible;
+        }
+
+        /// <summary>
+        /// 高级：打开排行的条件
+        /// </summary>
+        private void btnAdvanceSearch_Click(object sender, EventArgs e)
+        {
+            ppcRanks.ShowPopup();
+        }
+
+        /// <summary>
+        /// 膳食评价的查询：所选人员在日期范围内饭菜记录中的食物（合计的食用量），日期记入 Tag
+        /// </summary>
+        private void btnFoodQuery_Click(object sender, EventArgs e)
+        {
+            if (personCode == null)
+            {
+                MessageHelper.Show("请选择人员！");
+                return;
+            }
+            if (dateFrom.Text.Trim() == "" || dateTo.Text.Trim() == "")
+            {
+                MessageHelper.Show("请选择起止日期！");
+                return;
+            }
+            dateFrom.Tag = dateFrom.Text.Trim();
+            dateTo.Tag = dateTo.Text.Trim();
+            gridFood.DataSource = CommunityHelper.GetPersonFood(personCode, dateFrom.Tag.ToString(), dateTo.Tag.ToString());
+        }
+
+        /// <summary>
+        /// 营养素单位价格：AGV 为营养素，T3 为显示的名称，VWVW 为每单位的价格
+        /// </summary>
+        private DataTable GetLIndex(bool isFood)
+        {
+            DataTable dt = new DataTable();
+            dt.Columns.Add("AGV", typeof(string));
+            dt.Columns.Add("T3", typeof(string));
+            dt.Columns.Add("VWVW", typeof(float));
+            foreach (DataRow row in loadPriceDataTable(isFood).Rows)
+                dt.Rows.Add(row["Name"], row["Name"], row["Price"]);
+            return dt;
+        }
+    }
+}
