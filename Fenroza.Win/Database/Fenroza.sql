@@ -1564,10 +1564,3 @@ INSERT INTO collective_Grade_ComponentIngestSummary (collectObjectId, Created, g
 ('P001', '2026-12-01', 'A22', 1, 2300, 720, 12, '合理', 'admin'),
 ('P002', '2026-12-02', 'A24', 1, 1650, 560, 18, '合理', '0000');
 
--- 每日采购信息统计的每日膳食记录
-INSERT INTO DailyCG (GUID, 食谱时间, 用餐时间, 备注, UnitCode, 日膳食类型) VALUES
-('DCG-Q1', '2026-12-03', '2026-12-03', '午餐采购', '00101', '餐');
-
-INSERT INTO DailyCGDetail (父GUID, GUID, 序号, 食物名称, 食物代码, 标准食重, 入选食重, 食重, 热量时点, 地区, PauseCookingName) VALUES
-('DCG-Q1', 'DCG-Q1-1', 1, '大米', '01001', 300, 300, 300, 1, '本地', '蒸'),
-('DCG-Q1', 'DCG-Q1-2', 2, '大白菜', '04001', 200, 200, 200, 1, '本地', '清炒');

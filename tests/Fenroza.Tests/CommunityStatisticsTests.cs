@@ -74,5 +74,125 @@ namespace Fenroza.Tests
             Assert.Equal("80", book.GetSheetAt(0).GetRow(2).GetCell(4).StringCellValue);
             Assert.Equal(new[] { "打开文件?" }, Messages);
         }
+
+        [Fact]
+        public void DietStructureAndSurveyors_CountedByPeriodAndPrinted()
+        {
+            CtrlQueryDetail screen = OpenStatistics("2026-11-01", "2026-12-31");
+            Get<ComboBoxEdit>(screen, "BrCGdWel41").SelectedIndex = 1;
+            Assert.Equal("合理", Get<ComboBoxEdit>(screen, "hHhGbQsUyh").Text);
+            Assert.Equal(new[] { new[] { "2026-11", "合理", "1", "1" }, new[] { "2026-12", "合理", "2", "2" } },
+                new[] { Row(Shown(screen, "na0VZiaHZ3"), 0), Row(Shown(screen, "na0VZiaHZ3"), 1) });
+            Type(screen, "hHhGbQsUyh", "一般");
+            Get<ComboBoxEdit>(screen, "aLMGNsaSvf").SelectedIndex = 1;   // 按日
+            Assert.Equal(new[] { "2026-11-25", "一般", "1", "1" }, Row(Shown(screen, "na0VZiaHZ3"), 0));
+            Click(screen, "btnPrintStatistic");
+            string printed = Report("膳食结构统计");
+            Assert.Contains("一般 统计日期：2026-11-01 至 2026-12-31", printed);
+            Assert.Contains("2026-11-25\t一般\t1\t1", printed);
+
+            Get<ComboBoxEdit>(screen, "BrCGdWel41").SelectedIndex = 3;
+            Get<ComboBoxEdit>(screen, "aLMGNsaSvf").SelectedIndex = 0;
+            Assert.Equal(new[] { "2026-11", "2", "2" }, Row(Shown(screen, "kh6Vdk6nES"), 1 - 1));
+            Type(screen, "hHhGbQsUyh", "数据录入员统计");
+            Call(screen, "OnBtnQueryClick");
+            DataTable clerks = Shown(screen, "kh6Vdk6nES");
+            Assert.Equal(new[] { "2026-11", "admin", "2" }, Row(clerks, 0));
+            Assert.Equal(new[] { "2026-12", "0000", "1" }, Row(clerks, 1));
+            Assert.Equal(new[] { "2026-12", "admin", "1" }, Row(clerks, 2));
+            Click(screen, "btnPrintStatistic");
+            Assert.Contains("2026-12\t0000\t1", Report("调查人员统计"));
+
+            // 没有日期则不统计
+            Type(screen, "XkEGuJO2B0", "");
+            Call(screen, "OnBtnQueryClick");
+            Assert.Equal(new[] { "请选择起止日期！" }, Messages);
+        }
+
+        [Fact]
+        public void WeekMenu_OfAShopForARangeOrAWeekPrinted()
+        {
+            CtrlQueryDetail screen = OpenStatistics("2026-12-01", "2026-12-31");
+            Get<ComboBoxEdit>(screen, "BrCGdWel41").SelectedIndex = 2;
+            Assert.True(Get<Control>(screen, "exvVLJrbcP").Visible);
+            Call(screen, "button1_Click");
+            Type(screen, "cT5VoFZrjb", "MD01");
+            Call(screen, "button1_Click");
+            Get<CheckEdit>(screen, "lAZVTKlwmV").Checked = true;
+            Call(screen, "button1_Click");
+            Assert.Equal(new[] { "请输入门店编号！", "请选择按周或选择日期！", "请选择起止日期！" }, Messages);
+
+            Type(screen, "MdbV2KXCuJ", "2026-12-07");
+            Type(screen, "sCLV5eqcfq", "2026-12-13");
+            Call(screen, "button1_Click");
+            GridView menu = Get<GridView>(screen, "gridViewWM");
+            Assert.Equal(new[] { "早餐", "午餐", "午餐" }, Column(menu, "detail_mc"));
+            Assert.Equal(new[] { "小麦粉", "大米", "大白菜" }, Column(menu, "spmc"));
+            Assert.Equal("00101", Get<string>(screen, "a5sHT6bPJU"));
+            Click(screen, "btnPrintStatistic");
+            string printed = Report("门店周菜谱");
+            Assert.Contains("周菜谱：" + new DateTime(2026, 12, 7).ToShortDateString() + " 至 " + new DateTime(2026, 12, 13).ToShortDateString(), printed);
+            Assert.Contains("学生", printed);
+
+            // 本周：星期一至星期日
+            Get<CheckEdit>(screen, "gA4VRtLaEE").Checked = true;
+            Assert.False(Get<CheckEdit>(screen, "lAZVTKlwmV").Checked);
+            Call(screen, "button1_Click");
+            DateTime monday = DateTime.Parse(Get<Control>(screen, "XkEGuJO2B0").Tag.ToString());
+            Assert.Equal(DayOfWeek.Monday, monday.DayOfWeek);
+            Assert.InRange((DateTime.Today - monday).TotalDays, 0, 6);
+            Assert.Equal(monday.AddDays(6), DateTime.Parse(Get<Control>(screen, "yKpG7K8uqk").Tag.ToString()));
+        }
+
+        [Fact]
+        public void Purchases_InDetailAndSummaryOfTheUnitInTheRange()
+        {
+            CtrlQueryDetail screen = Open<CtrlQueryDetail>("00212");
+            Type(screen, "DtpQueryBeginDate", "2026-12-01");
+            Type(screen, "DtpQueryEndDate", "2026-12-01");
+            Call(screen, "btnSelect_ConfirmClick");
+            DataTable detail = Shown(screen, "gridFoodcgSum");
+            DataRow[] grains = detail.Select("AD_FOODCATEGORY='谷类'");
+            Assert.Equal(new[] { "小麦粉", "大米" }, Array.ConvertAll(grains, row => row["FoodCG"].ToString()));
+            Assert.Equal(new[] { "120", "220" }, Array.ConvertAll(grains, row => row["FoodQty"].ToString()));
+            Assert.Equal("CG1001_早餐", detail.Select("FoodCG='小麦粉'")[0]["ItemChName"]);
+            Assert.Equal("2026年12月01日", detail.Select("FoodCG='小麦粉'")[0]["BasicDate"]);
+
+            Type(screen, "DtpQueryEndDate", "2026-12-02");
+            Get<RadioGroup>(screen, "rgQueryProp").SelectedIndex = 1;
+            Call(screen, "btnSelect_ConfirmClick");
+            DataTable sum = Shown(screen, "gridFoodcgSum");
+            Assert.Equal(new[] { "乳类", "畜肉类", "蔬菜类", "蛋类", "谷类" }, Column(sum, "AD_FOODCATEGORY"));
+            Assert.Equal(new[] { "250", "80", "330", "110", "510" }, Column(sum, "FoodQty"));
+            Assert.Equal(new[] { "2026-12-01", "2026-12-02" }, new[] { sum.Rows[4]["起始日期"].ToString(), sum.Rows[4]["结束日期"].ToString() });
+
+            // 支出情况：食物组的六项评分，汇总为各组之和
+            Get<ComboBoxEdit>(screen, "cboStatisticObject").SelectedIndex = 1;
+            Call(screen, "btnSelect_ConfirmClick");
+            DataTable expense = Shown(screen, "gridGcdcSum");
+            Assert.Equal("240", expense.Select("AD_FOODCATEGORY='谷薯类'")[0]["BasicKC"].ToString());
+            Get<RadioGroup>(screen, "rgQueryProp").SelectedIndex = 0;
+            Call(screen, "btnSelect_ConfirmClick");
+            Assert.Equal("GC2001#早餐", Shown(screen, "gridGcdcSum").Rows[0]["ItemChName"]);
+
+            // 每日采购信息：每日膳食记录录入的一餐
+            DataTable foods = Row("DailyCGDetail", "父GUID", "D1", "GUID", "D1-1", "序号", 1, "食物名称", "大米", "食物代码", "01001", "食重", 300);
+            Add(foods, "父GUID", "D1", "GUID", "D1-2", "序号", 2, "食物名称", "大白菜", "食物代码", "04001", "食重", 200);
+            Assert.StartsWith("1", Fenroza.Community.CommunityHelper.SaveDailyCG(Row("DailyCG", "GUID", "D1", "食谱时间", "2026-12-03",
+                "用餐时间", "2026-12-03", "UnitCode", "00101"), foods));
+            Get<ComboBoxEdit>(screen, "cboStatisticObject").SelectedIndex = 3;
+            Type(screen, "DtpQueryEndDate", "2026-12-05");
+            Call(screen, "btnSelect_ConfirmClick");
+            Assert.Equal(new[] { "大米", "大白菜" }, Column(Shown(screen, "gridDailycg"), "FoodCG"));
+            Get<RadioGroup>(screen, "rgQueryProp").SelectedIndex = 1;
+            Call(screen, "btnSelect_ConfirmClick");
+            Assert.Equal(new[] { "蔬菜类:200", "谷类:300" }, Array.ConvertAll(Shown(screen, "gridDailycg").Select(), row => row["AD_FOODCATEGORY"] + ":" + row["FoodQty"]));
+
+            // 供应商：制单及报送单位
+            Get<ComboBoxEdit>(screen, "cboStatisticObject").SelectedIndex = 2;
+            Call(screen, "btnSelect_ConfirmClick");
+            Assert.Contains("营养科配送中心", Get<ComboBoxEdit>(screen, "comboBoxEdit1").Properties.Items);
+            Assert.Empty(Messages);
+        }
     }
 }

@@ -335,7 +335,8 @@ namespace Fenroza.Community.Win
             gridViewGcdcSum.Columns.Add(gcSumDetailXH);
             cboStatisticObject.SelectedIndexChanged += delegate
             {
-                // 每种统计一个表格
+                // 每种统计一个表格；每日采购信息统计的标题为其名称，其余为采购统计
+                groupControl.Text = StatisticObject == "每日采购信息统计" ? StatisticObject : "采购统计";
                 gridFoodcgSum.Visible = StatisticObject == "食物采购统计" || StatisticObject == "食物采购供应商统计";
                 gridGcdcSum.Visible = StatisticObject == "支出情况统计";
                 gridDailycg.Visible = StatisticObject == "每日采购信息统计";
