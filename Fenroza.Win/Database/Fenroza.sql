@@ -950,7 +950,7 @@ SELECT m.personid, m.thedate, m.thetime, m.objectValue, m.GC_CODE, m.personid AS
 FROM gcdc_master m INNER JOIN gcdc_detail d ON d.GC_CODE = m.GC_CODE;
 
 -- 食物成分（每100克）：FOOD_NUMB 食物编号（FoodInfo 的 FoodCode），FOOD_CODE 成分表的编码，前两位为来源类别：
--- 01 动物性食物，02..06 谷薯、蔬果等植物性食物，其余为油脂等纯能量食物
+-- 01 动物性食物，02..06 谷薯、蔬果等植物性食物，其余为油脂等纯能量食物；ENERGY 能量（kcal），EDIBLE 可食部（%）
 CREATE TABLE t_food (
   FOOD_NUMB TEXT COLLATE NOCASE PRIMARY KEY,
   FOOD_CODE TEXT COLLATE NOCASE,
@@ -958,7 +958,9 @@ CREATE TABLE t_food (
   VITC REAL,
   PROTEIN REAL,
   FAT REAL,
-  CHO REAL
+  CHO REAL,
+  ENERGY REAL,
+  EDIBLE REAL DEFAULT 100
 );
 
 -- 物料（每100克的营养素；v63 可食部百分比，foodsodyes 为食物标志）
@@ -1496,14 +1498,19 @@ CREATE TABLE collective_Grade_ComponentIngestSummary (
   Creator TEXT COLLATE NOCASE
 );
 
--- 各人群（fenrozaCrowdCode）每人每日的膳食参考摄入量
+-- 各人群（fenrozaCrowdCode）每人每日的膳食参考摄入量（列名为营养素：能量 kcal，PROTEIN、FAT、CHO 克，VITC、Calcium、Iron 毫克）；
+-- 合理膳食评价按单位（μgRE、mg、mgNE）取其参考摄入量
 CREATE TABLE LC_DRIs_Value (
   fenrozaCrowdCode TEXT COLLATE NOCASE PRIMARY KEY,
   fenrozaCrowdName TEXT COLLATE NOCASE,
   Water REAL,
   Energy REAL,
   Calcium REAL,
-  Iron REAL
+  Iron REAL,
+  PROTEIN REAL,
+  FAT REAL,
+  CHO REAL,
+  VITC REAL
 );
 
 -- 食物采购统计：饭菜记录的每个食物类别一张单据（GMD_ID），AH_VISITUNIT 为单位（personid），AM_VISITMENUDATE 为日期；
@@ -1515,7 +1522,7 @@ FROM foodcg_master m INNER JOIN foodcg_detail d ON d.CG_CODE = m.CG_CODE
 INNER JOIN FoodInfo f ON f.FoodCode = d.FOOD_CODE;
 
 CREATE VIEW viw_HealthOrganDietDetail AS
-SELECT m.CG_CODE || '-' || f.FoodClass AS GMD_ID, f.FoodName AS FoodCG, d.FOOD_CODE AS GOC_Name, m.evaluate AS AM_PURPOSE,
+SELECT m.CG_CODE || '-' || f.FoodClass AS GMD_ID, m.objectValue AS AH_VISITNUMBER, m.evaluate AS AH_VISITNAME, f.FoodName AS FoodCG, d.FOOD_CODE AS GOC_Name, m.evaluate AS AM_PURPOSE,
   m.mealcode AS AM_SOURCE, d.MorBeg + d.NoonBeg - d.SupBeg - d.DinBeg AS FoodQty, '采购' AS DataType, f.FoodClass AS AD_FOODCATEGORY,
   NULL AS PerPrice
 FROM foodcg_master m INNER JOIN foodcg_detail d ON d.CG_CODE = m.CG_CODE
@@ -1553,10 +1560,13 @@ INSERT INTO CollectObjectMaster (Name, Value, Label, UnitCode, Code, EnterpriseN
 ('Person', 'P001', '张三', '00101', NULL, NULL),
 ('Person', 'P002', '李四', '00101', NULL, NULL);
 
-INSERT INTO LC_DRIs_Value (fenrozaCrowdCode, fenrozaCrowdName, Water, Energy, Calcium, Iron) VALUES
-('A22', '成年男性', 1700, 2250, 800, 12),
-('A24', '成年女性', 1500, 1800, 800, 20),
-('A25', '学生', 1400, 2000, 1000, 15);
+INSERT INTO LC_DRIs_Value (fenrozaCrowdCode, fenrozaCrowdName, Water, Energy, Calcium, Iron, PROTEIN, FAT, CHO, VITC) VALUES
+('A22', '成年男性', 1700, 2250, 800, 12, 65, 60, 300, 100),
+('A24', '成年女性', 1500, 1800, 800, 20, 55, 50, 250, 100),
+('A25', '学生', 1400, 2000, 1000, 15, 60, 55, 280, 90),
+('μgRE', '成人（合理膳食评价）', 1500, 2000, 800, 15, 60, 60, 275, 100),
+('mg', '成人（合理膳食评价）', 1500, 2000, 800, 15, 60, 60, 275, 100),
+('mgNE', '成人（合理膳食评价）', 1500, 2000, 800, 15, 60, 60, 275, 100);
 
 INSERT INTO collective_Grade_ComponentIngestSummary (collectObjectId, Created, gradeId, UserCount, Energy, Calcium, Iron, Structure, Creator) VALUES
 ('P001', '2026-11-20', 'A22', 1, 2100, 640, 13, '合理', 'admin'),
@@ -1564,3 +1574,19 @@ INSERT INTO collective_Grade_ComponentIngestSummary (collectObjectId, Created, g
 ('P001', '2026-12-01', 'A22', 1, 2300, 720, 12, '合理', 'admin'),
 ('P002', '2026-12-02', 'A24', 1, 1650, 560, 18, '合理', '0000');
 
+-- 合理膳食评价：本月人员 00101 的各营养素份数（gradeId 为营养素，UserCount 为取其参考摄入量的份数）及其能量
+INSERT INTO collective_Grade_ComponentIngestSummary (collectObjectId, Created, gradeId, UserCount, Energy) VALUES
+('00101', date('now', 'localtime'), 'Vitamin A', 1, 2000),
+('00101', date('now', 'localtime'), 'Vitamin B1(Thiamin)', 0, 0),
+('00101', date('now', 'localtime'), 'Vitamin B2(Riboflavin)', 0, 0),
+('00101', date('now', 'localtime'), 'Nicotinic acid(Niacin)', 0, 0),
+('00101', date('now', 'localtime'), 'Vitamin C(Ascorbic Acid)', 0, 0),
+('00101', date('now', 'localtime'), 'Calcium', 0, 0),
+('00101', date('now', 'localtime'), 'Zinc', 0, 0),
+('00101', date('now', 'localtime'), 'Copper', 0, 0),
+('00101', date('now', 'localtime'), 'Maganese', 0, 0);
+
+INSERT INTO CollectObjectMaster (Name, Value, Label, UnitCode) VALUES
+('Person', '00101', '营养科食堂', '00101');
+
+UPDATE t_food SET ENERGY = PROTEIN * 4 + FAT * 9 + CHO * 4;

@@ -78,7 +78,7 @@ namespace Fenroza.Tests
         [Fact]
         public void DietStructureAndSurveyors_CountedByPeriodAndPrinted()
         {
-            CtrlQueryDetail screen = OpenStatistics("2026-11-01", "2026-12-31");
+            CtrlQueryDetail screen = OpenStatistics("2026-11-01", "2026-12-02");
             Get<ComboBoxEdit>(screen, "BrCGdWel41").SelectedIndex = 1;
             Assert.Equal("合理", Get<ComboBoxEdit>(screen, "hHhGbQsUyh").Text);
             Assert.Equal(new[] { new[] { "2026-11", "合理", "1", "1" }, new[] { "2026-12", "合理", "2", "2" } },
@@ -88,7 +88,7 @@ namespace Fenroza.Tests
             Assert.Equal(new[] { "2026-11-25", "一般", "1", "1" }, Row(Shown(screen, "na0VZiaHZ3"), 0));
             Click(screen, "btnPrintStatistic");
             string printed = Report("膳食结构统计");
-            Assert.Contains("一般 统计日期：2026-11-01 至 2026-12-31", printed);
+            Assert.Contains("一般 统计日期：2026-11-01 至 2026-12-02", printed);
             Assert.Contains("2026-11-25\t一般\t1\t1", printed);
 
             Get<ComboBoxEdit>(screen, "BrCGdWel41").SelectedIndex = 3;
@@ -193,6 +193,35 @@ namespace Fenroza.Tests
             Call(screen, "btnSelect_ConfirmClick");
             Assert.Contains("营养科配送中心", Get<ComboBoxEdit>(screen, "comboBoxEdit1").Properties.Items);
             Assert.Empty(Messages);
+        }
+
+        [Fact]
+        public void DietEvaluation_OfAPersonsMealsInTheRange()
+        {
+            CtrlQueryDetail screen = Open<CtrlQueryDetail>("00212");
+            Call(screen, "btnFoodQuery_Click");
+            ComboBoxEdit person = Get<ComboBoxEdit>(screen, "cboPerson");
+            person.SelectedIndex = person.Properties.Items.IndexOf("营养科食堂");
+            Call(screen, "btnFoodQuery_Click");
+            Assert.Equal(new[] { "请选择人员！", "请选择起止日期！" }, Messages);
+            Type(screen, "dateFrom", "2026-12-01");
+            Type(screen, "dateTo", "2026-12-02");
+            Call(screen, "btnFoodQuery_Click");
+            Assert.Equal(9, Shown(screen, "gridFood").Rows.Count);
+            Call(screen, "btnDietEvaluate_Click");
+            string printed = Report("合理膳食评价");
+            Assert.Contains("评价对象：营养科食堂  日期：2026-12-01 至 2026-12-02", printed);
+            // 食用量按人员的能量（2000 千卡）每500千卡折算：谷类 510 克，合计 1280 克
+            Assert.Contains("谷类、薯类、杂豆类\t2040", printed);
+            Assert.Contains("合计\t5120", printed);
+
+            // 日期内没有饭菜记录
+            Type(screen, "dateFrom", "2026-11-01");
+            Type(screen, "dateTo", "2026-11-02");
+            Call(screen, "btnFoodQuery_Click");
+            Call(screen, "btnDietEvaluate_Click");
+            Assert.Equal("该人员在所选日期内没有饭菜记录！", Messages[Messages.Count - 1]);
+            Assert.Empty(Dialogs);
         }
     }
 }

@@ -357,6 +357,8 @@ namespace Fenroza.Community.Win
             btnFoodQuery = new SimpleButton { Text = "查询", Location = new Point(442, 3), Size = new Size(60, 23) };
             btnDietEvaluate = new SimpleButton { Text = "合理膳食评价", Location = new Point(508, 3), Size = new Size(96, 23) };
             btnFoodQuery.Click += new EventHandler(btnFoodQuery_Click);
+            btnDietEvaluate.Click += new EventHandler(btnDietEvaluate_Click);
+            Load += delegate { LoadPersons(); };
             gridFood = new GridControl { Location = new Point(0, 32), Size = new Size(pageDiet.Width, pageDiet.Height - 32) };
             gridFood.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             pageDiet.Controls.AddRange(new Control[] {

@@ -105,6 +105,70 @@ namespace Fenroza.Community.Win
         }
 
         /// <summary>
+        /// 膳食评价的人员（CollectObjectMaster 中本单位的 Person）
+        /// </summary>
+        private void LoadPersons()
+        {
+            persons = CommunityHelper.GetCollectObjectMaster("Name='Person' AND UnitCode='" + (GlobalHelper.UserUnitCode ?? "").Replace("'", "''") + "' ORDER BY Value");
+            cboPerson.Properties.Items.Clear();
+            foreach (DataRow row in persons.Rows)
+                cboPerson.Properties.Items.Add(row["Label"].ToString());
+        }
+
+        /// <summary>
+        /// 合理膳食评价的营养素表：FoodComponentCode 为参考摄入量（LC_DRIs_Value）的列，Field 为食物成分（t_food）的列
+        /// （[列],），element_name 为名称，units 为单位；NutrientCode 为参考摄入量，jcz 为每日摄入量，sfdsz 为摄入量占参考摄入量的百分比，
+        /// pjsr 为评价，Density 为每千卡能量的参考摄入量，pdrbj 留给报表
+        /// </summary>
+        private DataTable CreateElementTable()
+        {
+            DataTable dt = new DataTable();
+            foreach (string column in new[] { "FoodComponentCode", "element_name", "Field", "units", "NutrientCode", "jcz", "pdrbj", "sfdsz", "pjsr", "Density" })
+                dt.Columns.Add(column, typeof(string));
+            dt.Rows.Add("Energy", "能量", "[ENERGY],", "kcal");
+            dt.Rows.Add("PROTEIN", "蛋白质", "[PROTEIN],", "g");
+            dt.Rows.Add("FAT", "脂肪", "[FAT],", "g");
+            dt.Rows.Add("CHO", "碳水化合物", "[CHO],", "g");
+            dt.Rows.Add("VITC", "维生素C", "[VITC],", "mg");
+            return dt;
+        }
+
+        /// <summary>
+        /// 一类食物（食物编码前两位为 classCode）的评价：人员在查询日期内每天吃这类食物的量（克），每天一行
+        /// </summary>
+        private DataTable AddFoodGroupEvaluate(DataTable dt, string person, string groupName, string classCode, float menuDays)
+        {
+            foreach (DataRow food in ((DataTable)gridFood.DataSource).Rows)
+            {
+                if (!food["FoodID"].ToString().StartsWith(classCode))
+                    continue;
+                DataRow[] day = dt.Select("thedate='" + food["thedate"] + "' AND foodgroup='" + groupName + "'");
+                if (day.Length > 0)
+                    day[0]["FoodQty"] = (float.Parse(day[0]["FoodQty"].ToString()) + float.Parse(food["FoodQty"].ToString())).ToString();
+                else
+                    dt.Rows.Add(food["thedate"], groupName, food["FoodQty"]);
+            }
+            return dt;
+        }
+
+        /// <summary>
+        /// 同一食物各天的食用量合为一行
+        /// </summary>
+        private DataTable MergeFoodRows(DataTable dt)
+        {
+            DataTable merged = dt.Clone();
+            foreach (DataRow row in dt.Rows)
+            {
+                DataRow[] same = merged.Select("FoodID='" + row["FoodID"].ToString().Replace("'", "''") + "'");
+                if (same.Length > 0)
+                    same[0]["FoodQty"] = Convert.ToDouble(same[0]["FoodQty"]) + Convert.ToDouble(row["FoodQty"]);
+                else
+                    merged.ImportRow(row);
+            }
+            return merged;
+        }
+
+        /// <summary>
         /// 营养素单位价格：AGV 为营养素，T3 为显示的名称，VWVW 为每单位的价格
         /// </summary>
         private DataTable GetLIndex(bool isFood)

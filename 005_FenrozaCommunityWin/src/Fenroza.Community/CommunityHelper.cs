@@ -564,7 +564,7 @@ namespace Fenroza.Community
         /// </summary>
         public static DataTable GetPersonFood(string personCode, string dateFrom, string dateTo)
         {
-            return DatabaseHelper.DefaultDb.GetDataTable("SELECT thedate, pfcgbm AS FOOD_CODE, name AS FoodName, SUM(amount1 + amount2 - amount3 - amount4) AS FoodQty"
+            return DatabaseHelper.DefaultDb.GetDataTable("SELECT thedate, pfcgbm AS FoodID, name AS FoodName, SUM(amount1 + amount2 - amount3 - amount4) AS FoodQty"
                 + " FROM foodcg WHERE personid = '" + Escape(personCode) + "' AND thedate >= '" + Escape(dateFrom) + "' AND thedate <= '" + Escape(dateTo)
                 + "' GROUP BY thedate, pfcgbm, name ORDER BY thedate, pfcgbm");
         }

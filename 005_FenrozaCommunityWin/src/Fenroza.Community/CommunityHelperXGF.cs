@@ -41,10 +41,12 @@ namespace Fenroza.Community
 
         /// <summary>
         /// 一类食物的膳食参考摄入量（dris_level）：energy 为推荐供能比例，upperlimit 为本类的系数，
-        /// 以各类别编码为名的列为本类对该类的系数
+        /// 以各类别编码为名的列为本类对该类的系数；完整的查询（如人群的参考摄入量 LC_DRIs_Value）原样执行
         /// </summary>
         public static DataTable GetDris(string levelCode)
         {
+            if (levelCode.TrimStart().StartsWith("select", System.StringComparison.OrdinalIgnoreCase))
+                return CommunityHelper.Query(null, levelCode);
             return CommunityHelper.Query("SELECT * FROM dris_level", "WHERE levelcode = '" + levelCode.Replace("'", "''") + "'");
         }
 

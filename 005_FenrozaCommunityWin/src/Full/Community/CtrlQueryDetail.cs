@@ -37,9 +37,9 @@ namespace Fenroza.Community.Win
                 else if (dtElement.Rows[j]["FoodComponentCode"].ToString() != "8002")
                 {
                     if (dtElement.Rows[j]["NutrientCode"].ToString().Trim() == "")
-                        dtElement.Rows[j]["NutrientCode"] = (float.Parse(dt.Rows[0][dtElement.Rows[j]["NutrientCode"].ToString()].ToString()) * size).ToString();
+                        dtElement.Rows[j]["NutrientCode"] = (float.Parse(dt.Rows[0][dtElement.Rows[j]["FoodComponentCode"].ToString()].ToString()) * size).ToString();
                     else
-                        dtElement.Rows[j]["NutrientCode"] = float.Parse(dtElement.Rows[j]["NutrientCode"].ToString()) + float.Parse(dt.Rows[0][dtElement.Rows[j]["NutrientCode"].ToString()].ToString()) * size;
+                        dtElement.Rows[j]["NutrientCode"] = float.Parse(dtElement.Rows[j]["NutrientCode"].ToString()) + float.Parse(dt.Rows[0][dtElement.Rows[j]["FoodComponentCode"].ToString()].ToString()) * size;
                 }
             }
             return dtElement;

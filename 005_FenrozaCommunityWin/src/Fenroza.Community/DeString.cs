@@ -1,0 +1,161 @@
+using System.Collections.Generic;
+
+namespace Fenroza.Community
+{
+    /// <summary>
+    /// 混淆器的字符串解码 "…".DeString()（原表已丢失，按各调用处重建）：密文 → 字符串。
+    /// 合理膳食评价（CtrlQueryDetail.btnDietEvaluate_Click）：表格 gridFood 为人员每日每个食物的食用量（thedate、FoodID、FoodName、
+    /// FoodQty），营养素表为 CtrlQueryDetail.CreateElementTable 的列，食物成分取自 t_food，人员取自 CollectObjectMaster。
+    /// </summary>
+    public static class DeStringExtension
+    {
+        private static readonly Dictionary<string, string> Strings = new Dictionary<string, string>
+        {
+            // 按个人评价；人员的能量（每份的平均能量）
+            { "1ypLMqVYY0OEhNkkbp", "个人" },
+            { "GVVE0ZO2y0nceDc6", "SELECT AVG(Energy / UserCount) AS Energy FROM collective_Grade_ComponentIngestSummary WHERE collectObjectId='" },
+            { "EfLqMOop6wM8UwJa", "' AND UserCount > 0" },
+            { "hY5k9wbSB", "Energy" },
+            // 原材料评价的食物：编码、名称、重量、类别（编码前两位）、种类（名称）
+            { "tn0wn0v1g0", "FoodID" },
+            { "1NXALqso60", "FoodName" },
+            { "hsprky5y20", "weight" },
+            { "WYPKIcrCC0", "objectKey" },
+            { "lWyq1VWG70", "objectKey1" },
+            { "fjt0o2ut10", "FoodID" },
+            { "SpCspJAmG3", "FoodID" },
+            { "nSvgJjZMP3", "FoodName" },
+            { "V7IGjF1Lv3", "FoodName" },
+            { "y0d1CLEvR0", "weight" },
+            { "eLE7ijNDP3", "FoodQty" },
+            { "1YJN0hM530", "FoodID" },
+            { "P2n7IDfna6", "FoodCode='" },
+            { "h2pMBE8bR0", "FoodID" },
+            { "bdQCCySLF3", "'" },
+            { "hknp9LVBq", "FoodCode" },
+            { "t0ACTWwi0", "objectKey" },
+            { "PQJZ4izlf", "FoodCode" },
+            { "vocejupqzw", "objectKey1" },
+            { "x0rwSNHcY2", "FoodName" },
+            // 各类食物的评价：日期、类别、食用量；类别及其食物编码的前两位
+            { "RXgxlofYd2", "thedate" },
+            { "lT6vwhmut0", "foodgroup" },
+            { "wEcSs0abzz", "FoodQty" },
+            { "EjXoR1uPYl", "杂豆类" },
+            { "qzm5pz7pE2", "03" },
+            { "LHosnW6KZmP", "薯类" },
+            { "UbPaTDCuCf", "02" },
+            { "tG18Xmdbt", "蔬菜类" },
+            { "u70vnj5aj2", "04" },
+            { "xcPOjX1jO", "水果类" },
+            { "nIJBvXLjK2", "06" },
+            { "ftZO18Yj1", "畜禽肉类" },
+            { "o8yBTd3sH1", "08" },
+            { "eG2yyiXXK3", "鱼虾类" },
+            { "tzPPMNI2E", "12" },
+            { "y9XlD9MHs0", "蛋类" },
+            { "AJ2gybBo01", "11" },
+            { "sLTLJfahu0", "奶及奶制品" },
+            { "aBEnrRCMj2", "10" },
+            { "JrijsnXXS0", "豆及豆制品" },
+            { "N2kmwfWzQ2", "05" },
+            // 营养素：每千卡的参考摄入量；碳水化合物的参考摄入量为能量减去脂肪、蛋白质的能量
+            { "taggs", "element_name" },
+            { "xrYWdIaBt", "能量" },
+            { "cXkUPXk8s", "Density" },
+            { "mAkcxEsscY", "NutrientCode" },
+            { "pZvQGZjc2", "element_name" },
+            { "syDhkwSeC", "能量" },
+            { "jCEQSckw71", "NutrientCode" },
+            { "Yv9NDZnyY1", "element_name" },
+            { "xVdfk3Tsl", "脂肪" },
+            { "KnFp4XwASJ", "NutrientCode" },
+            { "NxbkkpNct", "蛋白质" },
+            { "2PShh0C5V", "NutrientCode" },
+            { "JUgHXWClu", "碳水化合物" },
+            { "6TVyWm9G7c", "NutrientCode" },
+            // 摄入量：食物的成分（每100克）× 食用量 × 可食部
+            { "w3XZylEzZd", "FoodQty" },
+            { "39aYvFVYZw", "FoodID" },
+            { "xlsSQl7hN0", "SELECT *, FOOD_NUMB AS FoodID FROM t_food WHERE FOOD_NUMB='" },
+            { "T9NlSPcZj2", "'" },
+            { "RzzxyXnRx3", "EDIBLE" },
+            { "l0IwxU6l90", "Field" },
+            { "jzbhLkoen3", "Field" },
+            { "phpYqnYZG5", "jcz" },
+            { "x2VIiVyea", "jcz" },
+            { "lyY9jbsmQg", "jcz" },
+            { "h95TOHNbZ3", "jcz" },
+            // 评价：摄入量占参考摄入量的百分比
+            { "i4gBbut2V", "element_name" },
+            { "clCwD16q31", "水" },
+            { "HkyKquse51", "jcz" },
+            { "njrZhZVcx0", "NutrientCode" },
+            { "yvh90e41V", "sfdsz" },
+            { "fAYMUNsfj3", "jcz" },
+            { "ZERYf5x9N3", "NutrientCode" },
+            { "YcpFF1RzU0", "sfdsz" },
+            { "YyeZYYXji2", "pjsr" },
+            { "E1PBNsylI", "不足" },
+            { "s5eGzNEfN2", "sfdsz" },
+            { "bL0OMOIcw1", "偏低" },
+            { "CEJmdV1Ya2", "sfdsz" },
+            { "XweOmtIAq4", "适宜" },
+            { "NCBAVjQDq2", "sfdsz" },
+            { "VKHxeBNLv2", "偏高" },
+            { "qjOvrFZfO2", "过高" },
+            // 蛋白质来源：动物性（畜禽肉、乳、蛋、鱼虾）、植物性（豆类）及其它食物
+            { "FvVoznDIR0", "protein_symbol" },
+            { "KKRVgR7mi1", "animal" },
+            { "fLxm9CW0Z2", "plant" },
+            { "GjaqKwsIN2", "mix" },
+            { "rQvMXOnLJ1", "SELECT *, FOOD_NUMB AS FoodID FROM t_food WHERE FOOD_NUMB='" },
+            { "hqfscm8rY1", "'" },
+            { "TYZ9i3oN90", "FoodQty" },
+            { "hrIZxQ0aY2", "03" },
+            { "EIABJaB9y1", "PROTEIN" },
+            { "frMmkqhhd2", "PROTEIN" },
+            { "A22t0NUrg2", "08" },
+            { "xLALFNDqO2", "09" },
+            { "abhAte8AI3", "10" },
+            { "FhWMh2JVj1", "11" },
+            { "CeJi4JGwW3", "12" },
+            { "GdhGYWCHj4", "13001" },
+            { "wRfnnsAYb1", "摄入量(克)" },
+            { "0H1UZUtsQ1", "比例(%)" },
+            // 产能营养素的能量及其百分比
+            { "e0EYX2wwI2", "energy_symbol" },
+            { "ldKY4vh7H2", "protein" },
+            { "wFHPDxhDE2", "fat" },
+            { "05WAusc1Y3", "cho" },
+            { "fHDK8rWfY0", "element_name='蛋白质'" },
+            { "K6nGOrwRc3", "jcz" },
+            { "TQxHTgCBq2", "element_name='脂肪'" },
+            { "9JfqoCbA12", "jcz" },
+            { "YSMZAQwGX1", "element_name='碳水化合物'" },
+            { "q8Q1N7hkD", "jcz" },
+            { "vbTUrQRv136eUY4Q", "能量(千卡)" },
+            { "Z2cKxpkv0QH2aBL8", "供能比(%)" },
+            // 人员的名称，报表的日期、导出的文件名、标题
+            { "mIwznij3J1", "Name='Person' AND Value='" },
+            { "B6hfmovOO2", "'" },
+            { "NJy7HTVzU3", "Label" },
+            { "4urrh21Zm2y4", "评价对象：" },
+            { "nUk8Zz61P4", "  日期：" },
+            { "H85XecoX8QCf", " 至 " },
+            { "x9VFto40FJ8", "合理膳食评价" },
+            { "bK0P14QIAS3s", "至" },
+            { "41w7ot2xl2", "unitName" },
+            { "lcw7d3Zvby", "合理膳食评价" },
+            // 消息
+            { "iUfmY9CtI4iwNx4", "该人员在所选日期内没有饭菜记录！" },
+            { "eFRXS8AQEY0qn1JO", "请选择人员！" },
+            { "Rw4TnB8sVc", "请按个人查询！" },
+        };
+
+        public static string DeString(this string text)
+        {
+            return Strings[text];
+        }
+    }
+}
