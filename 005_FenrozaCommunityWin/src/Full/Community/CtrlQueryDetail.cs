@@ -37,9 +37,9 @@ namespace Fenroza.Community.Win
                 else if (dtElement.Rows[j]["FoodComponentCode"].ToString() != "8002")
                 {
                     if (dtElement.Rows[j]["NutrientCode"].ToString().Trim() == "")
-                        dtElement.Rows[j]["NutrientCode"] = (float.Parse(dt.Rows[0][dtElement.Rows[j]["NutrientCode"].ToString()].ToString()) * size).ToString();
+                        dtElement.Rows[j]["NutrientCode"] = (float.Parse(dt.Rows[0][dtElement.Rows[j]["FoodComponentCode"].ToString()].ToString()) * size).ToString();
                     else
-                        dtElement.Rows[j]["NutrientCode"] = float.Parse(dtElement.Rows[j]["NutrientCode"].ToString()) + float.Parse(dt.Rows[0][dtElement.Rows[j]["NutrientCode"].ToString()].ToString()) * size;
+                        dtElement.Rows[j]["NutrientCode"] = float.Parse(dtElement.Rows[j]["NutrientCode"].ToString()) + float.Parse(dt.Rows[0][dtElement.Rows[j]["FoodComponentCode"].ToString()].ToString()) * size;
                 }
             }
             return dtElement;
@@ -238,7 +238,7 @@ namespace Fenroza.Community.Win
                 uK9HJ5kSJO = "常温保鲜";
             }
 
-            DKuGKf0PXr(null, null);
+            OnBtnQueryClick(null, null);
         }
     }
 }
