@@ -54,6 +54,12 @@ namespace ZD.COM.NutriStar
             result.Columns.Add("perday", typeof(double)).Caption = "平均每天种数";
             result.Columns.Add("standard", typeof(int)).Caption = "推荐每天种数";
             result.Columns.Add("evaluate", typeof(string)).Caption = "评价";
+            // The fat analysis that the diet evaluation (XtraDietory) reads per row: the group as a food,
+            // its weight (of the foods' "weight", where the caller passes one), and its fatty acids, which
+            // need each food's composition that no caller passes, so they stay empty.
+            foreach (string column in new[] { "food_name", "weight", "saturatedfat", "saturatedfat_s", "saturatedfat1",
+                "unsaturatedfat", "unsaturatedfat_s", "unsaturatedfat1", "trans_fat", "trans_fat_s" })
+                result.Columns.Add(column, typeof(string));
 
             HashSet<string> days = new HashSet<string>();
             foreach (DataRow record in records.Rows)
@@ -70,18 +76,31 @@ namespace ZD.COM.NutriStar
                         kinds.Add(food["objectKey1"].ToString());
                 }
                 all.UnionWith(kinds);
-                AddResult(result, group.Name, kinds.Count, dayCount, group.KindsPerDay);
+                AddResult(result, group.Name, kinds.Count, dayCount, group.KindsPerDay, Weight(foods, group.Classes));
             }
             foreach (DataRow food in foods.Rows)
                 all.Add(food["objectKey1"].ToString());
-            AddResult(result, "合计", all.Count, dayCount, TotalKindsPerDay);
+            AddResult(result, "合计", all.Count, dayCount, TotalKindsPerDay, Weight(foods, null));
             return result;
         }
 
-        private static void AddResult(DataTable result, string group, int kinds, int days, int standard)
+        private static void AddResult(DataTable result, string group, int kinds, int days, int standard, string weight)
         {
             double perDay = Math.Round((double)kinds / days, 1);
-            result.Rows.Add(group, kinds, days, perDay, standard, perDay >= standard ? "达到" : "不足");
+            result.Rows.Add(group, kinds, days, perDay, standard, perDay >= standard ? "达到" : "不足", group, weight);
+        }
+
+        /// <summary>The weight of the foods of these classes (all foods for null), or "" when the foods have no weight.</summary>
+        private static string Weight(DataTable foods, string[] classes)
+        {
+            if (!foods.Columns.Contains("weight")) return "";
+            double weight = 0;
+            foreach (DataRow food in foods.Rows)
+            {
+                if (classes == null || Array.IndexOf(classes, food["objectKey"].ToString()) >= 0)
+                    weight += double.Parse(food["weight"].ToString());
+            }
+            return Math.Round(weight, 1).ToString();
         }
     }
 }
