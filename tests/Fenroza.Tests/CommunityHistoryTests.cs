@@ -1,6 +1,4 @@
 using System.Data;
-using System.IO;
-using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
@@ -182,15 +180,6 @@ namespace Fenroza.Tests
                 return text;
             }
             throw new Xunit.Sdk.XunitException("no report " + caption);
-        }
-
-        private static string Print(DevExpress.XtraReports.UI.XtraReport report)
-        {
-            using (MemoryStream stream = new MemoryStream())
-            {
-                report.ExportToText(stream);
-                return Encoding.UTF8.GetString(stream.ToArray());
-            }
         }
     }
 }

@@ -91,6 +91,16 @@ namespace Fenroza.Tests
             return values;
         }
 
+        /// <summary>A report printed as text, as its window shows it.</summary>
+        protected static string Print(DevExpress.XtraReports.UI.XtraReport report)
+        {
+            using (System.IO.MemoryStream stream = new System.IO.MemoryStream())
+            {
+                report.ExportToText(stream);
+                return System.Text.Encoding.UTF8.GetString(stream.ToArray());
+            }
+        }
+
         private void AnswerDialogs(object sender, EventArgs e)
         {
             foreach (Form form in new List<Form>(EnumerateForms()))
