@@ -19,20 +19,20 @@ namespace Fenroza.Tests
         [Fact]
         public void Bulletin_ShowsEachNutrientsFiguresStatusAndAdvice()
         {
-            XtraDietaryNutrition report = Bulletin(Nutrient("能量", "kcal", "2000", "1500", "75"),
-                Nutrient("蛋白质", "g", "60", "51.3", "85.5"), Nutrient("维生素C", "mg", "100", "120", "120"),
-                Nutrient("钙", "mg", "800", "400", "50"));
+            XtraDietaryNutrition report = Bulletin(Nutrient("能量", "14000", "2000", "1500", "75"),
+                Nutrient("蛋白质", "420", "60", "51.3", "85.5"), Nutrient("维生素C", "700", "100", "120", "120"),
+                Nutrient("钙", "5600.5", "800", "400", "50"));
             report.date = "调查日期：2026-12-01";
             report.ThisLoad();
             string printed = Print(report);
 
             Assert.Contains("营养科", printed);
             Assert.Contains("调查日期：2026-12-01", printed);
-            // The RNI and intake with one decimal, the unit a day, the share of the RNI, the status from the share.
-            Assert.Contains("能量\tkcal/d\t1500.0\t2000.0\t75\t摄入量过低", printed);
-            Assert.Contains("蛋白质\tg/d\t51.3\t60.0\t85.5\t摄入量不足", printed);
-            Assert.Contains("维生素C\tmg/d\t120.0\t100.0\t120\t摄入量适宜", printed);
-            Assert.Contains("钙\tmg/d\t400.0\t800.0\t50\t摄入量极少", printed);
+            // The RNI of the period, the intake and the RNI with one decimal, the share of the RNI, the status from the share.
+            Assert.Contains("能量\t14000.0\t1500.0\t2000.0\t75\t摄入量过低", printed);
+            Assert.Contains("蛋白质\t420.0\t51.3\t60.0\t85.5\t摄入量不足", printed);
+            Assert.Contains("维生素C\t700.0\t120.0\t100.0\t120\t摄入量适宜", printed);
+            Assert.Contains("钙\t5600.5\t400.0\t800.0\t50\t摄入量极少", printed);
             // A nutrient with no figures gets no status and no advice.
             Assert.Contains("碘\t\t\t\t\t", printed);
             Assert.Contains("\n  1、能量摄入不足，应适当增加主食", Text(report, "xrlNote"));
@@ -54,14 +54,14 @@ namespace Fenroza.Tests
         [Fact]
         public void Bulletin_MealsProteinAndEnergySources()
         {
-            XtraDietaryNutrition report = Bulletin(Nutrient("能量", "kcal", "2000", "1800", "90"));
+            XtraDietaryNutrition report = Bulletin(Nutrient("能量", "14000", "2000", "1800", "90"));
             report.ThisLoad();
             string printed = Print(report);
 
-            // The meals as GetAnalyResultByMeal returns them, with their chart of actual and standard energy.
-            Assert.Contains("早餐\t540.0\t600.0\t30.0\t30\t正常", printed);
-            Assert.Contains("午餐\t720.0\t800.0\t40.0\t40\t正常", printed);
-            Assert.Contains("早餐\t540.0", printed);
+            // The meals as GetAnalyResultByMeal returns them, and their chart of actual and standard grams.
+            Assert.Contains("B\t540\t600\t90\t540\t600", printed);
+            Assert.Contains("L\t820.5\t800\t102.6\t820.5\t800", printed);
+            Assert.Contains("三餐摄入量分配\nB\t540\nL\t820.5\nB\t600\nL\t800\n", printed.Replace("\r", ""));
             // CtrlDietory's protein table: value is the plant protein, animal the animal one, plant the rest.
             Assert.Contains("植物蛋白质\t30\t50", printed);
             Assert.Contains("动物蛋白质\t24.5\t40.8", printed);
@@ -127,7 +127,7 @@ namespace Fenroza.Tests
 
         private static string EnergyStatus(string ratio)
         {
-            XtraDietaryNutrition report = Bulletin(Nutrient("能量", "kcal", "2000", "1800", ratio));
+            XtraDietaryNutrition report = Bulletin(Nutrient("能量", "14000", "2000", "1800", ratio));
             report.ThisLoad();
             foreach (string line in Print(report).Split('\n'))
                 if (line.StartsWith("能量\t")) return line.Trim().Split('\t')[5];
@@ -139,20 +139,21 @@ namespace Fenroza.Tests
             return Get<DevExpress.XtraReports.UI.XRControl>(report, control).Text;
         }
 
-        /// <summary>The bulletin with CtrlDietory's tables: the nutrients given, and two meals, protein and energy.</summary>
+        /// <summary>The bulletin with CtrlDietory's tables: the nutrients given (the RNI of the period in Quantity), and two meals, protein and energy.</summary>
         private static XtraDietaryNutrition Bulletin(params object[][] nutrients)
         {
             DataTable elements = new DataTable();
-            foreach (string column in new[] { "name", "unit", "RNI", "stand", "ratio", "status" })
+            foreach (string column in new[] { "name", "Quantity", "RNI", "stand", "ratio", "status" })
                 elements.Columns.Add(column, typeof(string));
             foreach (object[] nutrient in nutrients)
                 elements.Rows.Add(nutrient);
 
             DataTable meals = new DataTable();
-            foreach (string column in new[] { "meal_name", "actual_energy", "stand_energy", "actual_ratio", "stand_ratio", "evaluate" })
-                meals.Columns.Add(column, typeof(string));
-            meals.Rows.Add("早餐", "540", "600", "30", "30", "正常");
-            meals.Rows.Add("午餐", "720", "800", "40", "40", "正常");
+            meals.Columns.Add("meal", typeof(string));
+            foreach (string column in new[] { "actual", "standard", "ratio" })
+                meals.Columns.Add(column, typeof(double));
+            meals.Rows.Add("B", 540, 600, 90);
+            meals.Rows.Add("L", 820.5, 800, 102.6);
 
             // As btnView_Click builds them: 指标量 (plant, animal, other) and 分析比值 in %.
             DataTable protein = new DataTable();
@@ -170,9 +171,9 @@ namespace Fenroza.Tests
             return new XtraDietaryNutrition { dtElement = elements, dtFoodAlysis = meals, dtProtein = protein, dtEnergy = energy };
         }
 
-        private static object[] Nutrient(string name, string unit, string rni, string intake, string ratio)
+        private static object[] Nutrient(string name, string periodRni, string rni, string intake, string ratio)
         {
-            return new object[] { name, unit, rni, intake, ratio, "" };
+            return new object[] { name, periodRni, rni, intake, ratio, "" };
         }
 
         private static DataTable Evaluation(params object[][] groups)
