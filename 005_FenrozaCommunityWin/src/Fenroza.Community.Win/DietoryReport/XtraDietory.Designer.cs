@@ -2,7 +2,7 @@ namespace Fenroza.Community.Win
 {
     public partial class XtraDietory : DevExpress.XtraReports.UI.XtraReport
     {
-        /// <summary>微量元素（各类食物）摄入：element_name、units、jcz、pdrbj、sfdsz、pjsr</summary>
+        /// <summary>各类食物摄入：element_name、units、jcz、pdrbj、sfdsz、pjsr</summary>
         public System.Data.DataTable dtElement;
         /// <summary>饮食结构：food_name、type_symbol、type_Actual_intake</summary>
         public System.Data.DataTable dtTypeDetail;
