@@ -171,9 +171,9 @@ CREATE TABLE SMS_SCHEDULE (
 
 -- 种子数据 -------------------------------------------------------------------------------------
 
-INSERT INTO UNIT_INFO (UNIT_CODE, UNIT_ID, UNIT_NAME, UPPER_CODE, SERIAL_INDEX, FORMAT_STR)
-VALUES ('001', '0001', '本单位', '0', '001', '000000'),
-       ('00101', NULL, '营养科', '001', '001', NULL);
+INSERT INTO UNIT_INFO (UNIT_CODE, UNIT_ID, UNIT_NAME, UPPER_CODE, SERIAL_INDEX, FORMAT_STR, POLITICAL_CODE, POLITICAL_NAME)
+VALUES ('001', '0001', '本单位', '0', '001', '000000', NULL, NULL),
+       ('00101', NULL, '营养科', '001', '001', NULL, '440103', '荔湾区');
 
 -- admin 的口令为 admin（MD5，32位大写十六进制）
 INSERT INTO USER_INFO (USER_ID, USER_NO, USER_NAME, USER_PWD, REAL_NAME, DEPT_CODE, DEPT_NAME)

@@ -194,8 +194,7 @@ namespace Fenroza.Tests
         private CtrlBase OpenBill()
         {
             CtrlBase screen = Open<CtrlBase>("00213");
-            Assert.Equal(new[] { "当前用户未设置所属行政区划！" }, Messages);
-            Messages.Clear();
+            Assert.Empty(Messages);
             return screen;
         }
 
