@@ -1562,20 +1562,22 @@ CREATE TABLE LC_DRIs_Value (
   VITC REAL
 );
 
--- 食物采购统计：饭菜记录的每个食物类别一张单据（GMD_ID），AH_VISITUNIT 为单位（personid），AM_VISITMENUDATE 为日期；
--- 明细为其食物，FoodQty 为早、午领取量减晚、夜剩余量（克）
+-- 食物采购统计：饭菜记录及采购单（食物采购单，sysid 为编号，orgsysid 为单位）的每个食物类别一张单据（GMD_ID），
+-- AH_VISITUNIT 为单位（饭菜记录为 personid），AM_VISITMENUDATE 为日期；明细为其食物，FoodQty 为早、午领取量减晚、夜剩余量（克）
 CREATE VIEW viw_HealthOrganDietMaster AS
-SELECT DISTINCT m.CG_CODE || '-' || f.FoodClass AS GMD_ID, m.objectValue AS AH_VISITNUMBER, m.evaluate AS AH_VISITNAME,
-  m.personid AS AH_VISITUNIT, m.thedate AS AM_VISITMENUDATE, f.FoodClass AS AD_FOODCATEGORY
-FROM foodcg_master m INNER JOIN foodcg_detail d ON d.CG_CODE = m.CG_CODE
-INNER JOIN FoodInfo f ON f.FoodCode = d.FOOD_CODE;
+SELECT DISTINCT COALESCE(m.CG_CODE, m.sysid) || '-' || f.FoodClass AS GMD_ID, COALESCE(m.objectValue, m.sysid) AS AH_VISITNUMBER,
+  COALESCE(m.evaluate, m.orgname) AS AH_VISITNAME, COALESCE(m.orgsysid, m.personid) AS AH_VISITUNIT, m.thedate AS AM_VISITMENUDATE,
+  f.FoodClass AS AD_FOODCATEGORY
+FROM foodcg_master m INNER JOIN foodcg_detail d ON d.CG_CODE = m.CG_CODE OR d.pid = m.sysid
+INNER JOIN FoodInfo f ON f.FoodCode = COALESCE(d.FOOD_CODE, d.sysid);
 
 CREATE VIEW viw_HealthOrganDietDetail AS
-SELECT m.CG_CODE || '-' || f.FoodClass AS GMD_ID, m.objectValue AS AH_VISITNUMBER, m.evaluate AS AH_VISITNAME, f.FoodName AS FoodCG, d.FOOD_CODE AS GOC_Name, m.evaluate AS AM_PURPOSE,
+SELECT COALESCE(m.CG_CODE, m.sysid) || '-' || f.FoodClass AS GMD_ID, COALESCE(m.objectValue, m.sysid) AS AH_VISITNUMBER,
+  COALESCE(m.evaluate, m.orgname) AS AH_VISITNAME, f.FoodName AS FoodCG, COALESCE(d.FOOD_CODE, d.sysid) AS GOC_Name, m.evaluate AS AM_PURPOSE,
   m.mealcode AS AM_SOURCE, d.MorBeg + d.NoonBeg - d.SupBeg - d.DinBeg AS FoodQty, '采购' AS DataType, f.FoodClass AS AD_FOODCATEGORY,
   NULL AS PerPrice
-FROM foodcg_master m INNER JOIN foodcg_detail d ON d.CG_CODE = m.CG_CODE
-INNER JOIN FoodInfo f ON f.FoodCode = d.FOOD_CODE;
+FROM foodcg_master m INNER JOIN foodcg_detail d ON d.CG_CODE = m.CG_CODE OR d.pid = m.sysid
+INNER JOIN FoodInfo f ON f.FoodCode = COALESCE(d.FOOD_CODE, d.sysid);
 
 -- 支出情况统计：食物参考摄入记录（gcdc_master）为单据，明细为其食物组，BasicKC..BasicSLS 为六项评分
 CREATE VIEW viw_HealthOrganExpenseMaster AS

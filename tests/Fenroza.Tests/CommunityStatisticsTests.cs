@@ -196,6 +196,21 @@ namespace Fenroza.Tests
         }
 
         [Fact]
+        public void Purchases_TakeInTheSavedPurchaseBills()
+        {
+            // 食物采购单保存的一张采购单：大米早、午领取 100、50 克，晚剩余 10 克
+            Assert.StartsWith("1", Fenroza.Community.CommunityHelperXGF.SaveMasterDetail(Row("foodcg_master", "sysid", "B1", "orgsysid", "00101",
+                "orgname", "营养科", "thedate", "2026-12-02"), Row("foodcg_detail", "pid", "B1", "sysid", "01001", "food", "大米",
+                "MorBeg", 100, "NoonBeg", 50, "SupBeg", 10, "DinBeg", 0)));
+            CtrlQueryDetail screen = Open<CtrlQueryDetail>("00212");
+            Type(screen, "DtpQueryBeginDate", "2026-12-02");
+            Type(screen, "DtpQueryEndDate", "2026-12-02");
+            Call(screen, "btnSelect_ConfirmClick");
+            DataRow bill = Assert.Single(Shown(screen, "gridFoodcgSum").Select("GOC_Name='01001' AND FoodQty=140"));
+            Assert.Equal("谷类", bill["AD_FOODCATEGORY"]);
+        }
+
+        [Fact]
         public void DietEvaluation_OfAPersonsMealsInTheRange()
         {
             CtrlQueryDetail screen = Open<CtrlQueryDetail>("00212");
