@@ -53,7 +53,7 @@ namespace DevExpress.XtraReports.UI
     public class XRControl : Component
     {
         public string Name { get; set; }
-        public virtual string Text { get; set; }
+        public virtual string Text { get; set; } = "";
         public bool Visible { get; set; } = true;
         public XRControlCollection Controls { get; } = new XRControlCollection();
         // Layout and appearance: only kept.
@@ -133,6 +133,9 @@ namespace DevExpress.XtraReports.UI
     }
 
     public class ReportHeaderBand : Band { internal override int PrintRank { get { return 1; } } }
+
+    /// <summary>A group header: with no group fields it prints once, before the detail.</summary>
+    public class GroupHeaderBand : Band { internal override int PrintRank { get { return 1; } } }
 
     public class DetailBand : Band { }
 
@@ -282,6 +285,7 @@ namespace DevExpress.XtraCharts
     {
         public SeriesPoint(object argument, object[] values) { Argument = System.Convert.ToString(argument); Values = values; }
         public SeriesPoint(object argument, object[] values, int id) : this(argument, values) { }
+        public SeriesPoint(object argument, object value) : this(argument, new[] { value }) { }
         public string Argument { get; }
         public object[] Values { get; }
     }

@@ -297,6 +297,18 @@ namespace Fenroza.Core.Win
             return text;
         }
 
+        /// <summary>
+        /// 报表表格末尾增加一行，单元格个数及宽度同最后一行
+        /// </summary>
+        public static void AppendXRTableRow(DevExpress.XtraReports.UI.XRTable table)
+        {
+            DevExpress.XtraReports.UI.XRTableRow last = table.Rows[table.Rows.Count - 1];
+            DevExpress.XtraReports.UI.XRTableRow row = new DevExpress.XtraReports.UI.XRTableRow { Weight = last.Weight };
+            foreach (DevExpress.XtraReports.UI.XRTableCell cell in last.Cells)
+                row.Cells.Add(new DevExpress.XtraReports.UI.XRTableCell { Weight = cell.Weight, Borders = cell.Borders, Font = cell.Font, TextAlignment = cell.TextAlignment });
+            table.Rows.Add(row);
+        }
+
         private static System.Collections.Generic.List<Control> TaggedControls(Control container, bool recursive)
         {
             System.Collections.Generic.List<Control> result = new System.Collections.Generic.List<Control>();

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraCharts;
-using Excel = Microsoft.Office.Interop.Excel;
 using Fenroza.Core.Win;
 using Fenroza.Common;
 

@@ -24,8 +24,8 @@ namespace Fenroza.Community.Win
         private TopMarginBand TopMargin;
         private BottomMarginBand BottomMargin;
         private XRLabel xrLabel1;
-        private XRLabel xrLabel2;
-        private XRTable xrTable1;
+        private XRLabel xrlDateTime;
+        private XRTable xTable2;
         private XRTableRow xrTableRow1;
         private XRTableCell xrTableCell1;
         private XRTableCell xrTableCell2;
@@ -48,7 +48,7 @@ namespace Fenroza.Community.Win
         private DetailBand Detail3;
         private DetailReportBand DetailReport3;
         private DetailBand Detail4;
-        private XRTable xrTable2;
+        private XRTable xTable1;
         private XRTableRow xrTableRow3;
         private XRTableCell xrTableCell13;
         private XRTableCell xrTableCell14;
@@ -57,9 +57,9 @@ namespace Fenroza.Community.Win
         private XRTableCell xrTableCell16;
         private XRLabel xrLabel3;
         private XRLabel xrLabel4;
-        private XRChart xrChart1;
+        private XRChart xrChartRatio;
         private XRLabel xrLabel5;
-        private XRTable xrTable3;
+        private XRTable xtbFoodResult;
         private XRTableRow xrTableRow5;
         private XRTableCell xrTableCell17;
         private XRTableCell xrTableCell18;
@@ -133,7 +133,7 @@ namespace Fenroza.Community.Win
         private XRTableCell xrTableCell75;
         private XRTableCell xrTableCell76;
         private XRLabel xrLabel6;
-        private XRTable xrTable4;
+        private XRTable xTableRatio;
         private XRTableRow xrTableRow17;
         private XRTableCell xrTableCell77;
         private XRTableCell xrTableCell78;
@@ -154,7 +154,7 @@ namespace Fenroza.Community.Win
         private XRTableCell xrTableCell90;
         private XRTableCell xrTableCell91;
         private XRTableCell xrTableCell92;
-        private XRTable xrTable5;
+        private XRTable xTableEnergy;
         private XRTableRow xrTableRow21;
         private XRTableCell xrTableCell93;
         private XRTableCell xrTableCell94;
@@ -178,12 +178,12 @@ namespace Fenroza.Community.Win
         private DetailReportBand DetailReport4;
         private DetailBand Detail5;
         private XRLabel xrLabel8;
-        private XRRichText xrRichText1;
-        private XRChart xrChart2;
-        private XRChart xrChart3;
+        private XRRichText xrlNote;
+        private XRChart xrChart;
+        private XRChart xrChartEnergy;
         private XRPageInfo xrPageInfo1;
         private GroupHeaderBand GroupHeader1;
-        private XRLabel xrLabel9;
+        private XRLabel xrlUnitName;
         private XRPageInfo xrPageInfo2;
         private XRLabel xrLabel10;
         private XRLine xrLine1;

@@ -2,7 +2,6 @@
 
 namespace Fenroza.Community.Win
 {
-    using Microsoft.Office.Interop.Excel;
     using Fenroza.Core.Win;
     using System;
     using System.Data;
