@@ -238,7 +238,8 @@ INSERT INTO PRIVILEGE (PRIVILEGE_CODE, PRIVILEGE_NAME, UPPER_CODE, SERIAL_INDEX,
 ('00207', '学生调查', '002', '007', '功能', 'Fenroza.Community.Win.CtrlStudentsSurvey', NULL),
 ('00208', '饮食记录分析', '002', '008', '功能', 'Fenroza.Community.Win.CtrlHistory', NULL),
 ('00209', '每日膳食记录', '002', '009', '功能', 'Fenroza.Community.Win.CtrlDailyFoodRecord', NULL),
-('00210', '数据收集', '002', '010', '功能', 'Fenroza.Community.Win.XtraUserControl2', NULL);
+('00210', '数据收集', '002', '010', '功能', 'Fenroza.Community.Win.XtraUserControl2', NULL),
+('00211', '食堂菜谱', '002', '011', '功能', 'Fenroza.Community.Win.CtrlDietory', NULL);
 
 INSERT INTO GROUP_INFO (GROUP_CODE, GROUP_NAME, DESCRIPTION) VALUES ('01', '系统管理员', '系统管理的全部功能');
 
@@ -1473,3 +1474,225 @@ INSERT INTO 自定义数据集 (字典类别, 数据易读编号, 管理类别, 
 ('陈氏牙板对照表', 'YB02', '上颌', '良', '女'),
 ('陈氏牙板对照表', 'YB03', '下颌', '中', '男'),
 ('陈氏牙板对照表', 'YB04', '下颌', '差', '女');
+
+-- 社区营养：食堂菜谱 CtrlDietory（周菜谱、采购计划 XtraPlan、营养补充、采集、食物营养质量小报 XtraDietaryNutrition）(issue 14) ----
+-- 周菜谱：一份菜单一条（DetailNo = MenuID，MDetailNo = CateCode 为食堂，即其就餐人数的收集记录），
+-- BeginDate..EndDate 为菜单的日期，MenuDate 为保存日期；采购计划以 menu_id、menu_date、endMenu_date、create_date 读同一菜单
+ALTER TABLE Comm_WeekMenuMaster ADD COLUMN MenuID TEXT COLLATE NOCASE;
+ALTER TABLE Comm_WeekMenuMaster ADD COLUMN MenuDate TEXT COLLATE NOCASE;
+ALTER TABLE Comm_WeekMenuMaster ADD COLUMN UnitCode TEXT COLLATE NOCASE;
+ALTER TABLE Comm_WeekMenuMaster ADD COLUMN CateCode TEXT COLLATE NOCASE;
+ALTER TABLE Comm_WeekMenuMaster ADD COLUMN BeginDate TEXT COLLATE NOCASE;
+ALTER TABLE Comm_WeekMenuMaster ADD COLUMN EndDate TEXT COLLATE NOCASE;
+ALTER TABLE Comm_WeekMenuMaster ADD COLUMN Saver TEXT COLLATE NOCASE;
+ALTER TABLE Comm_WeekMenuMaster ADD COLUMN UserID TEXT COLLATE NOCASE;
+ALTER TABLE Comm_WeekMenuMaster ADD COLUMN menu_id TEXT COLLATE NOCASE;
+ALTER TABLE Comm_WeekMenuMaster ADD COLUMN menu_date TEXT COLLATE NOCASE;
+ALTER TABLE Comm_WeekMenuMaster ADD COLUMN endMenu_date TEXT COLLATE NOCASE;
+ALTER TABLE Comm_WeekMenuMaster ADD COLUMN create_date TEXT COLLATE NOCASE;
+CREATE VIEW CommWeekMenuMaster AS SELECT * FROM Comm_WeekMenuMaster;
+
+-- 周菜谱的菜品：Food、MealCode（餐次编码，MealTimeDict 'A'）、Quantity（每500人的用量，克，即 FoodUnitCode）及周菜谱界面的列
+ALTER TABLE Comm_WeekMenuDetail ADD COLUMN MenuID TEXT COLLATE NOCASE;
+ALTER TABLE Comm_WeekMenuDetail ADD COLUMN MealName TEXT COLLATE NOCASE;
+ALTER TABLE Comm_WeekMenuDetail ADD COLUMN FoodID TEXT COLLATE NOCASE;
+ALTER TABLE Comm_WeekMenuDetail ADD COLUMN FoodName TEXT COLLATE NOCASE;
+ALTER TABLE Comm_WeekMenuDetail ADD COLUMN UnitName TEXT COLLATE NOCASE;
+ALTER TABLE Comm_WeekMenuDetail ADD COLUMN MenuName TEXT COLLATE NOCASE;
+ALTER TABLE Comm_WeekMenuDetail ADD COLUMN PriceLevel TEXT COLLATE NOCASE;
+ALTER TABLE Comm_WeekMenuDetail ADD COLUMN FoodUnitCode TEXT COLLATE NOCASE;
+
+-- 食堂（就餐人数的收集记录）：各餐人数 Morning、Noon、Sup、Evening（0 为不开该餐），脂肪、碳水化合物的总量，收集日期
+ALTER TABLE Comm_CollectMealSum ADD COLUMN Morning REAL;
+ALTER TABLE Comm_CollectMealSum ADD COLUMN Noon REAL;
+ALTER TABLE Comm_CollectMealSum ADD COLUMN Sup REAL;
+ALTER TABLE Comm_CollectMealSum ADD COLUMN Evening REAL;
+ALTER TABLE Comm_CollectMealSum ADD COLUMN totalFat REAL;
+ALTER TABLE Comm_CollectMealSum ADD COLUMN totalCho REAL;
+ALTER TABLE Comm_CollectMealSum ADD COLUMN CollectDate TEXT COLLATE NOCASE;
+UPDATE Comm_CollectMealSum SET Morning = BreakfastQuantity, Noon = LunchQuantity, Sup = DinnerQuantity, Evening = 0,
+  totalFat = 1000, totalCho = 1000, CollectDate = '2026-12-01';
+INSERT INTO Comm_CollectMealSum (MDetailNo, BreakfastQuantity, LunchQuantity, DinnerQuantity, Morning, Noon, Sup, Evening, totalFat, totalCho, CollectDate) VALUES
+('MC002', 0, 300, 0, 0, 300, 0, 0, 600, 1500, '2026-12-01');
+
+-- 收集记录的就餐对象（CustomerType 见 CollectObjectMaster）、人数及平均体重（公斤）
+CREATE TABLE Comm_CollectCustomer (
+  MDetailNo TEXT COLLATE NOCASE,
+  CustomerType TEXT COLLATE NOCASE,
+  Quantity REAL,
+  Weight REAL,
+  PRIMARY KEY (MDetailNo, CustomerType)
+);
+
+INSERT INTO Comm_CollectCustomer (MDetailNo, CustomerType, Quantity, Weight) VALUES
+('MC001', '1', 230, 45),
+('MC001', '2', 20, 60);
+
+-- 食物：foodId（= FoodCode）、单位、可食部百分比、拼音及拼音首字母，采集的食物编号，名称及营养类别
+ALTER TABLE FoodInfo ADD COLUMN foodId TEXT COLLATE NOCASE;
+ALTER TABLE FoodInfo ADD COLUMN unitName TEXT COLLATE NOCASE;
+ALTER TABLE FoodInfo ADD COLUMN Percentage REAL DEFAULT 100;
+ALTER TABLE FoodInfo ADD COLUMN pinyin TEXT COLLATE NOCASE;
+ALTER TABLE FoodInfo ADD COLUMN pinyinchar TEXT COLLATE NOCASE;
+ALTER TABLE FoodInfo ADD COLUMN FCTRL_FOOD_ID TEXT COLLATE NOCASE;
+ALTER TABLE FoodInfo ADD COLUMN sName TEXT COLLATE NOCASE;
+ALTER TABLE FoodInfo ADD COLUMN sNutriName TEXT COLLATE NOCASE;
+UPDATE FoodInfo SET foodId = FoodCode, unitName = 'kg', FCTRL_FOOD_ID = FoodCode, sName = FoodName, sNutriName = FoodClass;
+UPDATE FoodInfo SET pinyin = 'dami', pinyinchar = 'DM' WHERE FoodCode = '01001';
+UPDATE FoodInfo SET pinyin = 'xiaomaifen', pinyinchar = 'XMF' WHERE FoodCode = '01002';
+UPDATE FoodInfo SET pinyin = 'dabaicai', pinyinchar = 'DBC', Percentage = 87 WHERE FoodCode = '04001';
+UPDATE FoodInfo SET pinyin = 'fanqie', pinyinchar = 'FQ', Percentage = 97 WHERE FoodCode = '04002';
+UPDATE FoodInfo SET pinyin = 'zhurou', pinyinchar = 'ZR' WHERE FoodCode = '08001';
+UPDATE FoodInfo SET pinyin = 'niunai', pinyinchar = 'NN' WHERE FoodCode = '10001';
+UPDATE FoodInfo SET pinyin = 'jidan', pinyinchar = 'JD', Percentage = 88 WHERE FoodCode = '11001';
+
+-- 餐次：B、L、D 类为早、午、晚餐的能量系数 MealLValue；earlymeal 为采集的餐次（FCHR_DICTNAME）
+ALTER TABLE MealTimeDict ADD COLUMN MealLValue REAL;
+ALTER TABLE MealTimeDict ADD COLUMN FCHR_DICTNAME TEXT COLLATE NOCASE;
+INSERT INTO MealTimeDict (DictType, DictCode, DictDesc, MealLValue, FCHR_DICTNAME) VALUES
+('B', 'B', '早餐', 0.3, NULL),
+('L', 'L', '午餐', 0.4, NULL),
+('D', 'D', '晚餐', 0.3, NULL),
+('earlymeal', '1', '早餐', NULL, '早餐'),
+('earlymeal', '2', '午餐', NULL, '午餐'),
+('earlymeal', '3', '晚餐', NULL, '晚餐');
+
+-- 增加摄入的类别（sFoodType 为显示的名称）：shs 膳食类型，ssdd 地点，sszq 进餐段，zc 餐次
+ALTER TABLE Category ADD COLUMN sFoodType TEXT COLLATE NOCASE;
+INSERT INTO Category (CategoryType, CategoryCode, CategoryName, sFoodType) VALUES
+('shs', 'shs01', '普通膳食', '普通膳食'),
+('shs', 'shs02', '清真膳食', '清真膳食'),
+('ssdd', 'ssdd01', '食堂', '食堂'),
+('ssdd', 'ssdd02', '家庭', '家庭'),
+('sszq', 'sszq01', '上午', '上午'),
+('sszq', 'sszq02', '下午', '下午'),
+('zc', 'zc01', '正餐', '正餐'),
+('zc', 'zc02', '加餐', '加餐');
+
+-- 膳食模板的菜品类别及用量（DishTypeName 类别；sNatureId 食物类别，sSubNatureId 食物编码，sEnergy 能量 kcal/100g，FoodType 膳食类型，dFoodCount 用量 克）
+ALTER TABLE ModuleDetail ADD COLUMN ModuleID TEXT COLLATE NOCASE;
+ALTER TABLE ModuleDetail ADD COLUMN DishTypeName TEXT COLLATE NOCASE;
+ALTER TABLE ModuleDetail ADD COLUMN FoodType TEXT COLLATE NOCASE;
+ALTER TABLE ModuleDetail ADD COLUMN sNatureId TEXT COLLATE NOCASE;
+ALTER TABLE ModuleDetail ADD COLUMN sSubNatureId TEXT COLLATE NOCASE;
+ALTER TABLE ModuleDetail ADD COLUMN sEnergy TEXT COLLATE NOCASE;
+ALTER TABLE ModuleDetail ADD COLUMN dFoodCount REAL;
+
+-- 膳食日记（fid 为菜单，Scholar 为是否仍在录入）
+CREATE TABLE T_FOOD_DIARY (
+  fid TEXT COLLATE NOCASE,
+  Scholar TEXT COLLATE NOCASE,
+  DiaryDate TEXT COLLATE NOCASE
+);
+
+-- 套菜（菜谱）：menuID、FoodID、UnitName、LevelName（价格档次）为周菜谱读的列
+ALTER TABLE MenuDetail ADD COLUMN menuID TEXT COLLATE NOCASE;
+ALTER TABLE MenuDetail ADD COLUMN FoodID TEXT COLLATE NOCASE;
+ALTER TABLE MenuDetail ADD COLUMN UnitName TEXT COLLATE NOCASE;
+ALTER TABLE MenuDetail ADD COLUMN LevelName TEXT COLLATE NOCASE;
+
+-- 周菜谱（食堂 MC001，第一周）
+INSERT INTO Comm_WeekMenuMaster (DetailNo, uintcode, Date, OccurTimes, Meal, MDetailNo, MenuID, MenuDate, UnitCode, CateCode, BeginDate, EndDate, Saver, UserID, menu_id, menu_date, endMenu_date, create_date) VALUES
+('001012026001', '00101', '2026-12-01', 1, NULL, 'MC001', '001012026001', '2026-12-01 00:00:00', '00101', 'MC001', '2026-12-01', '2026-12-06', '2026-12-01', 'admin', '001012026001', '2026-12-01', '2026-12-06', '2026-12-01 00:00:00');
+
+INSERT INTO Comm_WeekMenuDetail (DetailNo, Food, MealCode, Quantity, MenuID, MealName, FoodID, FoodName, UnitName, FoodUnitCode) VALUES
+('001012026001', '01002', '1', 25000, '001012026001', '1', '01002', '小麦粉', 'kg', '25000'),
+('001012026001', '01001', '2', 50000, '001012026001', '2', '01001', '大米', 'kg', '50000'),
+('001012026001', '04001', '2', 60000, '001012026001', '2', '04001', '大白菜', 'kg', '60000');
+
+-- 就餐对象各餐次的餐数（营养补充的 RNI 倍数）
+CREATE TABLE Comm_CollectGradeSum (
+  CollectiveObjectID TEXT COLLATE NOCASE,
+  GradeCode TEXT COLLATE NOCASE,
+  Meal TEXT COLLATE NOCASE,
+  Tp REAL
+);
+
+-- 采集任务（gcdc_master 的采集列：FCTRL_GATHER_ID 任务，FCHR_MENU_NAME 菜谱，采集、收集日期，单位，模块 3 为食谱采集）
+ALTER TABLE gcdc_master ADD COLUMN FCTRL_GATHER_ID TEXT COLLATE NOCASE;
+ALTER TABLE gcdc_master ADD COLUMN FCHR_MENU_NAME TEXT COLLATE NOCASE;
+ALTER TABLE gcdc_master ADD COLUMN fd_gather_date TEXT COLLATE NOCASE;
+ALTER TABLE gcdc_master ADD COLUMN fd_collect_date TEXT COLLATE NOCASE;
+ALTER TABLE gcdc_master ADD COLUMN fs_unit TEXT COLLATE NOCASE;
+ALTER TABLE gcdc_master ADD COLUMN Fs_Module_Code TEXT COLLATE NOCASE;
+ALTER TABLE CollectObjectMaster ADD COLUMN fs_module_code TEXT COLLATE NOCASE;
+ALTER TABLE CollectObjectMaster ADD COLUMN fctrl_gather_Id TEXT COLLATE NOCASE;
+
+INSERT INTO gcdc_master (id, GC_CODE, associatecode, UnitCode, FCTRL_GATHER_ID, FCHR_MENU_NAME, fd_gather_date, fd_collect_date, fs_unit, Fs_Module_Code) VALUES
+('GT001', 'GT001', '1', '00101', '001012026001', '第一周菜谱', '2026-12-02', '2026-12-03', '00101', '3');
+
+INSERT INTO CollectObjectMaster (Name, Value, Label, fs_module_code, fctrl_gather_Id) VALUES
+('GatherTask', 'GT001', '第一周菜谱采集', '3', '001012026001');
+
+-- 膳食调查（食物营养质量小报）：调查对象（related_id）的调查主表及各餐的食物（meal B/L/D，u_ID 为 t_food 的食物）
+CREATE TABLE t_collect_gradeMaster (
+  related_id TEXT COLLATE NOCASE PRIMARY KEY,
+  name TEXT COLLATE NOCASE,
+  ismodified INTEGER DEFAULT 1
+);
+
+CREATE TABLE t_Collect_Grade (
+  related_Id TEXT COLLATE NOCASE,
+  special_no TEXT COLLATE NOCASE,
+  meal TEXT COLLATE NOCASE,
+  u_ID TEXT COLLATE NOCASE,
+  Quantity REAL,
+  QuantityUnit TEXT COLLATE NOCASE,
+  Rd_kcal REAL,
+  Gw_कCal REAL,
+  IsActive INTEGER DEFAULT 1,
+  SpecialMark TEXT COLLATE NOCASE
+);
+
+ALTER TABLE t_food ADD COLUMN u_ID TEXT COLLATE NOCASE;
+ALTER TABLE t_food ADD COLUMN food_name TEXT COLLATE NOCASE;
+ALTER TABLE t_food ADD COLUMN food_c_id TEXT COLLATE NOCASE;
+ALTER TABLE t_food ADD COLUMN FoodIntro TEXT COLLATE NOCASE;
+ALTER TABLE t_food ADD COLUMN DataSourceAuthorize REAL DEFAULT 100;
+UPDATE t_food SET u_ID = FOOD_NUMB, food_name = (SELECT FoodName FROM FoodInfo WHERE FoodCode = t_food.FOOD_NUMB), food_c_id = FOOD_CODE;
+
+INSERT INTO t_collect_gradeMaster (related_id, name, ismodified) VALUES
+('P001', '2026-12-05-张三', 1);
+
+INSERT INTO t_Collect_Grade (related_Id, special_no, meal, u_ID, Quantity, QuantityUnit, Rd_kcal, Gw_कCal, IsActive) VALUES
+('P001', 'B01002', 'B', '01002', 100, 'g', 350, 350, 1),
+('P001', 'L01001', 'L', '01001', 150, 'g', 520, 520, 1),
+('P001', 'D04001', 'D', '04001', 200, 'g', 30, 30, 1);
+
+-- 摄入对比：食物类别及推荐量，就餐对象的等级、各类别的上下限及摄入量，餐次的能量比例
+CREATE TABLE dict_category (
+  category_id TEXT COLLATE NOCASE PRIMARY KEY,
+  category_parent_id TEXT COLLATE NOCASE,
+  short_name TEXT COLLATE NOCASE,
+  weight_level REAL,
+  is_deleted INTEGER DEFAULT 0
+);
+
+CREATE TABLE nutr_edu_collectObject (
+  object_id TEXT COLLATE NOCASE,
+  grade_id TEXT COLLATE NOCASE,
+  status INTEGER DEFAULT 1,
+  is_deleted INTEGER DEFAULT 0
+);
+
+CREATE TABLE nutr_user_grade (
+  grade_id TEXT COLLATE NOCASE,
+  category_id TEXT COLLATE NOCASE,
+  high_limit REAL,
+  low_limit REAL
+);
+
+CREATE TABLE nutr_user_intake (
+  grade_id TEXT COLLATE NOCASE,
+  intake_grade_quantity REAL
+);
+
+CREATE TABLE dict_meal_time (
+  mealtime_name TEXT COLLATE NOCASE PRIMARY KEY,
+  mealtime_left_point REAL
+);
+
+INSERT INTO dict_meal_time (mealtime_name, mealtime_left_point) VALUES
+('早餐', 0.3),
+('午餐', 0.4),
+('晚餐', 0.3);

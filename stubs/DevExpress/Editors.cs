@@ -759,3 +759,74 @@ namespace DevExpress.XtraEditors
         }
     }
 }
+
+namespace DevExpress.XtraEditors.Controls
+{
+    /// <summary>An item of a radio group: its value and the text shown.</summary>
+    public class RadioGroupItem
+    {
+        public RadioGroupItem() { }
+        public RadioGroupItem(object value, string description) { Value = value; Description = description; }
+        public object Value { get; set; }
+        public string Description { get; set; }
+    }
+
+    public class RadioGroupItemCollection : List<RadioGroupItem>
+    {
+        public void AddRange(RadioGroupItem[] items) { base.AddRange(items); }
+    }
+}
+
+namespace DevExpress.XtraEditors.Repository
+{
+    public class RepositoryItemRadioGroup : RepositoryItem
+    {
+        public RadioGroupItemCollection Items { get; } = new RadioGroupItemCollection();
+    }
+}
+
+namespace DevExpress.XtraEditors
+{
+    /// <summary>Radio buttons for the items of its Properties; SelectedIndex and EditValue are the chosen item and its value.</summary>
+    public class RadioGroup : FlowLayoutPanel, ISupportInitialize
+    {
+        private int _selectedIndex = -1;
+
+        public RepositoryItemRadioGroup Properties { get; } = new RepositoryItemRadioGroup();
+
+        public int SelectedIndex
+        {
+            get { return _selectedIndex; }
+            set
+            {
+                _selectedIndex = value;
+                for (int i = 0; i < Controls.Count; i++)
+                    ((RadioButton)Controls[i]).Checked = i == value;
+            }
+        }
+
+        public object EditValue
+        {
+            get { return _selectedIndex >= 0 && _selectedIndex < Properties.Items.Count ? Properties.Items[_selectedIndex].Value : null; }
+            set { SelectedIndex = Properties.Items.FindIndex(item => Equals(item.Value, value)); }
+        }
+
+        public void BeginInit() { }
+
+        /// <summary>Lays out a radio button for each item.</summary>
+        public void EndInit()
+        {
+            Controls.Clear();
+            for (int i = 0; i < Properties.Items.Count; i++)
+            {
+                int index = i;
+                RadioButton button = new RadioButton { Text = Properties.Items[i].Description, AutoSize = true, Checked = i == _selectedIndex };
+                button.CheckedChanged += delegate { if (button.Checked) _selectedIndex = index; };
+                Controls.Add(button);
+            }
+        }
+    }
+
+    /// <summary>A bar that resizes the control docked beside it.</summary>
+    public class SplitterControl : Splitter { }
+}

@@ -61,6 +61,9 @@ namespace DevExpress.XtraGrid.Columns
     public class GridColumnCollection : List<GridColumn>
     {
         public void AddRange(GridColumn[] columns) { base.AddRange(columns); }
+
+        /// <summary>The column of the field, or null.</summary>
+        public GridColumn this[string fieldName] { get { return Find(column => column.FieldName == fieldName); } }
     }
 }
 
@@ -271,6 +274,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event EventHandler DoubleClick;
         public event KeyEventHandler KeyDown;
         public event KeyPressEventHandler KeyPress;
+        public event EventHandler Click;
 
         public GridViewAppearances Appearance { get; } = new GridViewAppearances();
         public GridOptionsCustomization OptionsCustomization { get; } = new GridOptionsCustomization();
@@ -381,6 +385,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 RowCellClick(this, new RowCellClickEventArgs(e, rowHandle, columnIndex >= 0 && columnIndex < shown.Count ? shown[columnIndex] : null));
             if (RowClick != null && rowHandle >= 0)
                 RowClick(this, new RowClickEventArgs(e, rowHandle));
+            if (Click != null) Click(this, EventArgs.Empty);
         }
 
         /// <summary>The text a cell shows: CustomColumnDisplayText has its say; a merged cell shows empty.</summary>

@@ -401,3 +401,34 @@ namespace DevExpress.XtraCharts
 
     public class PiePointOptions : PointOptions { }
 }
+
+namespace DevExpress.XtraCharts
+{
+    /// <summary>A chart on a screen: keeps its series and shows each point as a line of text
+    /// (series, argument, values).</summary>
+
+    public class ChartControl : System.Windows.Forms.Control, ISupportInitialize
+    {
+        public SeriesCollection Series { get; } = new SeriesCollection();
+        public ChartTitleCollection Titles { get; } = new ChartTitleCollection();
+        public Legend Legend { get; } = new Legend();
+
+        public void BeginInit() { }
+        public void EndInit() { }
+
+        protected override void OnPaint(System.Windows.Forms.PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            int top = 2;
+            foreach (Series series in Series)
+            {
+                foreach (SeriesPoint point in series.Points)
+                {
+                    System.Windows.Forms.TextRenderer.DrawText(e.Graphics, series.Name + "  " + point.Argument + "  " + string.Join(", ", point.Values),
+                        Font, new System.Drawing.Point(2, top), ForeColor);
+                    top += Font.Height + 2;
+                }
+            }
+        }
+    }
+}

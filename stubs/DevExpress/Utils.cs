@@ -66,3 +66,13 @@ namespace DevExpress.Utils
         public AppearanceObject Appearance { get { return _appearance; } }
     }
 }
+
+namespace DevExpress.Utils
+{
+    /// <summary>The tool tip controller of a form's controls: keeps the look it is given.</summary>
+    public class DefaultToolTipController : ToolTipController
+    {
+        public DefaultToolTipController() { }
+        public DefaultToolTipController(System.ComponentModel.IContainer container) : base(container) { }
+    }
+}

@@ -78,6 +78,99 @@ namespace ZD.COM.NutriStar
             return result;
         }
 
+        /// <summary>Amounts a day for a person of 60 kg (中国居民膳食指南 2016, the middle of each range): code, group, grams.</summary>
+        private static readonly string[,] Recommended =
+        {
+            { "GS", "谷薯类", "300" }, { "SC", "蔬菜类", "400" }, { "SG", "水果类", "275" }, { "RL", "畜禽鱼蛋类", "150" },
+            { "NL", "奶类", "300" }, { "DD", "大豆坚果类", "30" }, { "YZ", "烹调油", "27.5" }
+        };
+
+        /// <summary>Shares of a day's intake by meal: breakfast, lunch, dinner.</summary>
+        private static readonly string[] Meals = { "B", "L", "D" };
+        private static readonly double[] MealShares = { 0.3, 0.4, 0.3 };
+
+        /// <summary>
+        /// The recommended amounts a day of each food group for persons of the given weights (kg), scaled
+        /// from the amounts for 60 kg: RCCODE, typeName, RCCOUNTS (grams for them all), RCORFVALUE (1, grams of food).
+        /// </summary>
+        public DataTable GetRecommendCount(double[] weights)
+        {
+            double weight = 0;
+            foreach (double w in weights) weight += w;
+            DataTable result = new DataTable();
+            result.Columns.Add("RCCODE", typeof(string));
+            result.Columns.Add("typeName", typeof(string));
+            result.Columns.Add("RCCOUNTS", typeof(string));
+            result.Columns.Add("RCORFVALUE", typeof(string));
+            for (int i = 0; i < Recommended.GetLength(0); i++)
+                result.Rows.Add(Recommended[i, 0], Recommended[i, 1], Math.Round(double.Parse(Recommended[i, 2]) * weight / 60, 1).ToString(), "1");
+            return result;
+        }
+
+        /// <summary>
+        /// The standard of each meal (category_id B, L, D) as its share of a day's intake: short_name the meal, current_info the grams.
+        /// </summary>
+        public DataTable GetRecommendCount(DataTable byMeal)
+        {
+            DataTable result = new DataTable();
+            result.Columns.Add("category_id", typeof(string));
+            result.Columns.Add("short_name", typeof(string));
+            result.Columns.Add("current_info", typeof(string));
+            foreach (DataRow row in byMeal.Rows)
+                result.Rows.Add(row["meal"], row["meal"], row["quantity"]);
+            return result;
+        }
+
+        /// <summary>
+        /// A day's intake (the sum of intake_grade_quantity) divided among the meals: meal, quantity.
+        /// </summary>
+        public DataTable GetStandardByMeal(DataTable intake)
+        {
+            double day = 0;
+            foreach (DataRow row in intake.Rows)
+            {
+                double quantity;
+                if (double.TryParse(row["intake_grade_quantity"].ToString(), out quantity)) day += quantity;
+            }
+            DataTable result = new DataTable();
+            result.Columns.Add("meal", typeof(string));
+            result.Columns.Add("quantity", typeof(double));
+            for (int i = 0; i < Meals.Length; i++)
+                result.Rows.Add(Meals[i], Math.Round(day * MealShares[i], 1));
+            return result;
+        }
+
+        /// <summary>
+        /// The foods eaten (meal, Quantity) against the standard meals (meal, Quantity), meal by meal:
+        /// meal, actual and standard grams, and the actual as a percentage of the standard.
+        /// </summary>
+        public DataTable GetAnalyResultByMeal(DataTable foods, DataTable standard)
+        {
+            DataTable result = new DataTable();
+            result.Columns.Add("meal", typeof(string));
+            result.Columns.Add("actual", typeof(double));
+            result.Columns.Add("standard", typeof(double));
+            result.Columns.Add("ratio", typeof(double));
+            foreach (string meal in Meals)
+            {
+                double actual = SumByMeal(foods, meal);
+                double stand = SumByMeal(standard, meal);
+                result.Rows.Add(meal, actual, stand, stand == 0 ? 0 : Math.Round(actual * 100 / stand, 1));
+            }
+            return result;
+        }
+
+        private static double SumByMeal(DataTable table, string meal)
+        {
+            double sum = 0;
+            foreach (DataRow row in table.Rows)
+            {
+                double quantity;
+                if (row["meal"].ToString() == meal && double.TryParse(row["Quantity"].ToString(), out quantity)) sum += quantity;
+            }
+            return sum;
+        }
+
         private static void AddResult(DataTable result, string group, int kinds, int days, int standard)
         {
             double perDay = Math.Round((double)kinds / days, 1);

@@ -14,7 +14,6 @@ using Fenroza.Core.Win;
 using ZD.COM.NutriStar;
 using Fenroza.Common;
 using Fenroza.Community;
-using Excel = Microsoft.Office.Interop.Excel;
 
 namespace Fenroza.Community.Win
 {

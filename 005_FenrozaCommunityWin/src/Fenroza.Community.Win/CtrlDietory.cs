@@ -6,7 +6,6 @@ using System.Text.RegularExpressions;
 
 
 using DevExpress.XtraEditors;
-using DevExpress.LookAndFeel;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.Utils;
 
@@ -16,7 +15,6 @@ using DevExpress.XtraReports.UI;
 using Fenroza.Common;
 
 using Fenroza.Core.Win;
-using DevExpress.XtraPivotGrid;
 
 namespace Fenroza.Community.Win
 {
@@ -51,7 +49,7 @@ namespace Fenroza.Community.Win
                     hD9tjjVBrF.Text = dt_master.Rows[0]["endMenu_date"].ToString();
                 }
                 Y5SI20S9St("where menu_id='" + menuIdLiteral + "' ORDER BY XH ");
-                btnSearch_Click(null, null);
+                btnSearchMenu_Click(null, null);
                 btn_recalMenu_Click(null, null);
                 WqAt0ChwZo = "Modify";
                 myutOO28ee = menu_id;
@@ -64,7 +62,7 @@ namespace Fenroza.Community.Win
             }
         }
 
-        private void btnSearch_Click(object sender, EventArgs e)
+        private void btnSearchMenu_Click(object sender, EventArgs e)
         {
             try
             {
@@ -153,9 +151,7 @@ namespace Fenroza.Community.Win
                 foreach (DataRow rowt in tbResult.Rows)
                 {
                     rowt["需求量"] = Math.Round(Double.Parse(rowt["需求量"].ToString()), 1);
-                    if (rowt["序号"].ToString().IndexOf("004") < 0)
-                        rowt["需求量"] = rowt["需求量"] + "kg";
-                    if (rowt["序号"].ToString().IndexOf("006") < 0)
+                    if (rowt["序号"].ToString().IndexOf("004") < 0 && rowt["序号"].ToString().IndexOf("006") < 0)
                         rowt["需求量"] = rowt["需求量"] + "kg";
                 }
                 KPgQEduGhO.DataSource = tbResult;
@@ -298,7 +294,7 @@ namespace Fenroza.Community.Win
 
         string GenerateMenuIndex()
         {
-            DataTable tb = CommunityHelper.GetWeekMenuMaster(" where convert(varchar(10),create_date)+'' like '%'");
+            DataTable tb = CommunityHelper.GetWeekMenuMaster(" where convert(varchar(10),create_date)+'' like '%' order by menu_id desc");
             if (tb.Rows.Count > 0)
             {
                 string strMenuIndex = tb.Rows[0]["menu_id"].ToString();

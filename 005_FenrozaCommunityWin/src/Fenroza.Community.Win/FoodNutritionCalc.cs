@@ -4,7 +4,6 @@ using System.Data;
 using DevExpress.XtraGrid.Views.Grid;
 using Fenroza.Community;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Fenroza.Core.Win;
 using DevExpress.XtraEditors;
 

@@ -41,10 +41,12 @@ namespace Fenroza.Community
         }
 
         /// <summary>
-        /// 按条件取食物
+        /// 按条件取食物；带引号的编码（'01001'）取该食物
         /// </summary>
         public static DataTable GetFoodIdName(string condition)
         {
+            if (Regex.IsMatch(condition.Trim(), "^'[^']*'$"))
+                return Query("SELECT * FROM FoodInfo", "WHERE FoodCode = " + condition.Trim());
             return Query("SELECT * FROM FoodInfo", condition);
         }
 
@@ -76,11 +78,11 @@ namespace Fenroza.Community
         }
 
         /// <summary>
-        /// 全部菜谱的编码及名称
+        /// 全部菜谱的编码及名称（食堂菜谱的采集也以 FCTRL_GATHER_ID、FCHR_MENU_NAME 读）
         /// </summary>
         public static DataTable GetMenuName()
         {
-            return Query("SELECT MenuCode, MenuName FROM Menu", "ORDER BY MenuCode");
+            return Query("SELECT MenuCode, MenuName, MenuCode AS FCTRL_GATHER_ID, MenuName AS FCHR_MENU_NAME FROM Menu", "ORDER BY MenuCode");
         }
 
         public static DataTable GetMenuDetail(string condition)
@@ -111,10 +113,12 @@ namespace Fenroza.Community
         }
 
         /// <summary>
-        /// 模板明细；条件为空时是新模板的空明细
+        /// 模板明细；条件为空时是新模板的空明细，编码取该模板的明细
         /// </summary>
         public static DataTable GetModuleDetail(string condition)
         {
+            if (IsCode(condition))
+                return Query("SELECT * FROM ModuleDetail", "WHERE MODULECODE = '" + condition + "'");
             return Query("SELECT * FROM ModuleDetail", condition.Trim() == string.Empty ? "WHERE 1=0" : condition);
         }
 
@@ -450,6 +454,9 @@ namespace Fenroza.Community
         /// </summary>
         public static DataTable GetCollectMasterIdDate(string condition)
         {
+            // 食堂菜谱的采集任务：AND 开头的条件接在采集列（ct）上
+            if (Regex.IsMatch(condition.Trim(), @"^and\b", RegexOptions.IgnoreCase))
+                return Query("SELECT ct.* FROM gcdc_master ct", condition);
             return Query("SELECT id, pDate FROM gcdc_master", condition.Trim() == string.Empty ? "WHERE pDate IS NOT NULL ORDER BY pDate DESC" : condition);
         }
 
@@ -459,6 +466,87 @@ namespace Fenroza.Community
         public static DataTable GetCollectObjectDetail(string condition)
         {
             return Query("SELECT * FROM gcdc_detail", condition);
+        }
+
+        #endregion
+
+        #region 食堂菜谱
+
+        /// <summary>
+        /// 各食堂就餐人数的收集记录（MDetailNo 为食堂的记录；Morning、Noon、Sup、Evening 为各餐人数，totalFat、totalCho 为脂肪、碳水化合物的总量）
+        /// </summary>
+        public static DataTable GetCollectMealSums(string condition)
+        {
+            return Query("SELECT * FROM Comm_CollectMealSum", condition);
+        }
+
+        /// <summary>
+        /// 周菜谱的菜品：周菜谱界面的列（MealName 餐次编码，FoodUnitCode 每500人的用量 克），
+        /// 采购计划的列（编号、名称、序号 餐次编码、需求量 每500人 kg、单位、初始量，XH 为顺序）及摄入的列
+        /// </summary>
+        public static DataTable GetWeekMenuFood(string condition)
+        {
+            return Query("SELECT d.rowid AS XH, m.menu_id, d.MenuID, d.MealName, d.FoodID, d.FoodName, d.UnitName, d.MenuName, d.PriceLevel, d.FoodUnitCode, "
+                + "d.Food AS 编号, f.FoodName AS 名称, d.MealCode AS 序号, d.Quantity / 1000.0 AS 需求量, f.unitName AS 单位, d.Quantity / 1000.0 AS 初始量, "
+                + "'' AS FoodType, '' AS sNatureId, '' AS sEnergy, '' AS sSubNatureId, '' AS sNatureName, '' AS sSubNatureName, '' AS dFoodCount, '' AS sDescribe "
+                + "FROM Comm_WeekMenuDetail d JOIN Comm_WeekMenuMaster m ON m.DetailNo = d.DetailNo LEFT JOIN FoodInfo f ON f.FoodCode = d.Food", condition);
+        }
+
+        /// <summary>
+        /// 保存周菜谱：表头（一份菜单一条，DetailNo 为菜单编号，MDetailNo 为食堂）及其菜品（整体替换；
+        /// 采购计划以 Food、MealCode、Quantity 读菜品，以 menu_id、menu_date、endMenu_date 读菜单）
+        /// </summary>
+        public static string SaveWeekMenu(DataTable head, DataTable food, string unitCode)
+        {
+            foreach (DataRow row in head.Rows)
+            {
+                row["DetailNo"] = row["menu_id"] = row["MenuID"];
+                row["MDetailNo"] = row["CateCode"];
+                row["uintcode"] = unitCode;
+                row["menu_date"] = row["BeginDate"];
+                row["endMenu_date"] = row["EndDate"];
+                row["create_date"] = row["MenuDate"];
+            }
+            DataTable detail = GetWeekMunuDetail("WHERE 1=0");
+            foreach (DataRow row in food.Rows)
+            {
+                DataRow dish = detail.NewRow();
+                foreach (DataColumn column in detail.Columns)
+                {
+                    if (food.Columns.Contains(column.ColumnName))
+                        dish[column.ColumnName] = row[column.ColumnName];
+                }
+                dish["DetailNo"] = row["MenuID"];
+                dish["Food"] = row["FoodID"];
+                dish["MealCode"] = row["MealName"];
+                dish["Quantity"] = row["FoodUnitCode"];
+                detail.Rows.Add(dish);
+            }
+            return SaveMasterDetail(Table("Comm_WeekMenuMaster", "DetailNo"), DateText(head, "MenuDate", "create_date"), Table("Comm_WeekMenuDetail"), detail, true);
+        }
+
+        /// <summary>
+        /// 删除食堂的一份周菜谱及其菜品
+        /// </summary>
+        public static string DeleteWeekMenu(string menuId, string cateCode)
+        {
+            string menu = "DetailNo='" + Escape(menuId) + "'";
+            return InTransaction("1|删除成功！", () => Table("Comm_WeekMenuDetail").Delete(menu),
+                () => Table("Comm_WeekMenuMaster", "DetailNo").Delete(menu + " AND MDetailNo='" + Escape(cateCode) + "'"));
+        }
+
+        /// <summary>
+        /// 就餐对象的餐数：条件（CollectiveObjectID、GradeCode）加所列餐次（mealCode 中的 B、L、D）的合计 Tp；
+        /// 完整的 SELECT 原样执行；以 "in('" 结尾的查询接上所列编号
+        /// </summary>
+        public static DataTable GetGradeSumFromCollect(string condition, string mealCode)
+        {
+            string text = condition.Trim();
+            if (text.EndsWith("in('"))
+                return Query(text + string.Join("','", Regex.Split(mealCode ?? string.Empty, "(?<=\\d{4})(?=\\d)")) + "')", null);
+            if (Regex.IsMatch(text, @"^select\b", RegexOptions.IgnoreCase))
+                return Query(text, null);
+            return Query("SELECT SUM(Tp) AS Tp FROM Comm_CollectGradeSum", text + " AND instr('" + Escape(mealCode ?? string.Empty) + "', Meal) > 0");
         }
 
         #endregion

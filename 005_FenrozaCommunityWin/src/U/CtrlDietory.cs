@@ -1,26 +1,12 @@
 using System.Data;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using Fenroza.Core.Complex;
-using Fenroza.Community.Complex;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraEditors;
 using DevExpress.XtraCharts;
-using PinyinLib;
-using Fenroza.Core.Win.Statistics;
-using Fenroza.Core.Statistics;
 using Fenroza.Core.Win;
-using DevExpress.XtraPivotGrid;
-using DevExpress.XtraCharts.Native;
 using DevExpress.XtraPrinting;
-using Fenroza.Core.Win.WXForm.Task;
-using DevExpress.Utils.Menu;
 using DevExpress.XtraTreeList.Nodes;
-using DevExpress.XtraEditors.CustomPaint;
-using Fenroza.Common.Global;
-using Fenroza.Common.Win;
-using Fenroza.Common.Win.ImportRunner;
-using Fenroza.Common.XtraForm;
 
 namespace Fenroza.Community.Win {
     public partial class CtrlDietory: CtrlBase {

@@ -105,8 +105,8 @@ namespace Fenroza.Community.Win
 					DataTable table = kE7QebEtJY.DataSource as DataTable;
 					table.Rows.RemoveAt(rowHandle);
 					this.Tag = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26018);
-					VK0IDxyU4Y(null, null);
-					VcPIbBFG87(null, null);
+					btn_recalMenu_Click(null, null);
+					btnCalculate_Click(null, null);
 				}
 			}
 			catch (Exception ex)
@@ -132,8 +132,8 @@ namespace Fenroza.Community.Win
 						DataTable food = CommunityHelper.GetFoodIdName(CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26068) + EscapeSqlLiteral(s30Q2dU7nW.Text.Trim().ToString()) + CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26104));
 						row[CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26110)] = food.Rows[0][CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26132)].ToString();
 						this.Tag = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26154);
-						VK0IDxyU4Y(null, null);
-						VcPIbBFG87(null, null);
+						btn_recalMenu_Click(null, null);
+						btnCalculate_Click(null, null);
 					}
 				}
 				else
@@ -279,8 +279,8 @@ namespace Fenroza.Community.Win
 						vWgQbs6HBF.Focus();
 						vWgQbs6HBF.SelectAll();
 					}
-					VK0IDxyU4Y(null, null);
-					VcPIbBFG87(null, null);
+					btn_recalMenu_Click(null, null);
+					btnCalculate_Click(null, null);
 				}
 			}
 		}
@@ -449,8 +449,8 @@ namespace Fenroza.Community.Win
 			{
 				if (iwRtiB68ai != "")
 				{
-					VK0IDxyU4Y(null, null);
-					VcPIbBFG87(null, null);
+					btn_recalMenu_Click(null, null);
+					btnCalculate_Click(null, null);
 				}
 			}
 			catch (Exception ex)

@@ -2,21 +2,17 @@ using Fenroza.Core.Win;
 using System;
 using System.Data;
 using DevExpress.XtraEditors;
-using Fenroza.Common.Win;
 using DevExpress.XtraGrid.Views.Grid;
 using System.Windows.Forms;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraCharts;
 using System.Data.SqlClient;
 using System.Net.Mail;
 using ZD.COM.NutriStar;
 using DevExpress.XtraEditors.Controls;
 using Fenroza.Core;
-using Fenroza.Community.Common;
 
 namespace Fenroza.Community.Win
 {
@@ -148,7 +144,7 @@ namespace Fenroza.Community.Win
                     cmdAddDiary_Click(null, null);
 
                 }
-                sbSql("update  T_FOOD_DIARY set Scholar='False' where fid='");
+                sbSql("update  T_FOOD_DIARY set Scholar='False' where fid='" + myutOO28ee.Replace("'", "''") + "'");
 
                 DataTable viewPop = this.eqLY7dv39h.DataSource as DataTable;
 
@@ -171,7 +167,7 @@ namespace Fenroza.Community.Win
                         string sSubNatureId = viewPop.Rows[i]["sSubNatureId"].ToString();
                         string sFoodType = viewPop.Rows[i]["FoodType"].ToString();
 
-                        insertFoodList(sFoodType, sEnergy, sSubNatureId, sNatureId, dFoodCount);
+                        insertFoodList(sFoodType, sNatureId, sEnergy, sSubNatureId, dFoodCount);
                     }
                 }
                 
