@@ -150,7 +150,10 @@ namespace Fenroza.Tests
             Assert.Equal(new[] { "早餐", "中餐", "中餐" }, Column(plan, "单位"));
 
             Call(screen, "Ux6tEmEEgj");
-            Assert.IsType<RibbonFormReport>(Assert.Single(Dialogs));
+            Form report = Assert.IsType<RibbonFormReport>(Assert.Single(Dialogs));
+            string text = report.Controls["Report"].Text;
+            Assert.Contains("采购日期：2026-12-06", text);
+            Assert.Contains("3\t大白菜\t52.2kg\t中餐", text);
             Assert.Empty(Messages);
         }
 
@@ -269,6 +272,25 @@ namespace Fenroza.Tests
             Call(screen, "cmdAddItem_Click");
             Call(screen, "cmdCancel_Click");
             Assert.False(Get<PanelControl>(screen, "FsyYphX5Ev").Visible);
+        }
+        [Fact]
+        public void Gather_SchedulesListedByCollectDatesAndATaskChosen()
+        {
+            CtrlBase screen = Open<CtrlBase>("00211");
+            Assert.Equal(new object[] { "早餐", "午餐", "晚餐" }, Get<ComboBoxEdit>(screen, "cbGatherTime").Properties.Items.ToArray());
+            Type(screen, "tdtpCollectDate_End", "2026-12-31");
+            Type(screen, "tdtpCollectDate_Begin", "2026-12-01");
+            DataTable schedules = Grid(screen, "gcCollectSchedule");
+            Assert.Equal(new[] { "001012026001" }, Column(schedules, "FCTRL_GATHER_ID"));
+            Type(screen, "tdtpCollectDate_Begin", "2026-12-03");
+            Assert.Empty(Grid(screen, "gcCollectSchedule").Rows);
+
+            Type(screen, "tdtpCollectDate_Begin", "2026-12-01");
+            Get<GridView>(screen, "gvCollectSchedule").FocusedRowHandle = 0;
+            Call(screen, "lbCollectSchedule_Click");
+            Assert.Equal("第一周菜谱", Get<TextEdit>(screen, "txtMenuName").Text);
+            Assert.Equal(new[] { "01001", "01002", "04001" }, Column(Grid(screen, "gcFoodList"), "Food"));
+            Assert.Empty(Messages);
         }
     }
 }

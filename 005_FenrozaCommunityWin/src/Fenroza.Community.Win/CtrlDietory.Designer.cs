@@ -400,7 +400,7 @@ namespace Fenroza.Community.Win
             lbCollectSchedule = new ListBoxControl { Location = new Point(0, 58), Size = new Size(180, 440) };
             lbFood = new ListBoxControl { Location = new Point(184, 58), Size = new Size(120, 440) };
             gcFoodList = new GridControl { Location = new Point(308, 58), Size = new Size(360, 300) };
-            gvFoodList = NewGrid(gcFoodList, Column("Food_Id", "食物"), Column("Quantity", "用量"), Column("Heat", "推荐量"));
+            gvFoodList = NewGrid(gcFoodList, Column("Food", "食物"), Column("FoodName", "名称"), Column("MealCode", "餐次"), Column("Quantity", "用量(克/500人)"));
             gcMaterialInput = new GridControl { Location = new Point(308, 362), Size = new Size(360, 136) };
             gvMaterialInput = NewGrid(gcMaterialInput, Column("recipes_id", "菜谱"), Column("ingredient_code", "配料编码"),
                 Column("ingredient_name", "配料"), Column("dosage", "用量"));

@@ -240,8 +240,8 @@ namespace Fenroza.Community.Win
             string conditionTimeBegin = "";
             string conditionTimeEnd = "";
             string conditionLbCollectSchedule = "";
-            conditionTimeBegin = this.tdtpGatherDate.Text.Trim().ToString();
-            conditionTimeEnd = this.tdtpCollectDate.Text.Trim().ToString();
+            conditionTimeBegin = this.tdtpCollectDate_Begin.Text.Trim().ToString();
+            conditionTimeEnd = this.tdtpCollectDate_End.Text.Trim().ToString();
             if (conditionTimeBegin != "" && conditionTimeEnd != "")
             {
                 conditionLbCollectSchedule = conditionLbCollectSchedule + " and fd_gather_date>to_date('" + EscapeLiteral(conditionTimeBegin) + "','yyyy-mm-dd') and fd_gather_date<to_date('" + EscapeLiteral(conditionTimeEnd) + "','yyyy-mm-dd') and fs_unit='" + EscapeLiteral(GlobalHelper.UserUnitCode) + "' and ct.Fs_Module_Code=3 order by fd_collect_date desc";
