@@ -217,6 +217,8 @@ namespace Fenroza.Community.Win
         private void Supplement(int persons)
         {
             DataTable menu = kE7QebEtJY.DataSource as DataTable;
+            if (menu == null)
+                return;
             string[,] nutrients = { { "蛋白质", "PROTEIN" }, { "脂肪", "FAT" }, { "碳水化合物", "CHO" } };
             for (int i = 0; i < nutrients.GetLength(0); i++)
             {
@@ -251,7 +253,7 @@ namespace Fenroza.Community.Win
                 if (gBUQIfp7jJ.Columns[column.ColumnName] == null && (column.ColumnName == "蛋白质" || column.ColumnName == "脂肪" || column.ColumnName == "碳水化合物"))
                     gBUQIfp7jJ.Columns.Add(new DevExpress.XtraGrid.Columns.GridColumn { FieldName = column.ColumnName, Caption = column.ColumnName + "(g)", Name = column.ColumnName, Visible = true, VisibleIndex = gBUQIfp7jJ.Columns.Count });
             }
-            kE7QebEtJY.RefreshDataSource();
+            kE7QebEtJY.DataSource = menu;
         }
 
         #endregion
@@ -299,12 +301,12 @@ namespace Fenroza.Community.Win
         }
 
         /// <summary>
-        /// 刷新摄入列表
+        /// 刷新摄入列表（及其新加的列）
         /// </summary>
         private void updateFoodList(object sender, EventArgs e)
         {
             viewListFood_FocusedColumnChanged(sender, e);
-            kE7QebEtJY.RefreshDataSource();
+            kE7QebEtJY.DataSource = kE7QebEtJY.DataSource;
         }
 
         /// <summary>
