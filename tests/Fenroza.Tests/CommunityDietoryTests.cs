@@ -292,5 +292,23 @@ namespace Fenroza.Tests
             Assert.Equal(new[] { "01001", "01002", "04001" }, Column(Grid(screen, "gcFoodList"), "Food"));
             Assert.Empty(Messages);
         }
+        [Fact]
+        public void CollectRecords_SearchedWithTheCanteensDiners()
+        {
+            CtrlBase screen = OpenFor("MC001");
+            Type(screen, "tbSearchCollect", "MC");
+            Call(screen, "btn_SearchCollect_Click");
+            Assert.Equal(new[] { "MC001", "MC002" }, Column(Grid(screen, "zA2QWVmpU6"), "MDetailNo"));
+            Assert.Equal(new[] { "230", "20" }, Column(Grid(screen, "LyjQVGNk1f"), "Quantity"));
+            Assert.Empty(Messages);
+        }
+
+        [Fact]
+        public void Bulletin_RefusedWithoutAPerson()
+        {
+            CtrlBase screen = Open<CtrlBase>("00211");
+            Call(screen, "btnView_Click");
+            Assert.Equal(new[] { "请选择调查对象！" }, Messages);
+        }
     }
 }

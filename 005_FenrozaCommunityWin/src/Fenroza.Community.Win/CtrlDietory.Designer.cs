@@ -272,6 +272,7 @@ namespace Fenroza.Community.Win
             gBUQIfp7jJ.CustomColumnDisplayText += new CustomColumnDisplayTextEventHandler(Ak6teGSdjV);
             gBUQIfp7jJ.CellMerge += new CellMergeEventHandler(kqatqA7hmV);
             gBUQIfp7jJ.KeyDown += new KeyEventHandler(NNMtZOHvtY);
+            kE7QebEtJY.EditorKeyDown += new KeyEventHandler(WevtnQO97y);
 
             KPgQEduGhO = new GridControl { Location = new Point(630, 32), Size = new Size(370, 250) };
             NewGrid(KPgQEduGhO, Column("名称", "名称"), Column("需求量", "采购量"), Column("单位", "餐次"));

@@ -457,12 +457,12 @@ namespace CLHZdtR5XkDjeT7sCp
             { 25468, "午点" },
             { 25484, "晚餐" },
             { 25500, "晚点" },
-            // 餐次：名称 → 编码（0），编码 → 名称（1）
+            // 餐次：名称 → 编码（0），编码 → 名称（1，没有餐次的行为空）
             { 25516, "WHERE DictType = 'A' AND DictDesc = '" },
             { 25554, "'" },
             { 25560, "DictCode" },
-            { 25592, "WHERE DictType = 'A' AND DictCode = '" },
-            { 25630, "'" },
+            { 25592, "SELECT COALESCE((SELECT DictDesc FROM MealTimeDict WHERE DictType = 'A' AND DictCode = '" },
+            { 25630, "'), '') AS DictDesc" },
             { 25636, "DictDesc" },
             { 25668, "" },
             // 菜品列表：餐次列显示餐次编码（序号）的名称
