@@ -243,7 +243,7 @@ namespace Fenroza.Community.Win
             this.xrTableCell17.Text = "营养素";
             this.xrTableCell17.Weight = 1D;
             this.xrTableCell18.Name = "xrTableCell18";
-            this.xrTableCell18.Text = "单位";
+            this.xrTableCell18.Text = "推荐总量";
             this.xrTableCell18.Weight = 1D;
             this.xrTableCell19.Name = "xrTableCell19";
             this.xrTableCell19.Text = "摄入量";
@@ -640,19 +640,19 @@ namespace Fenroza.Community.Win
             this.xrTableCell1.Text = "餐次";
             this.xrTableCell1.Weight = 1D;
             this.xrTableCell2.Name = "xrTableCell2";
-            this.xrTableCell2.Text = "实际能量(千卡)";
+            this.xrTableCell2.Text = "实际摄入量(克)";
             this.xrTableCell2.Weight = 1D;
             this.xrTableCell3.Name = "xrTableCell3";
-            this.xrTableCell3.Text = "标准能量(千卡)";
+            this.xrTableCell3.Text = "标准摄入量(克)";
             this.xrTableCell3.Weight = 1D;
             this.xrTableCell4.Name = "xrTableCell4";
-            this.xrTableCell4.Text = "实际占比(%)";
+            this.xrTableCell4.Text = "比值(%)";
             this.xrTableCell4.Weight = 1D;
             this.xrTableCell5.Name = "xrTableCell5";
-            this.xrTableCell5.Text = "标准占比(%)";
+            this.xrTableCell5.Text = "实际(克)";
             this.xrTableCell5.Weight = 1D;
             this.xrTableCell6.Name = "xrTableCell6";
-            this.xrTableCell6.Text = "评价";
+            this.xrTableCell6.Text = "标准(克)";
             this.xrTableCell6.Weight = 1D;
             // 
             // xrTableRow2
@@ -678,7 +678,7 @@ namespace Fenroza.Community.Win
             this.xrChart.LocationFloat = new DevExpress.Utils.PointFloat(0F, 90F);
             this.xrChart.SizeF = new System.Drawing.SizeF(650F, 200F);
             this.xrChart.Name = "xrChart";
-            this.xrChart.Titles.Add(new DevExpress.XtraCharts.ChartTitle { Text = "三餐能量分配" });
+            this.xrChart.Titles.Add(new DevExpress.XtraCharts.ChartTitle { Text = "三餐摄入量分配" });
             this.xrChart.Series.Add(new DevExpress.XtraCharts.Series { Name = "实际" });
             this.xrChart.Series.Add(new DevExpress.XtraCharts.Series { Name = "标准" });
             // 
