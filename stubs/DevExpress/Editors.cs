@@ -717,7 +717,6 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    /// <summary>A check box with its caption; Checked is its value.</summary>
     /// <summary>Radio buttons, one for each item; the value is the chosen item's value.</summary>
     public class RadioGroup : BaseEdit
     {
@@ -782,6 +781,7 @@ namespace DevExpress.XtraEditors
         }
     }
 
+    /// <summary>A check box with its caption; Checked is its value.</summary>
     public class CheckEdit : BaseEdit
     {
         private readonly RepositoryItemCheckEdit _properties = new RepositoryItemCheckEdit();
@@ -893,4 +893,10 @@ namespace DevExpress.XtraEditors
             }
         }
     }
+}
+
+namespace DevExpress.XtraEditors
+{
+    /// <summary>A bar that resizes the control docked beside it.</summary>
+    public class SplitterControl : Splitter { }
 }

@@ -295,6 +295,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event EventHandler DoubleClick;
         public event KeyEventHandler KeyDown;
         public event KeyPressEventHandler KeyPress;
+        public event EventHandler Click;
 
         public GridViewAppearances Appearance { get; } = new GridViewAppearances();
         public GridOptionsCustomization OptionsCustomization { get; } = new GridOptionsCustomization();
@@ -417,6 +418,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 RowCellClick(this, new RowCellClickEventArgs(e, rowHandle, columnIndex >= 0 && columnIndex < shown.Count ? shown[columnIndex] : null));
             if (RowClick != null && rowHandle >= 0)
                 RowClick(this, new RowClickEventArgs(e, rowHandle));
+            if (Click != null) Click(this, EventArgs.Empty);
         }
 
         /// <summary>The text a cell shows: CustomColumnDisplayText has its say; a merged cell shows empty.</summary>
