@@ -1,6 +1,12 @@
+using System.Drawing;
+using DevExpress.Utils;
+using DevExpress.XtraCharts;
+using DevExpress.XtraPrinting;
+using DevExpress.XtraReports.UI;
+
 namespace Fenroza.Community.Win
 {
-    public partial class XtraDietory : DevExpress.XtraReports.UI.XtraReport
+    public partial class XtraDietory : XtraReport
     {
         /// <summary>各类食物摄入：element_name、units、jcz、pdrbj、sfdsz、pjsr</summary>
         public System.Data.DataTable dtElement;
@@ -17,6 +23,20 @@ namespace Fenroza.Community.Win
 
         private System.ComponentModel.IContainer components = null;
 
+        private XRLabel xlbl_Title;
+        private XRLabel xlbl_Date;
+        private XRLabel llblyingyansg;
+        private XRTable tab_DRI;
+        private XRTable xTG_DID;
+        private XRTable xTG_xyjk;
+        private XRTable xTG_pro;
+        private XRTable xTG_energy;
+        private XRChart xrChart1;
+        private XRChart xrChart2;
+        private XRChart xrChart3;
+
+        private static readonly Font Heading = new Font("宋体", 11F, FontStyle.Bold);
+
         public XtraDietory()
         {
             InitializeComponent();
@@ -31,1110 +51,99 @@ namespace Fenroza.Community.Win
             base.Dispose(disposing);
         }
 
-        #region Designer generated code
-
         /// <summary>
-        /// 报表布局：抬头（单位、标题、评价对象及日期），各类食物摄入量及建议，饮食结构，脂肪酸，蛋白质，能量
+        /// 报表布局（与食物营养质量小报相同）：抬头（单位、标题、评价对象及日期），各类食物摄入量及建议，饮食结构，
+        /// 脂肪酸，蛋白质，能量
         /// </summary>
         private void InitializeComponent()
         {
-            this.Detail = new DevExpress.XtraReports.UI.DetailBand();
-            this.TopMargin = new DevExpress.XtraReports.UI.TopMarginBand();
-            this.BottomMargin = new DevExpress.XtraReports.UI.BottomMarginBand();
-            this.GroupHeader1 = new DevExpress.XtraReports.UI.GroupHeaderBand();
-            this.DetailReport = new DevExpress.XtraReports.UI.DetailReportBand();
-            this.Detail1 = new DevExpress.XtraReports.UI.DetailBand();
-            this.DetailReport1 = new DevExpress.XtraReports.UI.DetailReportBand();
-            this.Detail2 = new DevExpress.XtraReports.UI.DetailBand();
-            this.DetailReport2 = new DevExpress.XtraReports.UI.DetailReportBand();
-            this.Detail3 = new DevExpress.XtraReports.UI.DetailBand();
-            this.DetailReport3 = new DevExpress.XtraReports.UI.DetailReportBand();
-            this.Detail4 = new DevExpress.XtraReports.UI.DetailBand();
-            this.DetailReport4 = new DevExpress.XtraReports.UI.DetailReportBand();
-            this.Detail5 = new DevExpress.XtraReports.UI.DetailBand();
-            this.xrLabel1 = new DevExpress.XtraReports.UI.XRLabel();
-            this.xlbl_Date = new DevExpress.XtraReports.UI.XRLabel();
-            this.xrLabel3 = new DevExpress.XtraReports.UI.XRLabel();
-            this.xrLabel4 = new DevExpress.XtraReports.UI.XRLabel();
-            this.xrLabel5 = new DevExpress.XtraReports.UI.XRLabel();
-            this.xrLabel6 = new DevExpress.XtraReports.UI.XRLabel();
-            this.xrLabel7 = new DevExpress.XtraReports.UI.XRLabel();
-            this.xrLabel8 = new DevExpress.XtraReports.UI.XRLabel();
-            this.xlbl_Title = new DevExpress.XtraReports.UI.XRLabel();
-            this.xrLabel10 = new DevExpress.XtraReports.UI.XRLabel();
-            this.xTG_xyjk = new DevExpress.XtraReports.UI.XRTable();
-            this.xrTableRow1 = new DevExpress.XtraReports.UI.XRTableRow();
-            this.xrTableCell1 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell2 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell3 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell4 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell5 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell6 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableRow2 = new DevExpress.XtraReports.UI.XRTableRow();
-            this.xrTableCell7 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell8 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell9 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell10 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell11 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell12 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xTG_DID = new DevExpress.XtraReports.UI.XRTable();
-            this.xrTableRow3 = new DevExpress.XtraReports.UI.XRTableRow();
-            this.xrTableCell13 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell14 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableRow4 = new DevExpress.XtraReports.UI.XRTableRow();
-            this.xrTableCell15 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell16 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.tab_DRI = new DevExpress.XtraReports.UI.XRTable();
-            this.xrTableRow5 = new DevExpress.XtraReports.UI.XRTableRow();
-            this.xrTableCell17 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell18 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell19 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell20 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell21 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell107 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableRow6 = new DevExpress.XtraReports.UI.XRTableRow();
-            this.xrTableCell22 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell23 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell24 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell25 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell26 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell108 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableRow7 = new DevExpress.XtraReports.UI.XRTableRow();
-            this.xrTableCell27 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell28 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell29 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell30 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell31 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell109 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableRow8 = new DevExpress.XtraReports.UI.XRTableRow();
-            this.xrTableCell32 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell33 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell34 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell35 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell36 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell110 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableRow9 = new DevExpress.XtraReports.UI.XRTableRow();
-            this.xrTableCell37 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell38 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell39 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell40 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell41 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell111 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableRow10 = new DevExpress.XtraReports.UI.XRTableRow();
-            this.xrTableCell42 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell43 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell44 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell45 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell46 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell112 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableRow11 = new DevExpress.XtraReports.UI.XRTableRow();
-            this.xrTableCell47 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell48 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell49 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell50 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell51 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell113 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableRow12 = new DevExpress.XtraReports.UI.XRTableRow();
-            this.xrTableCell52 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell53 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell54 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell55 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell56 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell114 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableRow13 = new DevExpress.XtraReports.UI.XRTableRow();
-            this.xrTableCell57 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell58 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell59 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell60 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell61 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell115 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableRow14 = new DevExpress.XtraReports.UI.XRTableRow();
-            this.xrTableCell62 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell63 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell64 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell65 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell66 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell116 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableRow15 = new DevExpress.XtraReports.UI.XRTableRow();
-            this.xrTableCell67 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell68 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell69 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell70 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell71 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell117 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableRow16 = new DevExpress.XtraReports.UI.XRTableRow();
-            this.xrTableCell72 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell73 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell74 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell75 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell76 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell118 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xTG_pro = new DevExpress.XtraReports.UI.XRTable();
-            this.xrTableRow17 = new DevExpress.XtraReports.UI.XRTableRow();
-            this.xrTableCell77 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell78 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell79 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell80 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableRow18 = new DevExpress.XtraReports.UI.XRTableRow();
-            this.xrTableCell81 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell82 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell83 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell84 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableRow19 = new DevExpress.XtraReports.UI.XRTableRow();
-            this.xrTableCell85 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell86 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell87 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell88 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableRow20 = new DevExpress.XtraReports.UI.XRTableRow();
-            this.xrTableCell89 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell90 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell91 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell92 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xTG_energy = new DevExpress.XtraReports.UI.XRTable();
-            this.xrTableRow21 = new DevExpress.XtraReports.UI.XRTableRow();
-            this.xrTableCell93 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell94 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell95 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableRow22 = new DevExpress.XtraReports.UI.XRTableRow();
-            this.xrTableCell96 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell97 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell98 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableRow23 = new DevExpress.XtraReports.UI.XRTableRow();
-            this.xrTableCell99 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell100 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell101 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableRow24 = new DevExpress.XtraReports.UI.XRTableRow();
-            this.xrTableCell102 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell103 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell104 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableRow25 = new DevExpress.XtraReports.UI.XRTableRow();
-            this.xrTableCell105 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrTableCell106 = new DevExpress.XtraReports.UI.XRTableCell();
-            this.xrChart1 = new DevExpress.XtraReports.UI.XRChart();
-            this.xrChart2 = new DevExpress.XtraReports.UI.XRChart();
-            this.xrChart3 = new DevExpress.XtraReports.UI.XRChart();
-            this.llblyingyansg = new DevExpress.XtraReports.UI.XRLabel();
-            this.xrPageInfo1 = new DevExpress.XtraReports.UI.XRPageInfo();
-            this.xrPageInfo2 = new DevExpress.XtraReports.UI.XRPageInfo();
-            this.xrLine1 = new DevExpress.XtraReports.UI.XRLine();
-            ((System.ComponentModel.ISupportInitialize)(this.xTG_xyjk)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.xTG_DID)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.tab_DRI)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.xTG_pro)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.xTG_energy)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.xrChart1)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.xrChart2)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.xrChart3)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
-            // 
-            // Detail
-            // 
-            this.Detail.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
-            this.xrLabel1,
-            this.tab_DRI,
-            this.xrLabel8,
-            this.llblyingyansg});
-            this.Detail.HeightF = 560F;
-            this.Detail.Name = "Detail";
-            // 
-            // xrLabel1
-            // 
-            this.xrLabel1.Font = new System.Drawing.Font("宋体", 11F, System.Drawing.FontStyle.Bold);
-            this.xrLabel1.LocationFloat = new DevExpress.Utils.PointFloat(0F, 10F);
-            this.xrLabel1.SizeF = new System.Drawing.SizeF(650F, 25F);
-            this.xrLabel1.Name = "xrLabel1";
-            this.xrLabel1.Text = "一、各类食物摄入量";
-            // 
-            // tab_DRI
-            // 
-            this.tab_DRI.Borders = DevExpress.XtraPrinting.BorderSide.All;
-            this.tab_DRI.LocationFloat = new DevExpress.Utils.PointFloat(0F, 40F);
-            this.tab_DRI.SizeF = new System.Drawing.SizeF(650F, 300F);
-            this.tab_DRI.Name = "tab_DRI";
-            this.tab_DRI.Rows.AddRange(new DevExpress.XtraReports.UI.XRTableRow[] {this.xrTableRow5, this.xrTableRow6, this.xrTableRow7, this.xrTableRow8, this.xrTableRow9, this.xrTableRow10, this.xrTableRow11, this.xrTableRow12, this.xrTableRow13, this.xrTableRow14, this.xrTableRow15, this.xrTableRow16});
-            // 
-            // xrTableRow5
-            // 
-            this.xrTableRow5.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {this.xrTableCell17, this.xrTableCell18, this.xrTableCell19, this.xrTableCell20, this.xrTableCell21, this.xrTableCell107});
-            this.xrTableRow5.Name = "xrTableRow5";
-            this.xrTableRow5.Weight = 1D;
-            this.xrTableCell17.Name = "xrTableCell17";
-            this.xrTableCell17.Text = "食物类别";
-            this.xrTableCell17.Weight = 1D;
-            this.xrTableCell18.Name = "xrTableCell18";
-            this.xrTableCell18.Text = "单位";
-            this.xrTableCell18.Weight = 1D;
-            this.xrTableCell19.Name = "xrTableCell19";
-            this.xrTableCell19.Text = "摄入量";
-            this.xrTableCell19.Weight = 1D;
-            this.xrTableCell20.Name = "xrTableCell20";
-            this.xrTableCell20.Text = "推荐量";
-            this.xrTableCell20.Weight = 1D;
-            this.xrTableCell21.Name = "xrTableCell21";
-            this.xrTableCell21.Text = "比值(%)";
-            this.xrTableCell21.Weight = 1D;
-            this.xrTableCell107.Name = "xrTableCell107";
-            this.xrTableCell107.Text = "评价";
-            this.xrTableCell107.Weight = 1D;
-            // 
-            // xrTableRow6
-            // 
-            this.xrTableRow6.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {this.xrTableCell22, this.xrTableCell23, this.xrTableCell24, this.xrTableCell25, this.xrTableCell26, this.xrTableCell108});
-            this.xrTableRow6.Name = "xrTableRow6";
-            this.xrTableRow6.Weight = 1D;
-            this.xrTableCell22.Name = "xrTableCell22";
-            this.xrTableCell22.Text = "谷薯类";
-            this.xrTableCell22.Weight = 1D;
-            this.xrTableCell23.Name = "xrTableCell23";
-            this.xrTableCell23.Weight = 1D;
-            this.xrTableCell24.Name = "xrTableCell24";
-            this.xrTableCell24.Weight = 1D;
-            this.xrTableCell25.Name = "xrTableCell25";
-            this.xrTableCell25.Weight = 1D;
-            this.xrTableCell26.Name = "xrTableCell26";
-            this.xrTableCell26.Weight = 1D;
-            this.xrTableCell108.Name = "xrTableCell108";
-            this.xrTableCell108.Weight = 1D;
-            // 
-            // xrTableRow7
-            // 
-            this.xrTableRow7.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {this.xrTableCell27, this.xrTableCell28, this.xrTableCell29, this.xrTableCell30, this.xrTableCell31, this.xrTableCell109});
-            this.xrTableRow7.Name = "xrTableRow7";
-            this.xrTableRow7.Weight = 1D;
-            this.xrTableCell27.Name = "xrTableCell27";
-            this.xrTableCell27.Text = "蔬菜类";
-            this.xrTableCell27.Weight = 1D;
-            this.xrTableCell28.Name = "xrTableCell28";
-            this.xrTableCell28.Weight = 1D;
-            this.xrTableCell29.Name = "xrTableCell29";
-            this.xrTableCell29.Weight = 1D;
-            this.xrTableCell30.Name = "xrTableCell30";
-            this.xrTableCell30.Weight = 1D;
-            this.xrTableCell31.Name = "xrTableCell31";
-            this.xrTableCell31.Weight = 1D;
-            this.xrTableCell109.Name = "xrTableCell109";
-            this.xrTableCell109.Weight = 1D;
-            // 
-            // xrTableRow8
-            // 
-            this.xrTableRow8.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {this.xrTableCell32, this.xrTableCell33, this.xrTableCell34, this.xrTableCell35, this.xrTableCell36, this.xrTableCell110});
-            this.xrTableRow8.Name = "xrTableRow8";
-            this.xrTableRow8.Weight = 1D;
-            this.xrTableCell32.Name = "xrTableCell32";
-            this.xrTableCell32.Text = "水果类";
-            this.xrTableCell32.Weight = 1D;
-            this.xrTableCell33.Name = "xrTableCell33";
-            this.xrTableCell33.Weight = 1D;
-            this.xrTableCell34.Name = "xrTableCell34";
-            this.xrTableCell34.Weight = 1D;
-            this.xrTableCell35.Name = "xrTableCell35";
-            this.xrTableCell35.Weight = 1D;
-            this.xrTableCell36.Name = "xrTableCell36";
-            this.xrTableCell36.Weight = 1D;
-            this.xrTableCell110.Name = "xrTableCell110";
-            this.xrTableCell110.Weight = 1D;
-            // 
-            // xrTableRow9
-            // 
-            this.xrTableRow9.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {this.xrTableCell37, this.xrTableCell38, this.xrTableCell39, this.xrTableCell40, this.xrTableCell41, this.xrTableCell111});
-            this.xrTableRow9.Name = "xrTableRow9";
-            this.xrTableRow9.Weight = 1D;
-            this.xrTableCell37.Name = "xrTableCell37";
-            this.xrTableCell37.Text = "鱼禽肉类";
-            this.xrTableCell37.Weight = 1D;
-            this.xrTableCell38.Name = "xrTableCell38";
-            this.xrTableCell38.Weight = 1D;
-            this.xrTableCell39.Name = "xrTableCell39";
-            this.xrTableCell39.Weight = 1D;
-            this.xrTableCell40.Name = "xrTableCell40";
-            this.xrTableCell40.Weight = 1D;
-            this.xrTableCell41.Name = "xrTableCell41";
-            this.xrTableCell41.Weight = 1D;
-            this.xrTableCell111.Name = "xrTableCell111";
-            this.xrTableCell111.Weight = 1D;
-            // 
-            // xrTableRow10
-            // 
-            this.xrTableRow10.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {this.xrTableCell42, this.xrTableCell43, this.xrTableCell44, this.xrTableCell45, this.xrTableCell46, this.xrTableCell112});
-            this.xrTableRow10.Name = "xrTableRow10";
-            this.xrTableRow10.Weight = 1D;
-            this.xrTableCell42.Name = "xrTableCell42";
-            this.xrTableCell42.Text = "蛋类";
-            this.xrTableCell42.Weight = 1D;
-            this.xrTableCell43.Name = "xrTableCell43";
-            this.xrTableCell43.Weight = 1D;
-            this.xrTableCell44.Name = "xrTableCell44";
-            this.xrTableCell44.Weight = 1D;
-            this.xrTableCell45.Name = "xrTableCell45";
-            this.xrTableCell45.Weight = 1D;
-            this.xrTableCell46.Name = "xrTableCell46";
-            this.xrTableCell46.Weight = 1D;
-            this.xrTableCell112.Name = "xrTableCell112";
-            this.xrTableCell112.Weight = 1D;
-            // 
-            // xrTableRow11
-            // 
-            this.xrTableRow11.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {this.xrTableCell47, this.xrTableCell48, this.xrTableCell49, this.xrTableCell50, this.xrTableCell51, this.xrTableCell113});
-            this.xrTableRow11.Name = "xrTableRow11";
-            this.xrTableRow11.Weight = 1D;
-            this.xrTableCell47.Name = "xrTableCell47";
-            this.xrTableCell47.Text = "奶及奶制品";
-            this.xrTableCell47.Weight = 1D;
-            this.xrTableCell48.Name = "xrTableCell48";
-            this.xrTableCell48.Weight = 1D;
-            this.xrTableCell49.Name = "xrTableCell49";
-            this.xrTableCell49.Weight = 1D;
-            this.xrTableCell50.Name = "xrTableCell50";
-            this.xrTableCell50.Weight = 1D;
-            this.xrTableCell51.Name = "xrTableCell51";
-            this.xrTableCell51.Weight = 1D;
-            this.xrTableCell113.Name = "xrTableCell113";
-            this.xrTableCell113.Weight = 1D;
-            // 
-            // xrTableRow12
-            // 
-            this.xrTableRow12.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {this.xrTableCell52, this.xrTableCell53, this.xrTableCell54, this.xrTableCell55, this.xrTableCell56, this.xrTableCell114});
-            this.xrTableRow12.Name = "xrTableRow12";
-            this.xrTableRow12.Weight = 1D;
-            this.xrTableCell52.Name = "xrTableCell52";
-            this.xrTableCell52.Text = "大豆及其制品";
-            this.xrTableCell52.Weight = 1D;
-            this.xrTableCell53.Name = "xrTableCell53";
-            this.xrTableCell53.Weight = 1D;
-            this.xrTableCell54.Name = "xrTableCell54";
-            this.xrTableCell54.Weight = 1D;
-            this.xrTableCell55.Name = "xrTableCell55";
-            this.xrTableCell55.Weight = 1D;
-            this.xrTableCell56.Name = "xrTableCell56";
-            this.xrTableCell56.Weight = 1D;
-            this.xrTableCell114.Name = "xrTableCell114";
-            this.xrTableCell114.Weight = 1D;
-            // 
-            // xrTableRow13
-            // 
-            this.xrTableRow13.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {this.xrTableCell57, this.xrTableCell58, this.xrTableCell59, this.xrTableCell60, this.xrTableCell61, this.xrTableCell115});
-            this.xrTableRow13.Name = "xrTableRow13";
-            this.xrTableRow13.Weight = 1D;
-            this.xrTableCell57.Name = "xrTableCell57";
-            this.xrTableCell57.Text = "坚果类";
-            this.xrTableCell57.Weight = 1D;
-            this.xrTableCell58.Name = "xrTableCell58";
-            this.xrTableCell58.Weight = 1D;
-            this.xrTableCell59.Name = "xrTableCell59";
-            this.xrTableCell59.Weight = 1D;
-            this.xrTableCell60.Name = "xrTableCell60";
-            this.xrTableCell60.Weight = 1D;
-            this.xrTableCell61.Name = "xrTableCell61";
-            this.xrTableCell61.Weight = 1D;
-            this.xrTableCell115.Name = "xrTableCell115";
-            this.xrTableCell115.Weight = 1D;
-            // 
-            // xrTableRow14
-            // 
-            this.xrTableRow14.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {this.xrTableCell62, this.xrTableCell63, this.xrTableCell64, this.xrTableCell65, this.xrTableCell66, this.xrTableCell116});
-            this.xrTableRow14.Name = "xrTableRow14";
-            this.xrTableRow14.Weight = 1D;
-            this.xrTableCell62.Name = "xrTableCell62";
-            this.xrTableCell62.Text = "烹调油";
-            this.xrTableCell62.Weight = 1D;
-            this.xrTableCell63.Name = "xrTableCell63";
-            this.xrTableCell63.Weight = 1D;
-            this.xrTableCell64.Name = "xrTableCell64";
-            this.xrTableCell64.Weight = 1D;
-            this.xrTableCell65.Name = "xrTableCell65";
-            this.xrTableCell65.Weight = 1D;
-            this.xrTableCell66.Name = "xrTableCell66";
-            this.xrTableCell66.Weight = 1D;
-            this.xrTableCell116.Name = "xrTableCell116";
-            this.xrTableCell116.Weight = 1D;
-            // 
-            // xrTableRow15
-            // 
-            this.xrTableRow15.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {this.xrTableCell67, this.xrTableCell68, this.xrTableCell69, this.xrTableCell70, this.xrTableCell71, this.xrTableCell117});
-            this.xrTableRow15.Name = "xrTableRow15";
-            this.xrTableRow15.Weight = 1D;
-            this.xrTableCell67.Name = "xrTableCell67";
-            this.xrTableCell67.Text = "食盐";
-            this.xrTableCell67.Weight = 1D;
-            this.xrTableCell68.Name = "xrTableCell68";
-            this.xrTableCell68.Weight = 1D;
-            this.xrTableCell69.Name = "xrTableCell69";
-            this.xrTableCell69.Weight = 1D;
-            this.xrTableCell70.Name = "xrTableCell70";
-            this.xrTableCell70.Weight = 1D;
-            this.xrTableCell71.Name = "xrTableCell71";
-            this.xrTableCell71.Weight = 1D;
-            this.xrTableCell117.Name = "xrTableCell117";
-            this.xrTableCell117.Weight = 1D;
-            // 
-            // xrTableRow16
-            // 
-            this.xrTableRow16.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {this.xrTableCell72, this.xrTableCell73, this.xrTableCell74, this.xrTableCell75, this.xrTableCell76, this.xrTableCell118});
-            this.xrTableRow16.Name = "xrTableRow16";
-            this.xrTableRow16.Weight = 1D;
-            this.xrTableCell72.Name = "xrTableCell72";
-            this.xrTableCell72.Text = "饮水";
-            this.xrTableCell72.Weight = 1D;
-            this.xrTableCell73.Name = "xrTableCell73";
-            this.xrTableCell73.Weight = 1D;
-            this.xrTableCell74.Name = "xrTableCell74";
-            this.xrTableCell74.Weight = 1D;
-            this.xrTableCell75.Name = "xrTableCell75";
-            this.xrTableCell75.Weight = 1D;
-            this.xrTableCell76.Name = "xrTableCell76";
-            this.xrTableCell76.Weight = 1D;
-            this.xrTableCell118.Name = "xrTableCell118";
-            this.xrTableCell118.Weight = 1D;
-            // 
-            // xrLabel8
-            // 
-            this.xrLabel8.Font = new System.Drawing.Font("宋体", 10.5F, System.Drawing.FontStyle.Bold);
-            this.xrLabel8.LocationFloat = new DevExpress.Utils.PointFloat(0F, 350F);
-            this.xrLabel8.SizeF = new System.Drawing.SizeF(650F, 25F);
-            this.xrLabel8.Name = "xrLabel8";
-            this.xrLabel8.Text = "膳食建议：";
-            // 
-            // llblyingyansg
-            // 
-            this.llblyingyansg.LocationFloat = new DevExpress.Utils.PointFloat(0F, 380F);
-            this.llblyingyansg.SizeF = new System.Drawing.SizeF(650F, 170F);
-            this.llblyingyansg.Name = "llblyingyansg";
-            // 
-            // TopMargin
-            // 
-            this.TopMargin.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
-            this.xrPageInfo2});
-            this.TopMargin.HeightF = 60F;
-            this.TopMargin.Name = "TopMargin";
-            // 
-            // xrPageInfo2
-            // 
-            this.xrPageInfo2.Format = "打印日期：{0:yyyy-MM-dd}";
-            this.xrPageInfo2.LocationFloat = new DevExpress.Utils.PointFloat(450F, 30F);
-            this.xrPageInfo2.SizeF = new System.Drawing.SizeF(200F, 23F);
-            this.xrPageInfo2.Name = "xrPageInfo2";
-            this.xrPageInfo2.PageInfo = DevExpress.XtraPrinting.PageInfo.DateTime;
-            // 
-            // BottomMargin
-            // 
-            this.BottomMargin.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
-            this.xrPageInfo1});
-            this.BottomMargin.HeightF = 60F;
-            this.BottomMargin.Name = "BottomMargin";
-            // 
-            // xrPageInfo1
-            // 
-            this.xrPageInfo1.Format = "第{0}页";
-            this.xrPageInfo1.LocationFloat = new DevExpress.Utils.PointFloat(275F, 10F);
-            this.xrPageInfo1.SizeF = new System.Drawing.SizeF(100F, 23F);
-            this.xrPageInfo1.Name = "xrPageInfo1";
-            this.xrPageInfo1.PageInfo = DevExpress.XtraPrinting.PageInfo.Number;
-            // 
-            // GroupHeader1
-            // 
-            this.GroupHeader1.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
-            this.xlbl_Title,
-            this.xrLabel10,
-            this.xlbl_Date,
-            this.xrLine1});
-            this.GroupHeader1.HeightF = 110F;
-            this.GroupHeader1.Name = "GroupHeader1";
-            // 
-            // xlbl_Title
-            // 
-            this.xlbl_Title.Font = new System.Drawing.Font("宋体", 16F, System.Drawing.FontStyle.Bold);
-            this.xlbl_Title.LocationFloat = new DevExpress.Utils.PointFloat(0F, 0F);
-            this.xlbl_Title.SizeF = new System.Drawing.SizeF(650F, 30F);
-            this.xlbl_Title.Name = "xlbl_Title";
-            // 
-            // xrLabel10
-            // 
-            this.xrLabel10.Font = new System.Drawing.Font("宋体", 14F, System.Drawing.FontStyle.Bold);
-            this.xrLabel10.LocationFloat = new DevExpress.Utils.PointFloat(0F, 35F);
-            this.xrLabel10.SizeF = new System.Drawing.SizeF(650F, 30F);
-            this.xrLabel10.Name = "xrLabel10";
-            this.xrLabel10.Text = "平衡膳食评价报告";
-            // 
-            // xlbl_Date
-            // 
-            this.xlbl_Date.LocationFloat = new DevExpress.Utils.PointFloat(0F, 70F);
-            this.xlbl_Date.SizeF = new System.Drawing.SizeF(650F, 25F);
-            this.xlbl_Date.Name = "xlbl_Date";
-            // 
-            // xrLine1
-            // 
-            this.xrLine1.LocationFloat = new DevExpress.Utils.PointFloat(0F, 100F);
-            this.xrLine1.SizeF = new System.Drawing.SizeF(650F, 5F);
-            this.xrLine1.Name = "xrLine1";
-            // 
-            // DetailReport
-            // 
-            this.DetailReport.Bands.AddRange(new DevExpress.XtraReports.UI.Band[] { this.Detail1 });
-            this.DetailReport.Level = 0;
-            this.DetailReport.Name = "DetailReport";
-            // 
-            // Detail1
-            // 
-            this.Detail1.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
-            this.xrLabel3,
-            this.xTG_DID});
-            this.Detail1.HeightF = 90F;
-            this.Detail1.Name = "Detail1";
-            // 
-            // xrLabel3
-            // 
-            this.xrLabel3.Font = new System.Drawing.Font("宋体", 11F, System.Drawing.FontStyle.Bold);
-            this.xrLabel3.LocationFloat = new DevExpress.Utils.PointFloat(0F, 5F);
-            this.xrLabel3.SizeF = new System.Drawing.SizeF(650F, 25F);
-            this.xrLabel3.Name = "xrLabel3";
-            this.xrLabel3.Text = "二、饮食结构";
-            // 
-            // xTG_DID
-            // 
-            this.xTG_DID.Borders = DevExpress.XtraPrinting.BorderSide.All;
-            this.xTG_DID.LocationFloat = new DevExpress.Utils.PointFloat(0F, 35F);
-            this.xTG_DID.SizeF = new System.Drawing.SizeF(650F, 50F);
-            this.xTG_DID.Name = "xTG_DID";
-            this.xTG_DID.Rows.AddRange(new DevExpress.XtraReports.UI.XRTableRow[] {this.xrTableRow3, this.xrTableRow4});
-            // 
-            // xrTableRow3
-            // 
-            this.xrTableRow3.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {this.xrTableCell13, this.xrTableCell14});
-            this.xrTableRow3.Name = "xrTableRow3";
-            this.xrTableRow3.Weight = 1D;
-            this.xrTableCell13.Name = "xrTableCell13";
-            this.xrTableCell13.Text = "食物类别";
-            this.xrTableCell13.Weight = 1D;
-            this.xrTableCell14.Name = "xrTableCell14";
-            this.xrTableCell14.Text = "实际摄入量";
-            this.xrTableCell14.Weight = 1D;
-            // 
-            // xrTableRow4
-            // 
-            this.xrTableRow4.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {this.xrTableCell15, this.xrTableCell16});
-            this.xrTableRow4.Name = "xrTableRow4";
-            this.xrTableRow4.Weight = 1D;
-            this.xrTableCell15.Name = "xrTableCell15";
-            this.xrTableCell15.Weight = 1D;
-            this.xrTableCell16.Name = "xrTableCell16";
-            this.xrTableCell16.Weight = 1D;
-            // 
-            // DetailReport1
-            // 
-            this.DetailReport1.Bands.AddRange(new DevExpress.XtraReports.UI.Band[] { this.Detail2 });
-            this.DetailReport1.Level = 1;
-            this.DetailReport1.Name = "DetailReport1";
-            // 
-            // Detail2
-            // 
-            this.Detail2.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
-            this.xrLabel4,
-            this.xTG_xyjk,
-            this.xrChart2});
-            this.Detail2.HeightF = 300F;
-            this.Detail2.Name = "Detail2";
-            // 
-            // xrLabel4
-            // 
-            this.xrLabel4.Font = new System.Drawing.Font("宋体", 11F, System.Drawing.FontStyle.Bold);
-            this.xrLabel4.LocationFloat = new DevExpress.Utils.PointFloat(0F, 5F);
-            this.xrLabel4.SizeF = new System.Drawing.SizeF(650F, 25F);
-            this.xrLabel4.Name = "xrLabel4";
-            this.xrLabel4.Text = "三、脂肪酸摄入";
-            // 
-            // xTG_xyjk
-            // 
-            this.xTG_xyjk.Borders = DevExpress.XtraPrinting.BorderSide.All;
-            this.xTG_xyjk.LocationFloat = new DevExpress.Utils.PointFloat(0F, 35F);
-            this.xTG_xyjk.SizeF = new System.Drawing.SizeF(650F, 50F);
-            this.xTG_xyjk.Name = "xTG_xyjk";
-            this.xTG_xyjk.Rows.AddRange(new DevExpress.XtraReports.UI.XRTableRow[] {this.xrTableRow1, this.xrTableRow2});
-            // 
-            // xrTableRow1
-            // 
-            this.xrTableRow1.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {this.xrTableCell1, this.xrTableCell2, this.xrTableCell3, this.xrTableCell4, this.xrTableCell5, this.xrTableCell6});
-            this.xrTableRow1.Name = "xrTableRow1";
-            this.xrTableRow1.Weight = 1D;
-            this.xrTableCell1.Name = "xrTableCell1";
-            this.xrTableCell1.Text = "食物";
-            this.xrTableCell1.Weight = 1D;
-            this.xrTableCell2.Name = "xrTableCell2";
-            this.xrTableCell2.Text = "重量(克)";
-            this.xrTableCell2.Weight = 1D;
-            this.xrTableCell3.Name = "xrTableCell3";
-            this.xrTableCell3.Text = "饱和脂肪酸";
-            this.xrTableCell3.Weight = 1D;
-            this.xrTableCell4.Name = "xrTableCell4";
-            this.xrTableCell4.Text = "反式脂肪酸";
-            this.xrTableCell4.Weight = 1D;
-            this.xrTableCell5.Name = "xrTableCell5";
-            this.xrTableCell5.Text = "饱和脂肪酸(%)";
-            this.xrTableCell5.Weight = 1D;
-            this.xrTableCell6.Name = "xrTableCell6";
-            this.xrTableCell6.Text = "不饱和脂肪酸(%)";
-            this.xrTableCell6.Weight = 1D;
-            // 
-            // xrTableRow2
-            // 
-            this.xrTableRow2.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {this.xrTableCell7, this.xrTableCell8, this.xrTableCell9, this.xrTableCell10, this.xrTableCell11, this.xrTableCell12});
-            this.xrTableRow2.Name = "xrTableRow2";
-            this.xrTableRow2.Weight = 1D;
-            this.xrTableCell7.Name = "xrTableCell7";
-            this.xrTableCell7.Weight = 1D;
-            this.xrTableCell8.Name = "xrTableCell8";
-            this.xrTableCell8.Weight = 1D;
-            this.xrTableCell9.Name = "xrTableCell9";
-            this.xrTableCell9.Weight = 1D;
-            this.xrTableCell10.Name = "xrTableCell10";
-            this.xrTableCell10.Weight = 1D;
-            this.xrTableCell11.Name = "xrTableCell11";
-            this.xrTableCell11.Weight = 1D;
-            this.xrTableCell12.Name = "xrTableCell12";
-            this.xrTableCell12.Weight = 1D;
-            // 
-            // xrChart2
-            // 
-            this.xrChart2.LocationFloat = new DevExpress.Utils.PointFloat(0F, 90F);
-            this.xrChart2.SizeF = new System.Drawing.SizeF(650F, 200F);
-            this.xrChart2.Name = "xrChart2";
-            this.xrChart2.Titles.Add(new DevExpress.XtraCharts.ChartTitle { Text = "饱和与不饱和脂肪酸" });
-            this.xrChart2.Series.Add(new DevExpress.XtraCharts.Series { Name = "饱和脂肪酸" });
-            this.xrChart2.Series.Add(new DevExpress.XtraCharts.Series { Name = "不饱和脂肪酸" });
-            // 
-            // DetailReport2
-            // 
-            this.DetailReport2.Bands.AddRange(new DevExpress.XtraReports.UI.Band[] { this.Detail3 });
-            this.DetailReport2.Level = 2;
-            this.DetailReport2.Name = "DetailReport2";
-            // 
-            // Detail3
-            // 
-            this.Detail3.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
-            this.xrLabel5,
-            this.xTG_pro,
-            this.xrChart1});
-            this.Detail3.HeightF = 350F;
-            this.Detail3.Name = "Detail3";
-            // 
-            // xrLabel5
-            // 
-            this.xrLabel5.Font = new System.Drawing.Font("宋体", 11F, System.Drawing.FontStyle.Bold);
-            this.xrLabel5.LocationFloat = new DevExpress.Utils.PointFloat(0F, 5F);
-            this.xrLabel5.SizeF = new System.Drawing.SizeF(650F, 25F);
-            this.xrLabel5.Name = "xrLabel5";
-            this.xrLabel5.Text = "四、蛋白质";
-            // 
-            // xTG_pro
-            // 
-            this.xTG_pro.Borders = DevExpress.XtraPrinting.BorderSide.All;
-            this.xTG_pro.LocationFloat = new DevExpress.Utils.PointFloat(0F, 35F);
-            this.xTG_pro.SizeF = new System.Drawing.SizeF(650F, 100F);
-            this.xTG_pro.Name = "xTG_pro";
-            this.xTG_pro.Rows.AddRange(new DevExpress.XtraReports.UI.XRTableRow[] {this.xrTableRow17, this.xrTableRow18, this.xrTableRow19, this.xrTableRow20});
-            // 
-            // xrTableRow17
-            // 
-            this.xrTableRow17.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {this.xrTableCell77, this.xrTableCell78, this.xrTableCell79, this.xrTableCell80});
-            this.xrTableRow17.Name = "xrTableRow17";
-            this.xrTableRow17.Weight = 1D;
-            this.xrTableCell77.Name = "xrTableCell77";
-            this.xrTableCell77.Text = "项目";
-            this.xrTableCell77.Weight = 1D;
-            this.xrTableCell78.Name = "xrTableCell78";
-            this.xrTableCell78.Text = "植物蛋白质(克)";
-            this.xrTableCell78.Weight = 1D;
-            this.xrTableCell79.Name = "xrTableCell79";
-            this.xrTableCell79.Text = "动物蛋白质(克)";
-            this.xrTableCell79.Weight = 1D;
-            this.xrTableCell80.Name = "xrTableCell80";
-            this.xrTableCell80.Text = "备注";
-            this.xrTableCell80.Weight = 1D;
-            // 
-            // xrTableRow18
-            // 
-            this.xrTableRow18.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {this.xrTableCell81, this.xrTableCell82, this.xrTableCell83, this.xrTableCell84});
-            this.xrTableRow18.Name = "xrTableRow18";
-            this.xrTableRow18.Weight = 1D;
-            this.xrTableCell81.Name = "xrTableCell81";
-            this.xrTableCell81.Text = "建议摄入量上限";
-            this.xrTableCell81.Weight = 1D;
-            this.xrTableCell82.Name = "xrTableCell82";
-            this.xrTableCell82.Weight = 1D;
-            this.xrTableCell83.Name = "xrTableCell83";
-            this.xrTableCell83.Weight = 1D;
-            this.xrTableCell84.Name = "xrTableCell84";
-            this.xrTableCell84.Weight = 1D;
-            // 
-            // xrTableRow19
-            // 
-            this.xrTableRow19.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {this.xrTableCell85, this.xrTableCell86, this.xrTableCell87, this.xrTableCell88});
-            this.xrTableRow19.Name = "xrTableRow19";
-            this.xrTableRow19.Weight = 1D;
-            this.xrTableCell85.Name = "xrTableCell85";
-            this.xrTableCell85.Text = "建议摄入量下限";
-            this.xrTableCell85.Weight = 1D;
-            this.xrTableCell86.Name = "xrTableCell86";
-            this.xrTableCell86.Weight = 1D;
-            this.xrTableCell87.Name = "xrTableCell87";
-            this.xrTableCell87.Weight = 1D;
-            this.xrTableCell88.Name = "xrTableCell88";
-            this.xrTableCell88.Weight = 1D;
-            // 
-            // xrTableRow20
-            // 
-            this.xrTableRow20.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {this.xrTableCell89, this.xrTableCell90, this.xrTableCell91, this.xrTableCell92});
-            this.xrTableRow20.Name = "xrTableRow20";
-            this.xrTableRow20.Weight = 1D;
-            this.xrTableCell89.Name = "xrTableCell89";
-            this.xrTableCell89.Text = "实际摄入量";
-            this.xrTableCell89.Weight = 1D;
-            this.xrTableCell90.Name = "xrTableCell90";
-            this.xrTableCell90.Weight = 1D;
-            this.xrTableCell91.Name = "xrTableCell91";
-            this.xrTableCell91.Weight = 1D;
-            this.xrTableCell92.Name = "xrTableCell92";
-            this.xrTableCell92.Text = "优质蛋白宜占1/3以上";
-            this.xrTableCell92.Weight = 1D;
-            // 
-            // xrChart1
-            // 
-            this.xrChart1.LocationFloat = new DevExpress.Utils.PointFloat(0F, 140F);
-            this.xrChart1.SizeF = new System.Drawing.SizeF(650F, 200F);
-            this.xrChart1.Name = "xrChart1";
-            this.xrChart1.Titles.Add(new DevExpress.XtraCharts.ChartTitle { Text = "动物蛋白质摄入" });
-            this.xrChart1.Series.Add(new DevExpress.XtraCharts.Series { Name = "动物蛋白质" });
-            // 
-            // DetailReport3
-            // 
-            this.DetailReport3.Bands.AddRange(new DevExpress.XtraReports.UI.Band[] { this.Detail4 });
-            this.DetailReport3.Level = 3;
-            this.DetailReport3.Name = "DetailReport3";
-            // 
-            // Detail4
-            // 
-            this.Detail4.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
-            this.xrLabel6,
-            this.xTG_energy,
-            this.xrChart3});
-            this.Detail4.HeightF = 375F;
-            this.Detail4.Name = "Detail4";
-            // 
-            // xrLabel6
-            // 
-            this.xrLabel6.Font = new System.Drawing.Font("宋体", 11F, System.Drawing.FontStyle.Bold);
-            this.xrLabel6.LocationFloat = new DevExpress.Utils.PointFloat(0F, 5F);
-            this.xrLabel6.SizeF = new System.Drawing.SizeF(650F, 25F);
-            this.xrLabel6.Name = "xrLabel6";
-            this.xrLabel6.Text = "五、能量";
-            // 
-            // xTG_energy
-            // 
-            this.xTG_energy.Borders = DevExpress.XtraPrinting.BorderSide.All;
-            this.xTG_energy.LocationFloat = new DevExpress.Utils.PointFloat(0F, 35F);
-            this.xTG_energy.SizeF = new System.Drawing.SizeF(650F, 125F);
-            this.xTG_energy.Name = "xTG_energy";
-            this.xTG_energy.Rows.AddRange(new DevExpress.XtraReports.UI.XRTableRow[] {this.xrTableRow21, this.xrTableRow22, this.xrTableRow23, this.xrTableRow24, this.xrTableRow25});
-            // 
-            // xrTableRow21
-            // 
-            this.xrTableRow21.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {this.xrTableCell93, this.xrTableCell94, this.xrTableCell95});
-            this.xrTableRow21.Name = "xrTableRow21";
-            this.xrTableRow21.Weight = 1D;
-            this.xrTableCell93.Name = "xrTableCell93";
-            this.xrTableCell93.Text = "身体活动水平";
-            this.xrTableCell93.Weight = 1D;
-            this.xrTableCell94.Name = "xrTableCell94";
-            this.xrTableCell94.Text = "男性";
-            this.xrTableCell94.Weight = 1D;
-            this.xrTableCell95.Name = "xrTableCell95";
-            this.xrTableCell95.Text = "女性";
-            this.xrTableCell95.Weight = 1D;
-            // 
-            // xrTableRow22
-            // 
-            this.xrTableRow22.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {this.xrTableCell96, this.xrTableCell97, this.xrTableCell98});
-            this.xrTableRow22.Name = "xrTableRow22";
-            this.xrTableRow22.Weight = 1D;
-            this.xrTableCell96.Name = "xrTableCell96";
-            this.xrTableCell96.Text = "轻体力活动";
-            this.xrTableCell96.Weight = 1D;
-            this.xrTableCell97.Name = "xrTableCell97";
-            this.xrTableCell97.Weight = 1D;
-            this.xrTableCell98.Name = "xrTableCell98";
-            this.xrTableCell98.Weight = 1D;
-            // 
-            // xrTableRow23
-            // 
-            this.xrTableRow23.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {this.xrTableCell99, this.xrTableCell100, this.xrTableCell101});
-            this.xrTableRow23.Name = "xrTableRow23";
-            this.xrTableRow23.Weight = 1D;
-            this.xrTableCell99.Name = "xrTableCell99";
-            this.xrTableCell99.Text = "中体力活动";
-            this.xrTableCell99.Weight = 1D;
-            this.xrTableCell100.Name = "xrTableCell100";
-            this.xrTableCell100.Weight = 1D;
-            this.xrTableCell101.Name = "xrTableCell101";
-            this.xrTableCell101.Weight = 1D;
-            // 
-            // xrTableRow24
-            // 
-            this.xrTableRow24.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {this.xrTableCell102, this.xrTableCell103, this.xrTableCell104});
-            this.xrTableRow24.Name = "xrTableRow24";
-            this.xrTableRow24.Weight = 1D;
-            this.xrTableCell102.Name = "xrTableCell102";
-            this.xrTableCell102.Text = "重体力活动";
-            this.xrTableCell102.Weight = 1D;
-            this.xrTableCell103.Name = "xrTableCell103";
-            this.xrTableCell103.Weight = 1D;
-            this.xrTableCell104.Name = "xrTableCell104";
-            this.xrTableCell104.Weight = 1D;
-            // 
-            // xrTableRow25
-            // 
-            this.xrTableRow25.Cells.AddRange(new DevExpress.XtraReports.UI.XRTableCell[] {this.xrTableCell105, this.xrTableCell106});
-            this.xrTableRow25.Name = "xrTableRow25";
-            this.xrTableRow25.Weight = 1D;
-            this.xrTableCell105.Name = "xrTableCell105";
-            this.xrTableCell105.Text = "说明";
-            this.xrTableCell105.Weight = 1D;
-            this.xrTableCell106.Name = "xrTableCell106";
-            this.xrTableCell106.Text = "每日能量需要量";
-            this.xrTableCell106.Weight = 3D;
-            // 
-            // xrChart3
-            // 
-            this.xrChart3.LocationFloat = new DevExpress.Utils.PointFloat(0F, 165F);
-            this.xrChart3.SizeF = new System.Drawing.SizeF(650F, 200F);
-            this.xrChart3.Name = "xrChart3";
-            this.xrChart3.Titles.Add(new DevExpress.XtraCharts.ChartTitle { Text = "女性能量需要量" });
-            this.xrChart3.Series.Add(new DevExpress.XtraCharts.Series { Name = "能量" });
-            // 
-            // DetailReport4
-            // 
-            this.DetailReport4.Bands.AddRange(new DevExpress.XtraReports.UI.Band[] { this.Detail5 });
-            this.DetailReport4.Level = 4;
-            this.DetailReport4.Name = "DetailReport4";
-            // 
-            // Detail5
-            // 
-            this.Detail5.Controls.AddRange(new DevExpress.XtraReports.UI.XRControl[] {
-            this.xrLabel7});
-            this.Detail5.HeightF = 40F;
-            this.Detail5.Name = "Detail5";
-            // 
-            // xrLabel7
-            // 
-            this.xrLabel7.Font = new System.Drawing.Font("宋体", 9F);
-            this.xrLabel7.LocationFloat = new DevExpress.Utils.PointFloat(0F, 5F);
-            this.xrLabel7.SizeF = new System.Drawing.SizeF(650F, 25F);
-            this.xrLabel7.Name = "xrLabel7";
-            this.xrLabel7.Text = "注：比值为摄入量占推荐量的百分比。";
-            // 
-            // XtraDietory
-            // 
-            this.Bands.AddRange(new DevExpress.XtraReports.UI.Band[] {
-            this.Detail,
-            this.TopMargin,
-            this.BottomMargin,
-            this.GroupHeader1,
-            this.DetailReport,
-            this.DetailReport1,
-            this.DetailReport2,
-            this.DetailReport3,
-            this.DetailReport4});
-            this.Margins = new System.Drawing.Printing.Margins(100, 100, 60, 60);
-            this.Version = "10.1";
-            ((System.ComponentModel.ISupportInitialize)(this.xTG_xyjk)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.xTG_DID)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.tab_DRI)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.xTG_pro)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.xTG_energy)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.xrChart1)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.xrChart2)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.xrChart3)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this)).EndInit();
+            xlbl_Title = Label("xlbl_Title", null, 0F, 30F, new Font("宋体", 16F, FontStyle.Bold));
+            xlbl_Date = Label("xlbl_Date", null, 70F, 25F, null);
+            llblyingyansg = Label("llblyingyansg", null, 380F, 170F, null);
+            tab_DRI = Table("tab_DRI", 40F, 300F, new[] { "食物类别", "单位", "摄入量", "推荐量", "比值(%)", "评价" },
+                Blank("谷薯类", 6), Blank("蔬菜类", 6), Blank("水果类", 6), Blank("鱼禽肉类", 6), Blank("蛋类", 6), Blank("奶及奶制品", 6),
+                Blank("大豆及其制品", 6), Blank("坚果类", 6), Blank("烹调油", 6), Blank("食盐", 6), Blank("饮水", 6));
+            xTG_DID = Table("xTG_DID", 35F, 50F, new[] { "食物类别", "实际摄入量" }, Blank("", 2));
+            xTG_xyjk = Table("xTG_xyjk", 35F, 50F, new[] { "食物", "重量(克)", "饱和脂肪酸", "反式脂肪酸", "饱和脂肪酸(%)", "不饱和脂肪酸(%)" },
+                Blank("", 6));
+            xTG_pro = Table("xTG_pro", 35F, 100F, new[] { "项目", "植物蛋白质(克)", "动物蛋白质(克)", "备注" },
+                Blank("建议摄入量上限", 4), Blank("建议摄入量下限", 4), new[] { "实际摄入量", "", "", "优质蛋白宜占1/3以上" });
+            xTG_energy = Table("xTG_energy", 35F, 125F, new[] { "身体活动水平", "男性", "女性" },
+                Blank("轻体力活动", 3), Blank("中体力活动", 3), Blank("重体力活动", 3), new[] { "说明", "每日能量需要量" });
+            xTG_energy.Rows[4].Cells[1].Weight = 3D;
+            xrChart1 = Chart("xrChart1", 140F, "动物蛋白质摄入", "动物蛋白质");
+            xrChart2 = Chart("xrChart2", 90F, "饱和与不饱和脂肪酸", "饱和脂肪酸", "不饱和脂肪酸");
+            xrChart3 = Chart("xrChart3", 165F, "女性能量需要量", "能量");
+
+            DetailBand detail = new DetailBand { Name = "Detail", HeightF = 560F };
+            detail.Controls.AddRange(new XRControl[] { Label(null, "一、各类食物摄入量", 10F, 25F, Heading), tab_DRI,
+                Label(null, "膳食建议：", 350F, 25F, new Font("宋体", 10.5F, FontStyle.Bold)), llblyingyansg });
+            TopMarginBand topMargin = new TopMarginBand { Name = "TopMargin", HeightF = 60F };
+            topMargin.Controls.Add(new XRPageInfo { Format = "打印日期：{0:yyyy-MM-dd}", PageInfo = PageInfo.DateTime,
+                LocationFloat = new PointFloat(450F, 30F), SizeF = new SizeF(200F, 23F) });
+            BottomMarginBand bottomMargin = new BottomMarginBand { Name = "BottomMargin", HeightF = 60F };
+            bottomMargin.Controls.Add(new XRPageInfo { Format = "第{0}页", PageInfo = PageInfo.Number,
+                LocationFloat = new PointFloat(275F, 10F), SizeF = new SizeF(100F, 23F) });
+            GroupHeaderBand header = new GroupHeaderBand { Name = "GroupHeader1", HeightF = 110F };
+            header.Controls.AddRange(new XRControl[] { xlbl_Title, Label(null, "平衡膳食评价报告", 35F, 30F, new Font("宋体", 14F, FontStyle.Bold)),
+                xlbl_Date, new XRLine { LocationFloat = new PointFloat(0F, 100F), SizeF = new SizeF(650F, 5F) } });
+
+            Bands.AddRange(new Band[] { detail, topMargin, bottomMargin, header,
+                Section(0, 90F, Label(null, "二、饮食结构", 5F, 25F, Heading), xTG_DID),
+                Section(1, 300F, Label(null, "三、脂肪酸摄入", 5F, 25F, Heading), xTG_xyjk, xrChart2),
+                Section(2, 350F, Label(null, "四、蛋白质", 5F, 25F, Heading), xTG_pro, xrChart1),
+                Section(3, 375F, Label(null, "五、能量", 5F, 25F, Heading), xTG_energy, xrChart3),
+                Section(4, 40F, Label(null, "注：比值为摄入量占推荐量的百分比。", 5F, 25F, new Font("宋体", 9F))) });
+            Margins = new System.Drawing.Printing.Margins(100, 100, 60, 60);
+            Version = "10.1";
         }
 
-        #endregion
+        private static XRLabel Label(string name, string text, float top, float height, Font font)
+        {
+            return new XRLabel { Name = name, Text = text ?? "", Font = font, LocationFloat = new PointFloat(0F, top), SizeF = new SizeF(650F, height) };
+        }
 
-        private DevExpress.XtraReports.UI.DetailBand Detail;
-        private DevExpress.XtraReports.UI.TopMarginBand TopMargin;
-        private DevExpress.XtraReports.UI.BottomMarginBand BottomMargin;
-        private DevExpress.XtraReports.UI.GroupHeaderBand GroupHeader1;
-        private DevExpress.XtraReports.UI.DetailReportBand DetailReport;
-        private DevExpress.XtraReports.UI.DetailBand Detail1;
-        private DevExpress.XtraReports.UI.DetailReportBand DetailReport1;
-        private DevExpress.XtraReports.UI.DetailBand Detail2;
-        private DevExpress.XtraReports.UI.DetailReportBand DetailReport2;
-        private DevExpress.XtraReports.UI.DetailBand Detail3;
-        private DevExpress.XtraReports.UI.DetailReportBand DetailReport3;
-        private DevExpress.XtraReports.UI.DetailBand Detail4;
-        private DevExpress.XtraReports.UI.DetailReportBand DetailReport4;
-        private DevExpress.XtraReports.UI.DetailBand Detail5;
-        private DevExpress.XtraReports.UI.XRLabel xrLabel1;
-        private DevExpress.XtraReports.UI.XRLabel xlbl_Date;
-        private DevExpress.XtraReports.UI.XRLabel xrLabel3;
-        private DevExpress.XtraReports.UI.XRLabel xrLabel4;
-        private DevExpress.XtraReports.UI.XRLabel xrLabel5;
-        private DevExpress.XtraReports.UI.XRLabel xrLabel6;
-        private DevExpress.XtraReports.UI.XRLabel xrLabel7;
-        private DevExpress.XtraReports.UI.XRLabel xrLabel8;
-        private DevExpress.XtraReports.UI.XRLabel xlbl_Title;
-        private DevExpress.XtraReports.UI.XRLabel xrLabel10;
-        private DevExpress.XtraReports.UI.XRTable xTG_xyjk;
-        private DevExpress.XtraReports.UI.XRTableRow xrTableRow1;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell1;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell2;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell3;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell4;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell5;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell6;
-        private DevExpress.XtraReports.UI.XRTableRow xrTableRow2;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell7;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell8;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell9;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell10;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell11;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell12;
-        private DevExpress.XtraReports.UI.XRTable xTG_DID;
-        private DevExpress.XtraReports.UI.XRTableRow xrTableRow3;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell13;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell14;
-        private DevExpress.XtraReports.UI.XRTableRow xrTableRow4;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell15;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell16;
-        private DevExpress.XtraReports.UI.XRTable tab_DRI;
-        private DevExpress.XtraReports.UI.XRTableRow xrTableRow5;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell17;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell18;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell19;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell20;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell21;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell107;
-        private DevExpress.XtraReports.UI.XRTableRow xrTableRow6;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell22;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell23;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell24;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell25;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell26;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell108;
-        private DevExpress.XtraReports.UI.XRTableRow xrTableRow7;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell27;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell28;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell29;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell30;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell31;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell109;
-        private DevExpress.XtraReports.UI.XRTableRow xrTableRow8;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell32;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell33;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell34;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell35;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell36;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell110;
-        private DevExpress.XtraReports.UI.XRTableRow xrTableRow9;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell37;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell38;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell39;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell40;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell41;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell111;
-        private DevExpress.XtraReports.UI.XRTableRow xrTableRow10;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell42;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell43;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell44;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell45;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell46;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell112;
-        private DevExpress.XtraReports.UI.XRTableRow xrTableRow11;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell47;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell48;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell49;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell50;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell51;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell113;
-        private DevExpress.XtraReports.UI.XRTableRow xrTableRow12;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell52;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell53;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell54;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell55;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell56;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell114;
-        private DevExpress.XtraReports.UI.XRTableRow xrTableRow13;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell57;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell58;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell59;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell60;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell61;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell115;
-        private DevExpress.XtraReports.UI.XRTableRow xrTableRow14;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell62;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell63;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell64;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell65;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell66;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell116;
-        private DevExpress.XtraReports.UI.XRTableRow xrTableRow15;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell67;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell68;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell69;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell70;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell71;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell117;
-        private DevExpress.XtraReports.UI.XRTableRow xrTableRow16;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell72;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell73;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell74;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell75;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell76;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell118;
-        private DevExpress.XtraReports.UI.XRTable xTG_pro;
-        private DevExpress.XtraReports.UI.XRTableRow xrTableRow17;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell77;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell78;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell79;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell80;
-        private DevExpress.XtraReports.UI.XRTableRow xrTableRow18;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell81;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell82;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell83;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell84;
-        private DevExpress.XtraReports.UI.XRTableRow xrTableRow19;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell85;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell86;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell87;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell88;
-        private DevExpress.XtraReports.UI.XRTableRow xrTableRow20;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell89;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell90;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell91;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell92;
-        private DevExpress.XtraReports.UI.XRTable xTG_energy;
-        private DevExpress.XtraReports.UI.XRTableRow xrTableRow21;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell93;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell94;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell95;
-        private DevExpress.XtraReports.UI.XRTableRow xrTableRow22;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell96;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell97;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell98;
-        private DevExpress.XtraReports.UI.XRTableRow xrTableRow23;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell99;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell100;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell101;
-        private DevExpress.XtraReports.UI.XRTableRow xrTableRow24;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell102;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell103;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell104;
-        private DevExpress.XtraReports.UI.XRTableRow xrTableRow25;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell105;
-        private DevExpress.XtraReports.UI.XRTableCell xrTableCell106;
-        private DevExpress.XtraReports.UI.XRChart xrChart1;
-        private DevExpress.XtraReports.UI.XRChart xrChart2;
-        private DevExpress.XtraReports.UI.XRChart xrChart3;
-        private DevExpress.XtraReports.UI.XRLabel llblyingyansg;
-        private DevExpress.XtraReports.UI.XRPageInfo xrPageInfo1;
-        private DevExpress.XtraReports.UI.XRPageInfo xrPageInfo2;
-        private DevExpress.XtraReports.UI.XRLine xrLine1;
+        /// <summary>A table of the given rows, a cell for each text, all cells of weight 1.</summary>
+        private static XRTable Table(string name, float top, float height, params string[][] rows)
+        {
+            XRTable table = new XRTable { Name = name, Borders = BorderSide.All, LocationFloat = new PointFloat(0F, top), SizeF = new SizeF(650F, height) };
+            foreach (string[] texts in rows)
+            {
+                XRTableRow row = new XRTableRow { Weight = 1D };
+                foreach (string text in texts)
+                    row.Cells.Add(new XRTableCell { Text = text, Weight = 1D });
+                table.Rows.Add(row);
+            }
+            return table;
+        }
+
+        /// <summary>A row of cells that ThisLoad fills, after its caption.</summary>
+        private static string[] Blank(string caption, int cells)
+        {
+            string[] texts = new string[cells];
+            texts[0] = caption;
+            for (int i = 1; i < cells; i++)
+                texts[i] = "";
+            return texts;
+        }
+
+        private static XRChart Chart(string name, float top, string title, params string[] series)
+        {
+            XRChart chart = new XRChart { Name = name, LocationFloat = new PointFloat(0F, top), SizeF = new SizeF(650F, 200F) };
+            chart.Titles.Add(new ChartTitle { Text = title });
+            foreach (string seriesName in series)
+                chart.Series.Add(new Series { Name = seriesName });
+            return chart;
+        }
+
+        /// <summary>A sub-report of the given level with one detail band holding the controls.</summary>
+        private static DetailReportBand Section(int level, float height, params XRControl[] controls)
+        {
+            DetailBand detail = new DetailBand { HeightF = height };
+            detail.Controls.AddRange(controls);
+            DetailReportBand band = new DetailReportBand { Level = level };
+            band.Bands.Add(detail);
+            return band;
+        }
     }
 }
