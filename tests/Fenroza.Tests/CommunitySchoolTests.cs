@@ -47,8 +47,12 @@ namespace Fenroza.Tests
             CtrlBase screen = Open<CtrlBase>("00203");
             EnterSchool(screen, "S001", "越秀一小", "公办");
             Click(screen, "sbSave");
+            PickRegion(screen, "tlDict", "440104", "tlDict_MouseDoubleClick");
             RowClick(screen, "gvSch_RowClick", 0);
             Click(screen, "btnClear");
+            foreach (string field in new[] { "teCode", "teName", "ceAttr", "ceStype", "ceSlevel", "ceNature", "deBindSdate", "teSchoolTel", "pceXzqh" })
+                Assert.Equal("", Get<Control>(screen, field).Text);
+            Assert.Equal("", Get<Control>(screen, "pceXzqh").Tag);
             EnterSchool(screen, "S001", "荔湾一小", "民办");
             Click(screen, "sbSave");
             EnterSchool(screen, "S002", "荔湾一小", "民办");
@@ -109,6 +113,7 @@ namespace Fenroza.Tests
             Click(screen, "btnSave");
             Assert.Equal(2, Query("SELECT * FROM T1420").Rows.Count);
             Assert.Equal("31.5", Query("SELECT * FROM T1420 WHERE Se05='2026001'").Rows[0]["Se12"]);
+            Assert.Equal(new[] { "00101", "00101" }, Column(Query("SELECT * FROM T1420"), "Se02"));
             Assert.Equal(new[] { "1|1|保存成功！", "1|1|保存成功！", "1|1|保存成功！" }, Messages);
         }
 
@@ -121,7 +126,7 @@ namespace Fenroza.Tests
             EnterStudent(screen, "2026001", "王五", "男");
             Click(screen, "btnSave");
             Click(screen, "btnNew");
-            Type(screen, "txtStudentName", "");
+            Type(screen, "txtStudentNo", "2026002");
             Click(screen, "btnSave");
             Assert.Equal(new[] { "1|1|保存成功！", "该学号已被使用！", "请输入学生姓名" }, Messages);
             Assert.Equal(new[] { "张三" }, Column(Query("SELECT * FROM T1420"), "Se06"));
@@ -154,6 +159,21 @@ namespace Fenroza.Tests
             Click(screen, "btnQuery");
             Assert.Equal(0, list.RowCount);
             Assert.Equal(new[] { "是否提交申请？选“取消”则暂存。", "保存成功！" }, Messages);
+        }
+
+        [Fact]
+        public void ModelSchoolAid_AddStartsANewApplication()
+        {
+            CtrlBase screen = Open<CtrlBase>("00205");
+            EnterAid(screen, "2000");
+            Answers.Enqueue(DialogResult.OK);
+            Click(screen, "btnSave");
+            Click(screen, "btnAdd");
+            EnterAid(screen, "3000");
+            Get<DateEdit>(screen, "dateEnd").DateTime = DateTime.Today.AddMonths(12);
+            Answers.Enqueue(DialogResult.OK);
+            Click(screen, "btnSave");
+            Assert.Equal(new[] { "2000", "3000" }, Column(CommunityHelperXGF.GetStudentsCq("ORDER BY Price"), "Price"));
         }
 
         [Fact]
@@ -216,6 +236,7 @@ namespace Fenroza.Tests
             Assert.Equal("越秀区", Get<TextEdit>(screen, "IDLhtJf52S").Text);
             Assert.Equal("admin", Get<TextEdit>(screen, "VsIUzyfXZf").Text);
             Assert.Equal("营养科", Get<ComboBoxEdit>(screen, "M6PgPTrZtQ").Text);
+            Click(screen, "simpleButton3");
             Click(screen, "simpleButton2");
             EnterCensus(screen, "越秀一小", "620");
             Answers.Enqueue(DialogResult.Cancel);
@@ -232,7 +253,8 @@ namespace Fenroza.Tests
             Assert.Equal("广东省", census["ProvinceName"]);
             Assert.Equal("0", census["State"]);
             Assert.Equal(DateTime.Today.ToString("yyyy-MM-dd") + " 00:00:00", census["EstablishTime"]);
-            Assert.Equal(new[] { "保存成功！", "保存成功！", "当前普查表不能保存：请新增，或选择暂存的普查表！" }, Messages.FindAll(m => !m.StartsWith("是否")));
+            string refused = "当前普查表不能保存：请新增，或选择暂存的普查表！";
+            Assert.Equal(new[] { refused, "保存成功！", "保存成功！", refused }, Messages.FindAll(m => !m.StartsWith("是否")));
 
             Click(screen, "simpleButton2");
             Assert.Equal("", Get<TextEdit>(screen, "hGmoBJbqgT").Text);
@@ -244,6 +266,8 @@ namespace Fenroza.Tests
             Assert.Equal("越秀一小", Get<TextEdit>(screen, "hGmoBJbqgT").Text);
             Assert.Equal("640", Get<TextEdit>(screen, "zxngTgkxff").Text);
             Assert.Equal(DateTime.Today.ToString("yyyy年MM月dd日"), Get<TextEdit>(screen, "XPYUN4Faqv").Text);
+            Click(screen, "simpleButton3");
+            Assert.Equal(refused, Messages[Messages.Count - 1]);
         }
 
         [Fact]
@@ -271,6 +295,14 @@ namespace Fenroza.Tests
             Click(screen, "simpleButton1");
             Assert.Equal(new[] { "越秀一小" }, Column(list, "SchoolName"));
             Assert.Equal(new[] { "暂存" }, Column(list, "StateName"));
+
+            list.FocusedRowHandle = 0;
+            RowClick(screen, "gvLawPersonTable_RowClick", 0);
+            Type(screen, "zxngTgkxff", "650");
+            Answers.Enqueue(DialogResult.OK);
+            Click(screen, "simpleButton3");
+            Assert.Equal("保存成功！", Messages[Messages.Count - 1]);
+            Assert.Equal(new[] { "650" }, Column(CommunityHelper.GetSchoolTable(""), "StudentCount"));
         }
 
         [Fact]
@@ -320,6 +352,8 @@ namespace Fenroza.Tests
         {
             AddStudent("2026001", "张三", "2017-05-01");
             CtrlBase screen = Open<CtrlBase>("00207");
+            Click(screen, "simpleButton3");
+            Assert.Equal(new[] { "状态不明，请确认！" }, Messages);
             Click(screen, "simpleButton2");
             Type(screen, "LQPi49189F", "2026001");
             Invoke(screen, "StudentNo_KeyDown", null, new KeyEventArgs(Keys.Enter));

@@ -85,15 +85,15 @@ namespace Fenroza.Core.Win
         }
 
         /// <summary>
-        /// 清空Tag为列名的控件，有默认值的置为默认值
+        /// 清空编辑控件（不论其Tag）及Tag为列名的控件，Tag有默认值的置为默认值
         /// </summary>
         public static void Clear(Control container, bool recursive)
         {
-            foreach (Control control in TaggedControls(container, recursive))
+            foreach (Control control in TaggedControls(container, recursive, true))
             {
-                string tag = control.Tag.ToString();
+                string tag = Convert.ToString(control.Tag);
                 string value = tag.Contains("|") ? tag.Substring(tag.IndexOf('|') + 1) : string.Empty;
-                if (control is ImageComboBoxEdit || control is DateEdit)
+                if (control is ImageComboBoxEdit || control is DateEdit || control is CheckEdit)
                     ((BaseEdit)control).EditValue = value == string.Empty ? null : value;
                 else
                     control.Text = value;
@@ -309,15 +309,18 @@ namespace Fenroza.Core.Win
             table.Rows.Add(row);
         }
 
-        private static System.Collections.Generic.List<Control> TaggedControls(Control container, bool recursive)
+        /// <summary>
+        /// Tag为列名的控件（editors 为 true 时也包括无Tag的编辑控件）
+        /// </summary>
+        private static System.Collections.Generic.List<Control> TaggedControls(Control container, bool recursive, bool editors = false)
         {
             System.Collections.Generic.List<Control> result = new System.Collections.Generic.List<Control>();
             foreach (Control control in container.Controls)
             {
-                if (control.Tag != null && control.Tag.ToString().Trim() != string.Empty)
+                if (control.Tag != null && control.Tag.ToString().Trim() != string.Empty || editors && control is BaseEdit)
                     result.Add(control);
                 else if (recursive && !(control is BaseEdit))
-                    result.AddRange(TaggedControls(control, true));
+                    result.AddRange(TaggedControls(control, true, editors));
             }
             return result;
         }

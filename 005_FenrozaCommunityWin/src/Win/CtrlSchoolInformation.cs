@@ -45,14 +45,9 @@ namespace Fenroza.Community.Win
                 //用科舍ID查询表
                 string SchoolID1 = aIkgcQ7djA.GetFocusedDataRow()["SchoolID"].ToString();
                 DataTable dt1 = CommunityHelper.GetSchoolTable("select * from T_School where SchoolID='" + SchoolID1.Replace("'", "''") + "'");
-                string cityId = aIkgcQ7djA.GetFocusedDataRow()["CityId"].ToString();
-                DataTable dt2 = CommunityHelper.GetStateDict("select * from T_HRDepartment where BDepartment='" + cityId.Replace("'", "''") + "'");
-                if (dt2.Rows.Count > 0)
-                {
-                    RlTUHAVBRE = dt2.Rows[0]["DepartmentName"].ToString();
-                }
                 if (dt1.Rows.Count > 0)
                 {
+                    RlTUHAVBRE = dt1.Rows[0]["State"].ToString();
                     ShowControl(this.zCvU9NdYrZ, null, dt1.Rows[0]);
                     ShowControl(null, this.uBeo2WH49m, dt1.Rows[0]);
                     ShowControl(null, this.SkoTYEw7J1, dt1.Rows[0]);

@@ -18,7 +18,7 @@ namespace Fenroza.Community.Win
     {
         #region field declaration
         private string legalPerson;
-        public string SchoolId;
+        public string SchoolId = "";
         private string selectedSchoolType;
         private string regionLevel;
         private string regionValue;

@@ -104,6 +104,8 @@ namespace Fenroza.Community.Win {
     public void Clear() {
       {
         Fenroza.Core.Win.FormHelper.Clear(this.grpStudentInfo, true);
+        this.txtUnitCode.Text = Fenroza.Core.Win.GlobalHelper.UserUnitCode;
+        this.txtUnitName.Text = Fenroza.Core.Win.GlobalHelper.UserUnitName;
         this.originalStudentNo = string.Empty;
         this.chkFirstFlag.Checked = false;
         this.chkSecondFlag.Checked = false;

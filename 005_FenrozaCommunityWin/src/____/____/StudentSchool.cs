@@ -357,6 +357,7 @@ namespace Fenroza.Community.Win
             txtQuantity5.Text = string.Empty;
             txtQuantity6.Text = string.Empty;
             txtRemark.Text = string.Empty;
+            lblId.Text = string.Empty;
 
             txtTeacherName.Text = GlobalHelper.UserUnitName;
             txtTeacherNo.Text = GlobalHelper.UserUnitCode;

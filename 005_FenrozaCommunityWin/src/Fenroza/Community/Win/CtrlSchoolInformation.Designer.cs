@@ -30,8 +30,8 @@ namespace Fenroza.Community.Win
         private string CFLUAqptws;
         private string llaUMIXsSf;
         private string OTyUpS9L88;
-        private string RlTUHAVBRE;
-        private string jIbUV6m1PP;
+        private string RlTUHAVBRE = "";
+        private string jIbUV6m1PP = "";
 
         private void InitializeComponent()
         {

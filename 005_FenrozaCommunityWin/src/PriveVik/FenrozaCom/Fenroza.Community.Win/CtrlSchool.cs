@@ -765,6 +765,7 @@ namespace Fenroza.Community.Win
             FormHelper.Clear(this.gcLeft, true);
             this.barein = string.Empty;
             this.teCode.Tag = string.Empty;
+            this.pceXzqh.Tag = string.Empty;
         }
 
         public bool CheckLogic()

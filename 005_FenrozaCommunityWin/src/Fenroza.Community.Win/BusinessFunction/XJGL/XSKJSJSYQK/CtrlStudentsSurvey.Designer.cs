@@ -24,8 +24,8 @@ namespace Fenroza.Community.Win
         private string atHGFeJg4o;
         private string FSQGv81Pc8;
         private string CphG1PpDn0;
-        private string HGuGZiha0i;
-        private string Y9fGYHa5IM;
+        private string HGuGZiha0i = "";
+        private string Y9fGYHa5IM = "";
         private string dnYGqPFof2;
 
         private void InitializeComponent()
