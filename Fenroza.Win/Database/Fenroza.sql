@@ -1644,7 +1644,7 @@ INSERT INTO CollectObjectMaster (Name, Value, Label, UnitCode) VALUES
 UPDATE t_food SET ENERGY = PROTEIN * 4 + FAT * 9 + CHO * 4;
 -- 社区营养：食堂菜谱 CtrlDietory（周菜谱、采购计划 XtraPlan、营养补充、采集、食物营养质量小报 XtraDietaryNutrition）(issue 14) ----
 -- 周菜谱：一份菜单一条（DetailNo = MenuID，MDetailNo = CateCode 为食堂，即其就餐人数的收集记录），
--- BeginDate..EndDate 为菜单的日期，MenuDate 为保存日期；采购计划以 menu_id、menu_date、endMenu_date、create_date 读同一菜单
+-- BeginDate..EndDate 为菜单的日期（Date 为其开始日期：统计查询、每日膳食记录按之找菜单），MenuDate 为保存日期；采购计划以 menu_id、menu_date、endMenu_date、create_date 读同一菜单
 ALTER TABLE Comm_WeekMenuMaster ADD COLUMN MenuID TEXT COLLATE NOCASE;
 ALTER TABLE Comm_WeekMenuMaster ADD COLUMN MenuDate TEXT COLLATE NOCASE;
 ALTER TABLE Comm_WeekMenuMaster ADD COLUMN UnitCode TEXT COLLATE NOCASE;
@@ -1659,7 +1659,7 @@ ALTER TABLE Comm_WeekMenuMaster ADD COLUMN endMenu_date TEXT COLLATE NOCASE;
 ALTER TABLE Comm_WeekMenuMaster ADD COLUMN create_date TEXT COLLATE NOCASE;
 CREATE VIEW CommWeekMenuMaster AS SELECT * FROM Comm_WeekMenuMaster;
 
--- 周菜谱的菜品：Food、MealCode（餐次编码，MealTimeDict 'A'）、Quantity（每500人的用量，克，即 FoodUnitCode）及周菜谱界面的列
+-- 周菜谱的菜品：Food、MealCode（餐次编码，MealTimeDict 'W'）、Quantity（每500人的用量，克，即 FoodUnitCode）及周菜谱界面的列
 ALTER TABLE Comm_WeekMenuDetail ADD COLUMN MenuID TEXT COLLATE NOCASE;
 ALTER TABLE Comm_WeekMenuDetail ADD COLUMN MealName TEXT COLLATE NOCASE;
 ALTER TABLE Comm_WeekMenuDetail ADD COLUMN FoodID TEXT COLLATE NOCASE;
@@ -1763,9 +1763,9 @@ INSERT INTO Comm_WeekMenuMaster (DetailNo, uintcode, Date, OccurTimes, Meal, MDe
 ('001012026001', '00101', '2026-12-01', 1, NULL, 'MC001', '001012026001', '2026-12-01 00:00:00', '00101', 'MC001', '2026-12-01', '2026-12-06', '2026-12-01', 'admin', '001012026001', '2026-12-01', '2026-12-06', '2026-12-01 00:00:00');
 
 INSERT INTO Comm_WeekMenuDetail (DetailNo, Food, MealCode, Quantity, MenuID, MealName, FoodID, FoodName, UnitName, FoodUnitCode) VALUES
-('001012026001', '01002', '1', 25000, '001012026001', '1', '01002', '小麦粉', 'kg', '25000'),
-('001012026001', '01001', '2', 50000, '001012026001', '2', '01001', '大米', 'kg', '50000'),
-('001012026001', '04001', '2', 60000, '001012026001', '2', '04001', '大白菜', 'kg', '60000');
+('001012026001', '01002', 'B', 25000, '001012026001', 'B', '01002', '小麦粉', 'kg', '25000'),
+('001012026001', '01001', 'L', 50000, '001012026001', 'L', '01001', '大米', 'kg', '50000'),
+('001012026001', '04001', 'L', 60000, '001012026001', 'L', '04001', '大白菜', 'kg', '60000');
 
 -- 就餐对象各餐次的餐数（营养补充的 RNI 倍数）
 CREATE TABLE Comm_CollectGradeSum (

@@ -213,7 +213,8 @@ namespace Fenroza.Tests
             Fill(screen, "2026-12-10", "2026-12-10", "午餐");
             AddFood(screen, "米", 150, 200);
             Call(screen, "btnReset_Click");
-            Assert.IsType<RibbonFormReport>(Assert.Single(Dialogs));
+            string printed = Assert.IsType<RibbonFormReport>(Assert.Single(Dialogs)).Controls["Report"].Text;
+            Assert.Contains("1\t大米\t01001\t200\t150", printed);
             Assert.Equal(new[] { "无报表数据！" }, Messages);
         }
 

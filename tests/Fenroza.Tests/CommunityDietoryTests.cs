@@ -62,12 +62,12 @@ namespace Fenroza.Tests
             Type(screen, "dtpBeginDate", "2026-12-14");
             Type(screen, "dtpEndDate", "2026-12-19");
             AddDish(screen, "早餐", "01002", "25000");
-            AddDish(screen, "中餐", "01001", "50000");
+            AddDish(screen, "午餐", "01001", "50000");
             Get<DevExpress.XtraTab.XtraTabControl>(screen, "xtcPage").SelectedTabPageIndex = 1;
             Get<ListBoxControl>(screen, "lbMenu").SelectedIndex = 0;
             Call(screen, "btnAdd_Click");
             DataTable menu = Grid(screen, "gcPrice");
-            Assert.Equal(new[] { "1", "2", "2", "2" }, Column(menu, "MealName"));
+            Assert.Equal(new[] { "B", "L", "L", "L" }, Column(menu, "MealName"));
             Assert.Equal(new[] { "小麦粉", "大米", "番茄", "鸡蛋" }, Column(menu, "FoodName"));
             Assert.Equal(new[] { "", "", "番茄炒蛋", "番茄炒蛋" }, Column(menu, "MenuName"));
             Assert.Equal("4", Get<TextEdit>(screen, "txtCountMoney").Text);
@@ -101,7 +101,7 @@ namespace Fenroza.Tests
             Type(screen, "dtpBeginDate", "2026-12-14");
             Type(screen, "dtpEndDate", "2026-12-19");
             Call(screen, "btnSave_Click");
-            AddDish(screen, "中餐", "01001", "");
+            AddDish(screen, "午餐", "01001", "");
             Call(screen, "btnSave_Click");
             Grid(screen, "gcPrice").Rows[0]["FoodUnitCode"] = "50000";
             Answers.Enqueue(DialogResult.OK);
@@ -111,7 +111,7 @@ namespace Fenroza.Tests
             Type(screen, "cbCanteen", "MC001");
             Type(screen, "dtpBeginDate", "2026-12-21");
             Type(screen, "dtpEndDate", "2026-12-26");
-            AddDish(screen, "中餐", "01001", "50000");
+            AddDish(screen, "午餐", "01001", "50000");
             Answers.Enqueue(DialogResult.OK);
             Call(screen, "btnSave_Click");
             Assert.Equal(new[] { "001012026003", "001012026002", "001012026001" }, Column(Grid(screen, "gcResult"), "MenuID"));
@@ -119,12 +119,47 @@ namespace Fenroza.Tests
             Type(screen, "cbCanteen", "MC002");
             Type(screen, "cbCanteen", "MC001");
             Type(screen, "dtpEndDate", "2026-12-20");
-            AddDish(screen, "中餐", "01001", "50000");
+            AddDish(screen, "午餐", "01001", "50000");
             Call(screen, "btnSave_Click");
             Assert.Equal(3, CommunityHelper.GetWeekMenuMaster("WHERE CateCode = 'MC001'").Rows.Count);
             Assert.Equal(new[] { "需要选择食堂!", "时间不能为空!", "保存数据的时候记录行不能为0哦!", "请确定每行记录的单位！",
                 "本次食谱菜单有中途插入或插入，是否继续保存操作？", "保存成功!", "本次食谱菜单有中途插入或插入，是否继续保存操作？", "保存成功!",
                 "与先前保存的菜单有日期冲突!" }, Messages);
+        }
+
+        [Fact]
+        public void WeekMenu_ItsMealsShownByNameInTheStatisticsAndScaledByTheDinersInTheDailyRecord()
+        {
+            CtrlBase screen = OpenFor("MC001");
+            Type(screen, "dtpBeginDate", "2026-12-14");
+            Type(screen, "dtpEndDate", "2026-12-19");
+            AddDish(screen, "早餐", "01002", "25000");
+            AddDish(screen, "午餐", "01001", "50000");
+            DataGridView shown = (DataGridView)Get<GridControl>(screen, "gcPrice").Controls[0];
+            Assert.Equal(new object[] { "早餐", "午餐" }, new[] { shown.Rows[0].Cells[0].FormattedValue, shown.Rows[1].Cells[0].FormattedValue });
+            Answers.Enqueue(DialogResult.OK);
+            Call(screen, "btnSave_Click");
+
+            CtrlBase statistics = Open<CtrlBase>("00212");
+            Get<ComboBoxEdit>(statistics, "BrCGdWel41").SelectedIndex = 2;
+            Type(statistics, "cT5VoFZrjb", "MD01");
+            Get<CheckEdit>(statistics, "lAZVTKlwmV").Checked = true;
+            Type(statistics, "MdbV2KXCuJ", "2026-12-14");
+            Type(statistics, "sCLV5eqcfq", "2026-12-20");
+            Call(statistics, "button1_Click");
+            Assert.Equal(new[] { "早餐", "午餐" }, Column(Get<GridView>(statistics, "gridViewWM"), "detail_mc"));
+
+            // 每500人的用量按食堂 MC001 的早餐 200 人、午餐 250 人折算
+            CtrlBase daily = Open<CtrlBase>("00209");
+            Type(daily, "dateEdit1", "2026-12-14");
+            Call(daily, "btnBrowseStudent_Click");
+            Get<GridView>(daily, "viewAddableFood").FocusedRowHandle = 0;
+            Call(daily, "gvStudentPeroid_DoubleClycle");
+            DataTable food = Grid(daily, "gcFood");
+            Assert.Equal(2, food.Rows.Count);
+            Assert.Equal("10000", food.Select("Foodname = '小麦粉'")[0]["FoodQuantity"].ToString());
+            Assert.Equal("25000", food.Select("Foodname = '大米'")[0]["FoodQuantity"].ToString());
+            Assert.Equal(new[] { "本次食谱菜单有中途插入或插入，是否继续保存操作？", "保存成功!" }, Messages);
         }
 
         /// <summary>Picks the seeded week menu of canteen MC001 from the list of saved menus.</summary>
@@ -147,13 +182,13 @@ namespace Fenroza.Tests
             // 每500人的需求量 × 可食部（大白菜 87%）
             DataTable plan = Grid(screen, "KPgQEduGhO");
             Assert.Equal(new[] { "25kg", "50kg", "52.2kg" }, Column(plan, "需求量"));
-            Assert.Equal(new[] { "早餐", "中餐", "中餐" }, Column(plan, "单位"));
+            Assert.Equal(new[] { "早餐", "午餐", "午餐" }, Column(plan, "单位"));
 
             Call(screen, "Ux6tEmEEgj");
             Form report = Assert.IsType<RibbonFormReport>(Assert.Single(Dialogs));
             string text = report.Controls["Report"].Text;
             Assert.Contains("采购日期：2026-12-06", text);
-            Assert.Contains("3\t大白菜\t52.2kg\t中餐", text);
+            Assert.Contains("3\t大白菜\t52.2kg\t午餐", text);
             Assert.Empty(Messages);
         }
 
@@ -171,7 +206,7 @@ namespace Fenroza.Tests
             Call(screen, "Rc9tITkI3C");
             DataTable menu = Grid(screen, "kE7QebEtJY");
             Assert.Equal(new[] { "小麦粉", "大米", "番茄", "大白菜" }, Column(menu, "名称"));
-            Assert.Equal(new[] { "04002", "3", "kg" }, new[] { menu.Rows[2]["编号"].ToString(), menu.Rows[2]["序号"].ToString(), menu.Rows[2]["单位"].ToString() });
+            Assert.Equal(new[] { "04002", "D", "kg" }, new[] { menu.Rows[2]["编号"].ToString(), menu.Rows[2]["序号"].ToString(), menu.Rows[2]["单位"].ToString() });
             menu.Rows[2]["需求量"] = menu.Rows[2]["初始量"] = 10;
 
             Type(screen, "lhsQLpoOy8", "11001");
@@ -188,7 +223,7 @@ namespace Fenroza.Tests
             Assert.Equal(new[] { "鸡蛋", "番茄", "大白菜" }, Column(Grid(screen, "KPgQEduGhO"), "名称"));
 
             Call(screen, "OKZt3ibT7m");
-            Assert.Equal(new[] { "1", "2", "3" }, Column(Grid(screen, "kE7QebEtJY"), "序号"));
+            Assert.Equal(new[] { "B", "D", "L" }, Column(Grid(screen, "kE7QebEtJY"), "序号"));
             Assert.Empty(Messages);
         }
 
@@ -221,7 +256,9 @@ namespace Fenroza.Tests
             Assert.Equal(new[] { "5.6", "7.4", "1.6" }, Column(menu, "蛋白质"));
 
             Call(screen, "btnPrint_Click");
-            Assert.IsType<RibbonFormReport>(Assert.Single(Dialogs));
+            string printed = Assert.IsType<RibbonFormReport>(Assert.Single(Dialogs)).Controls["Report"].Text;
+            Assert.Contains("\t大白菜\t", printed);
+            Assert.Contains("1.6\t0.1\t3.3", printed);
             Assert.Empty(Messages);
         }
 

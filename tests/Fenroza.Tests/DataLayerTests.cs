@@ -11,6 +11,34 @@ namespace Fenroza.Tests
 {
     public class DataLayerTests : TestDatabase
     {
+        /// <summary>
+        /// The program opens its first connection before it loads the screens' assemblies (Fenroza.Community.Win, which also
+        /// holds the OleDb stand-in). This test host has loaded them all, so a new AppDomain starts the program in its own order.
+        /// </summary>
+        [Fact]
+        public void SqlServerDateFunctions_ReadBeforeTheScreensAreLoaded()
+        {
+            System.AppDomain domain = System.AppDomain.CreateDomain("start", null, System.AppDomain.CurrentDomain.SetupInformation);
+            try
+            {
+                domain.SetData("folder", Folder);
+                domain.DoCallBack(YearOfToday);
+                Assert.Equal(System.DateTime.Today.Year, domain.GetData("year"));
+            }
+            finally
+            {
+                System.AppDomain.Unload(domain);
+            }
+        }
+
+        private static void YearOfToday()
+        {
+            System.AppDomain here = System.AppDomain.CurrentDomain;
+            Fenroza.Win.Program.Start((string)here.GetData("folder"));
+            here.SetData("year", System.Convert.ToInt32(DatabaseHelper.DefaultDb.GetDataTable("SELECT YEAR(GETDATE())").Rows[0][0]));
+            DatabaseHelper.DefaultDb.CloseConnection();
+        }
+
         [Fact]
         public void CategoryDictionary_SaveReadReorderDelete()
         {

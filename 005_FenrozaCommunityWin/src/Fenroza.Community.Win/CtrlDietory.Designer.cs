@@ -188,6 +188,11 @@ namespace Fenroza.Community.Win
             colFoodName = Column("FoodName", "菜名");
             gvPrice = NewGrid(gcPrice, Column("MealName", "餐次"), Column("FoodID", "编号"), colFoodName, Column("UnitName", "单位"),
                 Column("MenuName", "套菜"), Column("PriceLevel", "价格"), Column("FoodUnitCode", "用量"));
+            // 餐次列存餐次编码，显示其名称
+            gvPrice.CustomColumnDisplayText += delegate(object sender, CustomColumnDisplayTextEventArgs e)
+            {
+                if (e.Column.FieldName == "MealName") e.DisplayText = u1Ety8BPDB(Convert.ToString(e.Value), 1);
+            };
 
             dtpSeaBeginDate = new DateEdit { Location = new Point(670, 34), Size = new Size(100, 21) };
             dtpSeaEndDate = new DateEdit { Location = new Point(790, 34), Size = new Size(100, 21) };

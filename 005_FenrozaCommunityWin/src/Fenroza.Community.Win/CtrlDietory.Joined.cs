@@ -51,7 +51,7 @@ namespace Fenroza.Community.Win
                 cbCanteen.Properties.Items.Add(row["MDetailNo"].ToString());
             lkMeal.Properties.Items.Clear();
             HfgQOcFem6.Properties.Items.Clear();
-            foreach (DataRow row in CommunityHelper.GetMealTimeDict("A").Rows)
+            foreach (DataRow row in CommunityHelper.GetMealTimeDict("W").Rows)
             {
                 lkMeal.Properties.Items.Add(row["DictDesc"].ToString());
                 HfgQOcFem6.Properties.Items.Add(row["DictDesc"].ToString());
@@ -103,7 +103,7 @@ namespace Fenroza.Community.Win
         {
             DataTable menu = gcPrice.DataSource as DataTable;
             seSearch.Series[0].Points.Clear();
-            foreach (DataRow meal in CommunityHelper.GetMealTimeDict("A").Rows)
+            foreach (DataRow meal in CommunityHelper.GetMealTimeDict("W").Rows)
             {
                 int count = menu.Select("MealName = '" + SqlEscape(meal["DictCode"].ToString()) + "'").Length;
                 if (count > 0)

@@ -39,8 +39,8 @@ namespace Fenroza.Community.Win
             { "220338", "Target009,A25" },
             { "220346", "请先下载门店周菜谱！" },
             { "220366", "门店周菜谱中没有数据！" },
-            { "220434", "SELECT Label AS kfts_mc FROM CollectObjectMaster WHERE Name='CustomerType' AND Value='" },
-            { "220488", "'" },
+            { "220434", "SELECT COALESCE((SELECT Label FROM CollectObjectMaster WHERE Name='CustomerType' AND Value='" },
+            { "220488", "'), '') AS kfts_mc" },
             { "220568", "配餐量查询" },
             { "220584", "周菜谱：" },
             { "220600", " 至 " },
@@ -97,9 +97,9 @@ namespace Fenroza.Community.Win
             { "221782", "detail_dm" },
             { "221814", "周菜谱：" },
             { "221830", " 至 " },
-            // 就餐对象的名称
-            { "221888", "SELECT Label AS kfts_mc FROM CollectObjectMaster WHERE Name='CustomerType' AND Value='" },
-            { "221942", "'" },
+            // 就餐对象的名称（食堂菜谱的菜单不分就餐对象：为空）
+            { "221888", "SELECT COALESCE((SELECT Label FROM CollectObjectMaster WHERE Name='CustomerType' AND Value='" },
+            { "221942", "'), '') AS kfts_mc" },
         };
 
         private static string GetLang(string id)

@@ -51,12 +51,12 @@ namespace Fenroza.Community
         }
 
         /// <summary>
-        /// 餐次字典：类别（"A"）取该类的餐次，"AND …" 按条件取
+        /// 餐次字典：类别（"A"）取该类的餐次（按登记的顺序，即一日中的先后），"AND …" 按条件取
         /// </summary>
         public static DataTable GetMealTimeDict(string condition)
         {
             if (IsCode(condition))
-                return Query("SELECT * FROM MealTimeDict", "WHERE DictType = '" + condition + "' ORDER BY DictCode");
+                return Query("SELECT * FROM MealTimeDict", "WHERE DictType = '" + condition + "' ORDER BY rowid");
             return Query("SELECT * FROM MealTimeDict", condition);
         }
 
@@ -615,7 +615,7 @@ namespace Fenroza.Community
         }
 
         /// <summary>
-        /// 保存周菜谱：表头（一份菜单一条，DetailNo 为菜单编号，MDetailNo 为食堂）及其菜品（整体替换；
+        /// 保存周菜谱：表头（一份菜单一条，DetailNo 为菜单编号，MDetailNo 为食堂，Date 为开始日期）及其菜品（整体替换；
         /// 采购计划以 Food、MealCode、Quantity 读菜品，以 menu_id、menu_date、endMenu_date 读菜单）
         /// </summary>
         public static string SaveWeekMenu(DataTable head, DataTable food, string unitCode)
@@ -625,7 +625,7 @@ namespace Fenroza.Community
                 row["DetailNo"] = row["menu_id"] = row["MenuID"];
                 row["MDetailNo"] = row["CateCode"];
                 row["uintcode"] = unitCode;
-                row["menu_date"] = row["BeginDate"];
+                row["Date"] = row["menu_date"] = row["BeginDate"];
                 row["endMenu_date"] = row["EndDate"];
                 row["create_date"] = row["MenuDate"];
             }

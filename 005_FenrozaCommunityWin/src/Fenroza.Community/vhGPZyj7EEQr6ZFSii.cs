@@ -457,11 +457,11 @@ namespace CLHZdtR5XkDjeT7sCp
             { 25468, "午点" },
             { 25484, "晚餐" },
             { 25500, "晚点" },
-            // 餐次：名称 → 编码（0），编码 → 名称（1，没有餐次的行为空）
-            { 25516, "WHERE DictType = 'A' AND DictDesc = '" },
+            // 周菜谱的餐次（MealTimeDict 'W'）：名称 → 编码（0），编码 → 名称（1，没有餐次的行为空）
+            { 25516, "WHERE DictType = 'W' AND DictDesc = '" },
             { 25554, "'" },
             { 25560, "DictCode" },
-            { 25592, "SELECT COALESCE((SELECT DictDesc FROM MealTimeDict WHERE DictType = 'A' AND DictCode = '" },
+            { 25592, "SELECT COALESCE((SELECT DictDesc FROM MealTimeDict WHERE DictType = 'W' AND DictCode = '" },
             { 25630, "'), '') AS DictDesc" },
             { 25636, "DictDesc" },
             { 25668, "" },

@@ -46,6 +46,8 @@ namespace Fenroza.Community.Win
                     GcontrolsyBase();
                     break;
                 case "其他统计":
+                case "Jc":
+                case "手机":
                     nIWsZKYy5k.Visible = true;
                     OtherStatisticsPrint();
                     break;
