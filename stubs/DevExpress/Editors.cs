@@ -599,7 +599,8 @@ namespace DevExpress.XtraEditors
             Control content = GetPopupControl();
             if (content == null) return;
             content.Visible = true;
-            _dropDown = new ToolStripDropDown();
+            // The drop-down has no parent: it binds the grids it shows in the editor's binding context.
+            _dropDown = new ToolStripDropDown { BindingContext = BindingContext };
             _dropDown.Items.Add(new ToolStripControlHost(content) { AutoSize = false, Size = content.Size });
             _dropDown.Closed += delegate { OnPopupClosed(); };
             _dropDown.Show(this, new Point(0, Height));
