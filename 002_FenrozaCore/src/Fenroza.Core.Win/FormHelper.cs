@@ -343,6 +343,8 @@ namespace Fenroza.Core.Win
                 string width = tag.Contains("|") ? tag.Substring(tag.IndexOf('|') + 1) : string.Empty;
                 return spin.Value.ToString(new string('0', Math.Max(1, width.Length)));
             }
+            if (control is CheckEdit)
+                return Convert.ToString(((CheckEdit)control).EditValue);
             string text = control.Text.Trim();
             if (control is ComboBoxEdit && text.Contains("|"))
                 text = text.Substring(0, text.IndexOf('|'));
