@@ -244,7 +244,7 @@ namespace Fenroza.Community.Win
             conditionTimeEnd = this.tdtpCollectDate_End.Text.Trim().ToString();
             if (conditionTimeBegin != "" && conditionTimeEnd != "")
             {
-                conditionLbCollectSchedule = conditionLbCollectSchedule + " and fd_gather_date>to_date('" + EscapeLiteral(conditionTimeBegin) + "','yyyy-mm-dd') and fd_gather_date<to_date('" + EscapeLiteral(conditionTimeEnd) + "','yyyy-mm-dd') and fs_unit='" + EscapeLiteral(GlobalHelper.UserUnitCode) + "' and ct.Fs_Module_Code=3 order by fd_collect_date desc";
+                conditionLbCollectSchedule = conditionLbCollectSchedule + " and fd_gather_date>=to_date('" + EscapeLiteral(conditionTimeBegin) + "','yyyy-mm-dd') and fd_gather_date<=to_date('" + EscapeLiteral(conditionTimeEnd) + "','yyyy-mm-dd') and fs_unit='" + EscapeLiteral(GlobalHelper.UserUnitCode) + "' and ct.Fs_Module_Code=3 order by fd_collect_date desc";
             }
             DataTable collectScheduleList = CommunityHelper.GetCollectMasterIdDate(conditionLbCollectSchedule);
             this.gcCollectSchedule.DataSource = collectScheduleList;
