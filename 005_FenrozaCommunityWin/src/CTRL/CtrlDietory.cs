@@ -84,6 +84,8 @@ namespace Fenroza.Community.Win
                         select c.QuantityUnit,c.meal,c.special_no,CAST (c.Quantity as decimal(18,4)) as Quantity , f.u_ID,food_c_id from t_collect_Grade c inner join t_food f on c.u_ID =f.u_ID
                         where related_Id = '" + (this.patientId ?? "").Replace("'", "''") + @"'
                         and c.IsActive = 1 and c.SpecialMark is null");
+                    DataTable dtStandTemplate = dtFoodWithStandLunch.Copy();
+                    bool standAssigned = false;
                     #region 判断早餐是否为空
                     if (dtFoodWithMeal.Select("meal='B'").Length <= 0)
                     {
@@ -91,20 +93,30 @@ namespace Fenroza.Community.Win
                         {
                             dr["meal"] = "B";
                         }
+                        standAssigned = true;
                     }
                     #endregion
                     #region 判断中餐是否为空
                     if (dtFoodWithMeal.Select("meal='L'").Length <= 0)
                     {
+                        if (standAssigned)
+                            foreach (DataRow dr in dtStandTemplate.Rows)
+                                dtFoodWithStandLunch.Rows.Add(dr.ItemArray)["meal"] = "L";
+                        else
                         foreach (DataRow dr in dtFoodWithStandLunch.Rows)
                         {
                             dr["meal"] = "L";
                         }
+                        standAssigned = true;
                     }
                     #endregion
                     #region 判断晚餐是否为空
                     if (dtFoodWithMeal.Select("meal='D'").Length <= 0)
                     {
+                        if (standAssigned)
+                            foreach (DataRow dr in dtStandTemplate.Rows)
+                                dtFoodWithStandLunch.Rows.Add(dr.ItemArray)["meal"] = "D";
+                        else
                         foreach (DataRow dr in dtFoodWithStandLunch.Rows)
                         {
                             dr["meal"] = "D";
@@ -177,7 +189,7 @@ namespace Fenroza.Community.Win
                         {
                             float c_qu = float.Parse(dtFoodWithMeal.Rows[y]["Quantity"].ToString());
                             string c_id = dtFoodWithMeal.Rows[y]["u_ID"].ToString();
-                            DataTable dt_food = CommunityHelperXGF.GetFood("select food_name,FoodIntro,DataSourceAuthorize from t_food where u_ID=" + c_id + "");
+                            DataTable dt_food = CommunityHelperXGF.GetFood("select * from t_food where u_ID=" + c_id + "");
                             float explain = float.Parse(dt_food.Rows[0]["DataSourceAuthorize"].ToString());
                             for (int c = 0; c < dt_vitamin.Rows.Count; c++)
                             {
@@ -253,7 +265,7 @@ namespace Fenroza.Community.Win
                             DataTable dtFood2;
                             float c_Quantity;
                             string u_ID = dr["u_ID"].ToString();
-                            dtFood2 = CommunityHelperXGF.GetFood("select food_name,food_c_id, DataSourceAuthorize, food_name from t_food where u_ID=" + u_ID + "");
+                            dtFood2 = CommunityHelperXGF.GetFood("select food_name,food_c_id, DataSourceAuthorize, food_name, Protein from t_food where u_ID=" + u_ID + "");
                             c_Quantity = float.Parse(dtFood2.Rows[0]["DataSourceAuthorize"].ToString());
                             float qu = float.Parse(dr["Quantity"].ToString());
                             if (dtFood2.Rows[0]["food_c_id"].ToString().Substring(0, 2) == "B2")
