@@ -127,7 +127,7 @@ namespace Fenroza.Community.Win
                                             FoodCGSum.Rows[i]["起始日期"] = Maxd.Rows[0]["AM_VISITMENUDATE"].ToString();
                                         }
 
-                                        Maxd = CommunityHelper.GetTopFoodCG("select  top 1 AM_VISITMENUDATE from viw_HealthOrganDietMaster where AD_FOODCATEGORY = '" + AD_FOODCATEGORY + "' and AM_VISITMENUDATE<='" + ED + "'  order by AM_VISITMENUDATE ");
+                                        Maxd = CommunityHelper.GetTopFoodCG("select  top 1 AM_VISITMENUDATE from viw_HealthOrganDietMaster where AD_FOODCATEGORY = '" + AD_FOODCATEGORY + "' and AM_VISITMENUDATE<='" + ED + "'  order by AM_VISITMENUDATE desc");
                                         if (Maxd.Rows.Count > 0)
                                         {
                                             FoodCGSum.Rows[i]["结束日期"] = Maxd.Rows[0]["AM_VISITMENUDATE"].ToString();
@@ -136,8 +136,8 @@ namespace Fenroza.Community.Win
                                 }
 
                             }
-                            gridFoodcgSum.DataSource = FoodCGSum;
                         }
+                        gridFoodcgSum.DataSource = FoodCGSum;
                     }
                 }
                 else if (StatisticObject == "支出情况统计")
@@ -213,8 +213,8 @@ namespace Fenroza.Community.Win
                                     }
                                 }
                             }
-                            gridGcdcSum.DataSource = GcdcDetail;
                         }
+                        gridGcdcSum.DataSource = GcdcDetail;
                     }
                 }
                 else if (StatisticObject == "食物采购供应商统计")
