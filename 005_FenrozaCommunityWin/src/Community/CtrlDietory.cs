@@ -133,7 +133,7 @@ namespace Fenroza.Community.Win
                     {
                         dr["standard"] = dr["standard"].ToString() + "g";
                     }
-                    float y1 = float.Parse(dr["standard"].ToString());
+                    float y1 = float.Parse(dr["standard"].ToString().TrimEnd('g'));
                     this.chartControl1.Series[0].Points.Add(new DevExpress.XtraCharts.SeriesPoint(name, y1.ToString()));
                 }
                 if (dr["currentInfo"].ToString().Trim() != "")
@@ -142,7 +142,7 @@ namespace Fenroza.Community.Win
                     {
                         dr["currentInfo"] = dr["currentInfo"].ToString() + "g";
                     }
-                    float y2 = float.Parse(dr["currentInfo"].ToString());
+                    float y2 = float.Parse(dr["currentInfo"].ToString().TrimEnd('g'));
                     this.chartControl1.Series[1].Points.Add(new DevExpress.XtraCharts.SeriesPoint(name, y2.ToString()));
                 }
             }
@@ -235,6 +235,8 @@ namespace Fenroza.Community.Win
             {
                 if (dr1["currentInfo"].ToString().Trim() == "")
                     dr1["currentInfo"] = "0.0";
+                if (dr1["hashTest"].ToString().Trim() == "")
+                    dr1["hashTest"] = "0.0";
             }
             dtFood = (this.gridControl1.DataSource as DataTable).Copy();
             foreach (DataRow dr in dtFood.Rows)
@@ -255,7 +257,7 @@ namespace Fenroza.Community.Win
                     {
                         if (dr2["lastCeta"].ToString() == foodCode && dr2["shortName"].ToString().Trim() != "")
                         {
-                            dr2["currentInfo"] = float.Parse(dr2["currentInfo"].ToString()) + weight;
+                            dr2["hashTest"] = float.Parse(dr2["hashTest"].ToString()) + weight;
                         }
                     }
                 }
