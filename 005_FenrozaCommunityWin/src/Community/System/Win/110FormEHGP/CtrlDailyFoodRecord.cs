@@ -330,13 +330,13 @@ namespace Fenroza.Community.Win
         /// </summary>
         private void HandleGridView()
         {
-            int row = viewFoodRecord.FocusedRowHandle;
+            DataRow row = viewFoodRecord.GetFocusedDataRow();
             DataTable dtRecord = gridFoodRecord.DataSource as DataTable;
 
-            dtRecord.Rows[row]["FRecID"] = foodListGridView.GetFocusedDataRow()["FRecID"].ToString(); //食物来源ID
-            dtRecord.Rows[row]["PauseCookingName"] = foodListGridView.GetFocusedDataRow()["PauseCookingName"].ToString(); //加工方式
-            dtRecord.Rows[row]["EnergyKilocalorie"] = foodListGridView.GetFocusedDataRow()["PauseCookingN"].ToString(); //能量
-            dtRecord.Rows[row]["FProteinG"] = foodListGridView.GetFocusedDataRow()["FProteinG"].ToString();
+            row["FRecID"] = foodListGridView.GetFocusedDataRow()["FRecID"].ToString(); //食物来源ID
+            row["PauseCookingName"] = foodListGridView.GetFocusedDataRow()["PauseCookingName"].ToString(); //加工方式
+            row["EnergyKilocalorie"] = foodListGridView.GetFocusedDataRow()["PauseCookingN"].ToString(); //能量
+            row["FProteinG"] = foodListGridView.GetFocusedDataRow()["FProteinG"].ToString();
             gridFoodRecord.DataSource = dtRecord;
 
             viewFoodRecord.FocusedColumn = colWeight;
