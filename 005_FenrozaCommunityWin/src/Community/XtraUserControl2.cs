@@ -186,7 +186,7 @@ namespace Fenroza.Community.Win
                             }
                             else
                             {
-                                str = "AND delflag !=-4 " + " AND deletefalg !=-2 " + " AND json_value(info,'$.type')='" + text + "' " + "AND json_value(info,'$.card')='" + str3 + "'";
+                                str = "AND delflag !=-4 " + " AND deletefalg !=-2 " + " AND json_value(info,'$.type')='" + text + "' " + "AND json_value(info,'$.card')='" + str3 + "' AND id<>'" + this.sysId + "'";
                                 table2 = CommunityHelperXGF.GetGcdcMaster("AND UnitCode='" + GlobalHelper.UserUnitCode + "'" + str);
                                 if (table2.Rows.Count > 0)
                                 {
