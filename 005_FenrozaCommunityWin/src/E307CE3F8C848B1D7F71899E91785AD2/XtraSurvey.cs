@@ -78,7 +78,7 @@ namespace Fenroza.Community.Win
                                 else if (dtGet.Rows[0]["FOOD_CODE"].ToString().Substring(0, 2) == "02" || dtGet.Rows[0]["FOOD_CODE"]
                                     .ToString().Substring(0, 2) == "03" || dtGet.Rows[0]["FOOD_CODE"].ToString().Substring(0, 2) == "04" || dtGet.Rows[0]["FOOD_CODE"]
                                     .ToString().Substring(0, 2) == "05" || dtGet.Rows[0]["FOOD_CODE"].ToString().Substring(0, 2) == "06" || dtGet.Rows[0]["FOOD_CODE"]
-                                    .ToString() == "08")
+                                    .ToString().Substring(0, 2) == "08")
                                 {
                                     if (dtGet.Rows[0]["VITC"].ToString().Trim() != "")
                                     {
