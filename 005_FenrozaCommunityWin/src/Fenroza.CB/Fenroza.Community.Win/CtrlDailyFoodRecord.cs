@@ -72,6 +72,10 @@ namespace Fenroza.Community.Win
 							string Food = dtRES.Rows[i]["EDB001"].ToString();
 
 							DataTable dtName=CommunityHelper.GetFoodIdName("SELECT * FROM Comm_PreFood WHERE FoodKindCode='12' and FoodCode='"+Food.Replace("'", "''")+"'");
+							if (dtName.Rows.Count == 0)
+							{
+								continue;
+							}
 							string FoodName = dtName.Rows[0]["FoodName"].ToString();
 							bool blnExists = false;
 							DataRow drNew;
@@ -189,7 +193,8 @@ namespace Fenroza.Community.Win
 			//HDR=Yes, 说明excel第一行是字段名
 			string strConn = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + filepath + ";Extended Properties=Excel 8.0;";
 			//数据源
-			OleDbConnection conn = new OleDbConnection(strConn);
+			using (OleDbConnection conn = new OleDbConnection(strConn))
+			{
 			conn.Open();
 			string strExcel = "";
 			OleDbDataAdapter myCommand = null;
@@ -201,9 +206,12 @@ namespace Fenroza.Community.Win
 				strTableNames[i] = dtTablesList.Rows[i]["TABLE_NAME"].ToString();
 			}
 			strExcel = "select * from [" + strTableNames[0] + "] WHERE EDB001<>''";
-			myCommand = new OleDbDataAdapter(strExcel, strConn);
-			myCommand.Fill(dtExcelTable);
+			using (myCommand = new OleDbDataAdapter(strExcel, strConn))
+			{
+				myCommand.Fill(dtExcelTable);
+			}
 			return dtExcelTable;
+			}
 		}
 		#endregion
 
@@ -332,7 +340,7 @@ namespace Fenroza.Community.Win
 							}
 							else if (dr["FoodQuantity"].ToString().Trim() != "")
 							{
-								dr["FoodRealQuantity"] = float.Parse(dr["FoodRealQuantity"].ToString()) + float.Parse(dr["FoodQuantity"].ToString());
+								dr["FoodRealQuantity"] = float.Parse(dr["FoodRealQuantity"].ToString()) + SumDetailQuantity(dtDetail, dr["Food"].ToString());
 							}
 						}
 					}
@@ -346,6 +354,18 @@ namespace Fenroza.Community.Win
 			}
 		}
 		#endregion
+		private static float SumDetailQuantity(DataTable dtDetail, string strFood)
+		{
+			float fltSum = 0f;
+			foreach (DataRow drDetail in dtDetail.Rows)
+			{
+				if (drDetail["Food"].ToString() == strFood)
+				{
+					fltSum += float.Parse(drDetail["Quantity"].ToString());
+				}
+			}
+			return fltSum;
+		}
 		#region double[] GetScore(string strMDetailNo)
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private double[] GetScore(string strMDetailNo)
