@@ -200,6 +200,10 @@ namespace Fenroza.Community.Win
                     this.Hdy6uykjnj.Focus();
                     return;
                 }
+                else
+                {
+                    FormHelper.ShowResult(status);
+                }
 
 
             }
@@ -264,7 +268,7 @@ namespace Fenroza.Community.Win
         {
             try
             {
-                string piaochuzhuangtai = this.EQQilej11x.GetFocusedDataRow()["piaochuzhuangtai"].ToString();
+                string piaochuzhuangtai = this.EQQilej11x.GetFocusedDataRow()["Cphysurveyid"].ToString();
                 string piaochu = this.EQQilej11x.GetFocusedDataRow()["cstauts"].ToString();
 
 
@@ -273,6 +277,10 @@ namespace Fenroza.Community.Win
                 if (dt33.Rows.Count > 0)
                 {
                     HGuGZiha0i = dt33.Rows[0]["CINAME"].ToString();
+                }
+                else
+                {
+                    HGuGZiha0i = "";
                 }
 
                 DataTable dt = CommunityHelper.GetStudentsTable("select * from  BUS_XSKJSJSYQK where Cphysurveyid = '" + EscapeSql(piaochuzhuangtai) + "'");
