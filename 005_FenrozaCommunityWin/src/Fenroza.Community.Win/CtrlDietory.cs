@@ -142,7 +142,8 @@ namespace Fenroza.Community.Win
                             rtRow["需求量"] = "";
                         DataTable tbPerson = CommunityHelper.GetFoodIdName("where foodcode='" + row["编号"].ToString().Replace("'", "''") + "'");
                         float Percentage = float.Parse(tbPerson.Rows[0]["Percentage"].ToString());
-                        rtRow["需求量"] = Math.Round(float.Parse(rtRow["需求量"].ToString()) * Percentage / 100, 1);
+                        if (rtRow["需求量"].ToString() != "")
+                            rtRow["需求量"] = Math.Round(float.Parse(rtRow["需求量"].ToString()) * Percentage / 100, 1);
 
                         rtRow["单位"] = u1Ety8BPDB(row["序号"].ToString(), 1);
                         tbResult.Rows.Add(rtRow);
@@ -150,6 +151,8 @@ namespace Fenroza.Community.Win
                 }
                 foreach (DataRow rowt in tbResult.Rows)
                 {
+                    if (rowt["需求量"].ToString().Trim() == "")
+                        continue;
                     rowt["需求量"] = Math.Round(Double.Parse(rowt["需求量"].ToString()), 1);
                     if (rowt["序号"].ToString().IndexOf("004") < 0 && rowt["序号"].ToString().IndexOf("006") < 0)
                         rowt["需求量"] = rowt["需求量"] + "kg";
@@ -307,7 +310,7 @@ namespace Fenroza.Community.Win
 
 
         string CountMenuIndex(int num) {
-            DataTable tb = CommunityHelper.GetWeekMenuMaster(" where convert(varchar(10),create_date)+'' like '%'");
+            DataTable tb = CommunityHelper.GetWeekMenuMaster(" where convert(varchar(10),create_date)+'' like '%' order by menu_id desc");
             if (tb.Rows.Count > 0)
             {
                 string strMenuIndex = tb.Rows[0]["menu_id"].ToString();
