@@ -70,6 +70,7 @@ namespace Fenroza.Community.Win
         {
             byte[] arrCN = new byte[2];
             arrCN = Encoding.Default.GetBytes(CnChar);
+            if (arrCN.Length < 2) return "";
             int area = arrCN[0] * 256 + arrCN[1];
             if (area < 45217) return "";
             else if (area < 45253) return "";
@@ -546,9 +547,8 @@ namespace Fenroza.Community.Win
             {
                 if (gridViewMenuFood.FocusedRowHandle >= 0)
                 {
-                    int index = gridViewMenuFood.FocusedRowHandle;
                     DataTable data = gridMenuFood.DataSource as DataTable;
-                    data.Rows.RemoveAt(index);
+                    data.Rows.Remove(gridViewMenuFood.GetFocusedDataRow());
 
                     Tag = ConstHelper.FOODDATA;
                 }
