@@ -117,6 +117,9 @@ namespace Fenroza.Community.Win
                    new DevExpress.XtraCharts.SeriesPoint(this.dtFoodAlysis.Rows[i]["food_name"], 
                        this.dtFoodAlysis.Rows[i]["unsaturatedfat1"]));
 
+                i = i + 1;
+            }
+
                 #region 建议
                 string strRtvalue = string.Empty;
                 int val = 0;
@@ -244,11 +247,17 @@ namespace Fenroza.Community.Win
                         }
                         strRtvalue = strRtvalue + "，建议每天可选择液态奶200克或相当量的奶制品";
                     }
-                    else
+                    else if (float.Parse(this.tab_DRI.Rows[6].Cells[4].Text.ToString()) > 110)
                     {
                         val = val + 1;
                         this.tab_DRI.Rows[6].Cells[5].Text = "摄入量过高";
                         strRtvalue = strRtvalue + "\n  " + val.ToString() + "、奶制品的摄入量过高";
+                    }
+                    else
+                    {
+                        val = val + 1;
+                        this.tab_DRI.Rows[6].Cells[5].Text = "摄入量适宜";
+                        strRtvalue = strRtvalue + "\n  " + val.ToString() + "、奶类摄入量适宜";
                     }
                 }
                 if (this.tab_DRI.Rows[7].Cells[4].Text.ToString() != "")
@@ -388,9 +397,6 @@ namespace Fenroza.Community.Win
                 this.llblyingyansg.Text = strRtvalue;
                 #endregion
 
-                i = i + 1;
-            }
-
                 #region 蛋白质图表
                 if (dtProtein != null && dtProtein.Rows.Count > 0)
                 {
@@ -435,7 +441,7 @@ namespace Fenroza.Community.Win
                             this.xTG_pro.Rows[1].Cells[2].Text = Math.Round((Convert.ToDouble(float.Parse(dr["max_grams"].ToString()))), 1).ToString();
                             this.xTG_pro.Rows[2].Cells[2].Text = Math.Round((Convert.ToDouble(float.Parse(dr["min_grams"].ToString()))), 1).ToString();
                             this.xTG_pro.Rows[3].Cells[2].Text = Math.Round((Convert.ToDouble(float.Parse(dr["raw_foods"].ToString()))), 1).ToString();
-                            DevExpress.XtraCharts.SeriesPoint SP = new DevExpress.XtraCharts.SeriesPoint("实际摄入量", dr["raw_food"].ToString());
+                            DevExpress.XtraCharts.SeriesPoint SP = new DevExpress.XtraCharts.SeriesPoint("实际摄入量", dr["raw_food"].ToString().Replace("蛋白质", ""));
                             this.xrChart1.Series[0].Points.Add(SP);
                             DevExpress.XtraCharts.SeriesPoint SP1 = new DevExpress.XtraCharts.SeriesPoint("建议摄入量下限", dr["min_grams"].ToString());
                             this.xrChart1.Series[0].Points.Add(SP1);
@@ -503,9 +509,9 @@ namespace Fenroza.Community.Win
                             this.xTG_energy.Rows[3].Cells[2].Text = dr["heavy_activity_cot"].ToString();
                             DevExpress.XtraCharts.SeriesPoint SP = new DevExpress.XtraCharts.SeriesPoint("实际摄入量", dr["raw_food"].ToString());
                             this.xrChart3.Series[0].Points.Add(SP);
-                            DevExpress.XtraCharts.SeriesPoint SP1 = new DevExpress.XtraCharts.SeriesPoint("摄入量下限", dr["sedentary_living_cot"].ToString());
+                            DevExpress.XtraCharts.SeriesPoint SP1 = new DevExpress.XtraCharts.SeriesPoint("摄入量下限", dr["sedentary_living_cot"].ToString().Replace("千卡", ""));
                             this.xrChart3.Series[0].Points.Add(SP1);
-                            DevExpress.XtraCharts.SeriesPoint SP2 = new DevExpress.XtraCharts.SeriesPoint("摄入量上限", dr["heavy_activity_cot"].ToString());
+                            DevExpress.XtraCharts.SeriesPoint SP2 = new DevExpress.XtraCharts.SeriesPoint("摄入量上限", dr["heavy_activity_cot"].ToString().Replace("千卡", ""));
                             this.xrChart3.Series[0].Points.Add(SP2);
                         }
                     }
