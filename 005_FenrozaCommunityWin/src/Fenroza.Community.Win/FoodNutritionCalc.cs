@@ -64,7 +64,7 @@ namespace Fenroza.Community.Win
             DataTable dtGradeSum = CommunityHelper.GetGradeSumFromCollect("where CollectiveObjectID=" + collectiveObjectId + " AND GradeCode='" + (gradeCode == null ? null : gradeCode.Replace("'", "''")) + "'", mealCode);//各身份在某餐所有配餐模式下的人数
             float floatTotalPeriod = float.Parse(dtGradeSum.Rows[0]["Tp"].ToString());//总餐数
 
-            DataTable dt = CommunityHelperXGF.GetDris("dris." + gradeName + "where DriSTypeID = 1");
+            DataTable dt = CommunityHelperXGF.GetDris("dris." + gradeName + " where DriSTypeID = 1");
             for (int i = 0; i < dtElement.Rows.Count; i++)
             {
                 //蛋白质
@@ -229,8 +229,9 @@ namespace Fenroza.Community.Win
                 {
                     int rowHandle = OHuY5r0YoA.FocusedRowHandle;
                     DataTable dtDetail = HOZYTA6BSr.DataSource as DataTable;
-                    string typeName = dtDetail.Rows[rowHandle]["DishTypeName"].ToString();
-                    string check = dtDetail.Rows[rowHandle]["Check"].ToString();
+                    DataRow focusedRow = OHuY5r0YoA.GetDataRow(rowHandle);
+                    string typeName = focusedRow["DishTypeName"].ToString();
+                    string check = focusedRow["Check"].ToString();
                     foreach (DataRow row in dtDetail.Rows)
                     {
                         if (row["DishTypeName"].ToString() == typeName)
@@ -333,7 +334,7 @@ namespace Fenroza.Community.Win
                 {
                     int rowHandle = vGCYu2NfCG.FocusedRowHandle;
                     DataTable dtSelected = eqLY7dv39h.DataSource as DataTable;
-                    string typeName = dtSelected.Rows[rowHandle]["DishTypeName"].ToString();
+                    string typeName = vGCYu2NfCG.GetDataRow(rowHandle)["DishTypeName"].ToString();
                     for (int i = dtSelected.Rows.Count - 1; i >= 0; i--)
                     {
                         if (dtSelected.Rows[i]["DishTypeName"].ToString() == typeName)
