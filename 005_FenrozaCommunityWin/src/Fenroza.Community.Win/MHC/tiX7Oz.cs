@@ -34,10 +34,13 @@ namespace Fenroza.Community.Win
                             { 
                                 string key = row[QJtMpTgAa2(152564)].ToString();
                                 DataRow[] matches = detail.Select(QJtMpTgAa2(152594) + key + QJtMpTgAa2(152634));
-                                row[QJtMpTgAa2(152640)] = matches[0][QJtMpTgAa2(152656)].ToString();
-                                row[QJtMpTgAa2(152672)] = matches[0][QJtMpTgAa2(152694)].ToString();
-                                row[QJtMpTgAa2(152716)] = matches[0][QJtMpTgAa2(152740)].ToString();
-                                row[QJtMpTgAa2(152764)] = matches[0][QJtMpTgAa2(152780)].ToString();
+                                if (matches.Length > 0)
+                                {
+                                    row[QJtMpTgAa2(152640)] = matches[0][QJtMpTgAa2(152656)].ToString();
+                                    row[QJtMpTgAa2(152672)] = matches[0][QJtMpTgAa2(152694)].ToString();
+                                    row[QJtMpTgAa2(152716)] = matches[0][QJtMpTgAa2(152740)].ToString();
+                                    row[QJtMpTgAa2(152764)] = matches[0][QJtMpTgAa2(152780)].ToString();
+                                }
                                 row[QJtMpTgAa2(152796)] = U4YLhNxp4x.Text.Trim();
                                 row[QJtMpTgAa2(152814)] = U4YLhNxp4x.Text.Trim();
                                 row[QJtMpTgAa2(152838)] = U4YLhNxp4x.Text.Trim();
