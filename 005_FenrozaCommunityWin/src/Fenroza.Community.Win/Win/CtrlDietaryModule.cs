@@ -971,6 +971,7 @@ namespace Fenroza.Community.Win
 
                     if (date == "")
                     {
+                        this.CloseWaitDialog();
                         MessageHelper.Show("请选择时间！");
                         this.txtName.Focus();
                     }
@@ -1006,6 +1007,7 @@ namespace Fenroza.Community.Win
             }
             catch (Exception ex)
             {
+                this.CloseWaitDialog();
                 MessageHelper.Show(ex.Message);
             }
 
