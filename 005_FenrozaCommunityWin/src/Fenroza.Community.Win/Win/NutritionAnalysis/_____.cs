@@ -148,7 +148,7 @@ namespace Fenroza.Community.Win {
             try {
                 if (TivFfPO6x1 == "修改") {
                     if (MessageHelper.Show("确认要删除？", "消息", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK) {
-                        string guid = FT1FznMfyN.GetFocusedDataRow()["GUID"].ToString();
+                        string guid = B28FaJgtIF;
                         string result = CommunityHelper.DeleteDailyCG(guid);
                         if (result.Substring(0, 1) == "1") {
                             MessageHelper.Show("操作成功");
@@ -207,7 +207,7 @@ namespace Fenroza.Community.Win {
                 if (gVKFiX43ch.FocusedRowHandle >= 0) {
                     int focusedRowHandle = gVKFiX43ch.FocusedRowHandle;
                     DataTable dt = PAhFOEHM9V.DataSource as DataTable;
-                    dt.Rows.RemoveAt(focusedRowHandle);
+                    dt.Rows.Remove(gVKFiX43ch.GetDataRow(focusedRowHandle));
                     Tag = "刷新";
                 }
             }
