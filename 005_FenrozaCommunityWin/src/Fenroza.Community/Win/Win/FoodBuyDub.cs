@@ -158,7 +158,7 @@ namespace Fenroza.Community.Win {
             for (int i = 1; i < list.Count; i++) {
                 DataTable dt1 = CommunityHelperXGF.GetGcdcDetail("select * from gcdc_detail where pid='"
                     + EscapeSql(list[i]) + "' and nutriCode in('TDM','TZF','BAA','BAB','BAC','BAD','BAE','BAF','BAG','BAH')");
-                dt.Rows.Add(dt1.Rows[0].ItemArray);
+                if (dt1.Rows.Count > 0) dt.Rows.Add(dt1.Rows[0].ItemArray);
             }
             float fResult = 0;
             fResult += CalculateNutrientGrade("TDM", list);
