@@ -125,7 +125,7 @@ namespace Fenroza.Community.Win
                     {
                         if (XF1.Rows[i]["dlevelcode"].ToString() == "MS.CM.LevelCode.VegetableOil")
                         {
-                            XF1.Rows[i]["kal"] = ((float.Parse(XF1.Rows[i]["kal"].ToString()) + float.Parse(dtdrz.Rows[0]["upperlimit"].ToString()))).ToString();
+                            XF1.Rows[i]["kal"] = ((float.Parse(XF1.Rows[i]["kal"].ToString()) + float.Parse(dtdrz.Rows[0]["upperlimit"].ToString()) * dsreenr)).ToString();
                         }
                         else
                         {
@@ -159,7 +159,7 @@ namespace Fenroza.Community.Win
 
                         if (XF1.Rows[i]["dlevelcode"].ToString() == "MS.CM.LevelCode.MainStaple")
                         {
-                            XF1.Rows[i]["kal"] = ((carlsum - (sfsum * 9) - (zfsum * 4)) / 4).ToString();
+                            XF1.Rows[i]["kal"] = ((carlsum - (sfsum * 4) - (zfsum * 9)) / 4).ToString();
                         }
 
                         if (XF1.Rows[i]["kal"].ToString().Trim() != "")
