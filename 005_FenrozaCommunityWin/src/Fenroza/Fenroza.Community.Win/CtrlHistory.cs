@@ -301,12 +301,12 @@ namespace Fenroza.Community.Win
         [MethodImpl(MethodImplOptions.NoInlining)]
         private string SearchCreate()
         {
-            string strWhere = "";
+            string strWhere = " where personid = '" + EscapeQuotes(GlobalHelper.UserUnitCode) + "' order by thedate desc";
             if (this.cmbTheType.Text.Trim() == "餐期")
             {
                 if (this.dateBegin.Text.Trim() != "" && this.dateEnd.Text.Trim() != "")
                 {
-                    strWhere = strWhere + " where personid = '" + EscapeQuotes(GlobalHelper.UserUnitCode) + "' and thedate >= '" + EscapeQuotes(this.dateBegin.Text.Trim().ToString()) + "' and thedate <= '" + EscapeQuotes(this.dateEnd.Text.Trim().ToString()) + "' order by thedate desc";
+                    strWhere = " where personid = '" + EscapeQuotes(GlobalHelper.UserUnitCode) + "' and thedate >= '" + EscapeQuotes(this.dateBegin.Text.Trim().ToString()) + "' and thedate <= '" + EscapeQuotes(this.dateEnd.Text.Trim().ToString()) + "' order by thedate desc";
                 }
             }
             else
@@ -436,14 +436,14 @@ namespace Fenroza.Community.Win
             {
                 int focusedRowHandle = this.gridView2.FocusedRowHandle;
                 DataTable dataSource = this.gridControl2.DataSource as DataTable;
-                if (dataSource.Rows[focusedRowHandle]["pfcgbm"].ToString() == "true")
+                if (dataSource.Rows[focusedRowHandle]["checked"].ToString() == "true")
                 {
                     string str = dataSource.Rows[focusedRowHandle]["objectKey"].ToString();
                     foreach (DataRow row in dataSource.Rows)
                     {
                         if (row["objectKey"].ToString() == str)
                         {
-                            row["pfcgbm"] = false;
+                            row["checked"] = "false";
                         }
                     }
                 }
@@ -454,7 +454,7 @@ namespace Fenroza.Community.Win
                     {
                         if (row["objectKey"].ToString() == str)
                         {
-                            row["pfcgbm"] = true;
+                            row["checked"] = "true";
                         }
                     }
                 }
@@ -472,14 +472,14 @@ namespace Fenroza.Community.Win
             {
                 int focusedRowHandle = this.gridView1.FocusedRowHandle;
                 DataTable dataSource = this.gridControl1.DataSource as DataTable;
-                if (dataSource.Rows[focusedRowHandle]["pfcgbm"].ToString() == "true")
+                if (dataSource.Rows[focusedRowHandle]["checked"].ToString() == "true")
                 {
                     string str = dataSource.Rows[focusedRowHandle]["thedate"].ToString();
                     foreach (DataRow row in dataSource.Rows)
                     {
                         if (row["thedate"].ToString() == str)
                         {
-                            row["pfcgbm"] = false;
+                            row["checked"] = "false";
                         }
                     }
                 }
@@ -490,7 +490,7 @@ namespace Fenroza.Community.Win
                     {
                         if (row["thedate"].ToString() == str)
                         {
-                            row["pfcgbm"] = true;
+                            row["checked"] = "true";
                         }
                     }
                 }
