@@ -19,6 +19,8 @@ namespace Fenroza.Community.Win
         public static DataTable GetRNI(DataTable dtElement, string gradeCode, string gradeName, string collectiveObjectId)
         {
             DataTable gradeSum = CommunityHelper.GetGradeSumFromCollect("select * from collective_Grade_ComponentIngestSummary where collectObjectId='" + SqlText(collectiveObjectId) + "' and year(Created)=year(getdate()) and month(Created)=month(getdate())  and gradeId='" + SqlText(gradeCode) + "'", null);
+            if (gradeSum.Rows.Count == 0 || gradeSum.Rows[0]["UserCount"].ToString().Trim() == "")
+                return dtElement;
             float size = float.Parse(gradeSum.Rows[0]["UserCount"].ToString());
 
             DataTable dt = CommunityHelperXGF.GetDris("select *  from LC_DRIs_Value where fenrozaCrowdCode='" + SqlText(gradeName) + "'");
@@ -70,17 +72,17 @@ namespace Fenroza.Community.Win
             dt.Columns.Add("UnitStr", typeof(string));//摄入量单位
             dt.Columns.Add("Consumption", typeof(string));//摄入量百分比
 
-            dt.Rows.Add("4005", "", "蛋白质");
-            dt.Rows.Add("4104", "", "脂肪");
-            dt.Rows.Add("4003", "", "碳水化合物");
-            dt.Rows.Add("1003", "", "维生素A");
-            dt.Rows.Add("1004", "", "胡萝卜素");
-            dt.Rows.Add("1005", "", "维生素B1");
-            dt.Rows.Add("1006", "", "维生素B2");
-            dt.Rows.Add("1007", "", "尼克酸");
-            dt.Rows.Add("1008", "", "维生素C");
-            dt.Rows.Add("1009", "", "维生素D");
-            dt.Rows.Add("1010", "", "维生素E");
+            dt.Rows.Add("4005", "蛋白质");
+            dt.Rows.Add("4104", "脂肪");
+            dt.Rows.Add("4003", "碳水化合物");
+            dt.Rows.Add("1003", "维生素A");
+            dt.Rows.Add("1004", "胡萝卜素");
+            dt.Rows.Add("1005", "维生素B1");
+            dt.Rows.Add("1006", "维生素B2");
+            dt.Rows.Add("1007", "尼克酸");
+            dt.Rows.Add("1008", "维生素C");
+            dt.Rows.Add("1009", "维生素D");
+            dt.Rows.Add("1010", "维生素E");
 
             return dt;
         }
@@ -152,7 +154,7 @@ namespace Fenroza.Community.Win
             {
                 for (int h = 0; h < dtjc.Rows.Count; h++)
                 {
-                    if (dt.Columns[i].ColumnName.ToString() == dtjc.Rows[h]["体质类型"].ToString())
+                    if (dt.Columns[i].ColumnName.ToString() == dtjc.Rows[h]["体质类型"].ToString() && !dt.Columns.Contains(dtjc.Rows[h]["内涵"].ToString()))
                     {
                         dt.Columns[i].ColumnName = dtjc.Rows[h]["内涵"].ToString();
                     }
