@@ -145,17 +145,19 @@ namespace Fenroza.Community.Win
         {
             string strConn = "Provider=Microsoft.Ace.OleDb.12.0;" + "data source=" + path + ";Extended Properties='Excel 12.0;HDR=YES'"; //此连接可以操作.xls与.xlsx文件(支持Excel2003 和 Excel2007 的连接字符串)
 
-            OleDbConnection conn = new OleDbConnection(strConn);
-            conn.Open();
+            using (OleDbConnection conn = new OleDbConnection(strConn))
+            {
+                conn.Open();
 
-            string[] names = conn.GetOleDbSchemaTable(System.Data.OleDb.OleDbSchemaGuid.Tables, new object[] { null, null, null, "TABLE" }).Rows.OfType<DataRow>().Select(k => k["TABLE_NAME"].ToString()).ToArray();
-            OleDbDataAdapter ole = null;
-            DataTable dtExcel = new DataTable();
-            string sheetName = "[" + names[0] + "]";
-            string strExcel = "select * from " + sheetName;
-            ole = new OleDbDataAdapter(strExcel, strConn);
-            ole.Fill(dtExcel);
-            return dtExcel;
+                string[] names = conn.GetOleDbSchemaTable(System.Data.OleDb.OleDbSchemaGuid.Tables, new object[] { null, null, null, "TABLE" }).Rows.OfType<DataRow>().Select(k => k["TABLE_NAME"].ToString()).ToArray();
+                OleDbDataAdapter ole = null;
+                DataTable dtExcel = new DataTable();
+                string sheetName = "[" + names[0] + "]";
+                string strExcel = "select * from " + sheetName;
+                ole = new OleDbDataAdapter(strExcel, conn);
+                ole.Fill(dtExcel);
+                return dtExcel;
+            }
         }
 
         /// <summary>
