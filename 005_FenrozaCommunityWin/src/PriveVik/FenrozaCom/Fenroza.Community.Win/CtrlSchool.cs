@@ -849,6 +849,11 @@ namespace Fenroza.Community.Win
                 if (dr.RowState == DataRowState.Detached) dt.Rows.Add(dr);
                 string result = SysClass.SaveSysTable("1410", dt);
                 MessageHelper.Show(result);
+                if (result.StartsWith("1|"))
+                {
+                    this.teCode.Tag = dr["Se01"].ToString();
+                    this.barein = dr["Se01"].ToString();
+                }
             }
             catch (Exception ex)
             {
@@ -869,7 +874,7 @@ namespace Fenroza.Community.Win
 
             DataTable dt = new DataTable();
             dt = SysClass.GetHistoryInfos("SELECT Distinct * FROM V1410", str1);
-            if (dt == null || dt.Rows.Count <= 0) return;
+            if (dt == null || dt.Rows.Count <= 0) { this.gridSc.DataSource = dt; return; }
             this.gridSc.DataSource = dt;
         }
 
