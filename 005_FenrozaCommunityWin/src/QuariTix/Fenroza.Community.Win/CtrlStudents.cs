@@ -222,7 +222,7 @@ namespace Fenroza.Community.Win {
       }
       System.Data.DataTable students = new System.Data.DataTable();
       students = SysClass.GetHistoryInfos(CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(12970), filter);
-      if (students != null && students.Rows.Count > 0) {
+      if (students != null) {
         this.gridStudents.DataSource = students;
       }
     }
