@@ -100,8 +100,8 @@ namespace Fenroza.Community.Win
 
                 if (this.gvPrice.FocusedRowHandle >= 0)
                 {
-                    int iRst = this.gvPrice.FocusedRowHandle;
                     DataTable dtRst = this.gcPrice.DataSource as DataTable;
+                    int iRst = dtRst.Rows.IndexOf(this.gvPrice.GetDataRow(this.gvPrice.FocusedRowHandle));
 
                     string foodID = dtRst.Rows[iRst]["FoodID"].ToString();
                     string menuID = dtRst.Rows[iRst]["MenuID"].ToString();
@@ -220,7 +220,7 @@ namespace Fenroza.Community.Win
                 if (mMode == "add")
                 {
                     endDate = this.dtpEndDate.Text.Trim().ToString();
-                    strCondition = "WHERE UnitCode = '" + SqlEscape(GlobalHelper.UserUnitCode) + "' AND CateCode = '" + SqlEscape(mCateCode) + "' AND EndDate >= '" + SqlEscape(endDate) + "'";
+                    strCondition = "WHERE UnitCode = '" + SqlEscape(GlobalHelper.UserUnitCode) + "' AND CateCode = '" + SqlEscape(mCateCode) + "' AND (EndDate >= '" + SqlEscape(endDate) + "' OR (EndDate >= '" + SqlEscape(this.dtpBeginDate.Text.Trim()) + "' AND BeginDate <= '" + SqlEscape(endDate) + "'))";
                     DataTable dtMenu = CommunityHelper.GetWeekMenuMaster(strCondition);
                     if (dtMenu.Rows.Count > 0)
                     {
@@ -231,7 +231,7 @@ namespace Fenroza.Community.Win
                 else
                 {
                     endDate = this.dtpEndDate.Text.Trim().ToString();
-                    strCondition = "WHERE UnitCode = '" + SqlEscape(GlobalHelper.UserUnitCode) + "' AND MenuID <> '" + SqlEscape(mEditMenuID) + "' AND CateCode = '" + SqlEscape(mCateCode) + "' AND EndDate >= '" + SqlEscape(endDate) + "'";
+                    strCondition = "WHERE UnitCode = '" + SqlEscape(GlobalHelper.UserUnitCode) + "' AND MenuID <> '" + SqlEscape(mEditMenuID) + "' AND CateCode = '" + SqlEscape(mCateCode) + "' AND (EndDate >= '" + SqlEscape(endDate) + "' OR (EndDate >= '" + SqlEscape(this.dtpBeginDate.Text.Trim()) + "' AND BeginDate <= '" + SqlEscape(endDate) + "'))";
                     DataTable dtMenu = CommunityHelper.GetWeekMenuMaster(strCondition);
                     if (dtMenu.Rows.Count > 0)
                     {
