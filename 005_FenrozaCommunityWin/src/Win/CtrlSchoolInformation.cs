@@ -27,7 +27,7 @@ namespace Fenroza.Community.Win
                     if (dt.Rows.Count > 0)
                     {
                         string BDepartment = dt.Rows[0]["BDepartment"].ToString();
-                        sql += " and CityId='" + BDepartment.Replace("'", "''") + "'";
+                        sql += (sql.Contains(" where ") ? " and" : " where") + " CityId='" + BDepartment.Replace("'", "''") + "'";
                     }
                 }
                 EditGridProperty(sql);
