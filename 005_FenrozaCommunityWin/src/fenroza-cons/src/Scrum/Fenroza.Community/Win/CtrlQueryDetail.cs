@@ -349,7 +349,8 @@ namespace Fenroza.Community.Win
                 {
                     int rowHandle = w.RowHandle;                  
                     DataTable dtFcjh = this.Es8V3X1osx.DataSource as DataTable;
-                    string kfts_dm = dtFcjh.Rows[rowHandle]["kfts_dm"].ToString();
+                    if (w.ListSourceRowIndex < 0) return;
+                    string kfts_dm = dtFcjh.Rows[w.ListSourceRowIndex]["kfts_dm"].ToString();
                     DataTable jshj_dt = CommunityHelper.GetCollectObjectMaster(GetLang("221888")
                       + kfts_dm+GetLang("221942"));
                   
