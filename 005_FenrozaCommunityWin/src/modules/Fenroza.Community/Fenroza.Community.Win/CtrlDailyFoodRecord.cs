@@ -52,7 +52,8 @@ namespace Fenroza.Community.Win
             {
                 if (e.Column == zajvh3tYp3)
                 {
-                    int RowIndex = e.RowHandle;
+                    int RowIndex = e.ListSourceRowIndex;
+                    if (RowIndex < 0) return;
                     DataTable curTable = mC3vWAYieK.DataSource as DataTable;
                     string id = curTable.Rows[RowIndex]["CustomerTypeObjectId"].ToString();
                     DataTable objCt = CommunityHelper.GetCollectObjectMaster("select Label From CollectObjectMaster Where Name = 'CustomerType' And Value = '" + id.Replace("'", "''") + "'");
