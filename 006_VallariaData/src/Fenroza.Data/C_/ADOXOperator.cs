@@ -81,7 +81,7 @@ namespace Fenroza.Data
         public Catalog Open(string fileName, string userId, string password)
         {
             Connection connection = new ConnectionClass();
-            ((_Connection)connection).Open(GetAccessConnectionString(fileName), userId, password, 0);
+            ((_Connection)connection).Open(GetAccessConnectionString(fileName, password, string.Empty), userId, string.Empty, 0);
             
             Catalog catalog = new CatalogClass();
             catalog.ActiveConnection = connection;
