@@ -3,6 +3,7 @@ using System.Data;
 using System.Data.OleDb;
 using System.IO;
 
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Xml;
 using ADODB;
@@ -69,6 +70,35 @@ namespace Fenroza.Data
 			result = bin.Deserialize(mem);
 			mem.Close();
 			return result;
+		}
+
+		private static object DeserializeImported(byte[] bs)
+		{
+			object result = null;
+			if (bs == null)
+				return result;
+			MemoryStream mem = new MemoryStream(bs);
+			BinaryFormatter bin = new BinaryFormatter();
+			bin.Binder = new ImportBinder();
+			result = bin.Deserialize(mem);
+			mem.Close();
+			return result;
+		}
+
+		private sealed class ImportBinder : SerializationBinder
+		{
+			private static readonly Type[] AllowedTypes = new Type[] {
+				typeof(DataTable), typeof(PropertyCollection), typeof(SerializationFormat), typeof(Version),
+				typeof(System.Collections.ArrayList), typeof(System.Collections.BitArray), typeof(System.Collections.Hashtable),
+				typeof(DBNull), typeof(string), typeof(decimal), typeof(DateTime), typeof(TimeSpan), typeof(Guid) };
+
+			public override Type BindToType(string assemblyName, string typeName)
+			{
+				foreach (Type t in AllowedTypes)
+					if (t.FullName == typeName)
+						return t;
+				throw new SerializationException("Type not allowed: " + typeName);
+			}
 		}
 
 		/// <summary>
@@ -504,8 +534,8 @@ namespace Fenroza.Data
 			System.Collections.Generic.List<DataTable> tbls=new System.Collections.Generic.List<DataTable>();
 			foreach (DataRow tmptable in tblTmp.Rows)
 			{
-				DataTable table=(DataTable)DeserializeObject(tmptable["XXXX"] as byte[]);
-				table.TableName=(string)DeserializeObject(tmptable["XXX"] as byte[]);
+				DataTable table=(DataTable)DeserializeImported(tmptable["XXXX"] as byte[]);
+				table.TableName=(string)DeserializeImported(tmptable["XXX"] as byte[]);
 				tbls.Add(table);
 			}
 			return tbls;
