@@ -190,6 +190,8 @@ namespace Fenroza.Data
 
                 _command.CommandText = sql;
                 _command.CommandType = CommandType.Text;
+                if (IsInTransaction)
+                    _command.Transaction = _transaction;
                 OleDbDataAdapter objAdapter = new OleDbDataAdapter(_command);
                 objAdapter.Fill(ds);
 
@@ -263,6 +265,8 @@ namespace Fenroza.Data
                 }
 
                 OleDbDataAdapter objAdapter = new OleDbDataAdapter(_command);
+                if (IsInTransaction)
+                    _command.Transaction = _transaction;
                 objAdapter.Fill(ds);
                 return ds;
             }
