@@ -669,7 +669,7 @@ namespace Fenroza.Patient
         /// </summary>
         public static DataTable GetDiseaseDict(string diseaseId)
         {
-            return DiseaseDict.GetDiseaseDict(string.Empty);
+            return DiseaseDict.GetDiseaseDict(diseaseId);
         }
 
         /// <summary>
