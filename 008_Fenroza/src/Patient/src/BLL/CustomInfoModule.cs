@@ -50,7 +50,7 @@ namespace Fenroza.Patient
 			{
 				db.CreateConnection();
 				db.BeginTransaction();
-				DataRow dr = obj.Rows[0];
+				foreach(DataRow dr in obj.Rows)
 				db.ExeNonQuery("DELETE FROM CUSTOM_INFO WHERE CUSTOM_TYPE='" + EscapeSql(dr["CUSTOM_TYPE"].ToString().Trim()) + "' AND SUBJECT_ID='" + EscapeSql(dr["SUBJECT_ID"].ToString().Trim()) + "' ");
 				CustomInfoModule ci = new CustomInfoModule();
 				ci.DB = db;
