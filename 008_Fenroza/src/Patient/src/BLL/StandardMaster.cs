@@ -149,9 +149,10 @@ namespace Fenroza.Patient
 						result1 = GetEvaluationBy(drs1, value1, out ref1, out id1);
 						result2 = GetEvaluationBy(drs2, value2, out ref2, out id2);
 						reference = "SBP：" + ref1 + " DBP：" + ref2;
-						int level1 = int.Parse(id1);
-						int level2 = int.Parse(id2);
-						if(level1>=3 && level2<3)
+						int level1 = 0, level2 = 0;
+						int.TryParse(id1, out level1);
+						int.TryParse(id2, out level2);
+						if(level1>=3 && id2!=string.Empty && level2<3)
 						{
 							strResult = "单纯收缩期高血压";
 						}
@@ -363,9 +364,10 @@ namespace Fenroza.Patient
 					result1 = GetEvaluationBy(drs1, value1, out ref1, out id1);
 					result2 = GetEvaluationBy(drs2, value2, out ref2, out id2);
 					reference = "SBP：" + ref1 + " DBP：" + ref2;
-					int level1 = int.Parse(id1);
-					int level2 = int.Parse(id2);
-					if(level1>=3 && level2<3)
+					int level1 = 0, level2 = 0;
+					int.TryParse(id1, out level1);
+					int.TryParse(id2, out level2);
+					if(level1>=3 && id2!=string.Empty && level2<3)
 					{
 						strResult = "单纯收缩期高血压";
 					}
