@@ -1071,7 +1071,7 @@ namespace Fenroza.Patient
         /// <returns></returns>
         public static String GetPatientNextNo(string unitId, string format)
         {
-            String sql = "SELECT MAX(CARD_NO) AS MAX_NO FROM PAT_MASTER_INDEX WHERE CARD_NO LIKE '%" + SqlText.Escape(unitId) + "%' ";
+            String sql = "SELECT MAX(CARD_NO) AS MAX_NO FROM PAT_MASTER_INDEX WHERE CARD_NO LIKE '" + SqlText.Escape(unitId) + "%' ";
             OLEDB db = DatabaseHelper.DefaultDb;
             DataTable dt = db.GetDataTable(sql);
             String tmp = String.Empty;
