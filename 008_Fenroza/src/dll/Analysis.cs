@@ -1747,7 +1747,7 @@ namespace Fenroza.Patient
                 }
             }
 
-            dprId = "00" + dprId;
+            dprId = "000" + dprId;
             dprId = dprId.Substring(dprId.Length - 3);
             dprId = "WH51" + dprId;
 
@@ -1997,8 +1997,8 @@ namespace Fenroza.Patient
                 string year;
                 string month;
                 double ageDouble = age.TotalDays / 365;
-                year = ageDouble.ToString("0");
-                month = (age.TotalDays % 365 / 30.0).ToString("0");
+                year = Math.Floor(ageDouble).ToString("0");
+                month = Math.Floor(age.TotalDays % 365 / 30.0).ToString("0");
 
                 return GetRNI(sex, year, month, laborIntensity, gestation, weight, height, diseaseId);
             }
@@ -2017,6 +2017,10 @@ namespace Fenroza.Patient
 
             result = GetDRIs(sex.Trim() == "男" ? "1" : (sex.Trim() == "女" ? "0" : sex), year, month, laborIntensity, gestation, weight);
             result.Columns.Add("CARBOHYDRATE");
+            if (result.Rows.Count == 0)
+            {
+                return result;
+            }
             result.Rows[0]["CARBOHYDRATE"] = Convert.ToInt32((GetValFromCol(result.Rows[0], "ENERGY") - GetValFromCol(result.Rows[0], "PROTEIN") * 4 - GetValFromCol(result.Rows[0], "FAT") * 9) / 4);
 
             sex = sex.Trim();
@@ -2458,7 +2462,7 @@ namespace Fenroza.Patient
                 {
                     string e = rni.Rows[0]["ENERGY"].ToString().Trim();
                     //计算NEp
-                    int ep = int.Parse(e);
+                    int ep = (int)Math.Round(decimal.Parse(e));
                     if (ep % 100 < 50)
                     {
                         ep = ep / 100 * 100;
@@ -2533,15 +2537,15 @@ namespace Fenroza.Patient
                                     //设置早晨
                                     menu = GetFitMenuByMealTime(menu, dietStr, "1", np1, nt1, nt2, nt3, nt4, nt5, nt6);
                                     //设置早点
-                                    menu = GetFitMenuByMealTime(menu, dietStr, "2", np1, nt1, nt2, nt3, nt4, nt5, nt6);
+                                    menu = GetFitMenuByMealTime(menu, dietStr, "2", np2, nt1, nt2, nt3, nt4, nt5, nt6);
                                     //设置午餐
-                                    menu = GetFitMenuByMealTime(menu, dietStr, "3", np1, nt1, nt2, nt3, nt4, nt5, nt6);
+                                    menu = GetFitMenuByMealTime(menu, dietStr, "3", np3, nt1, nt2, nt3, nt4, nt5, nt6);
                                     //设置午点
-                                    menu = GetFitMenuByMealTime(menu, dietStr, "4", np1, nt1, nt2, nt3, nt4, nt5, nt6);
+                                    menu = GetFitMenuByMealTime(menu, dietStr, "4", np4, nt1, nt2, nt3, nt4, nt5, nt6);
                                     //设置晚餐
-                                    menu = GetFitMenuByMealTime(menu, dietStr, "5", np1, nt1, nt2, nt3, nt4, nt5, nt6);
+                                    menu = GetFitMenuByMealTime(menu, dietStr, "5", np5, nt1, nt2, nt3, nt4, nt5, nt6);
                                     //设置晚点
-                                    menu = GetFitMenuByMealTime(menu, dietStr, "6", np1, nt1, nt2, nt3, nt4, nt5, nt6);
+                                    menu = GetFitMenuByMealTime(menu, dietStr, "6", np6, nt1, nt2, nt3, nt4, nt5, nt6);
                                 }
 
                                 //加调味品
@@ -2719,7 +2723,7 @@ namespace Fenroza.Patient
                                     string mealTimeCode = menuRow["MEAL_TIME_CODE"].ToString().Trim();
                                     if (mealTimeCode != "7")
                                     {
-                                        int qty = int.Parse(menuRow["QTY"].ToString());
+                                        int qty = (int)decimal.Parse(menuRow["QTY"].ToString());
                                         if (qty % 5 != 0)
                                         {
                                             if (foodTotal - rniTotal > (decimal)0.5)
@@ -2852,7 +2856,7 @@ namespace Fenroza.Patient
             {
                 ebType = "NORMAL"; //正常能量
             }
-            int e = int.Parse(rowRNI["ENERGY"].ToString()); //计算参考能量
+            int e = (int)Math.Round(decimal.Parse(rowRNI["ENERGY"].ToString())); //计算参考能量
             if (e % 100 >= 50)
             {
                 e = (e / 100 + 1) * 100;
@@ -2920,7 +2924,7 @@ namespace Fenroza.Patient
                                 foodTable.Rows.Add(row0.ItemArray);
                             }
                         }
-                        bool isContinue = false;
+                        bool isContinue = foodTable.Rows.Count == 0;
                         while (!isContinue)
                         {
                             DataRow foodRow = null;
@@ -3029,7 +3033,7 @@ namespace Fenroza.Patient
                         //总体差异
                         decimal allResult1 = 0;
                         allResult1 = (NT1 + NT2 + NT3 + NT4 + NT5 + NT6) * NP / 100 - foodTypeCount1 - foodTypeCount2 - foodTypeCount3 - foodTypeCount4 - foodTypeCount5 - foodTypeCount6;
-                        allResult1 = Math.Abs(allResult1) * 100 / ((NT1 + NT2 + NT3 + NT4 + NT5 + NT6) * NP / 100);
+                        allResult1 = (NT1 + NT2 + NT3 + NT4 + NT5 + NT6) * NP == 0 ? 0 : Math.Abs(allResult1) * 100 / ((NT1 + NT2 + NT3 + NT4 + NT5 + NT6) * NP / 100);
                         if (allResult1 < 20)
                         {
                             //直接返回结果
@@ -3356,7 +3360,7 @@ namespace Fenroza.Patient
                 decimal foodTypeCount5 = GetValFromCol(childsFood[i].Rows[0], "N5");
                 decimal foodTypeCount6 = GetValFromCol(childsFood[i].Rows[0], "N6");
                 decimal allResult1 = 0;
-                allResult1 = (NT1 + NT2 + NT3 + NT4 + NT5 + NT6) * NP / 100 - foodTypeCount1 - foodTypeCount2 - foodTypeCount3 - foodTypeCount4 - foodTypeCount5 - foodTypeCount6;
+                allResult1 = Math.Abs((NT1 + NT2 + NT3 + NT4 + NT5 + NT6) * NP / 100 - foodTypeCount1 - foodTypeCount2 - foodTypeCount3 - foodTypeCount4 - foodTypeCount5 - foodTypeCount6);
                 if (i == 0)
                 {
                     result1 = allResult1;
@@ -3636,8 +3640,8 @@ namespace Fenroza.Patient
                     if (row.RowState != DataRowState.Deleted && row["PER_QTY"] != System.DBNull.Value && row["PER_QTY"].ToString().Trim() != string.Empty)
                     {
                         decimal qty = 0;
-                        int perQty = 0;
-                        int.TryParse(row["PER_QTY"].ToString(), out perQty);
+                        decimal perQty = 0;
+                        decimal.TryParse(row["PER_QTY"].ToString(), out perQty);
                         int itemQty = 0;
                         int.TryParse(row["ITEM_QTY"].ToString(), out itemQty);
                         if (perQty > 0 && itemQty > 0)
