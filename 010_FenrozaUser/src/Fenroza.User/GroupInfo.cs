@@ -123,6 +123,10 @@ namespace Fenroza.User
                 gvp.Delete("GROUP_CODE='" + EscapeSql(group.Rows[0]["GROUP_CODE"].ToString().Trim()) + "'");
 
                 rtnMsg = gvp.Insert(groupVsPri);
+                if (rtnMsg.Split('|')[0].Trim() == "0")
+                {
+                    throw new Exception(rtnMsg.Split('|')[2].Trim());
+                }
 
                 oleDb.CommitTransaction();
             }
