@@ -196,6 +196,21 @@ namespace DevExpress.XtraTreeList
 
     public delegate void FocusedNodeChangedEventHandler(object sender, FocusedNodeChangedEventArgs e);
 
+    public enum HitInfoType { None, Cell, NodeCheckBox }
+
+    /// <summary>What lies under a point of the tree: a node's check box, its text, or neither.</summary>
+    public class TreeListHitInfo
+    {
+        internal TreeListHitInfo(HitInfoType hitInfoType, TreeListNode node)
+        {
+            HitInfoType = hitInfoType;
+            Node = node;
+        }
+
+        public HitInfoType HitInfoType { get; private set; }
+        public TreeListNode Node { get; private set; }
+    }
+
     public class TreeListOptionsBehavior
     {
         public bool Editable { get; set; } = true;
@@ -253,6 +268,16 @@ namespace DevExpress.XtraTreeList
         }
 
         public event FocusedNodeChangedEventHandler FocusedNodeChanged;
+
+        public TreeListHitInfo CalcHitInfo(System.Drawing.Point pt)
+        {
+            TreeViewHitTestInfo hit = View.HitTest(pt);
+            if (hit.Node == null) return new TreeListHitInfo(HitInfoType.None, null);
+            HitInfoType type = hit.Location == TreeViewHitTestLocations.StateImage ? HitInfoType.NodeCheckBox
+                : hit.Location == TreeViewHitTestLocations.Label || hit.Location == TreeViewHitTestLocations.Image || hit.Location == TreeViewHitTestLocations.RightOfLabel ? HitInfoType.Cell
+                : HitInfoType.None;
+            return new TreeListHitInfo(type, (TreeListNode)hit.Node.Tag);
+        }
 
         public TreeListColumnCollection Columns { get { return _columns; } }
         public TreeListNodes Nodes { get { return _nodes; } }

@@ -288,11 +288,12 @@ namespace Fenroza.UserWin
 
         private void treeListPrivilege_MouseClick ( object sender, MouseEventArgs e )
         {
-            if (this.treeListPrivilege.FocusedNode != null)
+            TreeListHitInfo hitInfo = this.treeListPrivilege.CalcHitInfo(e.Location);
+            if (hitInfo.Node != null && (hitInfo.HitInfoType == HitInfoType.Cell || hitInfo.HitInfoType == HitInfoType.NodeCheckBox))
             {
-                this.treeListPrivilege.FocusedNode.Checked = !this.treeListPrivilege.FocusedNode.Checked;
-
-                FormHelper.CheckTreeListNodes(this.treeListPrivilege.FocusedNode.Nodes, this.treeListPrivilege.FocusedNode.Checked);
+                if (hitInfo.HitInfoType == HitInfoType.Cell)
+                    hitInfo.Node.Checked = !hitInfo.Node.Checked;
+                FormHelper.CheckTreeListNodes(hitInfo.Node.Nodes, hitInfo.Node.Checked);
             }
         }
 
