@@ -103,7 +103,7 @@ namespace Fenroza.Community.Win
 				{
 					int rowHandle = gBUQIfp7jJ.FocusedRowHandle;
 					DataTable table = kE7QebEtJY.DataSource as DataTable;
-					table.Rows.RemoveAt(rowHandle);
+					table.Rows.Remove(gBUQIfp7jJ.GetDataRow(rowHandle));
 					this.Tag = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26018);
 					btn_recalMenu_Click(null, null);
 					btnCalculate_Click(null, null);
