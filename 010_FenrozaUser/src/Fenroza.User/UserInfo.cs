@@ -174,6 +174,11 @@ namespace Fenroza.User
                 gvu.Delete("USER_ID='" + EscapeSql(userInfo.Rows[0]["USER_NO"].ToString().Trim()) + "'");
 
                 rtnMsg = gvu.Insert(groupVsUser);
+                if (rtnMsg.StartsWith("0|"))
+                {
+                    oleDb.RollbackTransaction();
+                    return rtnMsg;
+                }
 
                 oleDb.CommitTransaction();
             }
