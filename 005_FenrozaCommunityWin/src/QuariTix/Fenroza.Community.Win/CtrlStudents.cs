@@ -184,6 +184,11 @@ namespace Fenroza.Community.Win {
           }
           string result = SysClass.SaveSysTable(CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(12760), table);
           Fenroza.Core.Win.MessageHelper.Show(result);
+          if (result.StartsWith("1|")) {
+            this.txtStudentNo.Tag = row[CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(12312)].ToString();
+            this.originalStudentNo = this.txtStudentNo.Text;
+            this.editMode = 2;
+          }
         }
         catch (System.Exception ex) {
           Fenroza.Core.Win.MessageHelper.Show(ex.Message);
