@@ -52,6 +52,21 @@ namespace Fenroza.Tests
         }
 
         [Fact]
+        public void Entry_SavedEntryChangedAndSavedAgain()
+        {
+            XtraUserControl2 screen = Open<XtraUserControl2>("00210");
+            GridView rows = Get<GridView>(screen, "Br9ld1XY40");
+            EnterPeriod(screen, "2026-12-10", "2026-12-05", "2026-12-08");
+            rows.SetRowCellValue(0, Get<GridColumn>(screen, "o4Pl6J9H3F"), "3");
+            Click(screen, "btnSUBMIT");
+            rows.SetRowCellValue(0, Get<GridColumn>(screen, "o4Pl6J9H3F"), "4");
+            Click(screen, "btnSUBMIT");
+            Assert.Equal(new[] { "保存成功！", "保存成功！" }, Messages);
+            DataRow entry = Assert.Single(Query("SELECT * FROM gcdc_master WHERE pDate IS NOT NULL").Select());
+            Assert.Equal(new[] { "4", "0", "0" }, Column(Query("SELECT * FROM gcdc_detail WHERE maID='" + entry["id"] + "' ORDER BY ITEM_CODE"), "Hoe"));
+        }
+
+        [Fact]
         public void Entry_DatesOutOfOrderAndCountsOverThePeriodRefused()
         {
             XtraUserControl2 screen = Open<XtraUserControl2>("00210");

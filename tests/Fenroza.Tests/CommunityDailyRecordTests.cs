@@ -206,6 +206,39 @@ namespace Fenroza.Tests
         }
 
         [Fact]
+        public void DailyRecord_DeleteRemovesTheRecordBeingEdited()
+        {
+            CtrlBase screen = Open<CtrlBase>("00209");
+            Fill(screen, "2026-12-09", "2026-12-09", "早餐");
+            AddFood(screen, "米", 100, 200);
+            Call(screen, "button3_Click");
+            Call(screen, "button2_Click");
+            Fill(screen, "2026-12-10", "2026-12-10", "午餐");
+            AddFood(screen, "米", 100, 200);
+            Call(screen, "button3_Click");
+            Answers.Enqueue(DialogResult.OK);
+            Call(screen, "button1_Click");
+            Assert.Equal("早餐", Assert.Single(CommunityHelper.GetDailyCG("").Select())["备注"]);
+        }
+
+        [Fact]
+        public void FoodQuantities_InGardenMenusCountedOnceInTheRealQuantity()
+        {
+            CtrlBase screen = Open<CtrlBase>("00209");
+            Type(screen, "dateEdit1", "2026-12-07");
+            Call(screen, "btnBrowseStudent_Click");
+            GridView menus = Get<GridView>(screen, "viewAddableFood");
+            Get<CheckEdit>(screen, "ceInGarden").Checked = true;
+            menus.FocusedRowHandle = 1;
+            Call(screen, "gvStudentPeroid_DoubleClycle");
+            menus.FocusedRowHandle = 0;
+            Call(screen, "gvStudentPeroid_DoubleClycle");
+            DataTable food = (DataTable)Get<GridControl>(screen, "gcFood").DataSource;
+            Assert.Equal(new[] { "大米", "大白菜", "小麦粉" }, Column(food, "Foodname"));
+            Assert.Equal(new[] { "25000", "30000", "10000" }, Column(food, "FoodRealQuantity"));
+        }
+
+        [Fact]
         public void DailyRecord_Printed()
         {
             CtrlBase screen = Open<CtrlBase>("00209");

@@ -228,6 +228,38 @@ namespace Fenroza.Tests
         }
 
         [Fact]
+        public void PurchasePlan_DishInsertedWithoutAnAmountAndAnotherDeleted()
+        {
+            CtrlBase screen = OpenSavedMenu();
+            GridView dishes = Get<GridView>(screen, "gBUQIfp7jJ");
+            Type(screen, "lhsQLpoOy8", "fq");
+            Call(screen, "btnCountMeal_Click");
+            Get<ListBoxControl>(screen, "s30Q2dU7nW").SelectedIndex = 0;
+            Type(screen, "HfgQOcFem6", "晚餐");
+            dishes.FocusedRowHandle = 2;
+            Call(screen, "Rc9tITkI3C");
+            dishes.FocusedRowHandle = 0;
+            Call(screen, "Q2AttAnSUU");
+            DataTable plan = Grid(screen, "KPgQEduGhO");
+            Assert.Equal(new[] { "大米", "番茄", "大白菜" }, Column(plan, "名称"));
+            Assert.Equal(new[] { "50kg", "", "52.2kg" }, Column(plan, "需求量"));
+            Assert.Empty(Messages);
+        }
+
+        [Fact]
+        public void WeekMenu_SaveRefusesAMenuBeginningInsideAnother()
+        {
+            CtrlBase screen = Open<CtrlBase>("00211");
+            Type(screen, "cbCanteen", "MC001");
+            Type(screen, "dtpBeginDate", "2026-12-04");
+            Type(screen, "dtpEndDate", "2026-12-10");
+            AddDish(screen, "午餐", "01001", "50000");
+            Call(screen, "btnSave_Click");
+            Assert.Equal(new[] { "与先前保存的菜单有日期冲突!" }, Messages);
+            Assert.Equal(1, CommunityHelper.GetWeekMenuMaster("WHERE CateCode = 'MC001'").Rows.Count);
+        }
+
+        [Fact]
         public void FoodSearch_ByNameCodeOrPinyinAndSetMenusByName()
         {
             CtrlBase screen = OpenFor("MC001");

@@ -36,6 +36,15 @@ namespace Fenroza.Tests
         }
 
         [Fact]
+        public void History_SearchedWithoutDatesShowsOnlyTheUsersOwn()
+        {
+            GlobalHelper.ExecuteSQL("INSERT INTO foodcg_master (CG_CODE, objectValue, personid, thedate, evaluate, mealcode) VALUES ('1099', 'CG1099', '00999', '2026-12-03', '早餐', '11')");
+            GlobalHelper.ExecuteSQL("INSERT INTO foodcg_detail (CG_CODE, FOOD_CODE, MorBeg, MorEnd, NoonBeg, NoonEnd, SupBeg, DinBeg) VALUES ('1099', '04001', 100, 0, 0, 0, 0, 0)");
+            CtrlBase screen = OpenHistory("", "2026-12-02");
+            Assert.Equal(new[] { "00101" }, Column(Table(screen, "gridControl1").DefaultView.ToTable(true, "personid"), "personid"));
+        }
+
+        [Fact]
         public void BalanceReport_FromTheTickedDayAndFoodGroup()
         {
             CtrlBase screen = OpenHistory("2026-12-01", "2026-12-02");

@@ -118,6 +118,25 @@ namespace Fenroza.Tests
         }
 
         [Fact]
+        public void SchoolAndStudent_NewOneSavedAndThenChangedAndSavedAgain()
+        {
+            CtrlBase school = Open<CtrlBase>("00203");
+            EnterSchool(school, "S001", "A", "公办");
+            Click(school, "sbSave");
+            Type(school, "teName", "B");
+            Click(school, "sbSave");
+            Assert.Equal(new[] { "B" }, Column(Query("SELECT * FROM T1410"), "Se02"));
+
+            CtrlBase students = Open<CtrlBase>("00204");
+            EnterStudent(students, "2026001", "张三", "男");
+            Click(students, "btnSave");
+            Type(students, "txtWeight", "31.5");
+            Click(students, "btnSave");
+            Assert.Equal(new[] { "31.5" }, Column(Query("SELECT * FROM T1420"), "Se12"));
+            Assert.Equal(new[] { "1|1|保存成功！", "1|1|保存成功！", "1|1|保存成功！", "1|1|保存成功！" }, Messages);
+        }
+
+        [Fact]
         public void Students_ANumberUsedInTheUnitIsRefused()
         {
             CtrlBase screen = Open<CtrlBase>("00204");

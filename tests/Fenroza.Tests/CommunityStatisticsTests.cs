@@ -196,6 +196,30 @@ namespace Fenroza.Tests
         }
 
         [Fact]
+        public void Purchases_SummaryOfARangeWithoutPurchasesShowsNoRows()
+        {
+            CtrlQueryDetail screen = Open<CtrlQueryDetail>("00212");
+            Get<RadioGroup>(screen, "rgQueryProp").SelectedIndex = 1;
+            Type(screen, "DtpQueryBeginDate", "2026-12-01");
+            Type(screen, "DtpQueryEndDate", "2026-12-02");
+            Call(screen, "btnSelect_ConfirmClick");
+            Assert.Equal(5, Shown(screen, "gridFoodcgSum").Rows.Count);
+            Type(screen, "DtpQueryBeginDate", "2030-01-01");
+            Type(screen, "DtpQueryEndDate", "2030-01-02");
+            Call(screen, "btnSelect_ConfirmClick");
+            Assert.Equal(0, Shown(screen, "gridFoodcgSum").Rows.Count);
+
+            Get<ComboBoxEdit>(screen, "cboStatisticObject").SelectedIndex = 1;
+            Type(screen, "DtpQueryBeginDate", "2026-12-01");
+            Call(screen, "btnSelect_ConfirmClick");
+            Assert.NotEqual(0, Shown(screen, "gridGcdcSum").Rows.Count);
+            Type(screen, "DtpQueryBeginDate", "2030-01-01");
+            Call(screen, "btnSelect_ConfirmClick");
+            Assert.Equal(0, Shown(screen, "gridGcdcSum").Rows.Count);
+            Assert.Empty(Messages);
+        }
+
+        [Fact]
         public void Purchases_TakeInTheSavedPurchaseBills()
         {
             // 食物采购单保存的一张采购单：大米早、午领取 100、50 克，晚剩余 10 克

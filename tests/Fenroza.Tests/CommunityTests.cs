@@ -41,6 +41,33 @@ namespace Fenroza.Tests
         }
 
         [Fact]
+        public void Recipe_FoodRemovedFromASortedListAndAnOpenedRecipeEmptiedIsRefused()
+        {
+            CtrlBase screen = Open<CtrlBase>("00201");
+            AddFood(screen, "米", 150);
+            AddFood(screen, "04001", 100);
+            AddFood(screen, "番茄", 50);
+            GridView view = Get<GridView>(screen, "gridViewMenuFood");
+            ((DataTable)view.GridControl.DataSource).DefaultView.Sort = "FoodCode DESC";
+            view.FocusedRowHandle = 0;
+            Click(screen, "btnRemoveFood");
+            Assert.Equal(new[] { "大白菜", "大米" }, Column(view, "FoodName"));
+            Click(screen, "btnRemoveFood");
+            Type(screen, "txtMenuName", "米饭");
+            Click(screen, "btnSave");
+
+            Click(screen, "btnClear");
+            Click(screen, "btnQuery");
+            Get<GridView>(screen, "gridViewMenu").FocusedRowHandle = 0;
+            Call(screen, "gridViewMenu_RowClick");
+            view.FocusedRowHandle = 0;
+            Click(screen, "btnRemoveFood");
+            Click(screen, "btnSave");
+            Assert.Equal(new[] { "保存成功！", "请先添加食物！" }, Messages);
+            Assert.Equal(1, CommunityHelper.GetMenuDetail("").Rows.Count);
+        }
+
+        [Fact]
         public void Recipe_QueriedOpenedChangedAndDeleted()
         {
             CtrlBase screen = OpenWithSavedRecipe();

@@ -195,6 +195,17 @@ namespace Fenroza.Tests
             Assert.StartsWith("0|0|保存失败：", result);
             System.Exception thrown = Assert.Throws<System.Exception>(() => BasicObject.ThrowException(result));
             Assert.StartsWith("保存失败：", thrown.Message);
+            Assert.Equal(0, UserHelper.GetUserInfo("1001").Rows.Count);
+        }
+
+        [Fact]
+        public void RolePrivileges_FailedInsertKeepsTheOldGrants()
+        {
+            UserHelper.SaveGroupAndPri(Row("GROUP_INFO", "GROUP_CODE", "02", "GROUP_NAME", "医生"), Row("GROUP_VS_PRIVILEGE", "GROUP_CODE", "02", "PRIVILEGE_CODE", "00109"));
+            DataTable twice = Row("GROUP_VS_PRIVILEGE", "GROUP_CODE", "02", "PRIVILEGE_CODE", "00101");
+            twice.Rows.Add(twice.Rows[0].ItemArray);
+            Assert.StartsWith("0|", UserHelper.SaveGroupAndPri(Row("GROUP_INFO", "GROUP_CODE", "02", "GROUP_NAME", "医生"), twice));
+            Assert.Equal(new[] { "00109" }, Column(UserHelper.GetGroupVsPrivilege(string.Empty, "02"), "PRIVILEGE_CODE"));
         }
 
         [Fact]

@@ -38,6 +38,14 @@ namespace Fenroza.Tests
         }
 
         [Fact]
+        public void Registry_NextCardCountsOnlyTheUnitsOwnCards()
+        {
+            SavePatient("P1", "0001000005", "张三", "男", "19800101", "20240105", "");
+            SavePatient("P2", "0002000100", "李四", "女", "19900101", "20240301", "");
+            Assert.Equal("0001000006", PatientHelper.GetPatientNextNo("0001", "000000"));
+        }
+
+        [Fact]
         public void CustomFields_ModuleAndValuesSavedAndReadBack()
         {
             DataTable module = Row("CUSTOM_INFO_MODULE", "CUSTOM_TYPE", "PAT", "SUBJECT_ID", "S01", "SUBJECT_NAME", "职业");
@@ -163,6 +171,21 @@ namespace Fenroza.Tests
             Assert.Equal(7.5 * 100 / 15.5, D(a["PROTEIN_OF_ANIMAL_PERCENT"]), 6);
             Assert.Equal(100.0, D(a["DIET_OF_CEREAL"]));
             Assert.Equal(250.0, D(a["DIET_OF_MILK"]));
+        }
+
+        [Fact]
+        public void Requirements_AgeInCompletedYearsAndNoDrisRow()
+        {
+            Assert.Empty(PatientHelper.GetRNI("1", "30", "0", "1", "", "", "", "").Rows);
+            Assert.Empty(PatientHelper.GetRNI("1", "65", "0", "3", "", "", "", "").Rows);
+            SaveDris();
+            Exec("INSERT INTO DRIS (DRIS_ID, ENERGY_R, ENERGY_A, PROTEIN_R, PROTEIN_A, FAT_A, LIPIDSG, CA_R, CA_A, CA_U, FE_R, FE_A) VALUES "
+                + "('WH51025', 2900, 0, 85, 0, 0, 80, 0, 1000, 2000, 20, 0)");
+            Analysis.AllDRIs = null;
+            SavePatient("P1", "0001000001", "张三", "男", "20061001", "20240105", "");
+            DataTable patientRni;
+            DataRow teen = PatientHelper.GetRNI(PatientHelper.GetPatientInfo("P1", "1"), new DateTime(2024, 6, 1), out patientRni).Rows[0];
+            Assert.Equal("WH51025", teen["DRIS_ID"]);
         }
 
         [Fact]

@@ -86,6 +86,42 @@ namespace Fenroza.Tests
         }
 
         [Fact]
+        public void Roles_PrivilegeTickedWithItsBranchByAClickOnItsBoxOrItsText()
+        {
+            CtrlBase screen = Open<CtrlBase>("00103");
+            Click(screen, "barButtonItemNew");
+            TreeList roles = Get<TreeList>(screen, "treeList");
+            roles.FocusedNode = roles.Nodes.LastNode;
+            TreeList privileges = Get<TreeList>(screen, "treeListPrivilege");
+            TreeListNode system = privileges.Nodes[0];
+            ClickTree(privileges, system, System.Windows.Forms.TreeViewHitTestLocations.StateImage);
+            Assert.True(system.Nodes[8].Checked);
+            ClickTree(privileges, system, System.Windows.Forms.TreeViewHitTestLocations.Label);
+            Assert.False(system.Checked);
+            Assert.False(system.Nodes[8].Checked);
+            ClickTree(privileges, system, System.Windows.Forms.TreeViewHitTestLocations.PlusMinus);
+            ClickTree(privileges, system, System.Windows.Forms.TreeViewHitTestLocations.Label);
+            Click(screen, "btnSave");
+            Assert.Equal(1 + system.Nodes.Count, UserHelper.GetGroupVsPrivilege(string.Empty, "02").Rows.Count);
+        }
+
+        /// <summary>Presses and releases the mouse on a part (box, +/-, text) of a node's line, as a user's click does.</summary>
+        private static void ClickTree(TreeList tree, TreeListNode node, System.Windows.Forms.TreeViewHitTestLocations part)
+        {
+            System.Windows.Forms.TreeView view = (System.Windows.Forms.TreeView)tree.Controls[0];
+            System.Windows.Forms.TreeNode line = null;
+            foreach (System.Windows.Forms.TreeNode n in view.Nodes) if (n.Tag == node) line = n;
+            int y = line.Bounds.Top + line.Bounds.Height / 2;
+            int x = 0;
+            while (view.HitTest(x, y).Location != part) x++;
+            System.Windows.Forms.MouseEventArgs e = new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, x, y, 0);
+            System.Reflection.BindingFlags f = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+            typeof(System.Windows.Forms.Control).GetMethod("OnMouseDown", f).Invoke(view, new object[] { e });
+            typeof(System.Windows.Forms.Control).GetMethod("OnMouseUp", f).Invoke(view, new object[] { e });
+            System.Windows.Forms.Application.DoEvents();
+        }
+
+        [Fact]
         public void Privileges_AddChildRenameMoveDelete()
         {
             CtrlBase screen = Open<CtrlBase>("00104");
