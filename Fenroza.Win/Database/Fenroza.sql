@@ -1109,7 +1109,7 @@ INSERT INTO dris_level (levelcode, energy, upperlimit, "MS.CM.LevelCode.MainStap
 ('MS.CM.LevelCode.VegetableOil', 0.08, 1, 0, 0, 0, 0, 0, 0, 0),
 ('MS.CM.LevelCode.LfattilivingColloid', 0.01, 1, 0, 0, 0, 0, 0, 0, 0),
 ('MS.CM.LevelCode.Nuts', 0.01, 1, 0, 0, 0, 0, 0, 0, 0);
--- 每日膳食记录 (CtrlDailyFoodRecord, issue 16) ---------------------------------------------------
+-- 每日膳食记录 (CtrlDailyFoodRecord) -------------------------------------------------------------
 -- 每日膳食记录：GUID 为记录编号，日期为 yyyy-MM-dd，日膳食类型 '餐' 为一餐的记录；明细以 父GUID 属于记录
 CREATE TABLE DailyCG (
   GUID TEXT COLLATE NOCASE PRIMARY KEY,
@@ -1242,7 +1242,7 @@ INSERT INTO CollectObjectMaster (Name, Value, Label) VALUES
 ('CustomerType', '1', '学生'),
 ('CustomerType', '2', '教职工');
 
--- 社区营养：学校管理、学生管理、示范学校扶困、学校基本情况、学生调查 (issue 12) -------------------
+-- 社区营养：学校管理、学生管理、示范学校扶困、学校基本情况、学生调查 ------------------------------
 -- 系统表 T编号：列 Se01 为编号（主键）；T1400 行政区划（Se02 名称，Se03 上级编码），
 -- T1410 学校（Se02 名称，Se03 所属行政区编码，Se31 行政区名称，Se06 结对时间，Se11 电话，Se14 学校形式，
 -- Se15 办学类型，Se16 办学性质，Se17 教育层次，Se19 学校编码，Se21 班级人数，Se22 教学点数，存放类别名称），
@@ -1447,7 +1447,7 @@ CREATE TABLE BUS_XSKJSJSYQK (
 ALTER TABLE USER_INFO ADD COLUMN cUnitno TEXT COLLATE NOCASE;
 UPDATE USER_INFO SET cUnitno = DEPT_CODE;
 
--- 社区营养：数据收集 (XtraUserControl2, issue 16) ------------------------------------------------
+-- 社区营养：数据收集 (XtraUserControl2) ----------------------------------------------------------
 -- 录入项目模板（ITEM_TYPE 为模板类别，如 C12）
 CREATE TABLE STUITEM (
   ITEM_TYPE TEXT COLLATE NOCASE,
@@ -1502,7 +1502,7 @@ INSERT INTO 自定义数据集 (字典类别, 数据易读编号, 管理类别, 
 ('陈氏牙板对照表', 'YB03', '下颌', '中', '男'),
 ('陈氏牙板对照表', 'YB04', '下颌', '差', '女');
 
--- 社区营养：食物采购单 (FoodBuyDub, issue 17) ---------------------------------------------------
+-- 社区营养：食物采购单 (FoodBuyDub) -------------------------------------------------------------
 -- 采购单在 foodcg_master（sysid 为编号，CG_CODE 为空，orgsysid/orgname 单位，thedate 采购日期，
 -- startdate 至 enddate 为期间，flag -1 为从工作簿导入），其食物在 foodcg_detail（pid 为所属采购单，
 -- sysid 食物编码，food 名称，MorBeg、NoonBeg 早、午领取量，SupBeg、DinBeg 晚、夜剩余量，amount 用量，energy 能量）。
@@ -1532,7 +1532,7 @@ GROUP BY m.GUID;
 
 UPDATE t_food SET food_name = (SELECT FoodName FROM FoodInfo WHERE FoodCode = t_food.FOOD_NUMB);
 
--- 社区营养：统计查询 CtrlQueryDetail（营养统计、门店周菜谱、采购统计、膳食评价；打印 XtraDetailReport）(issue 15) ------
+-- 社区营养：统计查询 CtrlQueryDetail（营养统计、门店周菜谱、采购统计、膳食评价；打印 XtraDetailReport） ------
 -- 集体（人员、年级）每次收集的营养素摄入汇总：collectObjectId 收集对象（人员），Created 收集日期，gradeId 人群，
 -- UserCount 人数，Energy（kcal）、Calcium（mg）、Iron（mg）为这些人的摄入量合计，Structure 膳食结构评价（合理、一般），
 -- Creator 录入员
@@ -1642,7 +1642,7 @@ INSERT INTO CollectObjectMaster (Name, Value, Label, UnitCode) VALUES
 ('Person', '00101', '营养科食堂', '00101');
 
 UPDATE t_food SET ENERGY = PROTEIN * 4 + FAT * 9 + CHO * 4;
--- 社区营养：食堂菜谱 CtrlDietory（周菜谱、采购计划 XtraPlan、营养补充、采集、食物营养质量小报 XtraDietaryNutrition）(issue 14) ----
+-- 社区营养：食堂菜谱 CtrlDietory（周菜谱、采购计划 XtraPlan、营养补充、采集、食物营养质量小报 XtraDietaryNutrition） ----
 -- 周菜谱：一份菜单一条（DetailNo = MenuID，MDetailNo = CateCode 为食堂，即其就餐人数的收集记录），
 -- BeginDate..EndDate 为菜单的日期（Date 为其开始日期：统计查询、每日膳食记录按之找菜单），MenuDate 为保存日期；采购计划以 menu_id、menu_date、endMenu_date、create_date 读同一菜单
 ALTER TABLE Comm_WeekMenuMaster ADD COLUMN MenuID TEXT COLLATE NOCASE;
