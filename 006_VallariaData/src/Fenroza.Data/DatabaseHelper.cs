@@ -112,8 +112,8 @@ namespace Fenroza.Data
 		public static int ExportMdb(DataTable tbl,string fileName,string tableName,string password,string userId)
 		{
 			int result=0;
-			bool isT=File.Exists(fileName);
-			if(isT)
+			bool exists=File.Exists(fileName);
+			if(exists)
 			{
 				File.Delete(fileName);
 			}
@@ -214,8 +214,8 @@ namespace Fenroza.Data
 		public static int ExportMdb(System.Collections.Generic.List<DataTable> tbls, string fileName, string password, string userId)
 		{
 			int result=0;
-			bool isT=File.Exists(fileName);
-			if(isT)
+			bool exists=File.Exists(fileName);
+			if(exists)
 			{
 				File.Delete(fileName);
 			}
@@ -322,8 +322,8 @@ namespace Fenroza.Data
 		public static int ExportMdbSerialize(System.Collections.Generic.List<DataTable> tbls, string fileName, string password, string userId)
 		{
 			int result=0;
-			bool isT=File.Exists(fileName);
-			if(isT)
+			bool exists=File.Exists(fileName);
+			if(exists)
 			{
 				File.Delete(fileName);
 			}
@@ -418,8 +418,8 @@ namespace Fenroza.Data
 		/// <returns></returns>
 		public static DataTable GetSchema(string filePath,string tableName)
 		{
-			bool isT=Directory.Exists(filePath);
-			if(isT)
+			bool exists=Directory.Exists(filePath);
+			if(exists)
 			{
 
 			}
@@ -429,8 +429,8 @@ namespace Fenroza.Data
 			}
 			
 			string fileSchemaName=filePath+tableName;
-			isT=File.Exists(fileSchemaName);
-			if(isT)
+			exists=File.Exists(fileSchemaName);
+			if(exists)
 			{
 			}
 			else
@@ -644,8 +644,8 @@ namespace Fenroza.Data
 		{
 			try
 			{
-				bool isT=Directory.Exists(filePath);
-				if(isT)
+				bool exists=Directory.Exists(filePath);
+				if(exists)
 				{
 
 				}
@@ -655,8 +655,8 @@ namespace Fenroza.Data
 				}
 			
 				string fileSchemaName=filePath+tableName;
-				isT=File.Exists(fileSchemaName);
-				if(isT)
+				exists=File.Exists(fileSchemaName);
+				if(exists)
 					File.Delete(fileSchemaName);
 
 				DataTable tmptable=DatabaseHelper.DefaultDb.GetDataTable("SELECT * FROM "+tableName

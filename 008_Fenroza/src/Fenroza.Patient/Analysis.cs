@@ -454,7 +454,7 @@ namespace Fenroza.Patient
             decimal quantityOfOil = 0;//油类摄入量
             decimal quantityOfEgg = 0;//蛋类摄入量
             decimal quantityOfMilk = 0;//奶制品摄入量
-            decimal quantityOfOHter = 0;//其他摄入量
+            decimal quantityOfOther = 0;//其他摄入量
             decimal quantityOfFish = 0;//鱼类摄入量
             decimal caOfAnimal = 0;//动物性食物钙摄入量
             decimal caOfVegetable = 0;//植物性食物中的钙摄入量  
@@ -629,7 +629,7 @@ namespace Fenroza.Patient
                             quantityOfOil += quantity;
                             break;
                         default:
-                            quantityOfOHter += quantity;
+                            quantityOfOther += quantity;
                             break;
                     }
 
@@ -874,7 +874,7 @@ namespace Fenroza.Patient
             result.Rows[0]["DIET_OF_MEAT"] = quantityOfMeat / day;
             result.Rows[0]["DIET_OF_EGG"] = quantityOfEgg / day;
             result.Rows[0]["DIET_OF_MILK"] = quantityOfMilk / day;
-            result.Rows[0]["DIET_OF_OTHER"] = quantityOfOHter / day;
+            result.Rows[0]["DIET_OF_OTHER"] = quantityOfOther / day;
             result.Rows[0]["DIET_OF_OIL"] = quantityOfOil / day;
             result.Rows[0]["DIET_OF_FISH"] = quantityOfFish / day;
 
@@ -957,7 +957,7 @@ namespace Fenroza.Patient
             decimal quantityOfOil = 0;//油类摄入量
             decimal quantityOfEgg = 0;//蛋类摄入量
             decimal quantityOfMilk = 0;//奶制品摄入量
-            decimal quantityOfOHter = 0;//其他摄入量
+            decimal quantityOfOther = 0;//其他摄入量
             decimal quantityOfFish = 0;//鱼类摄入量
 
             DataTable result = new DataTable();
@@ -1012,7 +1012,7 @@ namespace Fenroza.Patient
                                 quantityOfMilk += GetValFromCol(row, "QUANTITY");
                                 break;
                             case "WH5107":
-                                quantityOfOHter += GetValFromCol(row, "QUANTITY");
+                                quantityOfOther += GetValFromCol(row, "QUANTITY");
                                 break;
                             case "WH5108":
                                 quantityOfOil += GetValFromCol(row, "QUANTITY");
@@ -1086,10 +1086,10 @@ namespace Fenroza.Patient
             result.Rows[0]["DIET_OF_MEAT"] = quantityOfMeat / day;
             result.Rows[0]["DIET_OF_EGG"] = quantityOfEgg / day;
             result.Rows[0]["DIET_OF_MILK"] = quantityOfMilk / day;
-            result.Rows[0]["DIET_OF_OTHER"] = quantityOfOHter / day;
+            result.Rows[0]["DIET_OF_OTHER"] = quantityOfOther / day;
             result.Rows[0]["DIET_OF_OIL"] = quantityOfOil / day;
             result.Rows[0]["DIET_OF_FISH"] = quantityOfFish / day;
-            result.Rows[0]["DIET_OF_TN"] = (quantityOfCereal + quantityOfLegume + quantityOfVegetable + quantityOfFruit + quantityOfMeat + quantityOfMilk + quantityOfOHter + quantityOfOil) / day;
+            result.Rows[0]["DIET_OF_TN"] = (quantityOfCereal + quantityOfLegume + quantityOfVegetable + quantityOfFruit + quantityOfMeat + quantityOfMilk + quantityOfOther + quantityOfOil) / day;
 
             return result;
         }
@@ -1115,7 +1115,7 @@ namespace Fenroza.Patient
             decimal quantityOfOil = 0;//油类摄入量
             decimal quantityOfEgg = 0;//蛋类摄入量
             decimal quantityOfMilk = 0;//奶制品摄入量
-            decimal quantityOfOHter = 0;//其他摄入量
+            decimal quantityOfOther = 0;//其他摄入量
             decimal quantityOfFish = 0;//鱼类摄入量
 
             DataTable result = new DataTable();
@@ -1169,7 +1169,7 @@ namespace Fenroza.Patient
                             quantityOfMeat += GetValFromCol(row, "QUANTITY");
                             break;
                         case "WH5109":
-                            quantityOfOHter += GetValFromCol(row, "QUANTITY");
+                            quantityOfOther += GetValFromCol(row, "QUANTITY");
                             break;
                     }
                 }
@@ -1238,10 +1238,10 @@ namespace Fenroza.Patient
             result.Rows[0]["DIET_OF_MEAT"] = quantityOfMeat / day;
             result.Rows[0]["DIET_OF_EGG"] = quantityOfEgg / day;
             result.Rows[0]["DIET_OF_MILK"] = quantityOfMilk / day;
-            result.Rows[0]["DIET_OF_OTHER"] = quantityOfOHter / day;
+            result.Rows[0]["DIET_OF_OTHER"] = quantityOfOther / day;
             result.Rows[0]["DIET_OF_OIL"] = quantityOfOil / day;
             result.Rows[0]["DIET_OF_FISH"] = quantityOfFish / day;
-            result.Rows[0]["DIET_OF_TN"] = (quantityOfCereal + quantityOfLegume + quantityOfVegetable + quantityOfFruit + quantityOfMeat + quantityOfMilk + quantityOfOHter + quantityOfOil) / day;
+            result.Rows[0]["DIET_OF_TN"] = (quantityOfCereal + quantityOfLegume + quantityOfVegetable + quantityOfFruit + quantityOfMeat + quantityOfMilk + quantityOfOther + quantityOfOil) / day;
 
             return result;
         }
@@ -1760,28 +1760,28 @@ namespace Fenroza.Patient
 
 
             result = result0.Clone();
-            string notBaseColunmnName = "|";
-            notBaseColunmnName += "DRIS_ID|";
-            notBaseColunmnName += "DRIS_NAME|";
-            notBaseColunmnName += "SFA|";
-            notBaseColunmnName += "MUFA|";
-            notBaseColunmnName += "PUFA|";
-            notBaseColunmnName += "N6_N3|";
-            notBaseColunmnName += "CHOL|";
-            notBaseColunmnName += "OIL|";
-            notBaseColunmnName += "SALT|";
-            notBaseColunmnName += "SUGAR|";
-            notBaseColunmnName += "LIPIDSG|";
-            notBaseColunmnName += "MEAL_TYPE|";
-            notBaseColunmnName += "OIL_FROM|";
-            notBaseColunmnName += "OIL_TO|";
-            notBaseColunmnName += "SALT_FROM|";
-            notBaseColunmnName += "SALT_TO|";
+            string notBaseColumnName = "|";
+            notBaseColumnName += "DRIS_ID|";
+            notBaseColumnName += "DRIS_NAME|";
+            notBaseColumnName += "SFA|";
+            notBaseColumnName += "MUFA|";
+            notBaseColumnName += "PUFA|";
+            notBaseColumnName += "N6_N3|";
+            notBaseColumnName += "CHOL|";
+            notBaseColumnName += "OIL|";
+            notBaseColumnName += "SALT|";
+            notBaseColumnName += "SUGAR|";
+            notBaseColumnName += "LIPIDSG|";
+            notBaseColumnName += "MEAL_TYPE|";
+            notBaseColumnName += "OIL_FROM|";
+            notBaseColumnName += "OIL_TO|";
+            notBaseColumnName += "SALT_FROM|";
+            notBaseColumnName += "SALT_TO|";
 
             for (int i = result.Columns.Count - 1; i >= 0; i--)
             {
                 DataColumn column = result.Columns[i];
-                if (!notBaseColunmnName.Contains(column.ColumnName.Trim()))
+                if (!notBaseColumnName.Contains(column.ColumnName.Trim()))
                 {
                     if (column.ColumnName.Contains("_R"))
                     {
@@ -1805,7 +1805,7 @@ namespace Fenroza.Patient
 
                 foreach (DataColumn column in result.Columns)
                 {
-                    if (notBaseColunmnName.Contains("|" + column.ColumnName.Trim() + "|"))
+                    if (notBaseColumnName.Contains("|" + column.ColumnName.Trim() + "|"))
                     {
                         resultRow[column] = resultSourceRow[column.ColumnName];
                     }
@@ -1813,19 +1813,19 @@ namespace Fenroza.Patient
 
                 DealThreeNutri(resultSourceRow, resultRow, sex, age * 12 + ageMonth, w);
 
-                notBaseColunmnName += "ENERGY|";
-                notBaseColunmnName += "ENERGY_U|";
-                notBaseColunmnName += "ENERGY_E|";
-                notBaseColunmnName += "PROTEIN|";
-                notBaseColunmnName += "PROTEIN_U|";
-                notBaseColunmnName += "PROTEIN_E|";
-                notBaseColunmnName += "FAT|";
-                notBaseColunmnName += "FAT_U|";
-                notBaseColunmnName += "FAT_E|";
+                notBaseColumnName += "ENERGY|";
+                notBaseColumnName += "ENERGY_U|";
+                notBaseColumnName += "ENERGY_E|";
+                notBaseColumnName += "PROTEIN|";
+                notBaseColumnName += "PROTEIN_U|";
+                notBaseColumnName += "PROTEIN_E|";
+                notBaseColumnName += "FAT|";
+                notBaseColumnName += "FAT_U|";
+                notBaseColumnName += "FAT_E|";
 
                 foreach (DataColumn column in result.Columns)
                 {
-                    if (!notBaseColunmnName.Contains("|" + column.ColumnName.Trim() + "|"))
+                    if (!notBaseColumnName.Contains("|" + column.ColumnName.Trim() + "|"))
                     {
                         if (column.ColumnName.Contains("_U"))
                         {
@@ -2085,28 +2085,28 @@ namespace Fenroza.Patient
             {
                 DataRow[] drsDisease = AllDisease.Select("DISEASE_ID='" + diseaseId + "'");
                 decimal diseaseEnergyAvg = 0;
-                decimal diceaseProteinAvg = 0;
-                decimal diceaseFatAvg = 0;
-                decimal diceaseCarbohydrateAvg = 0;
-                string diceaseEnergyType = string.Empty;
+                decimal diseaseProteinAvg = 0;
+                decimal diseaseFatAvg = 0;
+                decimal diseaseCarbohydrateAvg = 0;
+                string diseaseEnergyType = string.Empty;
                 if (drsDisease.Length > 0)
                 {
                     DataRow drDisease = drsDisease[0];
                     decimal.TryParse(drDisease["ENERGY_AVG"].ToString(), out diseaseEnergyAvg);
-                    decimal.TryParse(drDisease["PROTEIN_AVG"].ToString(), out diceaseProteinAvg);
-                    decimal.TryParse(drDisease["FAT_AVG"].ToString(), out diceaseFatAvg);
-                    decimal.TryParse(drDisease["CARBOHYDRATE_AVG"].ToString(), out diceaseCarbohydrateAvg);
-                    diceaseEnergyType = drDisease["ENERGY_TYPE"].ToString().Trim();
-                    if (diceaseEnergyType == "4")
+                    decimal.TryParse(drDisease["PROTEIN_AVG"].ToString(), out diseaseProteinAvg);
+                    decimal.TryParse(drDisease["FAT_AVG"].ToString(), out diseaseFatAvg);
+                    decimal.TryParse(drDisease["CARBOHYDRATE_AVG"].ToString(), out diseaseCarbohydrateAvg);
+                    diseaseEnergyType = drDisease["ENERGY_TYPE"].ToString().Trim();
+                    if (diseaseEnergyType == "4")
                     {
                         return result;
                     }
-                    else if (diceaseEnergyType == "0")
+                    else if (diseaseEnergyType == "0")
                     {
                         result.Rows[0]["ENERGY"] = diseaseEnergyAvg;
-                        result.Rows[0]["PROTEIN"] = Convert.ToDecimal((diseaseEnergyAvg * diceaseProteinAvg) / 400);
-                        result.Rows[0]["FAT"] = Convert.ToDecimal((diceaseFatAvg * diceaseProteinAvg) / 900);
-                        result.Rows[0]["CARBOHYDRATE"] = Convert.ToDecimal((diseaseEnergyAvg * diceaseCarbohydrateAvg) / 400);
+                        result.Rows[0]["PROTEIN"] = Convert.ToDecimal((diseaseEnergyAvg * diseaseProteinAvg) / 400);
+                        result.Rows[0]["FAT"] = Convert.ToDecimal((diseaseFatAvg * diseaseProteinAvg) / 900);
+                        result.Rows[0]["CARBOHYDRATE"] = Convert.ToDecimal((diseaseEnergyAvg * diseaseCarbohydrateAvg) / 400);
                     }
 
                     switch (diseaseId.Trim())
@@ -2139,16 +2139,16 @@ namespace Fenroza.Patient
                             result.Rows[0]["ENERGY"] = (decimal)(1000 + (age - 1) * 100);
                             break;
                     }
-                    result.Rows[0]["PROTEIN"] = Convert.ToDecimal(Convert.ToDecimal(result.Rows[0]["ENERGY"].ToString()) * diceaseProteinAvg / 400);
-                    result.Rows[0]["FAT"] = Convert.ToDecimal(Convert.ToDecimal(result.Rows[0]["ENERGY"].ToString()) * diceaseFatAvg / 900);
-                    result.Rows[0]["CARBOHYDRATE"] = Convert.ToDecimal(Convert.ToDecimal(result.Rows[0]["ENERGY"].ToString()) * diceaseCarbohydrateAvg / 400);
+                    result.Rows[0]["PROTEIN"] = Convert.ToDecimal(Convert.ToDecimal(result.Rows[0]["ENERGY"].ToString()) * diseaseProteinAvg / 400);
+                    result.Rows[0]["FAT"] = Convert.ToDecimal(Convert.ToDecimal(result.Rows[0]["ENERGY"].ToString()) * diseaseFatAvg / 900);
+                    result.Rows[0]["CARBOHYDRATE"] = Convert.ToDecimal(Convert.ToDecimal(result.Rows[0]["ENERGY"].ToString()) * diseaseCarbohydrateAvg / 400);
 
-                    if (diceaseEnergyType == "2")
+                    if (diseaseEnergyType == "2")
                     {
                         result.Rows[0]["ENERGY"] = GetBasicEnergy(h, w, laborIntensity);
-                        result.Rows[0]["PROTEIN"] = Convert.ToDecimal(GetValFromCol(result.Rows[0], "ENERGY") * diceaseProteinAvg / 400);
-                        result.Rows[0]["FAT"] = Convert.ToDecimal(GetValFromCol(result.Rows[0], "ENERGY") * diceaseFatAvg / 900);
-                        result.Rows[0]["CARBOHYDRATE"] = Convert.ToDecimal(GetValFromCol(result.Rows[0], "ENERGY") * diceaseCarbohydrateAvg / 400);
+                        result.Rows[0]["PROTEIN"] = Convert.ToDecimal(GetValFromCol(result.Rows[0], "ENERGY") * diseaseProteinAvg / 400);
+                        result.Rows[0]["FAT"] = Convert.ToDecimal(GetValFromCol(result.Rows[0], "ENERGY") * diseaseFatAvg / 900);
+                        result.Rows[0]["CARBOHYDRATE"] = Convert.ToDecimal(GetValFromCol(result.Rows[0], "ENERGY") * diseaseCarbohydrateAvg / 400);
                     }
 
                     DataRow[] drs = AllNeControl.Select("DISEASE_ID='" + diseaseId.Trim() + "'");
@@ -2186,7 +2186,7 @@ namespace Fenroza.Patient
                                                 case "090302":
                                                     break;
                                                 default:
-                                                    if (diceaseEnergyType == "2")
+                                                    if (diseaseEnergyType == "2")
                                                     {
                                                         result.Rows[0]["ENERGY"] = decimal.Parse(row["ARG1"].ToString()) * h2;
                                                     }
@@ -2211,8 +2211,8 @@ namespace Fenroza.Patient
                                 }
                                 if (hasReplace)
                                 {
-                                    result.Rows[0]["PROTEIN"] = Convert.ToDecimal(Convert.ToDecimal(result.Rows[0]["ENERGY"].ToString()) * diceaseProteinAvg / 400);
-                                    result.Rows[0]["FAT"] = Convert.ToDecimal(Convert.ToDecimal(result.Rows[0]["ENERGY"].ToString()) * diceaseFatAvg / 900);
+                                    result.Rows[0]["PROTEIN"] = Convert.ToDecimal(Convert.ToDecimal(result.Rows[0]["ENERGY"].ToString()) * diseaseProteinAvg / 400);
+                                    result.Rows[0]["FAT"] = Convert.ToDecimal(Convert.ToDecimal(result.Rows[0]["ENERGY"].ToString()) * diseaseFatAvg / 900);
                                     result.Rows[0]["CARBOHYDRATE"] = (Convert.ToDecimal(result.Rows[0]["ENERGY"].ToString()) - Convert.ToDecimal(result.Rows[0]["PROTEIN"].ToString()) * 4 - Convert.ToDecimal(result.Rows[0]["FAT"].ToString()) * 9) / 4;
                                 }
                                 continue;
@@ -2234,7 +2234,7 @@ namespace Fenroza.Patient
                                         }
                                         break;
                                     case "3":
-                                        if (diceaseEnergyType == "2")
+                                        if (diseaseEnergyType == "2")
                                         {
                                             result.Rows[0]["PROTEIN"] = decimal.Parse(row["ARG1"].ToString()) * h2;
                                         }
@@ -2275,7 +2275,7 @@ namespace Fenroza.Patient
                                         }
                                         break;
                                     case "3":
-                                        if (diceaseEnergyType == "2")
+                                        if (diseaseEnergyType == "2")
                                         {
                                             result.Rows[0]["FAT"] = decimal.Parse(row["ARG1"].ToString()) * h2;
                                         }
@@ -2316,7 +2316,7 @@ namespace Fenroza.Patient
                                         }
                                         break;
                                     case "3":
-                                        if (diceaseEnergyType == "2")
+                                        if (diseaseEnergyType == "2")
                                         {
                                             result.Rows[0]["CARBOHYDRATE"] = decimal.Parse(row["ARG1"].ToString()) * h2;
                                         }
@@ -2336,8 +2336,8 @@ namespace Fenroza.Patient
                                 }
                                 if (hasReplace)
                                 {
-                                    result.Rows[0]["PROTEIN"] = (Convert.ToDecimal(result.Rows[0]["ENERGY"].ToString()) - Convert.ToDecimal(result.Rows[0]["CARBOHYDRATE"].ToString()) * 4) * diceaseProteinAvg / (4 * (diceaseProteinAvg + diceaseFatAvg));
-                                    result.Rows[0]["FAT"] = (Convert.ToDecimal(result.Rows[0]["ENERGY"].ToString()) - Convert.ToDecimal(result.Rows[0]["CARBOHYDRATE"].ToString()) * 4) * diceaseFatAvg / (9 * (diceaseProteinAvg + diceaseFatAvg));
+                                    result.Rows[0]["PROTEIN"] = (Convert.ToDecimal(result.Rows[0]["ENERGY"].ToString()) - Convert.ToDecimal(result.Rows[0]["CARBOHYDRATE"].ToString()) * 4) * diseaseProteinAvg / (4 * (diseaseProteinAvg + diseaseFatAvg));
+                                    result.Rows[0]["FAT"] = (Convert.ToDecimal(result.Rows[0]["ENERGY"].ToString()) - Convert.ToDecimal(result.Rows[0]["CARBOHYDRATE"].ToString()) * 4) * diseaseFatAvg / (9 * (diseaseProteinAvg + diseaseFatAvg));
                                 }
                                 continue;
                         }
@@ -3731,12 +3731,12 @@ namespace Fenroza.Patient
 
         #region 导出管理待处理的膳食信息
 
-        public static DataTable GetExportList(string createFrom, string createTo, string operateFrom, string oprateTo, string unitCode, string userNo)
+        public static DataTable GetExportList(string createFrom, string createTo, string operateFrom, string operateTo, string unitCode, string userNo)
         {
             createFrom = EscapeSql(createFrom);
             createTo = EscapeSql(createTo);
             operateFrom = EscapeSql(operateFrom);
-            oprateTo = EscapeSql(oprateTo);
+            operateTo = EscapeSql(operateTo);
             unitCode = EscapeSql(unitCode);
             userNo = EscapeSql(userNo);
             string sql = " SELECT   PAT.*,          EXAM.LOG_DATE,          EXAM.EXAMINATION_CODE AS PHYSICAL_EXAMINATION," +
@@ -3773,9 +3773,9 @@ namespace Fenroza.Patient
             {
                 strWhere = strWhere + " AND EXAM.LOG_DATE >= '" + operateFrom + "' ";
             }
-            if (oprateTo != string.Empty)
+            if (operateTo != string.Empty)
             {
-                strWhere = strWhere + " AND EXAM.LOG_DATE <= '" + oprateTo + "' ";
+                strWhere = strWhere + " AND EXAM.LOG_DATE <= '" + operateTo + "' ";
             }
             if (userNo != string.Empty)
             {

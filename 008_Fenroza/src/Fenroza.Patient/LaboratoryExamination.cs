@@ -221,10 +221,10 @@ namespace Fenroza.Patient
 				//获取主记录ID
 				DataRow dr = laboratoryExamination.Rows[0];
 				//主记录ID
-				string laboratoryExaminationed_id = dr["PATIENT_ID"].ToString().Trim() + dr["VISIT_ID"].ToString().Trim() + dr["LOG_DATE"].ToString().Trim();
+				string laboratoryExaminationId = dr["PATIENT_ID"].ToString().Trim() + dr["VISIT_ID"].ToString().Trim() + dr["LOG_DATE"].ToString().Trim();
 
 				//删除原自定义属性数据
-				string sql = "DELETE FROM CUSTOM_INFO WHERE CUSTOM_TYPE='" + EscapeSql(customType) + "' AND OBJECT_ID='" + EscapeSql(laboratoryExaminationed_id) + "'";
+				string sql = "DELETE FROM CUSTOM_INFO WHERE CUSTOM_TYPE='" + EscapeSql(customType) + "' AND OBJECT_ID='" + EscapeSql(laboratoryExaminationId) + "'";
 				db.ExeNonQuery(sql);
 
 				//保存传入的自定义属性数据

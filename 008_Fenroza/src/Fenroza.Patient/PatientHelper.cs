@@ -931,9 +931,9 @@ namespace Fenroza.Patient
         ///       4 自动筛选
         /// </summary>
         public static DataTable GetExportList(string createFrom, string createTo, string operateFrom,
-            string oprateTo, string unitCode, string userNo)
+            string operateTo, string unitCode, string userNo)
         {
-            return Analysis.GetExportList(createFrom, createTo, operateFrom, oprateTo, unitCode, userNo);
+            return Analysis.GetExportList(createFrom, createTo, operateFrom, operateTo, unitCode, userNo);
         }
 
         /// <summary>
@@ -1069,9 +1069,9 @@ namespace Fenroza.Patient
             return Analysis.GetBasicEnergy(h, w, sex, ageYear);
         }
 
-        public static string GetDietaryModuleNextItemNo(string dietarymModuleType, string diseaseId, string totalEnergy)
+        public static string GetDietaryModuleNextItemNo(string dietaryModuleType, string diseaseId, string totalEnergy)
         {
-            return DietaryModule.GetDietaryModuleNextItemNo(dietarymModuleType, diseaseId, totalEnergy);
+            return DietaryModule.GetDietaryModuleNextItemNo(dietaryModuleType, diseaseId, totalEnergy);
         }
 
         #endregion
