@@ -826,7 +826,7 @@ namespace Fenroza.Patient
             result.Rows[0]["PUFA_PERCENT"] = GetPercent(GetValFromCol(result.Rows[0], "PUFA"), GetValFromCol(result.Rows[0], "FAT"));
             if (GetValFromCol(result.Rows[0], "FAT") != 0)
             {
-                result.Rows[0]["SFA_PERCENT"] = (decimal)100 - GetValFromCol(result.Rows[0], "MUFA_PERCENT") - GetValFromCol(result.Rows[0], "PUFA_PERCENT");
+                result.Rows[0]["SFA_PERCENT"] = 100 - GetValFromCol(result.Rows[0], "MUFA_PERCENT") - GetValFromCol(result.Rows[0], "PUFA_PERCENT");
                 result.Rows[0]["SFA"] = GetValFromCol(result.Rows[0], "FAT") - GetValFromCol(result.Rows[0], "MUFA") - GetValFromCol(result.Rows[0], "PUFA");//饱和脂肪酸
             }
             else
@@ -849,7 +849,7 @@ namespace Fenroza.Patient
             result.Rows[0]["ENERGY_OF_FAT_PERCENT"] = GetPercent(GetValFromCol(result.Rows[0], "ENERGY_OF_FAT"), GetValFromCol(result.Rows[0], "ENERGY"));
             if (GetValFromCol(result.Rows[0], "ENERGY") != 0)
             {
-                result.Rows[0]["ENERGY_OF_C_PERCENT"] = (decimal)100 - GetValFromCol(result.Rows[0], "ENERGY_OF_PROTEIN_PERCENT") - GetValFromCol(result.Rows[0], "ENERGY_OF_FAT_PERCENT");
+                result.Rows[0]["ENERGY_OF_C_PERCENT"] = 100 - GetValFromCol(result.Rows[0], "ENERGY_OF_PROTEIN_PERCENT") - GetValFromCol(result.Rows[0], "ENERGY_OF_FAT_PERCENT");
             }
             else
             {
@@ -1036,7 +1036,7 @@ namespace Fenroza.Patient
             result.Rows[0]["ENERGY_OF_FAT_PERCENT"] = GetPercent(GetValFromCol(result.Rows[0], "ENERGY_OF_FAT"), GetValFromCol(result.Rows[0], "ENERGY"));
             if (GetValFromCol(result.Rows[0], "ENERGY") != 0)
             {
-                result.Rows[0]["ENERGY_OF_C_PERCENT"] = (decimal)100 - GetValFromCol(result.Rows[0], "ENERGY_OF_PROTEIN_PERCENT") - GetValFromCol(result.Rows[0], "ENERGY_OF_FAT_PERCENT");
+                result.Rows[0]["ENERGY_OF_C_PERCENT"] = 100 - GetValFromCol(result.Rows[0], "ENERGY_OF_PROTEIN_PERCENT") - GetValFromCol(result.Rows[0], "ENERGY_OF_FAT_PERCENT");
             }
             else
             {
@@ -1188,7 +1188,7 @@ namespace Fenroza.Patient
             result.Rows[0]["ENERGY_OF_FAT_PERCENT"] = GetPercent(GetValFromCol(result.Rows[0], "ENERGY_OF_FAT"), GetValFromCol(result.Rows[0], "ENERGY"));
             if (GetValFromCol(result.Rows[0], "ENERGY") != 0)
             {
-                result.Rows[0]["ENERGY_OF_C_PERCENT"] = (decimal)100 - GetValFromCol(result.Rows[0], "ENERGY_OF_PROTEIN_PERCENT") - GetValFromCol(result.Rows[0], "ENERGY_OF_FAT_PERCENT");
+                result.Rows[0]["ENERGY_OF_C_PERCENT"] = 100 - GetValFromCol(result.Rows[0], "ENERGY_OF_PROTEIN_PERCENT") - GetValFromCol(result.Rows[0], "ENERGY_OF_FAT_PERCENT");
             }
             else
             {
