@@ -35,7 +35,7 @@ namespace Fenroza.Tests
             Assert.Equal("1|登录成功！", UserHelper.GetLoginInfo("zhang", FormHelper.GetMD5Encode("secret"), out info));
             Assert.Equal(FormHelper.GetMD5Encode("secret"), info.Rows[0]["USER_PWD"]);
             Assert.Equal(2, UserHelper.GetGroupVsUser("1001", "").Rows.Count);
-            GridView grid = Get<GridView>(screen, "gridView1");
+            GridView grid = Get<GridView>(screen, "gridViewUserList");
             Assert.Equal(1, grid.RowCount);
 
             Type(screen, "txtREAL_NAME", "张三丰");

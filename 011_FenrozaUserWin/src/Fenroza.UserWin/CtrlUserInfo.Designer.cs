@@ -18,8 +18,8 @@ namespace Fenroza.UserWin
         private void InitializeComponent()
         {
             this.groupControlUserList = new DevExpress.XtraEditors.GroupControl();
-            this.gridControl1 = new DevExpress.XtraGrid.GridControl();
-            this.gridView1 = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.gridControlUserList = new DevExpress.XtraGrid.GridControl();
+            this.gridViewUserList = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.gridColumnUSER_NO = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumnREAL_NAME = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gridColumnUSER_NAME = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -75,8 +75,8 @@ namespace Fenroza.UserWin
             this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
             ((System.ComponentModel.ISupportInitialize)(this.groupControlUserList)).BeginInit();
             this.groupControlUserList.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.gridControl1)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.gridView1)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridControlUserList)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridViewUserList)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.groupControlUserDetail)).BeginInit();
             this.groupControlUserDetail.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.chkcboGroup.Properties)).BeginInit();
@@ -107,47 +107,47 @@ namespace Fenroza.UserWin
             // 
             this.groupControlUserList.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left)));
-            this.groupControlUserList.Controls.Add(this.gridControl1);
+            this.groupControlUserList.Controls.Add(this.gridControlUserList);
             this.groupControlUserList.Location = new System.Drawing.Point(3, 3);
             this.groupControlUserList.Name = "groupControlUserList";
             this.groupControlUserList.Size = new System.Drawing.Size(278, 494);
             this.groupControlUserList.TabIndex = 0;
             this.groupControlUserList.Text = "用户列表";
             // 
-            // gridControl1
+            // gridControlUserList
             // 
-            this.gridControl1.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            this.gridControlUserList.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
             | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.gridControl1.Location = new System.Drawing.Point(5, 26);
-            this.gridControl1.MainView = this.gridView1;
-            this.gridControl1.Name = "gridControl1";
-            this.gridControl1.Size = new System.Drawing.Size(268, 463);
-            this.gridControl1.TabIndex = 25;
-            this.gridControl1.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
-            this.gridView1});
+            this.gridControlUserList.Location = new System.Drawing.Point(5, 26);
+            this.gridControlUserList.MainView = this.gridViewUserList;
+            this.gridControlUserList.Name = "gridControlUserList";
+            this.gridControlUserList.Size = new System.Drawing.Size(268, 463);
+            this.gridControlUserList.TabIndex = 25;
+            this.gridControlUserList.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.gridViewUserList});
             // 
-            // gridView1
+            // gridViewUserList
             // 
-            this.gridView1.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+            this.gridViewUserList.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
             this.gridColumnUSER_NO,
             this.gridColumnREAL_NAME,
             this.gridColumnUSER_NAME,
             this.gridColumnMOBILE_TEL,
             this.gridColumnDEPT_NAME,
             this.gridColumnUSER_ID});
-            this.gridView1.GridControl = this.gridControl1;
-            this.gridView1.Name = "gridView1";
-            this.gridView1.OptionsBehavior.Editable = false;
-            this.gridView1.OptionsFilter.AllowColumnMRUFilterList = false;
-            this.gridView1.OptionsFilter.AllowFilterEditor = false;
-            this.gridView1.OptionsFilter.AllowMRUFilterList = false;
-            this.gridView1.OptionsSelection.EnableAppearanceFocusedCell = false;
-            this.gridView1.OptionsView.ColumnAutoWidth = false;
-            this.gridView1.OptionsView.ShowGroupPanel = false;
-            this.gridView1.OptionsView.ShowIndicator = false;
-            this.gridView1.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.gridView1_FocusedRowChanged);
-            this.gridView1.RowCellClick += new DevExpress.XtraGrid.Views.Grid.RowCellClickEventHandler(this.gridView1_RowCellClick);
+            this.gridViewUserList.GridControl = this.gridControlUserList;
+            this.gridViewUserList.Name = "gridViewUserList";
+            this.gridViewUserList.OptionsBehavior.Editable = false;
+            this.gridViewUserList.OptionsFilter.AllowColumnMRUFilterList = false;
+            this.gridViewUserList.OptionsFilter.AllowFilterEditor = false;
+            this.gridViewUserList.OptionsFilter.AllowMRUFilterList = false;
+            this.gridViewUserList.OptionsSelection.EnableAppearanceFocusedCell = false;
+            this.gridViewUserList.OptionsView.ColumnAutoWidth = false;
+            this.gridViewUserList.OptionsView.ShowGroupPanel = false;
+            this.gridViewUserList.OptionsView.ShowIndicator = false;
+            this.gridViewUserList.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.gridView1_FocusedRowChanged);
+            this.gridViewUserList.RowCellClick += new DevExpress.XtraGrid.Views.Grid.RowCellClickEventHandler(this.gridView1_RowCellClick);
             // 
             // gridColumnUSER_NO
             // 
@@ -661,8 +661,8 @@ namespace Fenroza.UserWin
             this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.CtrlUserInfo_KeyUp);
             ((System.ComponentModel.ISupportInitialize)(this.groupControlUserList)).EndInit();
             this.groupControlUserList.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.gridControl1)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.gridView1)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridControlUserList)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridViewUserList)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.groupControlUserDetail)).EndInit();
             this.groupControlUserDetail.ResumeLayout(false);
             this.groupControlUserDetail.PerformLayout();
@@ -696,8 +696,8 @@ namespace Fenroza.UserWin
 
         private DevExpress.XtraEditors.GroupControl groupControlUserList;
         private DevExpress.XtraEditors.GroupControl groupControlUserDetail;
-        private DevExpress.XtraGrid.GridControl gridControl1;
-        private DevExpress.XtraGrid.Views.Grid.GridView gridView1;
+        private DevExpress.XtraGrid.GridControl gridControlUserList;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridViewUserList;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumnUSER_NO;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumnREAL_NAME;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumnUSER_NAME;

@@ -51,19 +51,19 @@ namespace Fenroza.UserWin
 
         private void btnDelete_Click(object sender, EventArgs e)
         {
-            int iCurRow = gridView1.FocusedRowHandle;
+            int iCurRow = gridViewUserList.FocusedRowHandle;
             if (MessageHelper.Show("您确定要执行删除操作吗？", "删除提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 Delete();
                 if (iCurRow > -1)
                 {
-                    if (iCurRow < gridView1.RowCount)
+                    if (iCurRow < gridViewUserList.RowCount)
                     {
-                        gridView1.FocusedRowHandle = iCurRow;
+                        gridViewUserList.FocusedRowHandle = iCurRow;
                     }
                     else
                     {
-                        gridView1.FocusedRowHandle = iCurRow - 1;
+                        gridViewUserList.FocusedRowHandle = iCurRow - 1;
                     }
                 }
             }
@@ -98,7 +98,7 @@ namespace Fenroza.UserWin
                 //如果选中的是数据
                 if (e.FocusedRowHandle > -1)
                 {
-                    string userId = gridView1.GetFocusedRowCellDisplayText(gridColumnUSER_ID).Trim();
+                    string userId = gridViewUserList.GetFocusedRowCellDisplayText(gridColumnUSER_ID).Trim();
                     if (userId != string.Empty)
                     {
                         txtUSER_ID.Text = userId;
@@ -126,7 +126,7 @@ namespace Fenroza.UserWin
                 //如果选中的是数据
                 if (e.RowHandle > -1)
                 {
-                    string userId = gridView1.GetFocusedRowCellDisplayText(gridColumnUSER_ID).Trim();
+                    string userId = gridViewUserList.GetFocusedRowCellDisplayText(gridColumnUSER_ID).Trim();
                     if (userId != string.Empty)
                     {
                         txtUSER_ID.Text = userId;
@@ -200,27 +200,27 @@ namespace Fenroza.UserWin
                     string userId = txtUSER_ID.Text.Trim();
                     int iRowCurrent = 0;
                     //如果列表中存在记录
-                    if (gridView1.GetRowCellDisplayText(gridView1.FocusedRowHandle, gridColumnUSER_ID).Trim() == userId)
+                    if (gridViewUserList.GetRowCellDisplayText(gridViewUserList.FocusedRowHandle, gridColumnUSER_ID).Trim() == userId)
                     {
-                        iRowCurrent = gridView1.FocusedRowHandle;
+                        iRowCurrent = gridViewUserList.FocusedRowHandle;
                     }
                     else
                     {
                         //新增一行
-                        gridView1.AddNewRow();
-                        gridView1.RefreshData();
-                        iRowCurrent = gridView1.RowCount - 1;
-                        gridView1.SetRowCellValue(iRowCurrent, gridColumnUSER_ID, dt.Rows[0]["USER_ID"]);
+                        gridViewUserList.AddNewRow();
+                        gridViewUserList.RefreshData();
+                        iRowCurrent = gridViewUserList.RowCount - 1;
+                        gridViewUserList.SetRowCellValue(iRowCurrent, gridColumnUSER_ID, dt.Rows[0]["USER_ID"]);
                     }
 
                     //列表赋值
-                    gridView1.SetRowCellValue(iRowCurrent, gridColumnUSER_NAME, dt.Rows[0]["USER_NAME"]);
-                    gridView1.SetRowCellValue(iRowCurrent, gridColumnUSER_NO, dt.Rows[0]["USER_NO"]);
-                    gridView1.SetRowCellValue(iRowCurrent, gridColumnDEPT_NAME, dt.Rows[0]["DEPT_NAME"]);
-                    gridView1.SetRowCellValue(iRowCurrent, gridColumnMOBILE_TEL, dt.Rows[0]["MOBILE_TEL"]);
-                    gridView1.SetRowCellValue(iRowCurrent, gridColumnREAL_NAME, dt.Rows[0]["REAL_NAME"]);
+                    gridViewUserList.SetRowCellValue(iRowCurrent, gridColumnUSER_NAME, dt.Rows[0]["USER_NAME"]);
+                    gridViewUserList.SetRowCellValue(iRowCurrent, gridColumnUSER_NO, dt.Rows[0]["USER_NO"]);
+                    gridViewUserList.SetRowCellValue(iRowCurrent, gridColumnDEPT_NAME, dt.Rows[0]["DEPT_NAME"]);
+                    gridViewUserList.SetRowCellValue(iRowCurrent, gridColumnMOBILE_TEL, dt.Rows[0]["MOBILE_TEL"]);
+                    gridViewUserList.SetRowCellValue(iRowCurrent, gridColumnREAL_NAME, dt.Rows[0]["REAL_NAME"]);
 
-                    gridView1.FocusedRowHandle = iRowCurrent;
+                    gridViewUserList.FocusedRowHandle = iRowCurrent;
                 }
             }
             catch (Exception exc)
@@ -248,7 +248,7 @@ namespace Fenroza.UserWin
                 {
                     this.Clear();
                     this.controlState = ControlState.Browse;
-                    gridView1.DeleteRow(gridView1.FocusedRowHandle);
+                    gridViewUserList.DeleteRow(gridViewUserList.FocusedRowHandle);
                 }
             }
             catch (Exception exc)
@@ -330,7 +330,7 @@ namespace Fenroza.UserWin
             try
             {
                 DataTable dt = UserHelper.GetUserInfo(string.Empty);
-                gridControl1.DataSource = dt;
+                gridControlUserList.DataSource = dt;
             }
             catch (Exception exc)
             {
