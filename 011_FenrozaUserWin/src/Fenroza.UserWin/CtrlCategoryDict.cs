@@ -29,14 +29,14 @@ namespace Fenroza.UserWin {
         private DevExpress.XtraEditors.TextEdit txtCATEGORY_CODE;
         private DevExpress.XtraEditors.LabelControl txtUPPER_CODE;
         private DevExpress.XtraEditors.LabelControl labelControl1;
-        private DevExpress.XtraEditors.TextEdit textEdit5;
-        private DevExpress.XtraEditors.TextEdit textEdit4;
+        private DevExpress.XtraEditors.TextEdit txtCMD_FIELD4;
+        private DevExpress.XtraEditors.TextEdit txtCMD_FIELD3;
         private DevExpress.XtraEditors.LabelControl labelControl7;
-        private DevExpress.XtraEditors.TextEdit textEdit3;
+        private DevExpress.XtraEditors.TextEdit txtCMD_FIELD2;
         private DevExpress.XtraEditors.LabelControl labelControl6;
-        private DevExpress.XtraEditors.TextEdit textEdit2;
+        private DevExpress.XtraEditors.TextEdit txtCMD_FIELD1;
         private DevExpress.XtraEditors.LabelControl labelControl5;
-        private DevExpress.XtraEditors.TextEdit textEdit1;
+        private DevExpress.XtraEditors.TextEdit txtCMD_FIELD0;
         private DevExpress.XtraEditors.LabelControl labelControl4;
         private DevExpress.XtraEditors.LabelControl labelControl3;
         private DevExpress.XtraBars.BarButtonItem barButtonItemRefresh;
@@ -77,15 +77,15 @@ namespace Fenroza.UserWin {
             this.memoEditDESCRIPTION = new DevExpress.XtraEditors.MemoEdit();
             this.spinSERIAL_INDEX = new DevExpress.XtraEditors.SpinEdit();
             this.btnSave = new DevExpress.XtraEditors.SimpleButton();
-            this.textEdit5 = new DevExpress.XtraEditors.TextEdit();
+            this.txtCMD_FIELD4 = new DevExpress.XtraEditors.TextEdit();
             this.labelControl9 = new DevExpress.XtraEditors.LabelControl();
-            this.textEdit4 = new DevExpress.XtraEditors.TextEdit();
+            this.txtCMD_FIELD3 = new DevExpress.XtraEditors.TextEdit();
             this.labelControl7 = new DevExpress.XtraEditors.LabelControl();
-            this.textEdit3 = new DevExpress.XtraEditors.TextEdit();
+            this.txtCMD_FIELD2 = new DevExpress.XtraEditors.TextEdit();
             this.labelControl6 = new DevExpress.XtraEditors.LabelControl();
-            this.textEdit2 = new DevExpress.XtraEditors.TextEdit();
+            this.txtCMD_FIELD1 = new DevExpress.XtraEditors.TextEdit();
             this.labelControl5 = new DevExpress.XtraEditors.LabelControl();
-            this.textEdit1 = new DevExpress.XtraEditors.TextEdit();
+            this.txtCMD_FIELD0 = new DevExpress.XtraEditors.TextEdit();
             this.labelControl4 = new DevExpress.XtraEditors.LabelControl();
             this.txtCATEGORY_NAME = new DevExpress.XtraEditors.TextEdit();
             this.labelControl3 = new DevExpress.XtraEditors.LabelControl();
@@ -110,11 +110,11 @@ namespace Fenroza.UserWin {
             this.groupControlDetail.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.memoEditDESCRIPTION.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.spinSERIAL_INDEX.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.textEdit5.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.textEdit4.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.textEdit3.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.textEdit2.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.textEdit1.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtCMD_FIELD4.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtCMD_FIELD3.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtCMD_FIELD2.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtCMD_FIELD1.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtCMD_FIELD0.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtCATEGORY_NAME.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtCATEGORY_CODE.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ribbonControlPriList)).BeginInit();
@@ -195,15 +195,15 @@ namespace Fenroza.UserWin {
             this.groupControlDetail.Controls.Add(this.memoEditDESCRIPTION);
             this.groupControlDetail.Controls.Add(this.spinSERIAL_INDEX);
             this.groupControlDetail.Controls.Add(this.btnSave);
-            this.groupControlDetail.Controls.Add(this.textEdit5);
+            this.groupControlDetail.Controls.Add(this.txtCMD_FIELD4);
             this.groupControlDetail.Controls.Add(this.labelControl9);
-            this.groupControlDetail.Controls.Add(this.textEdit4);
+            this.groupControlDetail.Controls.Add(this.txtCMD_FIELD3);
             this.groupControlDetail.Controls.Add(this.labelControl7);
-            this.groupControlDetail.Controls.Add(this.textEdit3);
+            this.groupControlDetail.Controls.Add(this.txtCMD_FIELD2);
             this.groupControlDetail.Controls.Add(this.labelControl6);
-            this.groupControlDetail.Controls.Add(this.textEdit2);
+            this.groupControlDetail.Controls.Add(this.txtCMD_FIELD1);
             this.groupControlDetail.Controls.Add(this.labelControl5);
-            this.groupControlDetail.Controls.Add(this.textEdit1);
+            this.groupControlDetail.Controls.Add(this.txtCMD_FIELD0);
             this.groupControlDetail.Controls.Add(this.labelControl4);
             this.groupControlDetail.Controls.Add(this.txtCATEGORY_NAME);
             this.groupControlDetail.Controls.Add(this.labelControl3);
@@ -268,15 +268,15 @@ namespace Fenroza.UserWin {
             this.btnSave.Text = "保存";
             this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
             // 
-            // textEdit5
+            // txtCMD_FIELD4
             // 
-            this.textEdit5.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
+            this.txtCMD_FIELD4.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.textEdit5.Location = new System.Drawing.Point(92, 408);
-            this.textEdit5.Name = "textEdit5";
-            this.textEdit5.Size = new System.Drawing.Size(414, 21);
-            this.textEdit5.TabIndex = 28;
-            this.textEdit5.Tag = "CMD_FIELD4";
+            this.txtCMD_FIELD4.Location = new System.Drawing.Point(92, 408);
+            this.txtCMD_FIELD4.Name = "txtCMD_FIELD4";
+            this.txtCMD_FIELD4.Size = new System.Drawing.Size(414, 21);
+            this.txtCMD_FIELD4.TabIndex = 28;
+            this.txtCMD_FIELD4.Tag = "CMD_FIELD4";
             // 
             // labelControl9
             // 
@@ -286,15 +286,15 @@ namespace Fenroza.UserWin {
             this.labelControl9.TabIndex = 17;
             this.labelControl9.Text = "详细描述";
             // 
-            // textEdit4
+            // txtCMD_FIELD3
             // 
-            this.textEdit4.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
+            this.txtCMD_FIELD3.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.textEdit4.Location = new System.Drawing.Point(92, 381);
-            this.textEdit4.Name = "textEdit4";
-            this.textEdit4.Size = new System.Drawing.Size(414, 21);
-            this.textEdit4.TabIndex = 27;
-            this.textEdit4.Tag = "CMD_FIELD3";
+            this.txtCMD_FIELD3.Location = new System.Drawing.Point(92, 381);
+            this.txtCMD_FIELD3.Name = "txtCMD_FIELD3";
+            this.txtCMD_FIELD3.Size = new System.Drawing.Size(414, 21);
+            this.txtCMD_FIELD3.TabIndex = 27;
+            this.txtCMD_FIELD3.Tag = "CMD_FIELD3";
             // 
             // labelControl7
             // 
@@ -305,15 +305,15 @@ namespace Fenroza.UserWin {
             this.labelControl7.TabIndex = 17;
             this.labelControl7.Text = "参数4";
             // 
-            // textEdit3
+            // txtCMD_FIELD2
             // 
-            this.textEdit3.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
+            this.txtCMD_FIELD2.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.textEdit3.Location = new System.Drawing.Point(92, 354);
-            this.textEdit3.Name = "textEdit3";
-            this.textEdit3.Size = new System.Drawing.Size(414, 21);
-            this.textEdit3.TabIndex = 26;
-            this.textEdit3.Tag = "CMD_FIELD2";
+            this.txtCMD_FIELD2.Location = new System.Drawing.Point(92, 354);
+            this.txtCMD_FIELD2.Name = "txtCMD_FIELD2";
+            this.txtCMD_FIELD2.Size = new System.Drawing.Size(414, 21);
+            this.txtCMD_FIELD2.TabIndex = 26;
+            this.txtCMD_FIELD2.Tag = "CMD_FIELD2";
             // 
             // labelControl6
             // 
@@ -324,15 +324,15 @@ namespace Fenroza.UserWin {
             this.labelControl6.TabIndex = 17;
             this.labelControl6.Text = "参数3";
             // 
-            // textEdit2
+            // txtCMD_FIELD1
             // 
-            this.textEdit2.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
+            this.txtCMD_FIELD1.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.textEdit2.Location = new System.Drawing.Point(92, 327);
-            this.textEdit2.Name = "textEdit2";
-            this.textEdit2.Size = new System.Drawing.Size(414, 21);
-            this.textEdit2.TabIndex = 25;
-            this.textEdit2.Tag = "CMD_FIELD1";
+            this.txtCMD_FIELD1.Location = new System.Drawing.Point(92, 327);
+            this.txtCMD_FIELD1.Name = "txtCMD_FIELD1";
+            this.txtCMD_FIELD1.Size = new System.Drawing.Size(414, 21);
+            this.txtCMD_FIELD1.TabIndex = 25;
+            this.txtCMD_FIELD1.Tag = "CMD_FIELD1";
             // 
             // labelControl5
             // 
@@ -343,15 +343,15 @@ namespace Fenroza.UserWin {
             this.labelControl5.TabIndex = 17;
             this.labelControl5.Text = "参数2";
             // 
-            // textEdit1
+            // txtCMD_FIELD0
             // 
-            this.textEdit1.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
+            this.txtCMD_FIELD0.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.textEdit1.Location = new System.Drawing.Point(92, 300);
-            this.textEdit1.Name = "textEdit1";
-            this.textEdit1.Size = new System.Drawing.Size(414, 21);
-            this.textEdit1.TabIndex = 24;
-            this.textEdit1.Tag = "CMD_FIELD0";
+            this.txtCMD_FIELD0.Location = new System.Drawing.Point(92, 300);
+            this.txtCMD_FIELD0.Name = "txtCMD_FIELD0";
+            this.txtCMD_FIELD0.Size = new System.Drawing.Size(414, 21);
+            this.txtCMD_FIELD0.TabIndex = 24;
+            this.txtCMD_FIELD0.Tag = "CMD_FIELD0";
             // 
             // labelControl4
             // 
@@ -535,11 +535,11 @@ namespace Fenroza.UserWin {
             this.groupControlDetail.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.memoEditDESCRIPTION.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.spinSERIAL_INDEX.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.textEdit5.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.textEdit4.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.textEdit3.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.textEdit2.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.textEdit1.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtCMD_FIELD4.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtCMD_FIELD3.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtCMD_FIELD2.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtCMD_FIELD1.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtCMD_FIELD0.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtCATEGORY_NAME.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtCATEGORY_CODE.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ribbonControlPriList)).EndInit();

@@ -174,10 +174,10 @@ namespace Fenroza.UserWin
             ((System.ComponentModel.ISupportInitialize)(this.cboUNIT_CATE.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.cboUNIT_GRADE.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.spinSERIAL_INDEX.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.textEdit5.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.textEdit4.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.textEdit3.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.textEdit2.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtCMD_FIELD4.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtCMD_FIELD3.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtCMD_FIELD2.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtCMD_FIELD1.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtHOME_PAGE.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtADDRESS.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtE_MAIL.Properties)).BeginInit();
@@ -203,11 +203,11 @@ namespace Fenroza.UserWin
             this.groupControlDetail.Controls.Add(this.popupContainerControlPolitical);
             this.groupControlDetail.Controls.SetChildIndex(this.btnSave, 0);
             this.groupControlDetail.Controls.SetChildIndex(this.txtFormat, 0);
-            this.groupControlDetail.Controls.SetChildIndex(this.textEdit5, 0);
-            this.groupControlDetail.Controls.SetChildIndex(this.textEdit4, 0);
+            this.groupControlDetail.Controls.SetChildIndex(this.txtCMD_FIELD4, 0);
+            this.groupControlDetail.Controls.SetChildIndex(this.txtCMD_FIELD3, 0);
             this.groupControlDetail.Controls.SetChildIndex(this.labelControl16, 0);
             this.groupControlDetail.Controls.SetChildIndex(this.labelControl7, 0);
-            this.groupControlDetail.Controls.SetChildIndex(this.textEdit3, 0);
+            this.groupControlDetail.Controls.SetChildIndex(this.txtCMD_FIELD2, 0);
             this.groupControlDetail.Controls.SetChildIndex(this.labelControl6, 0);
             this.groupControlDetail.Controls.SetChildIndex(this.labelControl5, 0);
             this.groupControlDetail.Controls.SetChildIndex(this.labelControl4, 0);
@@ -215,7 +215,7 @@ namespace Fenroza.UserWin
             this.groupControlDetail.Controls.SetChildIndex(this.labelControl17, 0);
             this.groupControlDetail.Controls.SetChildIndex(this.labelControl15, 0);
             this.groupControlDetail.Controls.SetChildIndex(this.cboPOLITICAL_CODE, 0);
-            this.groupControlDetail.Controls.SetChildIndex(this.textEdit2, 0);
+            this.groupControlDetail.Controls.SetChildIndex(this.txtCMD_FIELD1, 0);
             this.groupControlDetail.Controls.SetChildIndex(this.popupContainerControlPolitical, 0);
             this.groupControlDetail.Controls.SetChildIndex(this.popupContainerEditPolitical, 0);
             this.groupControlDetail.Controls.SetChildIndex(this.labelControl1, 0);
@@ -260,29 +260,29 @@ namespace Fenroza.UserWin
             // 
             this.btnSave.Location = new System.Drawing.Point(92, 433);
             // 
-            // textEdit5
+            // txtCMD_FIELD4
             // 
-            this.textEdit5.Location = new System.Drawing.Point(92, 355);
+            this.txtCMD_FIELD4.Location = new System.Drawing.Point(92, 355);
             // 
-            // textEdit4
+            // txtCMD_FIELD3
             // 
-            this.textEdit4.Location = new System.Drawing.Point(92, 328);
+            this.txtCMD_FIELD3.Location = new System.Drawing.Point(92, 328);
             // 
             // labelControl7
             // 
             this.labelControl7.Location = new System.Drawing.Point(16, 358);
             // 
-            // textEdit3
+            // txtCMD_FIELD2
             // 
-            this.textEdit3.Location = new System.Drawing.Point(92, 301);
+            this.txtCMD_FIELD2.Location = new System.Drawing.Point(92, 301);
             // 
             // labelControl6
             // 
             this.labelControl6.Location = new System.Drawing.Point(16, 331);
             // 
-            // textEdit2
+            // txtCMD_FIELD1
             // 
-            this.textEdit2.Location = new System.Drawing.Point(92, 274);
+            this.txtCMD_FIELD1.Location = new System.Drawing.Point(92, 274);
             // 
             // labelControl5
             // 
@@ -435,10 +435,10 @@ namespace Fenroza.UserWin
             ((System.ComponentModel.ISupportInitialize)(this.cboUNIT_CATE.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.cboUNIT_GRADE.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.spinSERIAL_INDEX.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.textEdit5.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.textEdit4.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.textEdit3.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.textEdit2.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtCMD_FIELD4.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtCMD_FIELD3.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtCMD_FIELD2.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtCMD_FIELD1.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtHOME_PAGE.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtADDRESS.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtE_MAIL.Properties)).EndInit();

@@ -44,12 +44,12 @@ namespace Fenroza.UserWin
             this.ribbonPageGroupPriList = new DevExpress.XtraBars.Ribbon.RibbonPageGroup();
             this.spinSERIAL_INDEX = new DevExpress.XtraEditors.SpinEdit();
             this.btnSave = new DevExpress.XtraEditors.SimpleButton();
-            this.textEdit5 = new DevExpress.XtraEditors.TextEdit();
-            this.textEdit4 = new DevExpress.XtraEditors.TextEdit();
+            this.txtCMD_FIELD4 = new DevExpress.XtraEditors.TextEdit();
+            this.txtCMD_FIELD3 = new DevExpress.XtraEditors.TextEdit();
             this.labelControl7 = new DevExpress.XtraEditors.LabelControl();
-            this.textEdit3 = new DevExpress.XtraEditors.TextEdit();
+            this.txtCMD_FIELD2 = new DevExpress.XtraEditors.TextEdit();
             this.labelControl6 = new DevExpress.XtraEditors.LabelControl();
-            this.textEdit2 = new DevExpress.XtraEditors.TextEdit();
+            this.txtCMD_FIELD1 = new DevExpress.XtraEditors.TextEdit();
             this.labelControl5 = new DevExpress.XtraEditors.LabelControl();
             this.txtHOME_PAGE = new DevExpress.XtraEditors.TextEdit();
             this.txtADDRESS = new DevExpress.XtraEditors.TextEdit();
@@ -81,10 +81,10 @@ namespace Fenroza.UserWin
             ((System.ComponentModel.ISupportInitialize)(this.cboUNIT_GRADE.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ribbonControlPriList)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.spinSERIAL_INDEX.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.textEdit5.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.textEdit4.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.textEdit3.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.textEdit2.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtCMD_FIELD4.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtCMD_FIELD3.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtCMD_FIELD2.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtCMD_FIELD1.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtHOME_PAGE.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtADDRESS.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtE_MAIL.Properties)).BeginInit();
@@ -106,12 +106,12 @@ namespace Fenroza.UserWin
             this.groupControlDetail.Controls.Add(this.cboUNIT_GRADE);
             this.groupControlDetail.Controls.Add(this.spinSERIAL_INDEX);
             this.groupControlDetail.Controls.Add(this.btnSave);
-            this.groupControlDetail.Controls.Add(this.textEdit5);
-            this.groupControlDetail.Controls.Add(this.textEdit4);
+            this.groupControlDetail.Controls.Add(this.txtCMD_FIELD4);
+            this.groupControlDetail.Controls.Add(this.txtCMD_FIELD3);
             this.groupControlDetail.Controls.Add(this.labelControl7);
-            this.groupControlDetail.Controls.Add(this.textEdit3);
+            this.groupControlDetail.Controls.Add(this.txtCMD_FIELD2);
             this.groupControlDetail.Controls.Add(this.labelControl6);
-            this.groupControlDetail.Controls.Add(this.textEdit2);
+            this.groupControlDetail.Controls.Add(this.txtCMD_FIELD1);
             this.groupControlDetail.Controls.Add(this.labelControl5);
             this.groupControlDetail.Controls.Add(this.txtHOME_PAGE);
             this.groupControlDetail.Controls.Add(this.txtADDRESS);
@@ -298,21 +298,21 @@ namespace Fenroza.UserWin
             this.btnSave.Text = "保存";
             this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
             // 
-            // textEdit5
+            // txtCMD_FIELD4
             // 
-            this.textEdit5.Location = new System.Drawing.Point(92, 328);
-            this.textEdit5.Name = "textEdit5";
-            this.textEdit5.Size = new System.Drawing.Size(414, 21);
-            this.textEdit5.TabIndex = 21;
-            this.textEdit5.Tag = "CMD_FIELD4";
+            this.txtCMD_FIELD4.Location = new System.Drawing.Point(92, 328);
+            this.txtCMD_FIELD4.Name = "txtCMD_FIELD4";
+            this.txtCMD_FIELD4.Size = new System.Drawing.Size(414, 21);
+            this.txtCMD_FIELD4.TabIndex = 21;
+            this.txtCMD_FIELD4.Tag = "CMD_FIELD4";
             // 
-            // textEdit4
+            // txtCMD_FIELD3
             // 
-            this.textEdit4.Location = new System.Drawing.Point(92, 301);
-            this.textEdit4.Name = "textEdit4";
-            this.textEdit4.Size = new System.Drawing.Size(414, 21);
-            this.textEdit4.TabIndex = 21;
-            this.textEdit4.Tag = "CMD_FIELD3";
+            this.txtCMD_FIELD3.Location = new System.Drawing.Point(92, 301);
+            this.txtCMD_FIELD3.Name = "txtCMD_FIELD3";
+            this.txtCMD_FIELD3.Size = new System.Drawing.Size(414, 21);
+            this.txtCMD_FIELD3.TabIndex = 21;
+            this.txtCMD_FIELD3.Tag = "CMD_FIELD3";
             // 
             // labelControl7
             // 
@@ -322,13 +322,13 @@ namespace Fenroza.UserWin
             this.labelControl7.TabIndex = 17;
             this.labelControl7.Text = "备注4";
             // 
-            // textEdit3
+            // txtCMD_FIELD2
             // 
-            this.textEdit3.Location = new System.Drawing.Point(92, 274);
-            this.textEdit3.Name = "textEdit3";
-            this.textEdit3.Size = new System.Drawing.Size(414, 21);
-            this.textEdit3.TabIndex = 21;
-            this.textEdit3.Tag = "CMD_FIELD2";
+            this.txtCMD_FIELD2.Location = new System.Drawing.Point(92, 274);
+            this.txtCMD_FIELD2.Name = "txtCMD_FIELD2";
+            this.txtCMD_FIELD2.Size = new System.Drawing.Size(414, 21);
+            this.txtCMD_FIELD2.TabIndex = 21;
+            this.txtCMD_FIELD2.Tag = "CMD_FIELD2";
             // 
             // labelControl6
             // 
@@ -338,13 +338,13 @@ namespace Fenroza.UserWin
             this.labelControl6.TabIndex = 17;
             this.labelControl6.Text = "备注3";
             // 
-            // textEdit2
+            // txtCMD_FIELD1
             // 
-            this.textEdit2.Location = new System.Drawing.Point(92, 247);
-            this.textEdit2.Name = "textEdit2";
-            this.textEdit2.Size = new System.Drawing.Size(414, 21);
-            this.textEdit2.TabIndex = 21;
-            this.textEdit2.Tag = "CMD_FIELD1";
+            this.txtCMD_FIELD1.Location = new System.Drawing.Point(92, 247);
+            this.txtCMD_FIELD1.Name = "txtCMD_FIELD1";
+            this.txtCMD_FIELD1.Size = new System.Drawing.Size(414, 21);
+            this.txtCMD_FIELD1.TabIndex = 21;
+            this.txtCMD_FIELD1.Tag = "CMD_FIELD1";
             // 
             // labelControl5
             // 
@@ -589,10 +589,10 @@ namespace Fenroza.UserWin
             ((System.ComponentModel.ISupportInitialize)(this.cboUNIT_GRADE.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ribbonControlPriList)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.spinSERIAL_INDEX.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.textEdit5.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.textEdit4.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.textEdit3.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.textEdit2.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtCMD_FIELD4.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtCMD_FIELD3.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtCMD_FIELD2.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtCMD_FIELD1.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtHOME_PAGE.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtADDRESS.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtE_MAIL.Properties)).EndInit();
@@ -620,12 +620,12 @@ namespace Fenroza.UserWin
         public DevExpress.XtraBars.Ribbon.RibbonPage ribbonPage1;
         public DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroupPriList;
         public DevExpress.XtraEditors.SimpleButton btnSave;
-        public DevExpress.XtraEditors.TextEdit textEdit5;
-        public DevExpress.XtraEditors.TextEdit textEdit4;
+        public DevExpress.XtraEditors.TextEdit txtCMD_FIELD4;
+        public DevExpress.XtraEditors.TextEdit txtCMD_FIELD3;
         public DevExpress.XtraEditors.LabelControl labelControl7;
-        public DevExpress.XtraEditors.TextEdit textEdit3;
+        public DevExpress.XtraEditors.TextEdit txtCMD_FIELD2;
         public DevExpress.XtraEditors.LabelControl labelControl6;
-        public DevExpress.XtraEditors.TextEdit textEdit2;
+        public DevExpress.XtraEditors.TextEdit txtCMD_FIELD1;
         public DevExpress.XtraEditors.LabelControl labelControl5;
         public DevExpress.XtraEditors.TextEdit txtE_MAIL;
         public DevExpress.XtraEditors.LabelControl labelControl4;

@@ -40,10 +40,10 @@ namespace Fenroza.UserWin
             this.groupControlDetail.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.spinSERIAL_INDEX.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ribbonControlPriList)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.textEdit5.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.textEdit4.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.textEdit3.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.textEdit2.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtCMD_FIELD4.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtCMD_FIELD3.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtCMD_FIELD2.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtCMD_FIELD1.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtE_MAIL.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtUNIT_NAME.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtUNIT_CODE.Properties)).BeginInit();
@@ -69,13 +69,13 @@ namespace Fenroza.UserWin
             this.groupControlDetail.Controls.Add(this.cboAREA);
             this.groupControlDetail.Controls.Add(this.labelControl15);
             this.groupControlDetail.Controls.SetChildIndex(this.labelControl7, 0);
-            this.groupControlDetail.Controls.SetChildIndex(this.textEdit4, 0);
-            this.groupControlDetail.Controls.SetChildIndex(this.textEdit5, 0);
-            this.groupControlDetail.Controls.SetChildIndex(this.textEdit3, 0);
+            this.groupControlDetail.Controls.SetChildIndex(this.txtCMD_FIELD3, 0);
+            this.groupControlDetail.Controls.SetChildIndex(this.txtCMD_FIELD4, 0);
+            this.groupControlDetail.Controls.SetChildIndex(this.txtCMD_FIELD2, 0);
             this.groupControlDetail.Controls.SetChildIndex(this.labelControl6, 0);
             this.groupControlDetail.Controls.SetChildIndex(this.labelControl5, 0);
             this.groupControlDetail.Controls.SetChildIndex(this.labelControl4, 0);
-            this.groupControlDetail.Controls.SetChildIndex(this.textEdit2, 0);
+            this.groupControlDetail.Controls.SetChildIndex(this.txtCMD_FIELD1, 0);
             this.groupControlDetail.Controls.SetChildIndex(this.labelControl15, 0);
             this.groupControlDetail.Controls.SetChildIndex(this.cboAREA, 0);
             this.groupControlDetail.Controls.SetChildIndex(this.cboUNIT_GRADE, 0);
@@ -121,29 +121,29 @@ namespace Fenroza.UserWin
             // 
             this.btnSave.Location = new System.Drawing.Point(92, 415);
             // 
-            // textEdit5
+            // txtCMD_FIELD4
             // 
-            this.textEdit5.Location = new System.Drawing.Point(92, 355);
+            this.txtCMD_FIELD4.Location = new System.Drawing.Point(92, 355);
             // 
-            // textEdit4
+            // txtCMD_FIELD3
             // 
-            this.textEdit4.Location = new System.Drawing.Point(92, 328);
+            this.txtCMD_FIELD3.Location = new System.Drawing.Point(92, 328);
             // 
             // labelControl7
             // 
             this.labelControl7.Location = new System.Drawing.Point(16, 358);
             // 
-            // textEdit3
+            // txtCMD_FIELD2
             // 
-            this.textEdit3.Location = new System.Drawing.Point(92, 301);
+            this.txtCMD_FIELD2.Location = new System.Drawing.Point(92, 301);
             // 
             // labelControl6
             // 
             this.labelControl6.Location = new System.Drawing.Point(16, 331);
             // 
-            // textEdit2
+            // txtCMD_FIELD1
             // 
-            this.textEdit2.Location = new System.Drawing.Point(92, 274);
+            this.txtCMD_FIELD1.Location = new System.Drawing.Point(92, 274);
             // 
             // labelControl5
             // 
@@ -252,10 +252,10 @@ namespace Fenroza.UserWin
             this.groupControlDetail.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.spinSERIAL_INDEX.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ribbonControlPriList)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.textEdit5.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.textEdit4.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.textEdit3.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.textEdit2.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtCMD_FIELD4.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtCMD_FIELD3.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtCMD_FIELD2.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.txtCMD_FIELD1.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtE_MAIL.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtUNIT_NAME.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.txtUNIT_CODE.Properties)).EndInit();
