@@ -28,7 +28,7 @@ namespace Fenroza.UserWin
         /// </summary>
         private void InitializeComponent()
         {
-            this.saveFileDialog1 = new System.Windows.Forms.SaveFileDialog();
+            this.saveFileDialogBackup = new System.Windows.Forms.SaveFileDialog();
             this.groupControlDetail = new DevExpress.XtraEditors.GroupControl();
             this.txtBackupFile = new DevExpress.XtraEditors.TextEdit();
             this.labelControl1 = new DevExpress.XtraEditors.LabelControl();
@@ -92,7 +92,7 @@ namespace Fenroza.UserWin
 
         #endregion
 
-        private System.Windows.Forms.SaveFileDialog saveFileDialog1;
+        private System.Windows.Forms.SaveFileDialog saveFileDialogBackup;
         private DevExpress.XtraEditors.GroupControl groupControlDetail;
         private DevExpress.XtraEditors.LabelControl labelControl1;
         private DevExpress.XtraEditors.TextEdit txtBackupFile;

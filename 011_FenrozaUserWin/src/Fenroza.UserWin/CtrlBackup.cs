@@ -43,11 +43,11 @@ namespace Fenroza.UserWin
         private void Backup()
         {
             txtBackupFile.Text = string.Empty;
-            this.saveFileDialog1.Filter = "BAK|*.bak";
-            DialogResult dr = this.saveFileDialog1.ShowDialog();
+            this.saveFileDialogBackup.Filter = "BAK|*.bak";
+            DialogResult dr = this.saveFileDialogBackup.ShowDialog();
             if (dr == DialogResult.OK)
             {
-                string fileName = this.saveFileDialog1.FileName.Trim();
+                string fileName = this.saveFileDialogBackup.FileName.Trim();
                 if (fileName != string.Empty)
                 {
                     string fileSource = string.Empty;
