@@ -251,16 +251,16 @@ namespace Fenroza.Tests
         public void SchoolCensus_EnteredSavedAsDraftThenSubmittedAndLoadedAgain()
         {
             CtrlBase screen = Open<CtrlBase>("00206");
-            Assert.Equal("广东省", Get<TextEdit>(screen, "pBM2A8w9ip").Text);
-            Assert.Equal("越秀区", Get<TextEdit>(screen, "IDLhtJf52S").Text);
-            Assert.Equal("admin", Get<TextEdit>(screen, "VsIUzyfXZf").Text);
-            Assert.Equal("营养科", Get<ComboBoxEdit>(screen, "M6PgPTrZtQ").Text);
+            Assert.Equal("广东省", Get<TextEdit>(screen, "txtProvinceName").Text);
+            Assert.Equal("越秀区", Get<TextEdit>(screen, "txtAreaName").Text);
+            Assert.Equal("admin", Get<TextEdit>(screen, "txtWriterName").Text);
+            Assert.Equal("营养科", Get<ComboBoxEdit>(screen, "cboUnit").Text);
             Click(screen, "simpleButton3");
             Click(screen, "simpleButton2");
             EnterCensus(screen, "越秀一小", "620");
             Answers.Enqueue(DialogResult.Cancel);
             Click(screen, "simpleButton3");
-            Type(screen, "zxngTgkxff", "640");
+            Type(screen, "txtStudentCount", "640");
             Answers.Enqueue(DialogResult.OK);
             Click(screen, "simpleButton3");
             Click(screen, "simpleButton3");
@@ -276,15 +276,15 @@ namespace Fenroza.Tests
             Assert.Equal(new[] { refused, "保存成功！", "保存成功！", refused }, Messages.FindAll(m => !m.StartsWith("是否")));
 
             Click(screen, "simpleButton2");
-            Assert.Equal("", Get<TextEdit>(screen, "hGmoBJbqgT").Text);
+            Assert.Equal("", Get<TextEdit>(screen, "txtCensusSchoolName").Text);
             Click(screen, "simpleButton1");
-            GridView list = Get<GridView>(screen, "aIkgcQ7djA");
+            GridView list = Get<GridView>(screen, "gridViewCensus");
             Assert.Equal(new[] { "已提交" }, Column(list, "StateName"));
             list.FocusedRowHandle = 0;
-            RowClick(screen, "gvLawPersonTable_RowClick", 0);
-            Assert.Equal("越秀一小", Get<TextEdit>(screen, "hGmoBJbqgT").Text);
-            Assert.Equal("640", Get<TextEdit>(screen, "zxngTgkxff").Text);
-            Assert.Equal(DateTime.Today.ToString("yyyy年MM月dd日"), Get<TextEdit>(screen, "XPYUN4Faqv").Text);
+            RowClick(screen, "gridViewCensus_RowClick", 0);
+            Assert.Equal("越秀一小", Get<TextEdit>(screen, "txtCensusSchoolName").Text);
+            Assert.Equal("640", Get<TextEdit>(screen, "txtStudentCount").Text);
+            Assert.Equal(DateTime.Today.ToString("yyyy年MM月dd日"), Get<TextEdit>(screen, "txtFillDate").Text);
             Click(screen, "simpleButton3");
             Assert.Equal(refused, Messages[Messages.Count - 1]);
         }
@@ -295,29 +295,29 @@ namespace Fenroza.Tests
             CtrlBase screen = Open<CtrlBase>("00206");
             Click(screen, "simpleButton2");
             EnterCensus(screen, "越秀一小", "620");
-            Type(screen, "NdI2MCTt87", "13");
+            Type(screen, "txtSurveyMonth", "13");
             Click(screen, "simpleButton3");
-            Type(screen, "NdI2MCTt87", "9");
-            Type(screen, "YbvhyMsiSo", "");
+            Type(screen, "txtSurveyMonth", "9");
+            Type(screen, "txtUnitName", "");
             Click(screen, "simpleButton3");
-            Type(screen, "YbvhyMsiSo", "营养科");
+            Type(screen, "txtUnitName", "营养科");
             Answers.Enqueue(DialogResult.Cancel);
             Click(screen, "simpleButton3");
             Assert.Equal(new[] { "请输入一个12之内的月份！", "请填写完整的校验信息！", "是否提交普查表？选“取消”则暂存。", "保存成功！" }, Messages);
 
-            GridView list = Get<GridView>(screen, "aIkgcQ7djA");
-            Get<DateEdit>(screen, "tDug9C27XW").DateTime = DateTime.Today.AddDays(1);
-            Get<DateEdit>(screen, "t2ZgmAP8AE").DateTime = DateTime.Today.AddDays(2);
+            GridView list = Get<GridView>(screen, "gridViewCensus");
+            Get<DateEdit>(screen, "dateQueryStart").DateTime = DateTime.Today.AddDays(1);
+            Get<DateEdit>(screen, "dateQueryEnd").DateTime = DateTime.Today.AddDays(2);
             Click(screen, "simpleButton1");
             Assert.Equal(0, list.RowCount);
-            Get<DateEdit>(screen, "tDug9C27XW").DateTime = DateTime.Today.AddDays(-1);
+            Get<DateEdit>(screen, "dateQueryStart").DateTime = DateTime.Today.AddDays(-1);
             Click(screen, "simpleButton1");
             Assert.Equal(new[] { "越秀一小" }, Column(list, "SchoolName"));
             Assert.Equal(new[] { "暂存" }, Column(list, "StateName"));
 
             list.FocusedRowHandle = 0;
-            RowClick(screen, "gvLawPersonTable_RowClick", 0);
-            Type(screen, "zxngTgkxff", "650");
+            RowClick(screen, "gridViewCensus_RowClick", 0);
+            Type(screen, "txtStudentCount", "650");
             Answers.Enqueue(DialogResult.OK);
             Click(screen, "simpleButton3");
             Assert.Equal("保存成功！", Messages[Messages.Count - 1]);
@@ -432,12 +432,12 @@ namespace Fenroza.Tests
 
         private static void EnterCensus(CtrlBase screen, string name, string students)
         {
-            Type(screen, "hGmoBJbqgT", name);
-            Type(screen, "zxngTgkxff", students);
+            Type(screen, "txtCensusSchoolName", name);
+            Type(screen, "txtStudentCount", students);
             Type(screen, "textEdit8", "45");
-            Type(screen, "khg5RqwU4F", "120.5");
+            Type(screen, "txtCanteenArea", "120.5");
             Type(screen, "textEdit13", "2026");
-            Type(screen, "NdI2MCTt87", "9");
+            Type(screen, "txtSurveyMonth", "9");
         }
 
         private static void AddStudent(string no, string name, string birthday)

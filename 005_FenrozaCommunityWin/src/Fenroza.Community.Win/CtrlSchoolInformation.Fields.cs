@@ -24,7 +24,7 @@ namespace Fenroza.Community.Win
         private string regionValue;
         private string principalId;
         private string contactTel;
-        private IContainer tUWUPI572C;
+        private IContainer components;
         private PanelControl panelMain;
         private LabelControl labelControl1;
         private DateEdit dateRegister;
@@ -499,10 +499,10 @@ namespace Fenroza.Community.Win
         private SimpleButton simpleButton3;
         private PanelControl panelControl2;
         private LabelControl labelControl301;
-        private PopupContainerEdit LQEg2sgTZ1;
+        private PopupContainerEdit popupCensus;
         private PopupContainerControl popupContainerControl1;
-        private GridControl qmxgL06KwI;
-        private GridView aIkgcQ7djA;
+        private GridControl gridCensus;
+        private GridView gridViewCensus;
         private GridView gridView2;
         private SimpleButton simpleButton4;
         private LabelControl labelControl302;
@@ -520,9 +520,9 @@ namespace Fenroza.Community.Win
         private LabelControl labelControl308;
         private LabelControl labelControl309;
         private LabelControl labelControl310;
-        private ComboBoxEdit M6PgPTrZtQ;
-        private DateEdit tDug9C27XW;
-        private DateEdit t2ZgmAP8AE;
+        private ComboBoxEdit cboUnit;
+        private DateEdit dateQueryStart;
+        private DateEdit dateQueryEnd;
         private LabelControl labelControl311;
         private LabelControl labelControl312;
         private LabelControl labelControl313;

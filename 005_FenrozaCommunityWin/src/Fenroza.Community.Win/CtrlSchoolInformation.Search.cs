@@ -17,20 +17,20 @@ namespace Fenroza.Community.Win
             try
             {
                 string sql = "select * from T_School ";
-                if (this.tDug9C27XW.Text.Trim().ToString()!=""&&this.t2ZgmAP8AE.Text.Trim().ToString()!="")
+                if (this.dateQueryStart.Text.Trim().ToString()!=""&&this.dateQueryEnd.Text.Trim().ToString()!="")
                 {
-                    sql += " where EstablishTime>='" + DateTime.Parse(this.tDug9C27XW.Text.ToString()) + "' and EstablishTime<='" + DateTime.Parse(this.t2ZgmAP8AE.Text.ToString()) + "'";
+                    sql += " where EstablishTime>='" + DateTime.Parse(this.dateQueryStart.Text.ToString()) + "' and EstablishTime<='" + DateTime.Parse(this.dateQueryEnd.Text.ToString()) + "'";
                 }
-                if (M6PgPTrZtQ.Text != "")
+                if (cboUnit.Text != "")
                 {
-                    DataTable dt = CommunityHelper.GetStateDict("select * from T_HRDepartment where DepartmentName='" + M6PgPTrZtQ.Text.Trim().ToString().Replace("'", "''") + "'");//根据市名称查询
+                    DataTable dt = CommunityHelper.GetStateDict("select * from T_HRDepartment where DepartmentName='" + cboUnit.Text.Trim().ToString().Replace("'", "''") + "'");//根据市名称查询
                     if (dt.Rows.Count > 0)
                     {
                         string BDepartment = dt.Rows[0]["BDepartment"].ToString();
                         sql += (sql.Contains(" where ") ? " and" : " where") + " CityId='" + BDepartment.Replace("'", "''") + "'";
                     }
                 }
-                EditGridProperty(sql);
+                BindGridView(sql);
             }
             catch { }
         }
@@ -38,30 +38,30 @@ namespace Fenroza.Community.Win
         /// <summary>
         /// 自动选中事件
         /// </summary>
-        private void gvLawPersonTable_RowClick(object o, DevExpress.XtraGrid.Views.Grid.RowClickEventArgs w)
+        private void gridViewCensus_RowClick(object o, DevExpress.XtraGrid.Views.Grid.RowClickEventArgs w)
         {
             try
             {
                 //用科舍ID查询表
-                string SchoolID1 = aIkgcQ7djA.GetFocusedDataRow()["SchoolID"].ToString();
+                string SchoolID1 = gridViewCensus.GetFocusedDataRow()["SchoolID"].ToString();
                 DataTable dt1 = CommunityHelper.GetSchoolTable("select * from T_School where SchoolID='" + SchoolID1.Replace("'", "''") + "'");
                 if (dt1.Rows.Count > 0)
                 {
-                    RlTUHAVBRE = dt1.Rows[0]["State"].ToString();
-                    ShowControl(this.zCvU9NdYrZ, null, dt1.Rows[0]);
-                    ShowControl(null, this.uBeo2WH49m, dt1.Rows[0]);
-                    ShowControl(null, this.SkoTYEw7J1, dt1.Rows[0]);
-                    ShowControl(null, this.Ux75EZuEdL, dt1.Rows[0]);
-                    ShowControl(this.Pp6hP3dZZE, null, dt1.Rows[0]);
-                    ShowControl(null, this.tk5REVuA3g, dt1.Rows[0]);
-                    this.XPYUN4Faqv.Text = DateTime.Parse(dt1.Rows[0]["EstablishTime"].ToString()).ToString("yyyy年MM月dd日");
-                    llaUMIXsSf = dt1.Rows[0]["EstablishNumber"].ToString();
-                    OTyUpS9L88 = dt1.Rows[0]["OfficeAssetsOut"].ToString();
+                    censusState = dt1.Rows[0]["State"].ToString();
+                    ShowControl(this.panelCheck, null, dt1.Rows[0]);
+                    ShowControl(null, this.groupCanteen, dt1.Rows[0]);
+                    ShowControl(null, this.groupStudents, dt1.Rows[0]);
+                    ShowControl(null, this.groupStaff, dt1.Rows[0]);
+                    ShowControl(this.panelSchool, null, dt1.Rows[0]);
+                    ShowControl(null, this.groupSurvey, dt1.Rows[0]);
+                    this.txtFillDate.Text = DateTime.Parse(dt1.Rows[0]["EstablishTime"].ToString()).ToString("yyyy年MM月dd日");
+                    writerName = dt1.Rows[0]["EstablishNumber"].ToString();
+                    writerNo = dt1.Rows[0]["OfficeAssetsOut"].ToString();
                 }
-                this.SchoolId = aIkgcQ7djA.GetFocusedDataRow()["SchoolID"].ToString();//选中时进行赋科舍的ID
-                jIbUV6m1PP = "修改";
-                LQEg2sgTZ1.ClosePopup();
-                this.hGmoBJbqgT.Focus();
+                this.SchoolId = gridViewCensus.GetFocusedDataRow()["SchoolID"].ToString();//选中时进行赋科舍的ID
+                editMode = "修改";
+                popupCensus.ClosePopup();
+                this.txtCensusSchoolName.Focus();
             }
             catch(Exception ex)
             {
@@ -98,7 +98,7 @@ namespace Fenroza.Community.Win
                 String pressStr = "1234567890.";
                 if (w.KeyChar.ToString() == "." && (txt.Text.Length == 0))
                 {
-                    this.khg5RqwU4F.Focus();
+                    this.txtCanteenArea.Focus();
                 }
                 if (pressStr.IndexOf(w.KeyChar) < 0 && w.KeyChar != 8)
                 {
@@ -120,7 +120,7 @@ namespace Fenroza.Community.Win
                 String pressStr = "1234567890.";
                 if ((w.KeyChar.ToString() == "." || w.KeyChar.ToString() == "。") && (txt.Text.Length == 0))
                 {
-                    this.rfL5rPDRk3.Focus();
+                    this.txtMealFee.Focus();
                 }
                 if (pressStr.IndexOf(w.KeyChar) < 0 && w.KeyChar != 8)
                 {
@@ -138,7 +138,7 @@ namespace Fenroza.Community.Win
                 String pressStr = "1234567890.";
                 if (w.KeyChar.ToString() == "." && (txt.Text.Length == 0))
                 {
-                    this.IaYTnOvDBh.Focus();
+                    this.txtMealTimes.Focus();
                 }
                 if (pressStr.IndexOf(w.KeyChar) < 0 && w.KeyChar != 8)
                 {
@@ -184,9 +184,9 @@ namespace Fenroza.Community.Win
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && tUWUPI572C != null)
+            if (disposing && components != null)
             {
-                tUWUPI572C.Dispose();
+                components.Dispose();
             }
             base.Dispose(disposing);
         }

@@ -31,25 +31,25 @@ namespace Fenroza.Community.Win
         {
             try
             {
-                EditGridProperty(SysClass.Trans("202502090"));
-                XPYUN4Faqv.Text = DateTime.Now.ToString(SysClass.Trans("202502160"));
+                BindGridView(SysClass.Trans("202502090"));
+                txtFillDate.Text = DateTime.Now.ToString(SysClass.Trans("202502160"));
                 base.IsEnterForNext = true;
                 //地区子域选择
                 DataTable dt = CommunityHelper.GetStateDict(SysClass.Trans("202502180"));
                 if (dt.Rows.Count > 0)
                 {
-                    M6PgPTrZtQ.Properties.Items.Clear();
+                    cboUnit.Properties.Items.Clear();
                     for (int i = 0; i < dt.Rows.Count; i++)
                     {
-                        this.M6PgPTrZtQ.Properties.Items.Add(dt.Rows[i][SysClass.Trans("202502190")].ToString());
+                        this.cboUnit.Properties.Items.Add(dt.Rows[i][SysClass.Trans("202502190")].ToString());
                     }
-                    M6PgPTrZtQ.Text = M6PgPTrZtQ.Properties.Items[0].ToString();
+                    cboUnit.Text = cboUnit.Properties.Items[0].ToString();
                 }
                 //默认时间
-                tDug9C27XW.Text = System.DateTime.Parse(System.DateTime.Now.ToString(SysClass.Trans("202502195"))).AddMonths(-1).ToShortDateString();
-                t2ZgmAP8AE.Text = System.DateTime.Today.ToString(SysClass.Trans("202502200"));
+                dateQueryStart.Text = System.DateTime.Parse(System.DateTime.Now.ToString(SysClass.Trans("202502195"))).AddMonths(-1).ToShortDateString();
+                dateQueryEnd.Text = System.DateTime.Today.ToString(SysClass.Trans("202502200"));
 
-                GzPg();
+                LoadUnitAndWriter();
             }
             catch
             {
@@ -58,7 +58,7 @@ namespace Fenroza.Community.Win
         }
 
         //工作普查
-        private void GzPg()
+        private void LoadUnitAndWriter()
         {
             DataTable dtTable = GlobalHelper.UserInfo;
             String Locationid = dtTable.Rows[0][SysClass.Trans("302506080")].ToString();
@@ -70,19 +70,19 @@ namespace Fenroza.Community.Win
                 {
                     String org1 = JGDM.Substring(0, 2);
                     DataTable dtTabl = CommunityHelper.GetPoliticalDic(SysClass.Trans("262509270") + org1.Replace("'", "''") + SysClass.Trans("362509290"));
-                    axsUkCbyml = dtTabl.Rows[0][SysClass.Trans("362509310")].ToString();
+                    provinceName = dtTabl.Rows[0][SysClass.Trans("362509310")].ToString();
                     dtTabl = CommunityHelper.GetPoliticalDic(SysClass.Trans("362509340") + JGDM.Replace("'", "''") + SysClass.Trans("502509380"));
-                    CFLUAqptws = dtTabl.Rows[0][SysClass.Trans("362509400")].ToString();
-                    pBM2A8w9ip.Text = axsUkCbyml;
-                    IDLhtJf52S.Text = CFLUAqptws;
+                    areaName = dtTabl.Rows[0][SysClass.Trans("362509400")].ToString();
+                    txtProvinceName.Text = provinceName;
+                    txtAreaName.Text = areaName;
                 }
             }
-            llaUMIXsSf = GlobalHelper.UserName;
-            OTyUpS9L88 = GlobalHelper.UserNO;
-            VsIUzyfXZf.Text = llaUMIXsSf;
-            TteUjF5Fhx.Text = OTyUpS9L88;
-            NMb5lQws6F.Text = GlobalHelper.UserUnitCode;
-            YbvhyMsiSo.Text = GlobalHelper.UserUnitName;
+            writerName = GlobalHelper.UserName;
+            writerNo = GlobalHelper.UserNO;
+            txtWriterName.Text = writerName;
+            txtWriterNo.Text = writerNo;
+            txtUnitCode.Text = GlobalHelper.UserUnitCode;
+            txtUnitName.Text = GlobalHelper.UserUnitName;
         }
 
         #region 数字控制
@@ -113,9 +113,9 @@ namespace Fenroza.Community.Win
         {
             try
             {
-                if (RlTUHAVBRE != "")
+                if (censusState != "")
                 {
-                    int id = int.Parse(RlTUHAVBRE);
+                    int id = int.Parse(censusState);
                     if (id > -1)
                     {
                         MessageHelper.Show(SysClass.Trans("662514230"));
@@ -123,23 +123,23 @@ namespace Fenroza.Community.Win
                     }
                 }
                 if (SchoolId != "")
-                    jIbUV6m1PP = SysClass.Trans("762514280");
+                    editMode = SysClass.Trans("762514280");
 
                 DataRow dr = null;
                 DataTable dtTable = new DataTable();
-                if (jIbUV6m1PP != SysClass.Trans("762514280") && jIbUV6m1PP != SysClass.Trans("862514320"))
+                if (editMode != SysClass.Trans("762514280") && editMode != SysClass.Trans("862514320"))
                 {
                     MessageHelper.Show(SysClass.Trans("662514230"));
                     return;
                 }
 
-                if (jIbUV6m1PP == SysClass.Trans("962514370"))//新增
+                if (editMode == SysClass.Trans("962514370"))//新增
                 {
                     dtTable = CommunityHelper.GetSchoolTable(SysClass.Trans("1062514410"));
                     dr = dtTable.NewRow();
                     dr[SysClass.Trans("1162514430")] = FormHelper.GetSystemUniqueId();
                 }
-                else if (jIbUV6m1PP == SysClass.Trans("1262514480"))//修改
+                else if (editMode == SysClass.Trans("1262514480"))//修改
                 {
                     dtTable = CommunityHelper.GetSchoolTable(SysClass.Trans("1362514510") + SchoolId.Replace("'", "''") + SysClass.Trans("1462514550"));
                     if (dtTable.Rows.Count == 0)
@@ -151,7 +151,7 @@ namespace Fenroza.Community.Win
                 }
 
                 //判断校验信息是否填写
-                foreach (Control c in zCvU9NdYrZ.Controls)
+                foreach (Control c in panelCheck.Controls)
                 {
                     if (c is TextEdit)
                     {
@@ -164,32 +164,32 @@ namespace Fenroza.Community.Win
                     }
                 }
 
-                if (NdI2MCTt87.Text.ToString() != "")
+                if (txtSurveyMonth.Text.ToString() != "")
                 {
-                    int num = int.Parse(NdI2MCTt87.Text.Trim().ToString());
+                    int num = int.Parse(txtSurveyMonth.Text.Trim().ToString());
                     if (num > 12)
                     {
                         MessageHelper.Show(SysClass.Trans("1762514650"));
-                        NdI2MCTt87.Focus();
+                        txtSurveyMonth.Focus();
                         return;
                     }
                 }
 
                 //赋值每个表中的包含的项目。
-                dr = GetRow(dr, null, zCvU9NdYrZ);
-                dr = GetRow(dr, SkoTYEw7J1, null);
-                dr = GetRow(dr, Ux75EZuEdL, null);
-                dr = GetRow(dr, uBeo2WH49m, null);
-                dr = GetRow(dr, null, Pp6hP3dZZE);
-                dr = GetRow(dr, tk5REVuA3g, null);
+                dr = GetRow(dr, null, panelCheck);
+                dr = GetRow(dr, groupStudents, null);
+                dr = GetRow(dr, groupStaff, null);
+                dr = GetRow(dr, groupCanteen, null);
+                dr = GetRow(dr, null, panelSchool);
+                dr = GetRow(dr, groupSurvey, null);
 
                 //赋工作人员信息
-                dr[SysClass.Trans("1862514520")] = OTyUpS9L88;
-                dr[SysClass.Trans("1862514520")] = llaUMIXsSf;
-                dr[SysClass.Trans("1962514730")] = pBM2A8w9ip.Text.Trim().ToString();
+                dr[SysClass.Trans("1862514520")] = writerNo;
+                dr[SysClass.Trans("1862514520")] = writerName;
+                dr[SysClass.Trans("1962514730")] = txtProvinceName.Text.Trim().ToString();
 
 
-                if (XPYUN4Faqv.Text.ToString() != "") dr[SysClass.Trans("2062514870")] = System.DateTime.Parse(XPYUN4Faqv.Text.ToString());
+                if (txtFillDate.Text.ToString() != "") dr[SysClass.Trans("2062514870")] = System.DateTime.Parse(txtFillDate.Text.ToString());
                 if (MessageHelper.Show(SysClass.Trans("2162514900"), SysClass.Trans("2262514950"), MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel)
                 {
                     dr[SysClass.Trans("2362514970")] = SysClass.Trans("2462515000");
@@ -199,7 +199,7 @@ namespace Fenroza.Community.Win
                     dr[SysClass.Trans("2362514970")] = SysClass.Trans("2562515040");
                 }
                 dr[SysClass.Trans("2662515060")] = System.DateTime.ParseExact(System.DateTime.Now.ToString(SysClass.Trans("2762515120")), SysClass.Trans("2862515160"), null);
-                if (jIbUV6m1PP == SysClass.Trans("2962515220"))
+                if (editMode == SysClass.Trans("2962515220"))
                 {
                     dr[SysClass.Trans("3062515230")] = System.DateTime.ParseExact(System.DateTime.Now.ToString(SysClass.Trans("3162515290")), SysClass.Trans("2862515160"), null);
                     dtTable.Rows.Add(dr);
@@ -208,12 +208,12 @@ namespace Fenroza.Community.Win
                 if (strSave.Substring(0, 1) == SysClass.Trans("3262515330"))
                 {
                     MessageHelper.Show(SysClass.Trans("3362515340"));
-                    jIbUV6m1PP = SysClass.Trans("3462515360");
+                    editMode = SysClass.Trans("3462515360");
                     SchoolId = dr[SysClass.Trans("3562515380")].ToString();
-                    EditGridProperty(SysClass.Trans("3662515400"));
-                    zxngTgkxff.Focus();
-                    RlTUHAVBRE = dr[SysClass.Trans("3762515410")].ToString();
-                    hGmoBJbqgT.Focus();
+                    BindGridView(SysClass.Trans("3662515400"));
+                    txtStudentCount.Focus();
+                    censusState = dr[SysClass.Trans("3762515410")].ToString();
+                    txtCensusSchoolName.Focus();
                 }
                 else
                 {
@@ -308,45 +308,45 @@ namespace Fenroza.Community.Win
         }
 
         //新增普查表
-        private void btnAdd_Click(object sender, EventArgs e)
+        private void btnClear_Click(object sender, EventArgs e)
         {
             //清空施控件中的信息
-            foreach (Control c in tk5REVuA3g.Controls)
+            foreach (Control c in groupSurvey.Controls)
             {
                 if (c is TextEdit)
                 {
                     c.Text = SysClass.Trans("5562516120");
                 }
             }
-            foreach (Control c in Pp6hP3dZZE.Controls)
+            foreach (Control c in panelSchool.Controls)
             {
                 if (c is TextEdit)
                 {
                     c.Text = SysClass.Trans("5662516140");
                 }
             }
-            foreach (Control c in Ux75EZuEdL.Controls)
+            foreach (Control c in groupStaff.Controls)
             {
                 if (c is TextEdit)
                 {
                     c.Text = SysClass.Trans("5762516160");
                 }
             }
-            foreach (Control c in SkoTYEw7J1.Controls)
+            foreach (Control c in groupStudents.Controls)
             {
                 if (c is TextEdit)
                 {
                     c.Text = SysClass.Trans("5862516190");
                 }
             }
-            foreach (Control c in uBeo2WH49m.Controls)
+            foreach (Control c in groupCanteen.Controls)
             {
                 if (c is TextEdit)
                 {
                     c.Text = SysClass.Trans("5962516210");
                 }
             }
-            DHOhpT7ZQ7.Text = SysClass.Trans("6062516220");
+            memoNote.Text = SysClass.Trans("6062516220");
         }
 
         //字母和数字输入控制
@@ -435,24 +435,24 @@ namespace Fenroza.Community.Win
             try
             {
                 //设置每个控件中信息为空
-                jIbUV6m1PP = SysClass.Trans("6462516350");
-                FormHelper.Clear(tk5REVuA3g, true);
-                FormHelper.Clear(Pp6hP3dZZE, true);
-                FormHelper.Clear(Ux75EZuEdL, true);
-                FormHelper.Clear(SkoTYEw7J1, true);
-                FormHelper.Clear(uBeo2WH49m, true);
-                YbvhyMsiSo.Text = GlobalHelper.UserUnitName;
-                VsIUzyfXZf.Text = llaUMIXsSf;
-                TteUjF5Fhx.Text = OTyUpS9L88;
-                NMb5lQws6F.Text = GlobalHelper.UserUnitCode;
-                XPYUN4Faqv.Text = System.DateTime.Now.ToString(SysClass.Trans("6562516360"));
-                DHOhpT7ZQ7.Text = "";
+                editMode = SysClass.Trans("6462516350");
+                FormHelper.Clear(groupSurvey, true);
+                FormHelper.Clear(panelSchool, true);
+                FormHelper.Clear(groupStaff, true);
+                FormHelper.Clear(groupStudents, true);
+                FormHelper.Clear(groupCanteen, true);
+                txtUnitName.Text = GlobalHelper.UserUnitName;
+                txtWriterName.Text = writerName;
+                txtWriterNo.Text = writerNo;
+                txtUnitCode.Text = GlobalHelper.UserUnitCode;
+                txtFillDate.Text = System.DateTime.Now.ToString(SysClass.Trans("6562516360"));
+                memoNote.Text = "";
                 SchoolId = "";
-                RlTUHAVBRE = "";
-                llaUMIXsSf = GlobalHelper.UserName;
-                OTyUpS9L88 = GlobalHelper.UserNO;
-                GzPg();
-                hGmoBJbqgT.Focus();
+                censusState = "";
+                writerName = GlobalHelper.UserName;
+                writerNo = GlobalHelper.UserNO;
+                LoadUnitAndWriter();
+                txtCensusSchoolName.Focus();
             }
             catch (System.Exception)
             {
@@ -461,7 +461,7 @@ namespace Fenroza.Community.Win
         }
         #endregion
 
-        private void EditGridProperty(string disCode)
+        private void BindGridView(string disCode)
         {
             try
             {
@@ -475,7 +475,7 @@ namespace Fenroza.Community.Win
                         dtTable.Rows[i][SysClass.Trans("7062516500")] = SysClass.GetTransCode(per, SysClass.Trans("7162516520"));
                     }
                 }
-                qmxgL06KwI.DataSource = dtTable;
+                gridCensus.DataSource = dtTable;
             }
             catch
             { }
