@@ -329,14 +329,14 @@ namespace Fenroza.Tests
         {
             AddStudent("2026001", "张三", "2017-05-01");
             CtrlBase screen = Open<CtrlBase>("00207");
-            Assert.Equal("全部", Get<ComboBoxEdit>(screen, "ioLiiNvLAV").Text);
+            Assert.Equal("全部", Get<ComboBoxEdit>(screen, "cboDistrict").Text);
             Click(screen, "simpleButton2");
-            Type(screen, "LQPi49189F", "2026001");
+            Type(screen, "txtStudentNo", "2026001");
             Invoke(screen, "StudentNo_KeyDown", null, new KeyEventArgs(Keys.Enter));
-            Assert.Equal("张三", Get<TextEdit>(screen, "Y4W62u3jdu").Text);
-            Assert.Equal("三年级", Get<TextEdit>(screen, "L026WB5ZRX").Text);
-            Assert.Equal("5", Get<TextEdit>(screen, "X7qGIiHy81").Text);
-            Type(screen, "Hdy6uykjnj", "1");
+            Assert.Equal("张三", Get<TextEdit>(screen, "txtStudentName").Text);
+            Assert.Equal("三年级", Get<TextEdit>(screen, "txtGrade").Text);
+            Assert.Equal("5", Get<TextEdit>(screen, "txtBirthMonth").Text);
+            Type(screen, "txtSnack", "1");
             Type(screen, "textEdit5", "440104");
             Answers.Enqueue(DialogResult.OK);
             Click(screen, "simpleButton3");
@@ -346,24 +346,24 @@ namespace Fenroza.Tests
             Assert.Equal("营养科", survey["UnitName"]);
             Assert.Equal("0000", survey["cInput"]);
 
-            GridView list = Get<GridView>(screen, "EQQilej11x");
-            Get<DateEdit>(screen, "XkhiOqywk5").DateTime = DateTime.Today.AddDays(-1);
-            Get<DateEdit>(screen, "N4hiDbS0rD").DateTime = DateTime.Today.AddDays(1);
-            Type(screen, "ioLiiNvLAV", "荔湾区");
+            GridView list = Get<GridView>(screen, "gridViewSurveys");
+            Get<DateEdit>(screen, "dateQueryStart").DateTime = DateTime.Today.AddDays(-1);
+            Get<DateEdit>(screen, "dateQueryEnd").DateTime = DateTime.Today.AddDays(1);
+            Type(screen, "cboDistrict", "荔湾区");
             Click(screen, "simpleButton1");
             Assert.Equal(0, list.RowCount);
-            Type(screen, "ioLiiNvLAV", "越秀区");
+            Type(screen, "cboDistrict", "越秀区");
             Click(screen, "simpleButton1");
             Assert.Equal(new[] { "张三" }, Column(list, "StudentName"));
 
             Click(screen, "simpleButton2");
-            Assert.Equal("", Get<TextEdit>(screen, "Y4W62u3jdu").Text);
+            Assert.Equal("", Get<TextEdit>(screen, "txtStudentName").Text);
             list.FocusedRowHandle = 0;
-            RowClick(screen, "gridView3_RowClick", 0);
-            Assert.Equal("张三", Get<TextEdit>(screen, "Y4W62u3jdu").Text);
-            Assert.Equal("1", Get<TextEdit>(screen, "Hdy6uykjnj").Text);
+            RowClick(screen, "gridViewSurveys_RowClick", 0);
+            Assert.Equal("张三", Get<TextEdit>(screen, "txtStudentName").Text);
+            Assert.Equal("1", Get<TextEdit>(screen, "txtSnack").Text);
             Click(screen, "simpleButton4");
-            Assert.Equal("", Get<TextEdit>(screen, "Hdy6uykjnj").Text);
+            Assert.Equal("", Get<TextEdit>(screen, "txtSnack").Text);
         }
 
         [Fact]
@@ -374,18 +374,18 @@ namespace Fenroza.Tests
             Click(screen, "simpleButton3");
             Assert.Equal(new[] { "状态不明，请确认！" }, Messages);
             Click(screen, "simpleButton2");
-            Type(screen, "LQPi49189F", "2026001");
+            Type(screen, "txtStudentNo", "2026001");
             Invoke(screen, "StudentNo_KeyDown", null, new KeyEventArgs(Keys.Enter));
-            Type(screen, "Hdy6uykjnj", "2");
-            Get<DateEdit>(screen, "npZ68Y6TCq").DateTime = new DateTime(2026, 11, 30);
+            Type(screen, "txtSnack", "2");
+            Get<DateEdit>(screen, "dateFill").DateTime = new DateTime(2026, 11, 30);
             Answers.Enqueue(DialogResult.Cancel);
             Click(screen, "simpleButton3");
 
             Click(screen, "simpleButton2");
-            Get<GridView>(screen, "EQQilej11x").FocusedRowHandle = 0;
-            RowClick(screen, "gridView3_RowClick", 0);
-            Assert.Equal(new DateTime(2026, 11, 30), Get<DateEdit>(screen, "npZ68Y6TCq").DateTime);
-            Type(screen, "Hdy6uykjnj", "1");
+            Get<GridView>(screen, "gridViewSurveys").FocusedRowHandle = 0;
+            RowClick(screen, "gridViewSurveys_RowClick", 0);
+            Assert.Equal(new DateTime(2026, 11, 30), Get<DateEdit>(screen, "dateFill").DateTime);
+            Type(screen, "txtSnack", "1");
             Answers.Enqueue(DialogResult.OK);
             Click(screen, "simpleButton3");
             DataRow survey = Assert.Single(CommunityHelper.GetStudentsTable("").Select());

@@ -30,7 +30,7 @@ namespace Fenroza.Community.Win
 
 		private LabelControl labelControl2;
 
-		private DateEdit npZ68Y6TCq;
+		private DateEdit dateFill;
 
 		private LabelControl labelControl3;
 
@@ -660,13 +660,13 @@ namespace Fenroza.Community.Win
 
 		private LabelControl labelControl256;
 
-		private PopupContainerEdit m3Yi5u5ICl;
+		private PopupContainerEdit popupSurveys;
 
 		private PopupContainerControl popupContainerControl1;
 
-		private GridControl PfBi2KpHKp;
+		private GridControl gridSurveys;
 
-		private GridView EQQilej11x;
+		private GridView gridViewSurveys;
 
 		private DevExpress.XtraGrid.Columns.GridColumn gridColumn1;
 
@@ -684,13 +684,13 @@ namespace Fenroza.Community.Win
 
 		private DevExpress.XtraGrid.Columns.GridColumn gridColumn4;
 
-		private DateEdit XkhiOqywk5;
+		private DateEdit dateQueryStart;
 
 		private LabelControl labelControl259;
 
-		private DateEdit N4hiDbS0rD;
+		private DateEdit dateQueryEnd;
 
-		private ComboBoxEdit ioLiiNvLAV;
+		private ComboBoxEdit cboDistrict;
 
 		private SimpleButton simpleButton4;
 

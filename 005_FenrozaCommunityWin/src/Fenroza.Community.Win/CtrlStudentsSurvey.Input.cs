@@ -61,21 +61,21 @@ namespace Fenroza.Community.Win
 
         private void StudentNo_KeyDown(object o, KeyEventArgs w)
         {
-            string x = LQPi49189F.Text.Trim().ToString();
+            string x = txtStudentNo.Text.Trim().ToString();
             DataTable y = CommunityHelper.GetStudentsInfo(NimiDataEncrypter.Instance.Decode("vDKmsJRKj62iBQpp") + x.Replace("'", "''") + NimiDataEncrypter.Instance.Decode("npA=woPSpoliDAaJ"));
             if (y.Rows.Count > 0)
             {
-                Y4W62u3jdu.Text = y.Rows[0][NimiDataEncrypter.Instance.Decode("EZDR=jIH")].ToString();
-                KjU655lIPq.Text = y.Rows[0][NimiDataEncrypter.Instance.Decode("DoIdnipaHZplKC2F")].ToString();
-                mbN6J04mKf.Text = y.Rows[0][NimiDataEncrypter.Instance.Decode("O4cKOJqjHZAsJK3i")].ToString();
+                txtStudentName.Text = y.Rows[0][NimiDataEncrypter.Instance.Decode("EZDR=jIH")].ToString();
+                txtSex.Text = y.Rows[0][NimiDataEncrypter.Instance.Decode("DoIdnipaHZplKC2F")].ToString();
+                txtNation.Text = y.Rows[0][NimiDataEncrypter.Instance.Decode("O4cKOJqjHZAsJK3i")].ToString();
                 if (y.Rows[0][NimiDataEncrypter.Instance.Decode("HkAc=wwKYOPj4i3z")].ToString() != "")
                 {
-                    L026WB5ZRX.Text = y.Rows[0][NimiDataEncrypter.Instance.Decode("EbYGMjoHdLLNIloA")].ToString();
-                    Mhb6fwPspG.Text = y.Rows[0][NimiDataEncrypter.Instance.Decode("YakZMKaZqDBbrMwp")].ToString();
-                    znCGQFaaOe.Text = DateTime.Parse(y.Rows[0][NimiDataEncrypter.Instance.Decode("mnH0DIPV")].ToString()).Year.ToString();
-                    X7qGIiHy81.Text = DateTime.Parse(y.Rows[0][NimiDataEncrypter.Instance.Decode("EGtZ7=Qf")].ToString()).Month.ToString();
-                    NuKGyUtoO6.Text = DateTime.Parse(y.Rows[0][NimiDataEncrypter.Instance.Decode("7OOjacP6")].ToString()).Day.ToString();
-                    Hdy6uykjnj.Focus();
+                    txtGrade.Text = y.Rows[0][NimiDataEncrypter.Instance.Decode("EbYGMjoHdLLNIloA")].ToString();
+                    txtClass.Text = y.Rows[0][NimiDataEncrypter.Instance.Decode("YakZMKaZqDBbrMwp")].ToString();
+                    txtBirthYear.Text = DateTime.Parse(y.Rows[0][NimiDataEncrypter.Instance.Decode("mnH0DIPV")].ToString()).Year.ToString();
+                    txtBirthMonth.Text = DateTime.Parse(y.Rows[0][NimiDataEncrypter.Instance.Decode("EGtZ7=Qf")].ToString()).Month.ToString();
+                    txtBirthDay.Text = DateTime.Parse(y.Rows[0][NimiDataEncrypter.Instance.Decode("7OOjacP6")].ToString()).Day.ToString();
+                    txtSnack.Focus();
                 }
             }
         }

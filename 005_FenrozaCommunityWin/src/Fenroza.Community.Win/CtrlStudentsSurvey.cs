@@ -23,7 +23,7 @@ namespace Fenroza.Community.Win
         /// <summary>
         /// 初始化
         /// </summary>
-        void Cler_Event(object sender, EventArgs e) {
+        void CtrlStudentsSurvey_Load(object sender, EventArgs e) {
             DataLoad();
         }
 
@@ -33,17 +33,17 @@ namespace Fenroza.Community.Win
             DataTable dt123 = CommunityHelper.GetStateDict(Constant.DAOHANG);
             if (dt123.Rows.Count > 0)
             {
-                this.ioLiiNvLAV.Properties.Items.Clear();
+                this.cboDistrict.Properties.Items.Clear();
                 for (int i = 0; i < dt123.Rows.Count; i++)
                 {
-                    this.ioLiiNvLAV.Properties.Items.Add(dt123.Rows[i]["导航名称"].ToString());
+                    this.cboDistrict.Properties.Items.Add(dt123.Rows[i]["导航名称"].ToString());
                 }
-                this.ioLiiNvLAV.Text = this.ioLiiNvLAV.Properties.Items[0].ToString();
+                this.cboDistrict.Text = this.cboDistrict.Properties.Items[0].ToString();
             }
             //初始化
-            this.XkhiOqywk5.Text = DateTime.Parse(DateTime.Now.ToString("yyyy年3月1日")).AddMonths(-1).ToShortDateString();
-            this.N4hiDbS0rD.Text = DateTime.Today.ToString("yyyy年7月1日");
-            this.npZ68Y6TCq.Text = DateTime.Today.ToString("yyyy年7月1日");
+            this.dateQueryStart.Text = DateTime.Parse(DateTime.Now.ToString("yyyy年3月1日")).AddMonths(-1).ToShortDateString();
+            this.dateQueryEnd.Text = DateTime.Today.ToString("yyyy年7月1日");
+            this.dateFill.Text = DateTime.Today.ToString("yyyy年7月1日");
 
             Select_Search(Constant.SEARCH_SQL);
 
@@ -59,17 +59,17 @@ namespace Fenroza.Community.Win
                 {
                     string provinceCode = writeUNITName.Substring(0, 2);
                     DataTable newdt2 = CommunityHelper.GetPoliticalDic("select * from idicetandtb where cTypeCode = '6' and cCode = '" + EscapeSql(provinceCode) + "'");
-                    if (newdt2.Rows.Count > 0) atHGFeJg4o = newdt2.Rows[0]["cName"].ToString();
+                    if (newdt2.Rows.Count > 0) provinceName = newdt2.Rows[0]["cName"].ToString();
                     newdt2 = CommunityHelper.GetPoliticalDic("select * from idicetandtb where cTypeCode = '2' and cCode = '" + EscapeSql(writeUNITName) + "'");
-                    if (newdt2.Rows.Count > 0) FSQGv81Pc8 = newdt2.Rows[0]["cName"].ToString();
+                    if (newdt2.Rows.Count > 0) areaName = newdt2.Rows[0]["cName"].ToString();
 
                 }
             }
 
 
-            CphG1PpDn0 = GlobalHelper.UserName;                                   //填报人姓名
+            writerName = GlobalHelper.UserName;                                   //填报人姓名
             TBRCode = GlobalHelper.UserNO;                                   //填报人
-            this.oRs6U498ks.Text = GlobalHelper.UserUnitName;     //获取单位信息
+            this.txtUnitName.Text = GlobalHelper.UserUnitName;     //获取单位信息
         }
 
         ///<summary>
@@ -79,9 +79,9 @@ namespace Fenroza.Community.Win
         {
             try
             {
-                if (HGuGZiha0i != "") 
+                if (surveyState != "") 
                 {
-                    int i = int.Parse(HGuGZiha0i);
+                    int i = int.Parse(surveyState);
                     if (i > -1) 
                     {
                         MessageHelper.Show("此学生已经录入过请勿重复录入");
@@ -90,26 +90,26 @@ namespace Fenroza.Community.Win
                 }
 
 
-                if (Y9fGYHa5IM != "") dnYGqPFof2 = "update";
+                if (surveyId != "") editMode = "update";
 
                 DataRow dr = null;
 
                 DataTable dt = new DataTable();
-                if (dnYGqPFof2 != "update" && dnYGqPFof2 != "add")
+                if (editMode != "update" && editMode != "add")
                 {
                     MessageHelper.Show("状态不明，请确认！");
                     return;
                 }
                 //获取表
-                if (dnYGqPFof2 == "add")
+                if (editMode == "add")
                 {
                     dt = CommunityHelper.GetStudentsTable("select top 0 * from  BUS_XSKJSJSYQK");
                     dr = dt.NewRow();
                     dr["Cphysurveyid"] = FormHelper.GetSystemUniqueId();
                 }
-                else if (dnYGqPFof2 == "update")
+                else if (editMode == "update")
                 {
-                    dt = CommunityHelper.GetStudentsTable("select * from  BUS_XSKJSJSYQK where Cphysurveyid = '" + EscapeSql(Y9fGYHa5IM) + "'");
+                    dt = CommunityHelper.GetStudentsTable("select * from  BUS_XSKJSJSYQK where Cphysurveyid = '" + EscapeSql(surveyId) + "'");
                     if (dt.Rows.Count == 0)
                     {
                         MessageHelper.Show("不存在主键对应的数据");
@@ -120,7 +120,7 @@ namespace Fenroza.Community.Win
 
 
 
-                foreach (Control ctr in this.lX06XghTPv.Controls)
+                foreach (Control ctr in this.panelBasicInfo.Controls)
                 {
                     if (ctr is TextEdit)
                     {
@@ -134,44 +134,44 @@ namespace Fenroza.Community.Win
 
                 }
 
-                if (this.X7qGIiHy81.Text != "")
+                if (this.txtBirthMonth.Text != "")
                 {
-                    int td = int.Parse(this.X7qGIiHy81.Text.Trim().ToString());
+                    int td = int.Parse(this.txtBirthMonth.Text.Trim().ToString());
                     if (td > 12)
                     {
                         MessageHelper.Show("请输入一个12之内的月份（ex：10）");
-                        this.X7qGIiHy81.Focus();
+                        this.txtBirthMonth.Focus();
                         return;
                     }
                 }
 
 
-                if (this.NuKGyUtoO6.Text != "")
+                if (this.txtBirthDay.Text != "")
                 {
-                    int td = int.Parse(this.NuKGyUtoO6.Text.Trim().ToString());
+                    int td = int.Parse(this.txtBirthDay.Text.Trim().ToString());
                     if (td > 31)
                     {
                         MessageHelper.Show("请输入一个31之内的日期（ex：1）");
-                        this.NuKGyUtoO6.Focus();
+                        this.txtBirthDay.Focus();
                         return;
                     }
                 }
-                dr = Get_ControlValue(dr, Viv6cKP70Q, null);
-                dr = Get_ControlValue(dr, EKt6PMmaTA, null);
-                dr = Get_ControlValue(dr, qsfbCivKy8, null);
-                dr = Get_ControlValue(dr, null, lX06XghTPv); 
-                dr["UnitName"] = this.oRs6U498ks.Text;
+                dr = Get_ControlValue(dr, groupEating, null);
+                dr = Get_ControlValue(dr, groupStudent, null);
+                dr = Get_ControlValue(dr, groupSnack, null);
+                dr = Get_ControlValue(dr, null, panelBasicInfo); 
+                dr["UnitName"] = this.txtUnitName.Text;
 
                 dr["cCompID"] = GlobalHelper.UserUnitCode;
                 dr["cInput"] = TBRCode;
-                dr["cInputName"] = CphG1PpDn0;
-                dr["cOrgCode"] = atHGFeJg4o;
-                dr["cOrgAreaCode"] = FSQGv81Pc8;
+                dr["cInputName"] = writerName;
+                dr["cOrgCode"] = provinceName;
+                dr["cOrgAreaCode"] = areaName;
 
 
 
-                dr["Checkdate"] = DateTime.Parse(this.znCGQFaaOe.Text.ToString() + "年" + this.X7qGIiHy81.Text.ToString() + "月" + this.NuKGyUtoO6.Text.ToString());
-                dr["UpdateDate"] = DateTime.ParseExact(DateTime.Parse(this.npZ68Y6TCq.Text.ToString()).ToString("yyyy-MM-dd"), "yyyy-MM-dd", null);
+                dr["Checkdate"] = DateTime.Parse(this.txtBirthYear.Text.ToString() + "年" + this.txtBirthMonth.Text.ToString() + "月" + this.txtBirthDay.Text.ToString());
+                dr["UpdateDate"] = DateTime.ParseExact(DateTime.Parse(this.dateFill.Text.ToString()).ToString("yyyy-MM-dd"), "yyyy-MM-dd", null);
                 //确认
                 if (MessageHelper.Show("确认保存？", "提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.Cancel)
                 {
@@ -183,7 +183,7 @@ namespace Fenroza.Community.Win
                 }
 
 
-                if (dnYGqPFof2 == "add")
+                if (editMode == "add")
                 {
                     dt.Rows.Add(dr);
                 }
@@ -192,12 +192,12 @@ namespace Fenroza.Community.Win
                 if (status.Substring(0, 1) == "1")
                 {
                     MessageHelper.Show("保存成功");
-                    dnYGqPFof2 = "update";
-                    Y9fGYHa5IM = dr["Cphysurveyid"].ToString();
+                    editMode = "update";
+                    surveyId = dr["Cphysurveyid"].ToString();
 
                     Select_Search(Constant.SEARCH_SQL);
 
-                    this.Hdy6uykjnj.Focus();
+                    this.txtSnack.Focus();
                     return;
                 }
                 else
@@ -218,26 +218,26 @@ namespace Fenroza.Community.Win
         /// </summary>
         private void New_Event(object sender, EventArgs e)
         {
-            FormHelper.Clear(lX06XghTPv, true);
-            FormHelper.Clear(EKt6PMmaTA, true);
-            FormHelper.Clear(qsfbCivKy8, true);
-            FormHelper.Clear(Viv6cKP70Q, true);
+            FormHelper.Clear(panelBasicInfo, true);
+            FormHelper.Clear(groupStudent, true);
+            FormHelper.Clear(groupSnack, true);
+            FormHelper.Clear(groupEating, true);
 
-            dnYGqPFof2 = "add";
-            Y9fGYHa5IM = "";
-            HGuGZiha0i = "";
-
-
-            this.LQPi49189F.Text = "";
-            this.znCGQFaaOe.Text = "";
-            this.X7qGIiHy81.Text = "";
-            this.NuKGyUtoO6.Text = "";
-            this.npZ68Y6TCq.Text = DateTime.Today.ToString("yyyy-MM-dd");
+            editMode = "add";
+            surveyId = "";
+            surveyState = "";
 
 
-            CphG1PpDn0 = GlobalHelper.UserName;                                   //填报人姓名
+            this.txtStudentNo.Text = "";
+            this.txtBirthYear.Text = "";
+            this.txtBirthMonth.Text = "";
+            this.txtBirthDay.Text = "";
+            this.dateFill.Text = DateTime.Today.ToString("yyyy-MM-dd");
+
+
+            writerName = GlobalHelper.UserName;                                   //填报人姓名
             TBRCode = GlobalHelper.UserNO;                                   //填报人
-            this.oRs6U498ks.Text = GlobalHelper.UserUnitName;     //获取单位信息
+            this.txtUnitName.Text = GlobalHelper.UserUnitName;     //获取单位信息
 
 
             DataTable dt = GlobalHelper.UserInfo;
@@ -250,57 +250,57 @@ namespace Fenroza.Community.Win
                 {
                     string provinceCode = writeUNITName.Substring(0, 2);
                     DataTable newdt2 = CommunityHelper.GetPoliticalDic("select * from idicetandtb where cTypeCode  = '6' and cCode = '" + EscapeSql(provinceCode) + "'");
-                    if (newdt2.Rows.Count > 0) atHGFeJg4o = newdt2.Rows[0]["cName"].ToString();
+                    if (newdt2.Rows.Count > 0) provinceName = newdt2.Rows[0]["cName"].ToString();
                     newdt2 = CommunityHelper.GetPoliticalDic("select * from idicetandtb where cTypeCode = '2' and cCode = '" + EscapeSql(writeUNITName) + "'");
-                    if (newdt2.Rows.Count > 0) FSQGv81Pc8 = newdt2.Rows[0]["cName"].ToString();
+                    if (newdt2.Rows.Count > 0) areaName = newdt2.Rows[0]["cName"].ToString();
 
                 }
             }
 
-            this.LQPi49189F.Focus();
+            this.txtStudentNo.Focus();
 
         }
 
         /// <summary>
         /// 表格行点击事件
         /// </summary>
-        private void gridView3_RowClick(object sender, RowClickEventArgs e)
+        private void gridViewSurveys_RowClick(object sender, RowClickEventArgs e)
         {
             try
             {
-                string piaochuzhuangtai = this.EQQilej11x.GetFocusedDataRow()["Cphysurveyid"].ToString();
-                string piaochu = this.EQQilej11x.GetFocusedDataRow()["cstauts"].ToString();
+                string id = this.gridViewSurveys.GetFocusedDataRow()["Cphysurveyid"].ToString();
+                string statusCode = this.gridViewSurveys.GetFocusedDataRow()["cstauts"].ToString();
 
 
-                DataTable dt33 = CommunityHelper.GetStateDict("select * from sysidt where CIDENTCODE = '" + EscapeSql(piaochu) + "'");
+                DataTable dt33 = CommunityHelper.GetStateDict("select * from sysidt where CIDENTCODE = '" + EscapeSql(statusCode) + "'");
 
                 if (dt33.Rows.Count > 0)
                 {
-                    HGuGZiha0i = dt33.Rows[0]["CINAME"].ToString();
+                    surveyState = dt33.Rows[0]["CINAME"].ToString();
                 }
                 else
                 {
-                    HGuGZiha0i = "";
+                    surveyState = "";
                 }
 
-                DataTable dt = CommunityHelper.GetStudentsTable("select * from  BUS_XSKJSJSYQK where Cphysurveyid = '" + EscapeSql(piaochuzhuangtai) + "'");
+                DataTable dt = CommunityHelper.GetStudentsTable("select * from  BUS_XSKJSJSYQK where Cphysurveyid = '" + EscapeSql(id) + "'");
                 if (dt.Rows.Count > 0)
                 {
-                    Set_ControlValue(dt.Rows[0], lX06XghTPv, EKt6PMmaTA);
-                    Set_ControlValue(dt.Rows[0], null, qsfbCivKy8);
-                    Set_ControlValue(dt.Rows[0], null, Viv6cKP70Q);
+                    Set_ControlValue(dt.Rows[0], panelBasicInfo, groupStudent);
+                    Set_ControlValue(dt.Rows[0], null, groupSnack);
+                    Set_ControlValue(dt.Rows[0], null, groupEating);
 
-                    if (dt.Rows[0]["UpdateDate"].ToString() != "") this.npZ68Y6TCq.Text = DateTime.Parse(dt.Rows[0]["UpdateDate"].ToString()).ToString("yyyy-MM-dd");
+                    if (dt.Rows[0]["UpdateDate"].ToString() != "") this.dateFill.Text = DateTime.Parse(dt.Rows[0]["UpdateDate"].ToString()).ToString("yyyy-MM-dd");
                     TBRCode = dt.Rows[0]["cInput"].ToString();
-                    atHGFeJg4o = dt.Rows[0]["cOrgCode"].ToString();
-                    FSQGv81Pc8 = dt.Rows[0]["cOrgAreaCode"].ToString();
-                    CphG1PpDn0 = dt.Rows[0]["cInputName"].ToString();
+                    provinceName = dt.Rows[0]["cOrgCode"].ToString();
+                    areaName = dt.Rows[0]["cOrgAreaCode"].ToString();
+                    writerName = dt.Rows[0]["cInputName"].ToString();
 
 
                 }
-                Y9fGYHa5IM = piaochuzhuangtai;
-                dnYGqPFof2 = "update";
-                this.m3Yi5u5ICl.ClosePopup();
+                surveyId = id;
+                editMode = "update";
+                this.popupSurveys.ClosePopup();
             }
             catch (Exception ex)
             {
@@ -326,7 +326,7 @@ namespace Fenroza.Community.Win
                     dt.Rows[i]["piaochuzhuangtai"] = SysClass.GetTransCode(aa, Constant.XSKJSJSYQK_DICT);
                 }
             }
-            PfBi2KpHKp.DataSource = dt;
+            gridSurveys.DataSource = dt;
         }
 
 
@@ -390,30 +390,30 @@ namespace Fenroza.Community.Win
 
 
 
-        private void EnterForNext(object sender, EventArgs e)
+        private void Clear_Click(object sender, EventArgs e)
         {
-            foreach (Control con in this.lX06XghTPv.Controls)
+            foreach (Control con in this.panelBasicInfo.Controls)
             {
                 if (con is TextEdit)
                 {
                     con.Text = "";
                 }
             }
-            foreach (Control con in this.EKt6PMmaTA.Controls)
+            foreach (Control con in this.groupStudent.Controls)
             {
                 if (con is TextEdit)
                 {
                     con.Text = "";
                 }
             }
-            foreach (Control con in this.qsfbCivKy8.Controls)
+            foreach (Control con in this.groupSnack.Controls)
             {
                 if (con is TextEdit)
                 {
                     con.Text = "";
                 }
             }
-            foreach (Control con in this.Viv6cKP70Q.Controls)
+            foreach (Control con in this.groupEating.Controls)
             {
                 if (con is TextEdit)
                 {
@@ -470,14 +470,14 @@ namespace Fenroza.Community.Win
         private void lookingforStart_Click(object sender, EventArgs e)
         {
             string SQLSTR = Constant.SEARCH_SQL;
-            if (this.XkhiOqywk5.Text.Trim().ToString() != "" && this.N4hiDbS0rD.Text.Trim().ToString() != "")
+            if (this.dateQueryStart.Text.Trim().ToString() != "" && this.dateQueryEnd.Text.Trim().ToString() != "")
             {
-                SQLSTR = SQLSTR + "  and CINPUTTIME >= '" + DateTime.Parse(this.XkhiOqywk5.Text.ToString()) + "' and CINPUTTIME <= '" + DateTime.Parse(this.N4hiDbS0rD.Text.ToString()) + "' ";
+                SQLSTR = SQLSTR + "  and CINPUTTIME >= '" + DateTime.Parse(this.dateQueryStart.Text.ToString()) + "' and CINPUTTIME <= '" + DateTime.Parse(this.dateQueryEnd.Text.ToString()) + "' ";
 
             }
-            if (this.ioLiiNvLAV.Text != "")
+            if (this.cboDistrict.Text != "")
             {
-                DataTable newdt = CommunityHelper.GetStateDict("select * from idicetandtb where CNAME = '" + EscapeSql(this.ioLiiNvLAV.Text.Trim().ToString()) + "' ");
+                DataTable newdt = CommunityHelper.GetStateDict("select * from idicetandtb where CNAME = '" + EscapeSql(this.cboDistrict.Text.Trim().ToString()) + "' ");
 
 
                 if (newdt.Rows.Count > 0)
