@@ -63,12 +63,12 @@ namespace Fenroza.Community.Win
         private PopupContainerEdit pceXzqh;
         private DevExpress.XtraTreeList.TreeList tlQueryDict;
         private DevExpress.XtraTreeList.Columns.TreeListColumn tcQueryName;
-        private PopupContainerEdit popupContainerEdit1;
+        private PopupContainerEdit pceQueryXzqh;
         private GridColumn gcSe16;
         private SimpleButton btnClear;
-        private int baier = 0;
-        private int baewr = 0;
-        private string barein = string.Empty;
+        private int activeTree = 0;
+        private int editMode = 0;
+        private string originalCode = string.Empty;
         protected override void Dispose(bool disposing)
         {
             if (disposing && (this.components != null))
@@ -92,7 +92,7 @@ namespace Fenroza.Community.Win
             this.gcSe16 = new DevExpress.XtraGrid.Columns.GridColumn();
             this.repositoryItemCheckEdit1 = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
             this.panelControl1 = new DevExpress.XtraEditors.PanelControl();
-            this.popupContainerEdit1 = new DevExpress.XtraEditors.PopupContainerEdit();
+            this.pceQueryXzqh = new DevExpress.XtraEditors.PopupContainerEdit();
             this.pccQueryXzqh = new DevExpress.XtraEditors.PopupContainerControl();
             this.tlQueryDict = new DevExpress.XtraTreeList.TreeList();
             this.tcQueryName = new DevExpress.XtraTreeList.Columns.TreeListColumn();
@@ -138,7 +138,7 @@ namespace Fenroza.Community.Win
             ((System.ComponentModel.ISupportInitialize) (this.repositoryItemCheckEdit1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize) (this.panelControl1)).BeginInit();
             this.panelControl1.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize) (this.popupContainerEdit1.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize) (this.pceQueryXzqh.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize) (this.pccQueryXzqh)).BeginInit();
             this.pccQueryXzqh.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize) (this.tlQueryDict)).BeginInit();
@@ -266,7 +266,7 @@ namespace Fenroza.Community.Win
             // 
             // panelControl1
             // 
-            this.panelControl1.Controls.Add(this.popupContainerEdit1);
+            this.panelControl1.Controls.Add(this.pceQueryXzqh);
             this.panelControl1.Controls.Add(this.sbQuery);
             this.panelControl1.Controls.Add(this.ceTeYear);
             this.panelControl1.Controls.Add(this.labelControl3);
@@ -281,17 +281,17 @@ namespace Fenroza.Community.Win
             this.panelControl1.Size = new System.Drawing.Size(308, 141);
             this.panelControl1.TabIndex = 6;
             // 
-            // popupContainerEdit1
+            // pceQueryXzqh
             // 
-            this.popupContainerEdit1.EditValue = "";
-            this.popupContainerEdit1.Location = new System.Drawing.Point(89, 7);
-            this.popupContainerEdit1.Name = "popupContainerEdit1";
-            this.popupContainerEdit1.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            this.pceQueryXzqh.EditValue = "";
+            this.pceQueryXzqh.Location = new System.Drawing.Point(89, 7);
+            this.pceQueryXzqh.Name = "pceQueryXzqh";
+            this.pceQueryXzqh.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.popupContainerEdit1.Properties.PopupControl = this.pccQueryXzqh;
-            this.popupContainerEdit1.Size = new System.Drawing.Size(214, 21);
-            this.popupContainerEdit1.TabIndex = 37;
-            this.popupContainerEdit1.Tag = "";
+            this.pceQueryXzqh.Properties.PopupControl = this.pccQueryXzqh;
+            this.pceQueryXzqh.Size = new System.Drawing.Size(214, 21);
+            this.pceQueryXzqh.TabIndex = 37;
+            this.pceQueryXzqh.Tag = "";
             // 
             // pccQueryXzqh
             // 
@@ -335,7 +335,7 @@ namespace Fenroza.Community.Win
             this.sbQuery.Size = new System.Drawing.Size(75, 23);
             this.sbQuery.TabIndex = 36;
             this.sbQuery.Text = "查询";
-            this.sbQuery.Click += new System.EventHandler(this.sbSearch_Click);
+            this.sbQuery.Click += new System.EventHandler(this.sbQuery_Click);
             // 
             // ceTeYear
             // 
@@ -440,7 +440,7 @@ namespace Fenroza.Community.Win
             this.btnClear.Size = new System.Drawing.Size(90, 23);
             this.btnClear.TabIndex = 35;
             this.btnClear.Text = "清空";
-            this.btnClear.Click += new System.EventHandler(this.sbClear_Click);
+            this.btnClear.Click += new System.EventHandler(this.btnClear_Click);
             // 
             // pccXzqh
             // 
@@ -497,7 +497,7 @@ namespace Fenroza.Community.Win
             this.sbBrowse.Size = new System.Drawing.Size(90, 23);
             this.sbBrowse.TabIndex = 33;
             this.sbBrowse.Text = "查看列表";
-            this.sbBrowse.Click += new System.EventHandler(this.sbSearch_Click);
+            this.sbBrowse.Click += new System.EventHandler(this.sbQuery_Click);
             // 
             // sbSave
             // 
@@ -508,7 +508,7 @@ namespace Fenroza.Community.Win
             this.sbSave.Size = new System.Drawing.Size(92, 23);
             this.sbSave.TabIndex = 34;
             this.sbSave.Text = "保存";
-            this.sbSave.Click += new System.EventHandler(this.sbQuery_Click);
+            this.sbSave.Click += new System.EventHandler(this.sbSave_Click);
             // 
             // teSchoolTel
             // 
@@ -677,7 +677,7 @@ namespace Fenroza.Community.Win
             ((System.ComponentModel.ISupportInitialize) (this.panelControl1)).EndInit();
             this.panelControl1.ResumeLayout(false);
             this.panelControl1.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize) (this.popupContainerEdit1.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize) (this.pceQueryXzqh.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize) (this.pccQueryXzqh)).EndInit();
             this.pccQueryXzqh.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize) (this.tlQueryDict)).EndInit();
@@ -705,9 +705,9 @@ namespace Fenroza.Community.Win
         public CtrlSchool()
         {
             this.components = null;
-            this.baier = 0;
-            this.baewr = 0;
-            this.barein = string.Empty;
+            this.activeTree = 0;
+            this.editMode = 0;
+            this.originalCode = string.Empty;
             this.InitializeComponent();
         }
 
@@ -725,12 +725,12 @@ namespace Fenroza.Community.Win
             FormHelper.BindCommonCategory(ceSlevel, dt, "143");
             FormHelper.BindCommonCategory(ceClassCode, dt, "146");
             FormHelper.BindCommonCategory(ceTeYear, dt, "147");
-            BindTreeListDisease();
+            BindTreeListRegion();
         }
 
         
 
-        public void BindTreeListDisease()
+        public void BindTreeListRegion()
         {
             DataTable dt = SysClass.GetXzqh(string.Empty);
             this.tlQueryDict.KeyFieldName = "Se01";
@@ -743,13 +743,13 @@ namespace Fenroza.Community.Win
 
         private void sbBrowse_Click(object sender, EventArgs e)
         {
-            this.baier = 1;
+            this.activeTree = 1;
             this.tlDict.FocusedNode = null;
         }
 
         private void sbTreeList_Click(object sender, EventArgs e)
         {
-            this.baier = 2;
+            this.activeTree = 2;
             this.tlQueryDict.FocusedNode = null;
         }
 
@@ -763,7 +763,7 @@ namespace Fenroza.Community.Win
         public void Clear()
         {
             FormHelper.Clear(this.gcLeft, true);
-            this.barein = string.Empty;
+            this.originalCode = string.Empty;
             this.teCode.Tag = string.Empty;
             this.pceXzqh.Tag = string.Empty;
         }
@@ -789,7 +789,7 @@ namespace Fenroza.Community.Win
             return result;
         }
 
-        private void sbQuery_Click(object sender, EventArgs e)
+        private void sbSave_Click(object sender, EventArgs e)
         {
             this.Save();
             this.Query();
@@ -810,7 +810,7 @@ namespace Fenroza.Community.Win
                 {
 
                     dt = SysClass.GetMasterIndexBy("1410", " Se01='" + this.teCode.Tag.ToString().Replace("'", "''") + "'");
-                    if (this.barein != "" && this.teCode.Text != this.barein)
+                    if (this.originalCode != "" && this.teCode.Text != this.originalCode)
                     {
                         DataTable dtj = SysClass.GetMasterIndexBy("1410", " Se01='" + this.teCode.Text.Trim().Replace("'", "''") + "'");
 
@@ -852,7 +852,7 @@ namespace Fenroza.Community.Win
                 if (result.StartsWith("1|"))
                 {
                     this.teCode.Tag = dr["Se01"].ToString();
-                    this.barein = dr["Se01"].ToString();
+                    this.originalCode = dr["Se01"].ToString();
                 }
             }
             catch (Exception ex)
@@ -865,8 +865,8 @@ namespace Fenroza.Community.Win
         private void Query()
         {
             string str1 = string.Empty;
-            if (this.popupContainerEdit1.Tag.ToString() != "")
-                str1 = str1 + "Se03 like '" + this.popupContainerEdit1.Tag.ToString().Replace("'", "''") + "%'";
+            if (this.pceQueryXzqh.Tag.ToString() != "")
+                str1 = str1 + "Se03 like '" + this.pceQueryXzqh.Tag.ToString().Replace("'", "''") + "%'";
             if (this.ceClassCode.Text != "")
                 str1 = str1 + " and Se21Name='" + this.ceClassCode.Text.Replace("'", "''") + "'";
             if (this.ceTeYear.Text != "")
@@ -878,15 +878,15 @@ namespace Fenroza.Community.Win
             this.gridSc.DataSource = dt;
         }
 
-        private void sbSearch_Click(object sender, EventArgs e)
+        private void sbQuery_Click(object sender, EventArgs e)
         {
             this.Query();
         }
 
-        private void sbClear_Click(object sender, EventArgs e)
+        private void btnClear_Click(object sender, EventArgs e)
         {
             this.Clear();
-            this.baewr = 1;
+            this.editMode = 1;
             this.teCode.Focus();
         }
 
@@ -903,7 +903,7 @@ namespace Fenroza.Community.Win
                 if (dr != null)
                 {
                     this.teCode.Text = dr["Se01"].ToString();
-                    this.barein = dr["Se01"].ToString();
+                    this.originalCode = dr["Se01"].ToString();
                     this.teName.Text = dr["Se02"].ToString();
                     
                     this.ceAttr.Text = dr["TypeName"].ToString();
@@ -917,7 +917,7 @@ namespace Fenroza.Community.Win
 
                     this.teSchoolTel.Text = dr["Se11"].ToString();
                   
-                    this.baewr = 2;
+                    this.editMode = 2;
                   
                 }
             }
@@ -929,9 +929,9 @@ namespace Fenroza.Community.Win
 
         private void tlQueryDict_FocusedNodeChanged(object sender, DevExpress.XtraTreeList.FocusedNodeChangedEventArgs e)
         {
-            this.popupContainerEdit1.EditValue = this.tlQueryDict.FocusedNode.GetDisplayText("NameToShow").ToString();
-            this.popupContainerEdit1.Tag = this.tlQueryDict.FocusedNode.GetValue("Se01").ToString();
-            this.popupContainerEdit1.ClosePopup();
+            this.pceQueryXzqh.EditValue = this.tlQueryDict.FocusedNode.GetDisplayText("NameToShow").ToString();
+            this.pceQueryXzqh.Tag = this.tlQueryDict.FocusedNode.GetValue("Se01").ToString();
+            this.pceQueryXzqh.ClosePopup();
         }
 
         private void tlQueryDict_MouseDoubleClick(object sender, MouseEventArgs e)
@@ -956,9 +956,9 @@ namespace Fenroza.Community.Win
                         }
                     }
                 }
-                this.popupContainerEdit1.Text = name;
-                this.popupContainerEdit1.Tag = node.GetValue("Se01").ToString().Trim();
-                this.popupContainerEdit1.ClosePopup();
+                this.pceQueryXzqh.Text = name;
+                this.pceQueryXzqh.Tag = node.GetValue("Se01").ToString().Trim();
+                this.pceQueryXzqh.ClosePopup();
             }
         }
 
