@@ -42,18 +42,18 @@ namespace Fenroza.Community.Win
                 {
                     if (state == -1 || state == 2 || state == 5 || state == 8 || state == 100)
                     {
-                        string guld = string.Empty;
+                        string id = string.Empty;
 
                         if (string.IsNullOrEmpty(lblId.Text))
                         {
-                            guld = FormHelper.GetSystemUniqueId();
-                            lblId.Text = guld;
+                            id = FormHelper.GetSystemUniqueId();
+                            lblId.Text = id;
                         }
                         else
                         {
-                            guld = lblId.Text;
+                            id = lblId.Text;
                         }
-                        FuneUpdata(guld);
+                        SaveAid(id);
 
                         btnQuery_Click(o, w);
                     }
@@ -72,16 +72,16 @@ namespace Fenroza.Community.Win
         /// 扶困
         /// </summary>
         /// <param name="Id"></param>
-        private void FuneUpdata(string Id)
+        private void SaveAid(string Id)
         {
-            int Shenp;
+            int applyState;
             if (MessageHelper.Show(StringTable.Get(94950), StringTable.Get(94970), System.Windows.Forms.MessageBoxButtons.OKCancel, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.OK)
             {
-                Shenp = 0;//申请
+                applyState = 0;//申请
             }
             else
             {
-                Shenp = -1;//暂存
+                applyState = -1;//暂存
             }
             DateTime sdate = DateTime.Parse(dateApply.Text);
             DateTime edate = DateTime.Parse(dateEnd.Text);
@@ -92,15 +92,15 @@ namespace Fenroza.Community.Win
             if(dt.Rows.Count>0)
             {
                 string state = dt.Rows[0][StringTable.Get(95086)].ToString();
-                int staue = Convert.ToInt32(state);
-                if (staue == -1 || staue == 2 ||
-                    staue == 5 || staue == 8)
+                int savedState = Convert.ToInt32(state);
+                if (savedState == -1 || savedState == 2 ||
+                    savedState == 5 || savedState == 8)
                 {
-                    DataTable lolll = CommunityHelperXGF.GetStudentsCq(StringTable.Get(95106));
+                    DataTable aids = CommunityHelperXGF.GetStudentsCq(StringTable.Get(95106));
                     //打开数据填充视图，增加一条空行
-                    if (lolll != null)
+                    if (aids != null)
                     {
-                        DataRow dr = lolll.NewRow();
+                        DataRow dr = aids.NewRow();
                         dr[StringTable.Get(95116)] = Id;
                         dr[StringTable.Get(95132)] = txtTeacherNo.Text.Trim();
                         dr[StringTable.Get(95154)] = txtTeacherName.Text.Trim();
@@ -118,10 +118,10 @@ namespace Fenroza.Community.Win
                         dr[StringTable.Get(95342)] = txtQuantity5.Text.Trim();
                         dr[StringTable.Get(95360)] = txtQuantity6.Text.Trim();
                         dr[StringTable.Get(95374)] = txtRemark.Text.Trim();
-                        dr[StringTable.Get(95382)] = Shenp;       //状态  0申请中  -1暂存
-                        lolll.Rows.Add(dr);
+                        dr[StringTable.Get(95382)] = applyState;       //状态  0申请中  -1暂存
+                        aids.Rows.Add(dr);
                     }
-                    CommunityHelperXGF.UpdateStudentsCq(lolll);
+                    CommunityHelperXGF.UpdateStudentsCq(aids);
                 }
                 else
                 {
@@ -131,11 +131,11 @@ namespace Fenroza.Community.Win
             }
             else
             {
-                DataTable lolll = CommunityHelperXGF.GetStudentsCq(StringTable.Get(95424));
+                DataTable aids = CommunityHelperXGF.GetStudentsCq(StringTable.Get(95424));
                 //打开数据填充视图，增加一条空行
-                if (lolll != null)
+                if (aids != null)
                 {
-                    DataRow dr = lolll.NewRow();
+                    DataRow dr = aids.NewRow();
                     dr[StringTable.Get(95434)] = Id;
                     dr[StringTable.Get(95450)] = txtTeacherNo.Text.Trim();
                     dr[StringTable.Get(95472)] = txtTeacherName.Text.Trim();
@@ -153,10 +153,10 @@ namespace Fenroza.Community.Win
                     dr[StringTable.Get(95660)] = txtQuantity5.Text.Trim();
                     dr[StringTable.Get(95678)] = txtQuantity6.Text.Trim();
                     dr[StringTable.Get(95692)] = txtRemark.Text.Trim();
-                    dr[StringTable.Get(95700)] = Shenp;       //状态  0申请中  -1暂存
-                    lolll.Rows.Add(dr);
+                    dr[StringTable.Get(95700)] = applyState;       //状态  0申请中  -1暂存
+                    aids.Rows.Add(dr);
                 } 
-                CommunityHelperXGF.SaveStudentsCq(lolll);
+                CommunityHelperXGF.SaveStudentsCq(aids);
             }
             MessageHelper.Show(StringTable.Get(95720));
           }
@@ -166,7 +166,7 @@ namespace Fenroza.Community.Win
         /// <returns></returns>
         private bool ValidateInput()
         {
-            bool o = false;
+            bool invalid = false;
             try
             {
                 string sta = this.dateApply.DateTime.Date.ToString(StringTable.Get(95734));
@@ -175,75 +175,75 @@ namespace Fenroza.Community.Win
                 {
                     MessageHelper.Show(StringTable.Get(95782));
                     this.txtTeacherName.Focus();
-                    o = true;
+                    invalid = true;
                 }
                 else if (string.IsNullOrEmpty(this.txtTeacherNo.Text.Trim()))
                 {
                     MessageHelper.Show(StringTable.Get(95798));
                     this.txtTeacherNo.Focus();
-                    o = true;
+                    invalid = true;
                 }
                 else if (sta == StringTable.Get(95818))
                 {
                     MessageHelper.Show(StringTable.Get(95842));
                     this.dateApply.Focus();
-                    o = true;
+                    invalid = true;
                 }
                 else if (stb == StringTable.Get(95862))
                 {
                     MessageHelper.Show(StringTable.Get(95886));
                     this.dateEnd.Focus();
-                    o = true;
+                    invalid = true;
                 }
                 else if (string.IsNullOrEmpty(this.txtPrice.Text.Trim()))
                 {
                     MessageHelper.Show(StringTable.Get(95906));
                     this.txtPrice.Focus();
-                    o = true;
+                    invalid = true;
                 }
                 else if (string.IsNullOrEmpty(this.txtQuantity1.Text.Trim()))
                 {
                     MessageHelper.Show(StringTable.Get(95930));
                     this.txtQuantity1.Focus();
-                    o = true;
+                    invalid = true;
                 }
                 else if (string.IsNullOrEmpty(this.txtQuantity2.Text.Trim()))
                 {
                     MessageHelper.Show(StringTable.Get(95954));
                     this.txtQuantity2.Focus();
-                    o = true;
+                    invalid = true;
                 }
                 else if (string.IsNullOrEmpty(this.txtQuantity3.Text.Trim()))
                 {
                     MessageHelper.Show(StringTable.Get(95976));
                     this.txtQuantity3.Focus();
-                    o = true;
+                    invalid = true;
                 }
                 else if (string.IsNullOrEmpty(this.txtQuantity4.Text.Trim()))
                 {
                     MessageHelper.Show(StringTable.Get(95998));
                     this.txtQuantity4.Focus();
-                    o = true;
+                    invalid = true;
                 }
                 else if (string.IsNullOrEmpty(this.txtQuantity5.Text.Trim()))
                 {
                     MessageHelper.Show(StringTable.Get(96028));
                     this.txtQuantity5.Focus();
-                    o = true;
+                    invalid = true;
                 }
                 else if (string.IsNullOrEmpty(this.txtQuantity6.Text.Trim()))
                 {
                     MessageHelper.Show(StringTable.Get(96058));
                     this.txtQuantity6.Focus();
-                    o = true;
+                    invalid = true;
                 }
-                return o;
+                return invalid;
             }
             catch(Exception ex)
             {
                 MessageHelper.Show(ex.Message);
             }
-            return o;
+            return invalid;
         }
         /// <summary>
         /// 查询
@@ -282,7 +282,7 @@ namespace Fenroza.Community.Win
 
         private bool ValidateQuery()
         {
-            bool o = false;
+            bool invalid = false;
             try
             {
                 string sta = this.dateQueryStart.DateTime.Date.ToString(StringTable.Get(96188));
@@ -291,21 +291,21 @@ namespace Fenroza.Community.Win
                 {
                     MessageHelper.Show(StringTable.Get(96260));
                     this.dateQueryStart.Focus();
-                    o = true;
+                    invalid = true;
                 }
                 else if (stb == StringTable.Get(96280))
                 {
                     MessageHelper.Show(StringTable.Get(96304));
                     this.dateQueryEnd.Focus();
-                    o = true;
+                    invalid = true;
                 }
-                return o;
+                return invalid;
             }
             catch (Exception ex)
             {
                 MessageHelper.Show(ex.Message);
             }
-            return o;
+            return invalid;
         }
         /// <summary>
         /// 表格切换
