@@ -872,8 +872,7 @@ namespace Fenroza.Community.Win
             if (this.ceTeYear.Text != "")
                 str1 = str1 + " and Se22Name='" + this.ceTeYear.Text.Replace("'", "''") + "'";
 
-            DataTable dt = new DataTable();
-            dt = SysClass.GetHistoryInfos("SELECT Distinct * FROM V1410", str1);
+            DataTable dt = SysClass.GetHistoryInfos("SELECT Distinct * FROM V1410", str1);
             if (dt == null || dt.Rows.Count <= 0) { this.gridSc.DataSource = dt; return; }
             this.gridSc.DataSource = dt;
         }

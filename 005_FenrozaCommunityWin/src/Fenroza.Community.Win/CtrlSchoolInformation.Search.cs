@@ -76,7 +76,7 @@ namespace Fenroza.Community.Win
             {
                 foreach (Control item in panel.Controls)
                 {
-                    c = (Control)item;
+                    c = item;
                     if (c is TextEdit && c.Tag != null) c.Text = dr[c.Tag.ToString().Substring(1, c.Tag.ToString().Length - 1)].ToString();
                 }
             }
@@ -84,7 +84,7 @@ namespace Fenroza.Community.Win
             {
                 foreach (Control item in groupControl.Controls)
                 {
-                    c = (Control)item;
+                    c = item;
                     if (c is TextEdit && c.Tag != null) c.Text = dr[c.Tag.ToString().Substring(1, c.Tag.ToString().Length - 1)].ToString();
                 }
             }

@@ -151,7 +151,7 @@ namespace Fenroza.Community.Win {
                 throw new System.Exception(CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(12282));
               }
             }
-            row = table.Rows[(int)(0)];
+            row = table.Rows[0];
             row[CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(12312)] = this.txtStudentNo.Tag;
           }
           else {
@@ -225,8 +225,7 @@ namespace Fenroza.Community.Win {
       if (this.chkSearchThirdFlag.Checked) {
         filter += CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(12938);
       }
-      System.Data.DataTable students = new System.Data.DataTable();
-      students = SysClass.GetHistoryInfos(CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(12970), filter);
+      System.Data.DataTable students = SysClass.GetHistoryInfos(CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(12970), filter);
       if (students != null) {
         this.gridStudents.DataSource = students;
       }
@@ -242,9 +241,8 @@ namespace Fenroza.Community.Win {
       {
         try {
           this.Clear();
-          System.Data.DataRow row = ((DevExpress.XtraGrid.Views.Base.ColumnView)this.viewStudents).GetDataRow(e.RowHandle
-            );
-          string id = ((DevExpress.XtraGrid.Views.Base.ColumnView)this.viewStudents).GetDataRow(e.RowHandle)[
+          System.Data.DataRow row = this.viewStudents.GetDataRow(e.RowHandle);
+          string id = this.viewStudents.GetDataRow(e.RowHandle)[
             CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(13000)].ToString();
           this.txtStudentNo.Tag = id;
           if (row != null) {
@@ -414,81 +412,81 @@ namespace Fenroza.Community.Win {
       this.grpStudentInfo.Location = new System.Drawing.Point(304, 0);
       this.grpStudentInfo.Name = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(13360);
       this.grpStudentInfo.Size = new System.Drawing.Size(541, 548);
-      this.grpStudentInfo.TabIndex = (int)(1);
+      this.grpStudentInfo.TabIndex = 1;
       this.grpStudentInfo.Text = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(13390);
       this.cboRemark.Location = new System.Drawing.Point(88, 240);
       this.cboRemark.Name = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(13406);
       this.cboRemark.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress
         .XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) });
       this.cboRemark.Size = new System.Drawing.Size(418, 21);
-      this.cboRemark.TabIndex = (int)(53);
+      this.cboRemark.TabIndex = 53;
       this.cboRemark.Tag = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(13424);
       this.cboGender.Location = new System.Drawing.Point(88, 140);
       this.cboGender.Name = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(13444);
       this.cboGender.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress
         .XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) });
       this.cboGender.Size = new System.Drawing.Size(149, 21);
-      this.cboGender.TabIndex = (int)(7);
+      this.cboGender.TabIndex = 7;
       this.cboGender.Tag = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(13460);
       this.txtUnitName.Location = new System.Drawing.Point(347, 37);
       this.txtUnitName.Name = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(13478);
       this.txtUnitName.Size = new System.Drawing.Size(157, 21);
-      this.txtUnitName.TabIndex = (int)(2);
+      this.txtUnitName.TabIndex = 2;
       this.txtUnitName.Tag = "";
       this.lblUnitName.Location = new System.Drawing.Point(270, 40);
       this.lblUnitName.Name = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(13500);
       this.lblUnitName.Size = new System.Drawing.Size(48, 14);
-      this.lblUnitName.TabIndex = (int)(52);
+      this.lblUnitName.TabIndex = 52;
       this.lblUnitName.Text = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(13532);
       this.txtUnitCode.Location = new System.Drawing.Point(88, 37);
       this.txtUnitCode.Name = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(13544);
       this.txtUnitCode.Size = new System.Drawing.Size(149, 21);
-      this.txtUnitCode.TabIndex = (int)(1);
+      this.txtUnitCode.TabIndex = 1;
       this.txtUnitCode.Tag = "";
       this.lblUnitCode.Location = new System.Drawing.Point(20, 40);
       this.lblUnitCode.Name = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(13566);
       this.lblUnitCode.Size = new System.Drawing.Size(48, 14);
-      this.lblUnitCode.TabIndex = (int)(49);
+      this.lblUnitCode.TabIndex = 49;
       this.lblUnitCode.Text = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(13598);
       this.chkThirdFlag.Location = new System.Drawing.Point(345, 276);
       this.chkThirdFlag.Name = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(13610);
       this.chkThirdFlag.Properties.Caption = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(13624);
       this.chkThirdFlag.Size = new System.Drawing.Size(75, 19);
-      this.chkThirdFlag.TabIndex = (int)(15);
+      this.chkThirdFlag.TabIndex = 15;
       this.chkSecondFlag.Location = new System.Drawing.Point(197, 276);
       this.chkSecondFlag.Name = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(13636);
       this.chkSecondFlag.Properties.Caption = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(13650);
       this.chkSecondFlag.Size = new System.Drawing.Size(107, 19);
-      this.chkSecondFlag.TabIndex = (int)(14);
+      this.chkSecondFlag.TabIndex = 14;
       this.chkFirstFlag.Location = new System.Drawing.Point(86, 276);
       this.chkFirstFlag.Name = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(13666);
       this.chkFirstFlag.Properties.Caption = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(13680);
       this.chkFirstFlag.Size = new System.Drawing.Size(75, 19);
-      this.chkFirstFlag.TabIndex = (int)(13);
+      this.chkFirstFlag.TabIndex = 13;
       this.txtHeight.Location = new System.Drawing.Point(347, 173);
       this.txtHeight.Name = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(13692);
       this.txtHeight.Properties.Mask.EditMask = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(13706);
       this.txtHeight.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
-      this.txtHeight.Properties.MaxLength = (int)(6);
+      this.txtHeight.Properties.MaxLength = 6;
       this.txtHeight.Size = new System.Drawing.Size(159, 21);
-      this.txtHeight.TabIndex = (int)(10);
+      this.txtHeight.TabIndex = 10;
       this.txtHeight.Tag = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(13712);
       this.lblHeight.Location = new System.Drawing.Point(270, 178);
       this.lblHeight.Name = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(13736);
       this.lblHeight.Size = new System.Drawing.Size(50, 14);
-      this.lblHeight.TabIndex = (int)(44);
+      this.lblHeight.TabIndex = 44;
       this.lblHeight.Text = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(13766);
       this.lblNation.Location = new System.Drawing.Point(20, 176);
       this.lblNation.Name = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(13782);
       this.lblNation.Size = new System.Drawing.Size(48, 14);
-      this.lblNation.TabIndex = (int)(43);
+      this.lblNation.TabIndex = 43;
       this.lblNation.Text = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(13812);
       this.cboNation.Location = new System.Drawing.Point(88, 173);
       this.cboNation.Name = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(13832);
       this.cboNation.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress
         .XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) });
       this.cboNation.Size = new System.Drawing.Size(149, 21);
-      this.cboNation.TabIndex = (int)(9);
+      this.cboNation.TabIndex = 9;
       this.cboNation.Tag = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(13846);
       this.dateBirthday.EditValue = null;
       this.dateBirthday.Location = new System.Drawing.Point(347, 140);
@@ -502,25 +500,25 @@ namespace Fenroza.Community.Win {
       this.dateBirthday.Properties.VistaTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton
         [] { new DevExpress.XtraEditors.Controls.EditorButton() });
       this.dateBirthday.Size = new System.Drawing.Size(157, 21);
-      this.dateBirthday.TabIndex = (int)(8);
+      this.dateBirthday.TabIndex = 8;
       this.dateBirthday.Tag = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(13928);
       this.txtWeight.Location = new System.Drawing.Point(88, 208);
       this.txtWeight.Name = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(13948);
       this.txtWeight.Properties.Mask.EditMask = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(13962);
       this.txtWeight.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
-      this.txtWeight.Properties.MaxLength = (int)(5);
+      this.txtWeight.Properties.MaxLength = 5;
       this.txtWeight.Size = new System.Drawing.Size(149, 21);
-      this.txtWeight.TabIndex = (int)(11);
+      this.txtWeight.TabIndex = 11;
       this.txtWeight.Tag = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(13968);
       this.txtClass.Location = new System.Drawing.Point(347, 105);
       this.txtClass.Name = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(13992);
       this.txtClass.Size = new System.Drawing.Size(157, 21);
-      this.txtClass.TabIndex = (int)(6);
+      this.txtClass.TabIndex = 6;
       this.txtClass.Tag = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(14012);
       this.txtGrade.Location = new System.Drawing.Point(88, 105);
       this.txtGrade.Name = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(14026);
       this.txtGrade.Size = new System.Drawing.Size(149, 21);
-      this.txtGrade.TabIndex = (int)(5);
+      this.txtGrade.TabIndex = 5;
       this.txtGrade.Tag = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(14046);
       this.btnOpenFile.Anchor = (System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Bottom | System
         .Windows.Forms.AnchorStyles.Left);
@@ -529,7 +527,7 @@ namespace Fenroza.Community.Win {
       this.btnOpenFile.Location = new System.Drawing.Point(251, 389);
       this.btnOpenFile.Name = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(14086);
       this.btnOpenFile.Size = new System.Drawing.Size(90, 23);
-      this.btnOpenFile.TabIndex = (int)(35);
+      this.btnOpenFile.TabIndex = 35;
       this.btnOpenFile.Text = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(14100);
       this.btnOpenFile.Click += new System.EventHandler(this.btnOpenFile_Click);
       this.btnSave.Anchor = (System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Bottom | System
@@ -539,7 +537,7 @@ namespace Fenroza.Community.Win {
       this.btnSave.Location = new System.Drawing.Point(143, 389);
       this.btnSave.Name = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(14142);
       this.btnSave.Size = new System.Drawing.Size(90, 23);
-      this.btnSave.TabIndex = (int)(16);
+      this.btnSave.TabIndex = 16;
       this.btnSave.Text = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(14160);
       this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
       this.btnNew.Anchor = (System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Bottom | System
@@ -549,58 +547,58 @@ namespace Fenroza.Community.Win {
       this.btnNew.Location = new System.Drawing.Point(33, 389);
       this.btnNew.Name = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(14196);
       this.btnNew.Size = new System.Drawing.Size(92, 23);
-      this.btnNew.TabIndex = (int)(34);
+      this.btnNew.TabIndex = 34;
       this.btnNew.Text = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(14212);
       this.btnNew.Click += new System.EventHandler(this.btnNew_Click);
       this.lblBirthday.Location = new System.Drawing.Point(269, 143);
       this.lblBirthday.Name = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(14220);
       this.lblBirthday.Size = new System.Drawing.Size(48, 14);
-      this.lblBirthday.TabIndex = (int)(11);
+      this.lblBirthday.TabIndex = 11;
       this.lblBirthday.Text = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(14252);
       this.txtStudentName.Location = new System.Drawing.Point(347, 71);
       this.txtStudentName.Name = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(14264);
       this.txtStudentName.Size = new System.Drawing.Size(157, 21);
-      this.txtStudentName.TabIndex = (int)(4);
+      this.txtStudentName.TabIndex = 4;
       this.txtStudentName.Tag = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(14282);
       this.lblRemark.Location = new System.Drawing.Point(20, 243);
       this.lblRemark.Name = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(14302);
       this.lblRemark.Size = new System.Drawing.Size(48, 14);
-      this.lblRemark.TabIndex = (int)(8);
+      this.lblRemark.TabIndex = 8;
       this.lblRemark.Text = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(14332);
       this.lblWeight.Location = new System.Drawing.Point(20, 208);
       this.lblWeight.Name = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(14344);
       this.lblWeight.Size = new System.Drawing.Size(51, 14);
-      this.lblWeight.TabIndex = (int)(7);
+      this.lblWeight.TabIndex = 7;
       this.lblWeight.Text = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(14374);
       this.lblGender.Location = new System.Drawing.Point(20, 143);
       this.lblGender.Name = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(14392);
       this.lblGender.Size = new System.Drawing.Size(48, 14);
-      this.lblGender.TabIndex = (int)(5);
+      this.lblGender.TabIndex = 5;
       this.lblGender.Text = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(14422);
       this.lblClass.Location = new System.Drawing.Point(270, 108);
       this.lblClass.Name = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(14442);
       this.lblClass.Size = new System.Drawing.Size(48, 14);
-      this.lblClass.TabIndex = (int)(4);
+      this.lblClass.TabIndex = 4;
       this.lblClass.Text = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(14472);
       this.lblGrade.Location = new System.Drawing.Point(20, 108);
       this.lblGrade.Name = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(14492);
       this.lblGrade.Size = new System.Drawing.Size(48, 14);
-      this.lblGrade.TabIndex = (int)(3);
+      this.lblGrade.TabIndex = 3;
       this.lblGrade.Text = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(14522);
       this.lblStudentName.Location = new System.Drawing.Point(270, 74);
       this.lblStudentName.Name = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(14542);
       this.lblStudentName.Size = new System.Drawing.Size(48, 14);
-      this.lblStudentName.TabIndex = (int)(2);
+      this.lblStudentName.TabIndex = 2;
       this.lblStudentName.Text = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(14572);
       this.txtStudentNo.Location = new System.Drawing.Point(88, 71);
       this.txtStudentNo.Name = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(14584);
       this.txtStudentNo.Size = new System.Drawing.Size(149, 21);
-      this.txtStudentNo.TabIndex = (int)(3);
+      this.txtStudentNo.TabIndex = 3;
       this.txtStudentNo.Tag = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(14602);
       this.lblStudentNo.Location = new System.Drawing.Point(20, 74);
       this.lblStudentNo.Name = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(14622);
       this.lblStudentNo.Size = new System.Drawing.Size(48, 14);
-      this.lblStudentNo.TabIndex = (int)(0);
+      this.lblStudentNo.TabIndex = 0;
       this.lblStudentNo.Text = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(14652);
       this.grpStudentList.Controls.Add(this.pnlGrid);
       this.grpStudentList.Controls.Add(this.pnlSearch);
@@ -608,14 +606,14 @@ namespace Fenroza.Community.Win {
       this.grpStudentList.Location = new System.Drawing.Point(0, 0);
       this.grpStudentList.Name = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(14664);
       this.grpStudentList.Size = new System.Drawing.Size(304, 548);
-      this.grpStudentList.TabIndex = (int)(4);
+      this.grpStudentList.TabIndex = 4;
       this.grpStudentList.Text = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(14694);
       this.pnlGrid.Controls.Add(this.gridStudents);
       this.pnlGrid.Dock = System.Windows.Forms.DockStyle.Fill;
       this.pnlGrid.Location = new System.Drawing.Point(2, 148);
       this.pnlGrid.Name = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(14710);
       this.pnlGrid.Size = new System.Drawing.Size(300, 398);
-      this.pnlGrid.TabIndex = (int)(7);
+      this.pnlGrid.TabIndex = 7;
       this.gridStudents.Dock = System.Windows.Forms.DockStyle.Fill;
       this.gridStudents.Location = new System.Drawing.Point(2, 2);
       this.gridStudents.MainView = this.viewStudents;
@@ -623,7 +621,7 @@ namespace Fenroza.Community.Win {
       this.gridStudents.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] { this.
         repositoryItemCheckEdit });
       this.gridStudents.Size = new System.Drawing.Size(296, 394);
-      this.gridStudents.TabIndex = (int)(5);
+      this.gridStudents.TabIndex = 5;
       this.gridStudents.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.viewStudents });
       this.viewStudents.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.colStudentNo, this.
         colStudentName, this.colGrade, this.colClass, this.colId });
@@ -640,31 +638,31 @@ namespace Fenroza.Community.Win {
       this.colStudentNo.OptionsColumn.AllowEdit = false;
       this.colStudentNo.OptionsColumn.AllowSize = false;
       this.colStudentNo.Visible = true;
-      this.colStudentNo.VisibleIndex = (int)(0);
-      this.colStudentNo.Width = (int)(73);
+      this.colStudentNo.VisibleIndex = 0;
+      this.colStudentNo.Width = 73;
       this.colStudentName.Caption = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(14850);
       this.colStudentName.FieldName = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(14862);
       this.colStudentName.Name = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(14882);
       this.colStudentName.OptionsColumn.AllowEdit = false;
       this.colStudentName.OptionsColumn.AllowSize = false;
       this.colStudentName.Visible = true;
-      this.colStudentName.VisibleIndex = (int)(1);
-      this.colStudentName.Width = (int)(73);
+      this.colStudentName.VisibleIndex = 1;
+      this.colStudentName.Width = 73;
       this.colGrade.Caption = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(14906);
       this.colGrade.FieldName = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(14914);
       this.colGrade.Name = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(14932);
       this.colGrade.OptionsColumn.AllowEdit = false;
       this.colGrade.OptionsColumn.AllowSize = false;
       this.colGrade.Visible = true;
-      this.colGrade.VisibleIndex = (int)(2);
-      this.colGrade.Width = (int)(97);
+      this.colGrade.VisibleIndex = 2;
+      this.colGrade.Width = 97;
       this.colClass.Caption = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(14948);
       this.colClass.FieldName = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(14960);
       this.colClass.Name = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(14980);
       this.colClass.OptionsColumn.AllowEdit = false;
       this.colClass.Visible = true;
-      this.colClass.VisibleIndex = (int)(3);
-      this.colClass.Width = (int)(80);
+      this.colClass.VisibleIndex = 3;
+      this.colClass.Width = 80;
       this.colId.Caption = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(14998);
       this.colId.FieldName = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(15012);
       this.colId.Name = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(15028);
@@ -682,26 +680,26 @@ namespace Fenroza.Community.Win {
       this.pnlSearch.Location = new System.Drawing.Point(2, 23);
       this.pnlSearch.Name = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(15094);
       this.pnlSearch.Size = new System.Drawing.Size(300, 125);
-      this.pnlSearch.TabIndex = (int)(6);
+      this.pnlSearch.TabIndex = 6;
       this.chkSearchThirdFlag.Location = new System.Drawing.Point(199, 67);
       this.chkSearchThirdFlag.Name = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(15124);
       this.chkSearchThirdFlag.Properties.Caption = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(15144);
       this.chkSearchThirdFlag.Size = new System.Drawing.Size(75, 19);
-      this.chkSearchThirdFlag.TabIndex = (int)(42);
+      this.chkSearchThirdFlag.TabIndex = 42;
       this.chkSearchSecondFlag.Location = new System.Drawing.Point(92, 67);
       this.chkSearchSecondFlag.Name = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(15156);
       this.chkSearchSecondFlag.Properties.Caption = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(15180);
       this.chkSearchSecondFlag.Size = new System.Drawing.Size(107, 19);
-      this.chkSearchSecondFlag.TabIndex = (int)(41);
+      this.chkSearchSecondFlag.TabIndex = 41;
       this.chkSearchFirstFlag.Location = new System.Drawing.Point(11, 67);
       this.chkSearchFirstFlag.Name = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(15196);
       this.chkSearchFirstFlag.Properties.Caption = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(15220);
       this.chkSearchFirstFlag.Size = new System.Drawing.Size(75, 19);
-      this.chkSearchFirstFlag.TabIndex = (int)(40);
+      this.chkSearchFirstFlag.TabIndex = 40;
       this.txtSearchName.Location = new System.Drawing.Point(74, 40);
       this.txtSearchName.Name = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(15232);
       this.txtSearchName.Size = new System.Drawing.Size(185, 21);
-      this.txtSearchName.TabIndex = (int)(37);
+      this.txtSearchName.TabIndex = 37;
       this.txtSearchName.Tag = "";
       this.btnSearch.Anchor = System.Windows.Forms.AnchorStyles.None;
       this.btnSearch.Image = ((System.Drawing.Image)(resources.GetObject(CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(
@@ -709,23 +707,23 @@ namespace Fenroza.Community.Win {
       this.btnSearch.Location = new System.Drawing.Point(198, 96);
       this.btnSearch.Name = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(15298);
       this.btnSearch.Size = new System.Drawing.Size(75, 23);
-      this.btnSearch.TabIndex = (int)(36);
+      this.btnSearch.TabIndex = 36;
       this.btnSearch.Text = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(15328);
       this.btnSearch.Click += new System.EventHandler(this.btnSearch_Click);
       this.lblSearchName.Location = new System.Drawing.Point(11, 43);
       this.lblSearchName.Name = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(15336);
       this.lblSearchName.Size = new System.Drawing.Size(48, 14);
-      this.lblSearchName.TabIndex = (int)(32);
+      this.lblSearchName.TabIndex = 32;
       this.lblSearchName.Text = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(15368);
       this.txtSearchNo.Location = new System.Drawing.Point(74, 13);
       this.txtSearchNo.Name = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(15380);
       this.txtSearchNo.Size = new System.Drawing.Size(185, 21);
-      this.txtSearchNo.TabIndex = (int)(31);
+      this.txtSearchNo.TabIndex = 31;
       this.txtSearchNo.Tag = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(15404);
       this.lblSearchNo.Location = new System.Drawing.Point(13, 16);
       this.lblSearchNo.Name = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(15430);
       this.lblSearchNo.Size = new System.Drawing.Size(48, 14);
-      this.lblSearchNo.TabIndex = (int)(30);
+      this.lblSearchNo.TabIndex = 30;
       this.lblSearchNo.Text = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(15462);
       this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
       this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
