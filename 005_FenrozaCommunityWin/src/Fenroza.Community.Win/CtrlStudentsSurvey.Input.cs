@@ -61,20 +61,20 @@ namespace Fenroza.Community.Win
 
         private void StudentNo_KeyDown(object o, KeyEventArgs w)
         {
-            string x = txtStudentNo.Text.Trim().ToString();
-            DataTable y = CommunityHelper.GetStudentsInfo(NimiDataEncrypter.Instance.Decode("vDKmsJRKj62iBQpp") + x.Replace("'", "''") + NimiDataEncrypter.Instance.Decode("npA=woPSpoliDAaJ"));
-            if (y.Rows.Count > 0)
+            string studentNo = txtStudentNo.Text.Trim().ToString();
+            DataTable student = CommunityHelper.GetStudentsInfo(NimiDataEncrypter.Instance.Decode("vDKmsJRKj62iBQpp") + studentNo.Replace("'", "''") + NimiDataEncrypter.Instance.Decode("npA=woPSpoliDAaJ"));
+            if (student.Rows.Count > 0)
             {
-                txtStudentName.Text = y.Rows[0][NimiDataEncrypter.Instance.Decode("EZDR=jIH")].ToString();
-                txtSex.Text = y.Rows[0][NimiDataEncrypter.Instance.Decode("DoIdnipaHZplKC2F")].ToString();
-                txtNation.Text = y.Rows[0][NimiDataEncrypter.Instance.Decode("O4cKOJqjHZAsJK3i")].ToString();
-                if (y.Rows[0][NimiDataEncrypter.Instance.Decode("HkAc=wwKYOPj4i3z")].ToString() != "")
+                txtStudentName.Text = student.Rows[0][NimiDataEncrypter.Instance.Decode("EZDR=jIH")].ToString();
+                txtSex.Text = student.Rows[0][NimiDataEncrypter.Instance.Decode("DoIdnipaHZplKC2F")].ToString();
+                txtNation.Text = student.Rows[0][NimiDataEncrypter.Instance.Decode("O4cKOJqjHZAsJK3i")].ToString();
+                if (student.Rows[0][NimiDataEncrypter.Instance.Decode("HkAc=wwKYOPj4i3z")].ToString() != "")
                 {
-                    txtGrade.Text = y.Rows[0][NimiDataEncrypter.Instance.Decode("EbYGMjoHdLLNIloA")].ToString();
-                    txtClass.Text = y.Rows[0][NimiDataEncrypter.Instance.Decode("YakZMKaZqDBbrMwp")].ToString();
-                    txtBirthYear.Text = DateTime.Parse(y.Rows[0][NimiDataEncrypter.Instance.Decode("mnH0DIPV")].ToString()).Year.ToString();
-                    txtBirthMonth.Text = DateTime.Parse(y.Rows[0][NimiDataEncrypter.Instance.Decode("EGtZ7=Qf")].ToString()).Month.ToString();
-                    txtBirthDay.Text = DateTime.Parse(y.Rows[0][NimiDataEncrypter.Instance.Decode("7OOjacP6")].ToString()).Day.ToString();
+                    txtGrade.Text = student.Rows[0][NimiDataEncrypter.Instance.Decode("EbYGMjoHdLLNIloA")].ToString();
+                    txtClass.Text = student.Rows[0][NimiDataEncrypter.Instance.Decode("YakZMKaZqDBbrMwp")].ToString();
+                    txtBirthYear.Text = DateTime.Parse(student.Rows[0][NimiDataEncrypter.Instance.Decode("mnH0DIPV")].ToString()).Year.ToString();
+                    txtBirthMonth.Text = DateTime.Parse(student.Rows[0][NimiDataEncrypter.Instance.Decode("EGtZ7=Qf")].ToString()).Month.ToString();
+                    txtBirthDay.Text = DateTime.Parse(student.Rows[0][NimiDataEncrypter.Instance.Decode("7OOjacP6")].ToString()).Day.ToString();
                     txtSnack.Focus();
                 }
             }

@@ -30,13 +30,13 @@ namespace Fenroza.Community.Win
         private void DataLoad()
         {
             IsEnterForNext = true;
-            DataTable dt123 = CommunityHelper.GetStateDict(Constant.DAOHANG);
-            if (dt123.Rows.Count > 0)
+            DataTable districts = CommunityHelper.GetStateDict(Constant.DAOHANG);
+            if (districts.Rows.Count > 0)
             {
                 this.cboDistrict.Properties.Items.Clear();
-                for (int i = 0; i < dt123.Rows.Count; i++)
+                for (int i = 0; i < districts.Rows.Count; i++)
                 {
-                    this.cboDistrict.Properties.Items.Add(dt123.Rows[i]["导航名称"].ToString());
+                    this.cboDistrict.Properties.Items.Add(districts.Rows[i]["导航名称"].ToString());
                 }
                 this.cboDistrict.Text = this.cboDistrict.Properties.Items[0].ToString();
             }
@@ -272,11 +272,11 @@ namespace Fenroza.Community.Win
                 string statusCode = this.gridViewSurveys.GetFocusedDataRow()["cstauts"].ToString();
 
 
-                DataTable dt33 = CommunityHelper.GetStateDict("select * from sysidt where CIDENTCODE = '" + EscapeSql(statusCode) + "'");
+                DataTable states = CommunityHelper.GetStateDict("select * from sysidt where CIDENTCODE = '" + EscapeSql(statusCode) + "'");
 
-                if (dt33.Rows.Count > 0)
+                if (states.Rows.Count > 0)
                 {
-                    surveyState = dt33.Rows[0]["CINAME"].ToString();
+                    surveyState = states.Rows[0]["CINAME"].ToString();
                 }
                 else
                 {
