@@ -146,7 +146,7 @@ namespace Fenroza.Tests
             Get<CheckEdit>(statistics, "lAZVTKlwmV").Checked = true;
             Type(statistics, "MdbV2KXCuJ", "2026-12-14");
             Type(statistics, "sCLV5eqcfq", "2026-12-20");
-            Call(statistics, "button1_Click");
+            Call(statistics, "btnWeekMenuOk_Click");
             Assert.Equal(new[] { "早餐", "午餐" }, Column(Get<GridView>(statistics, "gridViewWM"), "detail_mc"));
 
             // 每500人的用量按食堂 MC001 的早餐 200 人、午餐 250 人折算

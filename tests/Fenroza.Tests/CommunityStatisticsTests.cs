@@ -115,16 +115,16 @@ namespace Fenroza.Tests
             CtrlQueryDetail screen = OpenStatistics("2026-12-01", "2026-12-31");
             Get<ComboBoxEdit>(screen, "BrCGdWel41").SelectedIndex = 2;
             Assert.True(Get<Control>(screen, "exvVLJrbcP").Visible);
-            Call(screen, "button1_Click");
+            Call(screen, "btnWeekMenuOk_Click");
             Type(screen, "cT5VoFZrjb", "MD01");
-            Call(screen, "button1_Click");
+            Call(screen, "btnWeekMenuOk_Click");
             Get<CheckEdit>(screen, "lAZVTKlwmV").Checked = true;
-            Call(screen, "button1_Click");
+            Call(screen, "btnWeekMenuOk_Click");
             Assert.Equal(new[] { "请输入门店编号！", "请选择按周或选择日期！", "请选择起止日期！" }, Messages);
 
             Type(screen, "MdbV2KXCuJ", "2026-12-07");
             Type(screen, "sCLV5eqcfq", "2026-12-13");
-            Call(screen, "button1_Click");
+            Call(screen, "btnWeekMenuOk_Click");
             GridView menu = Get<GridView>(screen, "gridViewWM");
             Assert.Equal(new[] { "早餐", "午餐", "午餐" }, Column(menu, "detail_mc"));
             Assert.Equal(new[] { "小麦粉", "大米", "大白菜" }, Column(menu, "spmc"));
@@ -137,7 +137,7 @@ namespace Fenroza.Tests
             // 本周：星期一至星期日
             Get<CheckEdit>(screen, "gA4VRtLaEE").Checked = true;
             Assert.False(Get<CheckEdit>(screen, "lAZVTKlwmV").Checked);
-            Call(screen, "button1_Click");
+            Call(screen, "btnWeekMenuOk_Click");
             DateTime monday = DateTime.Parse(Get<Control>(screen, "XkEGuJO2B0").Tag.ToString());
             Assert.Equal(DayOfWeek.Monday, monday.DayOfWeek);
             Assert.InRange((DateTime.Today - monday).TotalDays, 0, 6);

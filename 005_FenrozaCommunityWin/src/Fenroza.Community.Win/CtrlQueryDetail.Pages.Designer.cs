@@ -244,7 +244,7 @@ namespace Fenroza.Community.Win
             XkEGuJO2B0 = new DateEdit { Location = new Point(512, 4), Size = new Size(100, 21) };
             yKpG7K8uqk = new DateEdit { Location = new Point(630, 4), Size = new Size(100, 21) };
             btnPrintStatistic = new SimpleButton { Text = "打印", Location = new Point(740, 3), Size = new Size(60, 23) };
-            btnPrintStatistic.Click += new EventHandler(btnQuery_Click);
+            btnPrintStatistic.Click += new EventHandler(btnPrintStatistic_Click);
 
             exvVLJrbcP = new PanelControl { Location = new Point(806, 2), Size = new Size(200, 25), Visible = false };
             exvVLJrbcP.BorderStyle = BorderStyles.NoBorder;
@@ -264,10 +264,10 @@ namespace Fenroza.Community.Win
             sCLV5eqcfq = new DateEdit { Location = new Point(200, 62), Size = new Size(90, 21) };
             btnWeekMenuOk = new SimpleButton { Text = "确定", Location = new Point(150, 100), Size = new Size(60, 23) };
             btnWeekMenuCancel = new SimpleButton { Text = "取消", Location = new Point(220, 100), Size = new Size(60, 23) };
-            gA4VRtLaEE.CheckedChanged += new EventHandler(cbx_date_CheckedChanged);
-            lAZVTKlwmV.CheckedChanged += new EventHandler(checkEdit1_CheckedChanged);
-            btnWeekMenuOk.Click += new EventHandler(button1_Click);
-            btnWeekMenuCancel.Click += new EventHandler(simpleButton2_Click);
+            gA4VRtLaEE.CheckedChanged += new EventHandler(chkByWeek_CheckedChanged);
+            lAZVTKlwmV.CheckedChanged += new EventHandler(chkByDate_CheckedChanged);
+            btnWeekMenuOk.Click += new EventHandler(btnWeekMenuOk_Click);
+            btnWeekMenuCancel.Click += new EventHandler(btnWeekMenuCancel_Click);
             popupWeekMenu.Controls.AddRange(new Control[] { new LabelControl { Text = "门店编号", Location = new Point(6, 9) }, cT5VoFZrjb,
                 gA4VRtLaEE, vGqVJwdZJn, lAZVTKlwmV, MdbV2KXCuJ, new LabelControl { Text = "至", Location = new Point(184, 65) }, sCLV5eqcfq,
                 btnWeekMenuOk, btnWeekMenuCancel });
@@ -290,7 +290,7 @@ namespace Fenroza.Community.Win
                 new GridColumn { Caption = "餐次", FieldName = "detail_mc", Visible = true, VisibleIndex = 3 }, VYJVsrol2A,
                 new GridColumn { Caption = "用量(克/500人)", FieldName = "Quantity", Visible = true, VisibleIndex = 5 } });
             gridViewWM.CellMerge += new CellMergeEventHandler(gridViewWM_CellMerge);
-            gridViewWM.CustomColumnDisplayText += new DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventHandler(gridView1_CustomColumnDisplayText);
+            gridViewWM.CustomColumnDisplayText += new DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventHandler(gridViewWM_CustomColumnDisplayText);
             Es8V3X1osx.MainView = gridViewWM;
             statisticGrids.Controls.AddRange(new Control[] { hC6G0PuGpV, na0VZiaHZ3, Es8V3X1osx, kh6Vdk6nES });
             pageStatistic.Controls.AddRange(new Control[] {

@@ -17,7 +17,7 @@ namespace Fenroza.Community.Win
     public partial class CtrlQueryDetail : CtrlBase
     {
         //打印按钮事件
-        private void btnQuery_Click(object o, EventArgs w)
+        private void btnPrintStatistic_Click(object o, EventArgs w)
         {
             try
             {
@@ -247,7 +247,7 @@ namespace Fenroza.Community.Win
             }
         }
         //确认按钮事件
-        private void button1_Click(object o, EventArgs w)
+        private void btnWeekMenuOk_Click(object o, EventArgs w)
         {
             
 
@@ -328,20 +328,20 @@ namespace Fenroza.Community.Win
             }
         }
         //下载选择日期
-        private void checkEdit1_CheckedChanged(object o, EventArgs w)
+        private void chkByDate_CheckedChanged(object o, EventArgs w)
         {
             if (lAZVTKlwmV.CheckState == CheckState.Checked)
                 gA4VRtLaEE.CheckState = CheckState.Unchecked;
         }
         //下载选择本周
-        private void cbx_date_CheckedChanged(object o, EventArgs w)
+        private void chkByWeek_CheckedChanged(object o, EventArgs w)
         {
             if (gA4VRtLaEE.CheckState == CheckState.Checked)
                 lAZVTKlwmV.CheckState = CheckState.Unchecked;
         }
 
         //自定义列显示文本
-        private void gridView1_CustomColumnDisplayText(object o, CustomColumnDisplayTextEventArgs w)
+        private void gridViewWM_CustomColumnDisplayText(object o, CustomColumnDisplayTextEventArgs w)
         {
             try
             {
@@ -363,7 +363,7 @@ namespace Fenroza.Community.Win
             }
         }
         //取消下载
-        private void simpleButton2_Click(object o, EventArgs w)
+        private void btnWeekMenuCancel_Click(object o, EventArgs w)
         {
             this.oUxVaFjfjW.ClosePopup();
         }

@@ -344,7 +344,7 @@ namespace Fenroza.Community.Win
             this.btnResetRanks.Size = new System.Drawing.Size(71, 23);
             this.btnResetRanks.TabIndex = 152;
             this.btnResetRanks.Text = "重  置";
-            this.btnResetRanks.Click += new System.EventHandler(this.simpleButton2_Click);
+            this.btnResetRanks.Click += new System.EventHandler(this.btnWeekMenuCancel_Click);
             // 
             // btnSelectRanks
             // 
@@ -354,7 +354,7 @@ namespace Fenroza.Community.Win
             this.btnSelectRanks.Size = new System.Drawing.Size(71, 23);
             this.btnSelectRanks.TabIndex = 139;
             this.btnSelectRanks.Text = "选  择";
-            this.btnSelectRanks.Click += new System.EventHandler(this.button1_Click);
+            this.btnSelectRanks.Click += new System.EventHandler(this.btnWeekMenuOk_Click);
             // 
             // groupBox1
             // 
@@ -412,7 +412,7 @@ namespace Fenroza.Community.Win
             this.rgpCustomDataRange.Properties.Caption = "自定义日期范围：";
             this.rgpCustomDataRange.Size = new System.Drawing.Size(110, 19);
             this.rgpCustomDataRange.TabIndex = 4;
-            this.rgpCustomDataRange.CheckStateChanged += new System.EventHandler(this.checkEdit1_CheckedChanged);
+            this.rgpCustomDataRange.CheckStateChanged += new System.EventHandler(this.chkByDate_CheckedChanged);
             // 
             // cbeControlType
             // 
@@ -448,7 +448,7 @@ namespace Fenroza.Community.Win
             this.ceCustomerRange.Properties.Caption = "选择客户范围";
             this.ceCustomerRange.Size = new System.Drawing.Size(110, 19);
             this.ceCustomerRange.TabIndex = 2;
-            this.ceCustomerRange.CheckStateChanged += new System.EventHandler(this.cbx_date_CheckedChanged);
+            this.ceCustomerRange.CheckStateChanged += new System.EventHandler(this.chkByWeek_CheckedChanged);
             // 
             // rgpCustomerRange
             // 
@@ -1347,7 +1347,7 @@ namespace Fenroza.Community.Win
             this.grdViewCustomerSum.OptionsView.AllowCellMerge = true;
             this.grdViewCustomerSum.OptionsView.ShowGroupPanel = false;
             this.grdViewCustomerSum.CellMerge += new DevExpress.XtraGrid.Views.Grid.CellMergeEventHandler(this.gridViewWM_CellMerge);
-            this.grdViewCustomerSum.CustomColumnDisplayText += new DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventHandler(this.gridView1_CustomColumnDisplayText);
+            this.grdViewCustomerSum.CustomColumnDisplayText += new DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventHandler(this.gridViewWM_CustomColumnDisplayText);
             // 
             // colCustomerName
             // 
