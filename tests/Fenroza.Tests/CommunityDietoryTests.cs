@@ -141,11 +141,11 @@ namespace Fenroza.Tests
             Call(screen, "btnSave_Click");
 
             CtrlBase statistics = Open<CtrlBase>("00212");
-            Get<ComboBoxEdit>(statistics, "BrCGdWel41").SelectedIndex = 2;
-            Type(statistics, "cT5VoFZrjb", "MD01");
-            Get<CheckEdit>(statistics, "lAZVTKlwmV").Checked = true;
-            Type(statistics, "MdbV2KXCuJ", "2026-12-14");
-            Type(statistics, "sCLV5eqcfq", "2026-12-20");
+            Get<ComboBoxEdit>(statistics, "cboCategory").SelectedIndex = 2;
+            Type(statistics, "txtShopCode", "MD01");
+            Get<CheckEdit>(statistics, "chkByDate").Checked = true;
+            Type(statistics, "dteWeekMenuFrom", "2026-12-14");
+            Type(statistics, "dteWeekMenuTo", "2026-12-20");
             Call(statistics, "btnWeekMenuOk_Click");
             Assert.Equal(new[] { "早餐", "午餐" }, Column(Get<GridView>(statistics, "gridViewWM"), "detail_mc"));
 

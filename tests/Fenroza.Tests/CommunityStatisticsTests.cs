@@ -21,8 +21,8 @@ namespace Fenroza.Tests
         private CtrlQueryDetail OpenStatistics(string from, string to)
         {
             CtrlQueryDetail screen = Open<CtrlQueryDetail>("00212");
-            Type(screen, "XkEGuJO2B0", from);
-            Type(screen, "yKpG7K8uqk", to);
+            Type(screen, "dteStatisticFrom", from);
+            Type(screen, "dteStatisticTo", to);
             return screen;
         }
 
@@ -49,10 +49,10 @@ namespace Fenroza.Tests
         public void Micronutrients_IntakePerHeadAgainstTheRniByMonthPrintedAndExported()
         {
             CtrlQueryDetail screen = OpenStatistics("2026-11-01", "2026-12-31");
-            Assert.Equal("微量营养素摄入量类", Get<ComboBoxEdit>(screen, "BrCGdWel41").Text);
+            Assert.Equal("微量营养素摄入量类", Get<ComboBoxEdit>(screen, "cboCategory").Text);
             Call(screen, "OnBtnQueryClick");
             // 钙 of the crowd A22 (RNI 800 mg): 640 mg in November, 720 in December
-            DataTable calcium = Shown(screen, "hC6G0PuGpV");
+            DataTable calcium = Shown(screen, "gridMicronutrient");
             Assert.Equal(new[] { "2026-11", "1", "640", "800", "80" }, Row(calcium, 0));
             Assert.Equal(new[] { "2026-12", "1", "720", "800", "90" }, Row(calcium, 1));
 
@@ -79,24 +79,24 @@ namespace Fenroza.Tests
         public void DietStructureAndSurveyors_CountedByPeriodAndPrinted()
         {
             CtrlQueryDetail screen = OpenStatistics("2026-11-01", "2026-12-02");
-            Get<ComboBoxEdit>(screen, "BrCGdWel41").SelectedIndex = 1;
-            Assert.Equal("合理", Get<ComboBoxEdit>(screen, "hHhGbQsUyh").Text);
+            Get<ComboBoxEdit>(screen, "cboCategory").SelectedIndex = 1;
+            Assert.Equal("合理", Get<ComboBoxEdit>(screen, "cboSubItem").Text);
             Assert.Equal(new[] { new[] { "2026-11", "合理", "1", "1" }, new[] { "2026-12", "合理", "2", "2" } },
-                new[] { Row(Shown(screen, "na0VZiaHZ3"), 0), Row(Shown(screen, "na0VZiaHZ3"), 1) });
-            Type(screen, "hHhGbQsUyh", "一般");
-            Get<ComboBoxEdit>(screen, "aLMGNsaSvf").SelectedIndex = 1;   // 按日
-            Assert.Equal(new[] { "2026-11-25", "一般", "1", "1" }, Row(Shown(screen, "na0VZiaHZ3"), 0));
+                new[] { Row(Shown(screen, "gridDietStructure"), 0), Row(Shown(screen, "gridDietStructure"), 1) });
+            Type(screen, "cboSubItem", "一般");
+            Get<ComboBoxEdit>(screen, "cboPeriod").SelectedIndex = 1;   // 按日
+            Assert.Equal(new[] { "2026-11-25", "一般", "1", "1" }, Row(Shown(screen, "gridDietStructure"), 0));
             Click(screen, "btnPrintStatistic");
             string printed = Report("膳食结构统计");
             Assert.Contains("一般 统计日期：2026-11-01 至 2026-12-02", printed);
             Assert.Contains("2026-11-25\t一般\t1\t1", printed);
 
-            Get<ComboBoxEdit>(screen, "BrCGdWel41").SelectedIndex = 3;
-            Get<ComboBoxEdit>(screen, "aLMGNsaSvf").SelectedIndex = 0;
-            Assert.Equal(new[] { "2026-11", "2", "2" }, Row(Shown(screen, "kh6Vdk6nES"), 1 - 1));
-            Type(screen, "hHhGbQsUyh", "数据录入员统计");
+            Get<ComboBoxEdit>(screen, "cboCategory").SelectedIndex = 3;
+            Get<ComboBoxEdit>(screen, "cboPeriod").SelectedIndex = 0;
+            Assert.Equal(new[] { "2026-11", "2", "2" }, Row(Shown(screen, "gridSurveyor"), 1 - 1));
+            Type(screen, "cboSubItem", "数据录入员统计");
             Call(screen, "OnBtnQueryClick");
-            DataTable clerks = Shown(screen, "kh6Vdk6nES");
+            DataTable clerks = Shown(screen, "gridSurveyor");
             Assert.Equal(new[] { "2026-11", "admin", "2" }, Row(clerks, 0));
             Assert.Equal(new[] { "2026-12", "0000", "1" }, Row(clerks, 1));
             Assert.Equal(new[] { "2026-12", "admin", "1" }, Row(clerks, 2));
@@ -104,7 +104,7 @@ namespace Fenroza.Tests
             Assert.Contains("2026-12\t0000\t1", Report("调查人员统计"));
 
             // 没有日期则不统计
-            Type(screen, "XkEGuJO2B0", "");
+            Type(screen, "dteStatisticFrom", "");
             Call(screen, "OnBtnQueryClick");
             Assert.Equal(new[] { "请选择起止日期！" }, Messages);
         }
@@ -113,35 +113,35 @@ namespace Fenroza.Tests
         public void WeekMenu_OfAShopForARangeOrAWeekPrinted()
         {
             CtrlQueryDetail screen = OpenStatistics("2026-12-01", "2026-12-31");
-            Get<ComboBoxEdit>(screen, "BrCGdWel41").SelectedIndex = 2;
-            Assert.True(Get<Control>(screen, "exvVLJrbcP").Visible);
+            Get<ComboBoxEdit>(screen, "cboCategory").SelectedIndex = 2;
+            Assert.True(Get<Control>(screen, "pnlWeekMenu").Visible);
             Call(screen, "btnWeekMenuOk_Click");
-            Type(screen, "cT5VoFZrjb", "MD01");
+            Type(screen, "txtShopCode", "MD01");
             Call(screen, "btnWeekMenuOk_Click");
-            Get<CheckEdit>(screen, "lAZVTKlwmV").Checked = true;
+            Get<CheckEdit>(screen, "chkByDate").Checked = true;
             Call(screen, "btnWeekMenuOk_Click");
             Assert.Equal(new[] { "请输入门店编号！", "请选择按周或选择日期！", "请选择起止日期！" }, Messages);
 
-            Type(screen, "MdbV2KXCuJ", "2026-12-07");
-            Type(screen, "sCLV5eqcfq", "2026-12-13");
+            Type(screen, "dteWeekMenuFrom", "2026-12-07");
+            Type(screen, "dteWeekMenuTo", "2026-12-13");
             Call(screen, "btnWeekMenuOk_Click");
             GridView menu = Get<GridView>(screen, "gridViewWM");
             Assert.Equal(new[] { "早餐", "午餐", "午餐" }, Column(menu, "detail_mc"));
             Assert.Equal(new[] { "小麦粉", "大米", "大白菜" }, Column(menu, "spmc"));
-            Assert.Equal("00101", Get<string>(screen, "a5sHT6bPJU"));
+            Assert.Equal("00101", Get<string>(screen, "shopCode"));
             Click(screen, "btnPrintStatistic");
             string printed = Report("门店周菜谱");
             Assert.Contains("周菜谱：" + new DateTime(2026, 12, 7).ToShortDateString() + " 至 " + new DateTime(2026, 12, 13).ToShortDateString(), printed);
             Assert.Contains("学生", printed);
 
             // 本周：星期一至星期日
-            Get<CheckEdit>(screen, "gA4VRtLaEE").Checked = true;
-            Assert.False(Get<CheckEdit>(screen, "lAZVTKlwmV").Checked);
+            Get<CheckEdit>(screen, "chkByWeek").Checked = true;
+            Assert.False(Get<CheckEdit>(screen, "chkByDate").Checked);
             Call(screen, "btnWeekMenuOk_Click");
-            DateTime monday = DateTime.Parse(Get<Control>(screen, "XkEGuJO2B0").Tag.ToString());
+            DateTime monday = DateTime.Parse(Get<Control>(screen, "dteStatisticFrom").Tag.ToString());
             Assert.Equal(DayOfWeek.Monday, monday.DayOfWeek);
             Assert.InRange((DateTime.Today - monday).TotalDays, 0, 6);
-            Assert.Equal(monday.AddDays(6), DateTime.Parse(Get<Control>(screen, "yKpG7K8uqk").Tag.ToString()));
+            Assert.Equal(monday.AddDays(6), DateTime.Parse(Get<Control>(screen, "dteStatisticTo").Tag.ToString()));
         }
 
         [Fact]
@@ -191,7 +191,7 @@ namespace Fenroza.Tests
             // 供应商：制单及报送单位
             Get<ComboBoxEdit>(screen, "cboStatisticObject").SelectedIndex = 2;
             Call(screen, "btnSelect_ConfirmClick");
-            Assert.Contains("营养科配送中心", Get<ComboBoxEdit>(screen, "comboBoxEdit1").Properties.Items);
+            Assert.Contains("营养科配送中心", Get<ComboBoxEdit>(screen, "cboSupplierUnit").Properties.Items);
             Assert.Empty(Messages);
         }
 

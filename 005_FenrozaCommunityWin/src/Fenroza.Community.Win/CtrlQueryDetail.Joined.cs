@@ -17,10 +17,10 @@ namespace Fenroza.Community.Win
         /// </summary>
         private void OnBtnQueryClick(object sender, EventArgs e)
         {
-            GridControl grid = hC6G0PuGpV.Visible ? hC6G0PuGpV : na0VZiaHZ3.Visible ? na0VZiaHZ3 : kh6Vdk6nES.Visible ? kh6Vdk6nES : null;
-            if (UVsHR5Tt4f == null || grid == null)
+            GridControl grid = gridMicronutrient.Visible ? gridMicronutrient : gridDietStructure.Visible ? gridDietStructure : gridSurveyor.Visible ? gridSurveyor : null;
+            if (statisticTargets == null || grid == null)
                 return;
-            if (XkEGuJO2B0.Text.Trim() == "" || yKpG7K8uqk.Text.Trim() == "")
+            if (dteStatisticFrom.Text.Trim() == "" || dteStatisticTo.Text.Trim() == "")
             {
                 MessageHelper.Show("请选择起止日期！");
                 return;
@@ -28,10 +28,10 @@ namespace Fenroza.Community.Win
             try
             {
                 // 子项：微量营养素为其指标（钙、铁各一项），其余类别为评价或统计方式
-                string subItem = hHhGbQsUyh.Properties.Items.Contains(hHhGbQsUyh.Text) ? hHhGbQsUyh.Text : hHhGbQsUyh.Properties.Items[0].ToString();
-                string[] targets = UVsHR5Tt4f.Split(';');
-                string[] target = targets[Math.Min(hHhGbQsUyh.Properties.Items.IndexOf(subItem), targets.Length - 1)].Split(',');
-                grid.DataSource = CommunityHelper.GetTargetStatistic(target[0], target[1], subItem, XkEGuJO2B0.Text.Trim(), yKpG7K8uqk.Text.Trim(), aLMGNsaSvf.Text == "按月");
+                string subItem = cboSubItem.Properties.Items.Contains(cboSubItem.Text) ? cboSubItem.Text : cboSubItem.Properties.Items[0].ToString();
+                string[] targets = statisticTargets.Split(';');
+                string[] target = targets[Math.Min(cboSubItem.Properties.Items.IndexOf(subItem), targets.Length - 1)].Split(',');
+                grid.DataSource = CommunityHelper.GetTargetStatistic(target[0], target[1], subItem, dteStatisticFrom.Text.Trim(), dteStatisticTo.Text.Trim(), cboPeriod.Text == "按月");
             }
             catch (Exception ex)
             {
@@ -44,7 +44,7 @@ namespace Fenroza.Community.Win
         /// </summary>
         private void btnExport_Click(object sender, EventArgs e)
         {
-            GridControl grid = hC6G0PuGpV.Visible ? hC6G0PuGpV : na0VZiaHZ3.Visible ? na0VZiaHZ3 : kh6Vdk6nES.Visible ? kh6Vdk6nES : Es8V3X1osx;
+            GridControl grid = gridMicronutrient.Visible ? gridMicronutrient : gridDietStructure.Visible ? gridDietStructure : gridSurveyor.Visible ? gridSurveyor : gridWeekMenu;
             DataTable dt = grid.DataSource as DataTable;
             if (dt == null || dt.Rows.Count < 1)
             {

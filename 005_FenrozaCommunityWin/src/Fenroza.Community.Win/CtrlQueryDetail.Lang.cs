@@ -5,7 +5,7 @@ namespace Fenroza.Community.Win
     /// <summary>
     /// CtrlQueryDetail 的字符串表 GetLang（原表已丢失，按各调用处重建）：编号 → 字符串。
     /// 统计类别的指标与 OnConditionSelectionChange 所设的一致；周菜谱取自视图 viw_WeekMenu，门店、就餐对象取自 CollectObjectMaster，
-    /// 餐次名称取自 MealTimeDict；期间方式 uK9HJ5kSJO 按月时为“真空冷冻”（PeriodType_SelectedIndexChanged）。
+    /// 餐次名称取自 MealTimeDict；期间方式 periodMode 按月时为“真空冷冻”（PeriodType_SelectedIndexChanged）。
     /// </summary>
     public partial class CtrlQueryDetail
     {

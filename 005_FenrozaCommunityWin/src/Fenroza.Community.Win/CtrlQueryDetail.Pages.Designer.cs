@@ -137,34 +137,34 @@ namespace Fenroza.Community.Win
         #endregion
 
         #region 营养统计（各部分代码使用的控件）
-        private ComboBoxEdit BrCGdWel41;      // 统计类别
-        private ComboBoxEdit aLMGNsaSvf;      // 期间（按月、按日）
-        private ComboBoxEdit hHhGbQsUyh;      // 子项；Tag 为周菜谱的日期范围
-        private DateEdit XkEGuJO2B0;          // 起始日期；Tag 为周菜谱的起始日期
-        private DateEdit yKpG7K8uqk;          // 截止日期；Tag 为周菜谱的截止日期
-        private GridControl hC6G0PuGpV;       // 微量营养素摄入量
-        private GridControl na0VZiaHZ3;       // 膳食结构
-        private GridControl Es8V3X1osx;       // 能量平衡情况：门店周菜谱
-        private GridControl kh6Vdk6nES;       // 调查人员
+        private ComboBoxEdit cboCategory;     // 统计类别
+        private ComboBoxEdit cboPeriod;       // 期间（按月、按日）
+        private ComboBoxEdit cboSubItem;      // 子项；Tag 为周菜谱的日期范围
+        private DateEdit dteStatisticFrom;    // 起始日期；Tag 为周菜谱的起始日期
+        private DateEdit dteStatisticTo;      // 截止日期；Tag 为周菜谱的截止日期
+        private GridControl gridMicronutrient;  // 微量营养素摄入量
+        private GridControl gridDietStructure;  // 膳食结构
+        private GridControl gridWeekMenu;     // 能量平衡情况：门店周菜谱
+        private GridControl gridSurveyor;     // 调查人员
         private GridView gridViewWM;          // 周菜谱（合并菜品、食品，就餐对象显示名称）
-        private GridColumn pEWVSN5Car;        // 菜品
-        private GridColumn VYJVsrol2A;        // 食品
-        private GridColumn cBeVcC0fYr;        // 就餐对象
-        private PanelControl exvVLJrbcP;      // 门店周菜谱（仅能量平衡情况类显示）
-        private PopupContainerEdit oUxVaFjfjW;
+        private GridColumn colDish;           // 菜品
+        private GridColumn colFood;           // 食品
+        private GridColumn colDiner;          // 就餐对象
+        private PanelControl pnlWeekMenu;     // 门店周菜谱（仅能量平衡情况类显示）
+        private PopupContainerEdit ppcWeekMenu;
         private PopupContainerControl popupWeekMenu;
-        private TextEdit cT5VoFZrjb;          // 门店编号
-        private CheckEdit gA4VRtLaEE;         // 按周
-        private RadioGroup vGqVJwdZJn;        // 本周、上周、下周
-        private CheckEdit lAZVTKlwmV;         // 选择日期
-        private DateEdit MdbV2KXCuJ;
-        private DateEdit sCLV5eqcfq;
+        private TextEdit txtShopCode;         // 门店编号
+        private CheckEdit chkByWeek;          // 按周
+        private RadioGroup rgWeek;            // 本周、上周、下周
+        private CheckEdit chkByDate;          // 选择日期
+        private DateEdit dteWeekMenuFrom;
+        private DateEdit dteWeekMenuTo;
         private SimpleButton btnWeekMenuOk;
         private SimpleButton btnWeekMenuCancel;
         private SimpleButton btnPrintStatistic;
-        private string UVsHR5Tt4f;            // 统计的指标（编码,项目;…）
-        private string uK9HJ5kSJO;            // 期间方式
-        private string a5sHT6bPJU;            // 周菜谱的门店代码
+        private string statisticTargets;      // 统计的指标（编码,项目;…）
+        private string periodMode;            // 期间方式
+        private string shopCode;              // 周菜谱的门店代码
         #endregion
 
         #region 采购统计
@@ -174,11 +174,11 @@ namespace Fenroza.Community.Win
         private DateEdit DtpQueryBeginDate;
         private DateEdit DtpQueryEndDate;
         private SimpleButton btnSelectConfirm;
-        private PopupContainerEdit popupContainerEdit1;
+        private PopupContainerEdit ppcSupplier;
         private PopupContainerControl popupSupplier;
-        private ComboBoxEdit comboBoxEdit1;   // 制单及报送单位
-        private DateEdit DropCommuntiy;
-        private DateEdit DropFoodcg;
+        private ComboBoxEdit cboSupplierUnit;  // 制单及报送单位
+        private DateEdit dteSupplierFrom;
+        private DateEdit dteSupplierTo;
         private GridControl gridFoodcgSum;
         private GridView gridViewFoodcgSum;
         private GridControl gridGcdcSum;
@@ -231,74 +231,74 @@ namespace Fenroza.Community.Win
             }
 
             // 营养统计
-            BrCGdWel41 = new ComboBoxEdit { Location = new Point(64, 4), Size = new Size(130, 21) };
-            BrCGdWel41.Properties.Items.AddRange(new object[] { "微量营养素摄入量类", "膳食结构类", "能量平衡情况类", "调查人员类" });
-            BrCGdWel41.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
-            BrCGdWel41.SelectedIndexChanged += new EventHandler(OnConditionSelectionChange);
-            aLMGNsaSvf = new ComboBoxEdit { Location = new Point(240, 4), Size = new Size(70, 21) };
-            aLMGNsaSvf.Properties.Items.AddRange(new object[] { "按月", "按日" });
-            aLMGNsaSvf.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
-            aLMGNsaSvf.SelectedIndexChanged += new EventHandler(PeriodType_SelectedIndexChanged);
-            hHhGbQsUyh = new ComboBoxEdit { Location = new Point(356, 4), Size = new Size(110, 21) };
-            hHhGbQsUyh.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
-            XkEGuJO2B0 = new DateEdit { Location = new Point(512, 4), Size = new Size(100, 21) };
-            yKpG7K8uqk = new DateEdit { Location = new Point(630, 4), Size = new Size(100, 21) };
+            cboCategory = new ComboBoxEdit { Location = new Point(64, 4), Size = new Size(130, 21) };
+            cboCategory.Properties.Items.AddRange(new object[] { "微量营养素摄入量类", "膳食结构类", "能量平衡情况类", "调查人员类" });
+            cboCategory.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
+            cboCategory.SelectedIndexChanged += new EventHandler(OnConditionSelectionChange);
+            cboPeriod = new ComboBoxEdit { Location = new Point(240, 4), Size = new Size(70, 21) };
+            cboPeriod.Properties.Items.AddRange(new object[] { "按月", "按日" });
+            cboPeriod.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
+            cboPeriod.SelectedIndexChanged += new EventHandler(PeriodType_SelectedIndexChanged);
+            cboSubItem = new ComboBoxEdit { Location = new Point(356, 4), Size = new Size(110, 21) };
+            cboSubItem.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
+            dteStatisticFrom = new DateEdit { Location = new Point(512, 4), Size = new Size(100, 21) };
+            dteStatisticTo = new DateEdit { Location = new Point(630, 4), Size = new Size(100, 21) };
             btnPrintStatistic = new SimpleButton { Text = "打印", Location = new Point(740, 3), Size = new Size(60, 23) };
             btnPrintStatistic.Click += new EventHandler(btnPrintStatistic_Click);
 
-            exvVLJrbcP = new PanelControl { Location = new Point(806, 2), Size = new Size(200, 25), Visible = false };
-            exvVLJrbcP.BorderStyle = BorderStyles.NoBorder;
-            oUxVaFjfjW = new PopupContainerEdit { Location = new Point(64, 2), Size = new Size(130, 21) };
-            exvVLJrbcP.Controls.AddRange(new Control[] { new LabelControl { Text = "门店周菜谱", Location = new Point(0, 5) }, oUxVaFjfjW });
+            pnlWeekMenu = new PanelControl { Location = new Point(806, 2), Size = new Size(200, 25), Visible = false };
+            pnlWeekMenu.BorderStyle = BorderStyles.NoBorder;
+            ppcWeekMenu = new PopupContainerEdit { Location = new Point(64, 2), Size = new Size(130, 21) };
+            pnlWeekMenu.Controls.AddRange(new Control[] { new LabelControl { Text = "门店周菜谱", Location = new Point(0, 5) }, ppcWeekMenu });
             popupWeekMenu = new PopupContainerControl { Size = new Size(300, 150) };
-            cT5VoFZrjb = new TextEdit { Location = new Point(70, 6), Size = new Size(120, 21) };
-            gA4VRtLaEE = new CheckEdit { Location = new Point(6, 34), Size = new Size(60, 19) };
-            gA4VRtLaEE.Properties.Caption = "按周";
-            vGqVJwdZJn = new RadioGroup { Location = new Point(70, 30), Size = new Size(220, 26) };
-            vGqVJwdZJn.Properties.Items.AddRange(new RadioGroupItem[] {
+            txtShopCode = new TextEdit { Location = new Point(70, 6), Size = new Size(120, 21) };
+            chkByWeek = new CheckEdit { Location = new Point(6, 34), Size = new Size(60, 19) };
+            chkByWeek.Properties.Caption = "按周";
+            rgWeek = new RadioGroup { Location = new Point(70, 30), Size = new Size(220, 26) };
+            rgWeek.Properties.Items.AddRange(new RadioGroupItem[] {
                 new RadioGroupItem("本周", "本周"), new RadioGroupItem("上周", "上周"), new RadioGroupItem("下周", "下周") });
-            vGqVJwdZJn.SelectedIndex = 0;
-            lAZVTKlwmV = new CheckEdit { Location = new Point(6, 64), Size = new Size(80, 19) };
-            lAZVTKlwmV.Properties.Caption = "选择日期";
-            MdbV2KXCuJ = new DateEdit { Location = new Point(90, 62), Size = new Size(90, 21) };
-            sCLV5eqcfq = new DateEdit { Location = new Point(200, 62), Size = new Size(90, 21) };
+            rgWeek.SelectedIndex = 0;
+            chkByDate = new CheckEdit { Location = new Point(6, 64), Size = new Size(80, 19) };
+            chkByDate.Properties.Caption = "选择日期";
+            dteWeekMenuFrom = new DateEdit { Location = new Point(90, 62), Size = new Size(90, 21) };
+            dteWeekMenuTo = new DateEdit { Location = new Point(200, 62), Size = new Size(90, 21) };
             btnWeekMenuOk = new SimpleButton { Text = "确定", Location = new Point(150, 100), Size = new Size(60, 23) };
             btnWeekMenuCancel = new SimpleButton { Text = "取消", Location = new Point(220, 100), Size = new Size(60, 23) };
-            gA4VRtLaEE.CheckedChanged += new EventHandler(chkByWeek_CheckedChanged);
-            lAZVTKlwmV.CheckedChanged += new EventHandler(chkByDate_CheckedChanged);
+            chkByWeek.CheckedChanged += new EventHandler(chkByWeek_CheckedChanged);
+            chkByDate.CheckedChanged += new EventHandler(chkByDate_CheckedChanged);
             btnWeekMenuOk.Click += new EventHandler(btnWeekMenuOk_Click);
             btnWeekMenuCancel.Click += new EventHandler(btnWeekMenuCancel_Click);
-            popupWeekMenu.Controls.AddRange(new Control[] { new LabelControl { Text = "门店编号", Location = new Point(6, 9) }, cT5VoFZrjb,
-                gA4VRtLaEE, vGqVJwdZJn, lAZVTKlwmV, MdbV2KXCuJ, new LabelControl { Text = "至", Location = new Point(184, 65) }, sCLV5eqcfq,
+            popupWeekMenu.Controls.AddRange(new Control[] { new LabelControl { Text = "门店编号", Location = new Point(6, 9) }, txtShopCode,
+                chkByWeek, rgWeek, chkByDate, dteWeekMenuFrom, new LabelControl { Text = "至", Location = new Point(184, 65) }, dteWeekMenuTo,
                 btnWeekMenuOk, btnWeekMenuCancel });
-            oUxVaFjfjW.Properties.PopupControl = popupWeekMenu;
+            ppcWeekMenu.Properties.PopupControl = popupWeekMenu;
 
             Panel statisticGrids = new Panel { Location = new Point(0, 32), Size = new Size(pageStatistic.Width, pageStatistic.Height - 32) };
             statisticGrids.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-            hC6G0PuGpV = new GridControl { Dock = DockStyle.Fill };
-            na0VZiaHZ3 = new GridControl { Visible = false };
-            kh6Vdk6nES = new GridControl { Visible = false };
-            Es8V3X1osx = new GridControl { Visible = false };
-            gridViewWM = new GridView { GridControl = Es8V3X1osx };
+            gridMicronutrient = new GridControl { Dock = DockStyle.Fill };
+            gridDietStructure = new GridControl { Visible = false };
+            gridSurveyor = new GridControl { Visible = false };
+            gridWeekMenu = new GridControl { Visible = false };
+            gridViewWM = new GridView { GridControl = gridWeekMenu };
             gridViewWM.OptionsView.AllowCellMerge = true;
             gridViewWM.OptionsBehavior.Editable = false;
-            pEWVSN5Car = new GridColumn { Caption = "菜品", FieldName = "cpmc", Visible = true, VisibleIndex = 2 };
-            VYJVsrol2A = new GridColumn { Caption = "食品", FieldName = "spmc", Visible = true, VisibleIndex = 4 };
-            cBeVcC0fYr = new GridColumn { Caption = "就餐对象", FieldName = "kfts_dm", Visible = true, VisibleIndex = 1 };
+            colDish = new GridColumn { Caption = "菜品", FieldName = "cpmc", Visible = true, VisibleIndex = 2 };
+            colFood = new GridColumn { Caption = "食品", FieldName = "spmc", Visible = true, VisibleIndex = 4 };
+            colDiner = new GridColumn { Caption = "就餐对象", FieldName = "kfts_dm", Visible = true, VisibleIndex = 1 };
             gridViewWM.Columns.AddRange(new GridColumn[] {
-                new GridColumn { Caption = "日期", FieldName = "menudate", Visible = true, VisibleIndex = 0 }, cBeVcC0fYr, pEWVSN5Car,
-                new GridColumn { Caption = "餐次", FieldName = "detail_mc", Visible = true, VisibleIndex = 3 }, VYJVsrol2A,
+                new GridColumn { Caption = "日期", FieldName = "menudate", Visible = true, VisibleIndex = 0 }, colDiner, colDish,
+                new GridColumn { Caption = "餐次", FieldName = "detail_mc", Visible = true, VisibleIndex = 3 }, colFood,
                 new GridColumn { Caption = "用量(克/500人)", FieldName = "Quantity", Visible = true, VisibleIndex = 5 } });
             gridViewWM.CellMerge += new CellMergeEventHandler(gridViewWM_CellMerge);
             gridViewWM.CustomColumnDisplayText += new DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventHandler(gridViewWM_CustomColumnDisplayText);
-            Es8V3X1osx.MainView = gridViewWM;
-            statisticGrids.Controls.AddRange(new Control[] { hC6G0PuGpV, na0VZiaHZ3, Es8V3X1osx, kh6Vdk6nES });
+            gridWeekMenu.MainView = gridViewWM;
+            statisticGrids.Controls.AddRange(new Control[] { gridMicronutrient, gridDietStructure, gridWeekMenu, gridSurveyor });
             pageStatistic.Controls.AddRange(new Control[] {
-                new LabelControl { Text = "统计类别", Location = new Point(8, 7) }, BrCGdWel41,
-                new LabelControl { Text = "期间", Location = new Point(208, 7) }, aLMGNsaSvf,
-                new LabelControl { Text = "子项", Location = new Point(322, 7) }, hHhGbQsUyh,
-                new LabelControl { Text = "日期", Location = new Point(478, 7) }, XkEGuJO2B0,
-                new LabelControl { Text = "至", Location = new Point(616, 7) }, yKpG7K8uqk, btnPrintStatistic, exvVLJrbcP, statisticGrids, popupWeekMenu });
+                new LabelControl { Text = "统计类别", Location = new Point(8, 7) }, cboCategory,
+                new LabelControl { Text = "期间", Location = new Point(208, 7) }, cboPeriod,
+                new LabelControl { Text = "子项", Location = new Point(322, 7) }, cboSubItem,
+                new LabelControl { Text = "日期", Location = new Point(478, 7) }, dteStatisticFrom,
+                new LabelControl { Text = "至", Location = new Point(616, 7) }, dteStatisticTo, btnPrintStatistic, pnlWeekMenu, statisticGrids, popupWeekMenu });
 
             // 采购统计
             cboStatisticObject = new ComboBoxEdit { Location = new Point(64, 4), Size = new Size(130, 21) };
@@ -312,15 +312,15 @@ namespace Fenroza.Community.Win
             DtpQueryEndDate = new DateEdit { Location = new Point(490, 4), Size = new Size(100, 21) };
             btnSelectConfirm = new SimpleButton { Text = "统计", Location = new Point(600, 3), Size = new Size(60, 23) };
             btnSelectConfirm.Click += new EventHandler(btnSelect_ConfirmClick);
-            popupContainerEdit1 = new PopupContainerEdit { Location = new Point(730, 4), Size = new Size(150, 21) };
+            ppcSupplier = new PopupContainerEdit { Location = new Point(730, 4), Size = new Size(150, 21) };
             popupSupplier = new PopupContainerControl { Size = new Size(260, 100) };
-            comboBoxEdit1 = new ComboBoxEdit { Location = new Point(80, 6), Size = new Size(170, 21) };
-            DropCommuntiy = new DateEdit { Location = new Point(80, 36), Size = new Size(90, 21) };
-            DropFoodcg = new DateEdit { Location = new Point(80, 66), Size = new Size(90, 21) };
-            popupSupplier.Controls.AddRange(new Control[] { new LabelControl { Text = "制单单位", Location = new Point(6, 9) }, comboBoxEdit1,
-                new LabelControl { Text = "起始日期", Location = new Point(6, 39) }, DropCommuntiy,
-                new LabelControl { Text = "截止日期", Location = new Point(6, 69) }, DropFoodcg });
-            popupContainerEdit1.Properties.PopupControl = popupSupplier;
+            cboSupplierUnit = new ComboBoxEdit { Location = new Point(80, 6), Size = new Size(170, 21) };
+            dteSupplierFrom = new DateEdit { Location = new Point(80, 36), Size = new Size(90, 21) };
+            dteSupplierTo = new DateEdit { Location = new Point(80, 66), Size = new Size(90, 21) };
+            popupSupplier.Controls.AddRange(new Control[] { new LabelControl { Text = "制单单位", Location = new Point(6, 9) }, cboSupplierUnit,
+                new LabelControl { Text = "起始日期", Location = new Point(6, 39) }, dteSupplierFrom,
+                new LabelControl { Text = "截止日期", Location = new Point(6, 69) }, dteSupplierTo });
+            ppcSupplier.Properties.PopupControl = popupSupplier;
             groupControl = new GroupControl { Text = "采购统计", Location = new Point(0, 32), Size = new Size(pagePurchase.Width, pagePurchase.Height - 32) };
             groupControl.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             string[,] purchaseColumns = { { "AH_VISITNAME", "单位名称" }, { "AH_VISITNUMBER", "单位编号" }, { "FoodCG", "食物" }, { "GOC_Name", "规格" },
@@ -347,7 +347,7 @@ namespace Fenroza.Community.Win
                 new LabelControl { Text = "统计对象", Location = new Point(8, 7) }, cboStatisticObject, rgQueryProp,
                 new LabelControl { Text = "日期", Location = new Point(336, 7) }, DtpQueryBeginDate,
                 new LabelControl { Text = "至", Location = new Point(474, 7) }, DtpQueryEndDate, btnSelectConfirm,
-                new LabelControl { Text = "供应商", Location = new Point(684, 7) }, popupContainerEdit1, groupControl, popupSupplier });
+                new LabelControl { Text = "供应商", Location = new Point(684, 7) }, ppcSupplier, groupControl, popupSupplier });
 
             // 膳食评价：人员在日期范围内的食物，合理膳食评价
             cboPerson = new ComboBoxEdit { Location = new Point(48, 4), Size = new Size(120, 21) };
@@ -370,8 +370,8 @@ namespace Fenroza.Community.Win
             tabFamilies.BringToFront();
 
             // 日期按 年-月-日 显示，与保存及查询条件中的日期一致
-            foreach (DateEdit date in new DateEdit[] { XkEGuJO2B0, yKpG7K8uqk, MdbV2KXCuJ, sCLV5eqcfq, DtpQueryBeginDate, DtpQueryEndDate,
-                DropCommuntiy, DropFoodcg, dateFrom, dateTo })
+            foreach (DateEdit date in new DateEdit[] { dteStatisticFrom, dteStatisticTo, dteWeekMenuFrom, dteWeekMenuTo, DtpQueryBeginDate, DtpQueryEndDate,
+                dteSupplierFrom, dteSupplierTo, dateFrom, dateTo })
                 date.Properties.DisplayFormat.FormatString = "yyyy-MM-dd";
         }
 

@@ -24,9 +24,9 @@ namespace Fenroza.Community.Win
                 CreateWaitDialog();
 
                 //打印个人统计
-                if (UVsHR5Tt4f == GetLang("220078"))
+                if (statisticTargets == GetLang("220078"))
                 {
-                    DataTable dt = this.hC6G0PuGpV.DataSource as DataTable;
+                    DataTable dt = this.gridMicronutrient.DataSource as DataTable;
                     if (dt == null || dt.Rows.Count < 1)
                     {
                         CloseWaitDialog();
@@ -37,13 +37,13 @@ namespace Fenroza.Community.Win
                     //弹出打印窗口
                     XtraDetailReport cr = new XtraDetailReport();
                     cr.dt = dt;
-                    cr.date = this.hHhGbQsUyh.Text.ToString() + GetLang("220104") + this.XkEGuJO2B0.Text.ToString() + GetLang("220112") + this.yKpG7K8uqk.Text.ToString();
-                    cr.CgOrJc = UVsHR5Tt4f;
+                    cr.date = this.cboSubItem.Text.ToString() + GetLang("220104") + this.dteStatisticFrom.Text.ToString() + GetLang("220112") + this.dteStatisticTo.Text.ToString();
+                    cr.CgOrJc = statisticTargets;
                     cr.mx = GetLang("220120");
-                    cr.mx += uK9HJ5kSJO == GetLang("220134") ? GetLang("220150") : GetLang("220142");
-                    if (uK9HJ5kSJO == GetLang("220158"))
+                    cr.mx += periodMode == GetLang("220134") ? GetLang("220150") : GetLang("220142");
+                    if (periodMode == GetLang("220158"))
                         cr.Landscape = false;
-                    cr.MxOrHz = uK9HJ5kSJO;
+                    cr.MxOrHz = periodMode;
                     RibbonFormReport rep = new RibbonFormReport();
                     rep.ReportTitle = GlobalHelper.Get(GetLang("220166"));
                     rep.Text = GetLang("220180");
@@ -53,9 +53,9 @@ namespace Fenroza.Community.Win
                     rep.ShowDialog();
                 }
                 //打印门店统计
-                else if (UVsHR5Tt4f == GetLang("220208"))
+                else if (statisticTargets == GetLang("220208"))
                 {
-                    DataTable dt = this.na0VZiaHZ3.DataSource as DataTable;
+                    DataTable dt = this.gridDietStructure.DataSource as DataTable;
                     if (dt == null || dt.Rows.Count < 1)
                     {
                         CloseWaitDialog();
@@ -66,13 +66,13 @@ namespace Fenroza.Community.Win
                     //弹出打印窗口
                     XtraDetailReport cr = new XtraDetailReport();
                     cr.dt = dt;
-                    cr.date = this.hHhGbQsUyh.Text.ToString() + GetLang("220234") + this.XkEGuJO2B0.Text.ToString() + GetLang("220242") + this.yKpG7K8uqk.Text.ToString();
-                    cr.CgOrJc = UVsHR5Tt4f;
+                    cr.date = this.cboSubItem.Text.ToString() + GetLang("220234") + this.dteStatisticFrom.Text.ToString() + GetLang("220242") + this.dteStatisticTo.Text.ToString();
+                    cr.CgOrJc = statisticTargets;
                     cr.mx = GetLang("220250");
-                    cr.mx += uK9HJ5kSJO == GetLang("220264") ? GetLang("220280") : GetLang("220272");
-                    if (uK9HJ5kSJO == GetLang("220288"))
+                    cr.mx += periodMode == GetLang("220264") ? GetLang("220280") : GetLang("220272");
+                    if (periodMode == GetLang("220288"))
                         cr.Landscape = false;
-                    cr.MxOrHz = uK9HJ5kSJO;
+                    cr.MxOrHz = periodMode;
                     RibbonFormReport rep = new RibbonFormReport();
                     rep.ReportTitle = GlobalHelper.Get(GetLang("220296"));
                     rep.Text = GetLang("220310");
@@ -82,16 +82,16 @@ namespace Fenroza.Community.Win
                     rep.ShowDialog();
                 }
                 //食谱查询打印菜谱循环月计划
-                else if (UVsHR5Tt4f == GetLang("220338"))
+                else if (statisticTargets == GetLang("220338"))
                 {
 
-                    if (this.Es8V3X1osx.DataSource == null)
+                    if (this.gridWeekMenu.DataSource == null)
                     {
                         CloseWaitDialog();
                         MessageHelper.Show(GetLang("220346"));
                         return;
                     }
-                    DataTable dt = (this.Es8V3X1osx.DataSource as DataTable).Copy();
+                    DataTable dt = (this.gridWeekMenu.DataSource as DataTable).Copy();
 
                     if (dt == null || dt.Rows.Count < 1)
                     {
@@ -114,10 +114,10 @@ namespace Fenroza.Community.Win
                     
                     cr.dt = dt;
                     cr.CgOrJc = GetLang("220568"); 
-                    if (hHhGbQsUyh.Tag != null && hHhGbQsUyh.Tag.ToString().Trim() != "")
+                    if (cboSubItem.Tag != null && cboSubItem.Tag.ToString().Trim() != "")
                     {
-                        cr.date = GetLang("220584") + XkEGuJO2B0.Tag.ToString() + GetLang("220600") + yKpG7K8uqk.Tag.ToString();
-                        cr.dateForExport = GetLang("220610") + XkEGuJO2B0.Tag.ToString() + GetLang("220626") + yKpG7K8uqk.Tag.ToString();
+                        cr.date = GetLang("220584") + dteStatisticFrom.Tag.ToString() + GetLang("220600") + dteStatisticTo.Tag.ToString();
+                        cr.dateForExport = GetLang("220610") + dteStatisticFrom.Tag.ToString() + GetLang("220626") + dteStatisticTo.Tag.ToString();
                     }
                     cr.Landscape=false;
                     RibbonFormReport rep = new RibbonFormReport();
@@ -130,11 +130,11 @@ namespace Fenroza.Community.Win
 
                 }
                 //点菜统计打印
-                else if (UVsHR5Tt4f == GetLang("220678"))
+                else if (statisticTargets == GetLang("220678"))
                 {
                     DataTable dt ;
 
-                    dt = (kh6Vdk6nES.DataSource as DataTable).Copy();
+                    dt = (gridSurveyor.DataSource as DataTable).Copy();
 
                       if (dt == null || dt.Rows.Count < 1)
                     {
@@ -147,11 +147,11 @@ namespace Fenroza.Community.Win
 
                     cr.dt = dt;
                     cr.CgOrJc = GetLang("220712"); 
-                    cr.MxOrHz = uK9HJ5kSJO;
+                    cr.MxOrHz = periodMode;
                     cr.mx = GetLang("220734");
-                    cr.mx += uK9HJ5kSJO == GetLang("220748") ? GetLang("220764") : GetLang("220756");
-                    cr.date = this.hHhGbQsUyh.Text.ToString() + GetLang("220772") + this.XkEGuJO2B0.Text.ToString() + GetLang("220782") + this.yKpG7K8uqk.Text.ToString(); 
-                    if (uK9HJ5kSJO == GetLang("220792"))
+                    cr.mx += periodMode == GetLang("220748") ? GetLang("220764") : GetLang("220756");
+                    cr.date = this.cboSubItem.Text.ToString() + GetLang("220772") + this.dteStatisticFrom.Text.ToString() + GetLang("220782") + this.dteStatisticTo.Text.ToString(); 
+                    if (periodMode == GetLang("220792"))
                         cr.Landscape = false;
                     RibbonFormReport rep = new RibbonFormReport();
                     rep.ReportTitle = GlobalHelper.Get(GetLang("220800"));
@@ -214,9 +214,9 @@ namespace Fenroza.Community.Win
             {
                 int i1 = w.RowHandle1;
                 int i2 = w.RowHandle2;
-                DataTable dts = Es8V3X1osx.DataSource as DataTable;
+                DataTable dts = gridWeekMenu.DataSource as DataTable;
 
-                if (w.Column == this.pEWVSN5Car)
+                if (w.Column == this.colDish)
                 {
                     if (dts.Rows[i1]["cpmc"].ToString().Trim() != dts.Rows[i2]["cpmc"].ToString().Trim()
                         || dts.Rows[i1]["detail_dm"].ToString().Trim() != dts.Rows[i2]["detail_dm"].ToString().Trim())
@@ -230,7 +230,7 @@ namespace Fenroza.Community.Win
 
                 }
 
-                if (w.Column == this.VYJVsrol2A)
+                if (w.Column == this.colFood)
                 {
                     if (dts.Rows[i1]["spmc"].ToString().Trim() != dts.Rows[i2]["spmc"].ToString().Trim())
                     {
@@ -254,34 +254,34 @@ namespace Fenroza.Community.Win
             try
             {
 
-                if (this.cT5VoFZrjb.Text.Trim().ToString() == "")
+                if (this.txtShopCode.Text.Trim().ToString() == "")
                 {
                     MessageHelper.Show(GetLang("221222"));
                     return;
                 }
-                string xmdm = this.cT5VoFZrjb.Text.Trim().ToString();
+                string xmdm = this.txtShopCode.Text.Trim().ToString();
                 DataTable Ff = CommunityHelper.GetCollectObjectMaster(GetLang("221236")+xmdm.Replace("'", "''")+GetLang("221268")+GlobalHelper.UserUnitCode+GetLang("221306"));
                 string Fdm = Ff.Rows[0]["dlddh"].ToString();
                 DateTime st1 = default(DateTime), st2 = default(DateTime); int checkid;
-                if (this.gA4VRtLaEE.CheckState == CheckState.Checked)//本周|上周|下周
+                if (this.chkByWeek.CheckState == CheckState.Checked)//本周|上周|下周
                 {
-                   checkid = this.vGqVJwdZJn.SelectedIndex;
+                   checkid = this.rgWeek.SelectedIndex;
 
-                    if (this.vGqVJwdZJn.Properties.Items[checkid].Value.ToString() == GetLang("221360"))//本周
+                    if (this.rgWeek.Properties.Items[checkid].Value.ToString() == GetLang("221360"))//本周
                     {
                         st1 = DateTime.Now.AddDays(1 - Convert.ToInt16(System.DateTime.Now.DayOfWeek.ToString(GetLang("221372"))));
                         if (DateTime.Now.DayOfWeek.ToString(GetLang("221378")) == GetLang("221384"))
                             st1 = DateTime.Now.AddDays(-6);
                         st2 = st1.AddDays(6);
                     }
-                    else if (this.vGqVJwdZJn.Properties.Items[checkid].Value.ToString() == GetLang("221390"))//上周
+                    else if (this.rgWeek.Properties.Items[checkid].Value.ToString() == GetLang("221390"))//上周
                     {
                         st1 = DateTime.Now.AddDays(1 - Convert.ToInt16(System.DateTime.Now.DayOfWeek.ToString(GetLang("221402")))-7);
                         if (DateTime.Now.DayOfWeek.ToString(GetLang("221408")) == GetLang("221414"))
                             st1 = DateTime.Now.AddDays(-13);
                         st2 = st1.AddDays(6);
                     }
-                    else if (this.vGqVJwdZJn.Properties.Items[checkid].Value.ToString() == GetLang("221420"))//下周
+                    else if (this.rgWeek.Properties.Items[checkid].Value.ToString() == GetLang("221420"))//下周
                     {
                         st1 = DateTime.Now.AddDays(1 - Convert.ToInt16(System.DateTime.Now.DayOfWeek.ToString(GetLang("221432")))+7);
                         if (DateTime.Now.DayOfWeek.ToString(GetLang("221438")) == GetLang("221444"))
@@ -289,15 +289,15 @@ namespace Fenroza.Community.Win
                         st2 = st1.AddDays(6);
                     }
                 }
-                else if (this.lAZVTKlwmV.CheckState == CheckState.Checked)//选择日期
+                else if (this.chkByDate.CheckState == CheckState.Checked)//选择日期
                 {
-                    if (this.MdbV2KXCuJ.Text.Trim().ToString() == "" || this.sCLV5eqcfq.Text.Trim().ToString() == "")
+                    if (this.dteWeekMenuFrom.Text.Trim().ToString() == "" || this.dteWeekMenuTo.Text.Trim().ToString() == "")
                     {
                         MessageHelper.Show(GetLang("221450"));
                         return;
                     }
-                    st1 = DateTime.Parse(this.MdbV2KXCuJ.Text.Trim().ToString());
-                    st2 = DateTime.Parse(this.sCLV5eqcfq.Text.Trim().ToString());
+                    st1 = DateTime.Parse(this.dteWeekMenuFrom.Text.Trim().ToString());
+                    st2 = DateTime.Parse(this.dteWeekMenuTo.Text.Trim().ToString());
                 }
                 else
                 {
@@ -313,14 +313,14 @@ namespace Fenroza.Community.Win
                 {
                     da[GetLang("221750")] = GetCanci(da[GetLang("221782")].ToString(), 1);
                 }
-                Es8V3X1osx.DataSource = dtc;
-                XkEGuJO2B0.Tag = st1.ToShortDateString();
-                yKpG7K8uqk.Tag = st2.ToShortDateString();
-                hHhGbQsUyh.Tag = GetLang("221814") + XkEGuJO2B0.Tag.ToString() + GetLang("221830") + yKpG7K8uqk.Tag.ToString();
-                XkEGuJO2B0.Text = st1.ToShortDateString();
-                yKpG7K8uqk.Text = st2.ToShortDateString();
-                a5sHT6bPJU = Fdm;
-                this.oUxVaFjfjW.ClosePopup();
+                gridWeekMenu.DataSource = dtc;
+                dteStatisticFrom.Tag = st1.ToShortDateString();
+                dteStatisticTo.Tag = st2.ToShortDateString();
+                cboSubItem.Tag = GetLang("221814") + dteStatisticFrom.Tag.ToString() + GetLang("221830") + dteStatisticTo.Tag.ToString();
+                dteStatisticFrom.Text = st1.ToShortDateString();
+                dteStatisticTo.Text = st2.ToShortDateString();
+                shopCode = Fdm;
+                this.ppcWeekMenu.ClosePopup();
             }
             catch (Exception e)
             {
@@ -330,14 +330,14 @@ namespace Fenroza.Community.Win
         //下载选择日期
         private void chkByDate_CheckedChanged(object o, EventArgs w)
         {
-            if (lAZVTKlwmV.CheckState == CheckState.Checked)
-                gA4VRtLaEE.CheckState = CheckState.Unchecked;
+            if (chkByDate.CheckState == CheckState.Checked)
+                chkByWeek.CheckState = CheckState.Unchecked;
         }
         //下载选择本周
         private void chkByWeek_CheckedChanged(object o, EventArgs w)
         {
-            if (gA4VRtLaEE.CheckState == CheckState.Checked)
-                lAZVTKlwmV.CheckState = CheckState.Unchecked;
+            if (chkByWeek.CheckState == CheckState.Checked)
+                chkByDate.CheckState = CheckState.Unchecked;
         }
 
         //自定义列显示文本
@@ -345,10 +345,10 @@ namespace Fenroza.Community.Win
         {
             try
             {
-                if (w.Column == this.cBeVcC0fYr)
+                if (w.Column == this.colDiner)
                 {
                     int rowHandle = w.RowHandle;                  
-                    DataTable dtFcjh = this.Es8V3X1osx.DataSource as DataTable;
+                    DataTable dtFcjh = this.gridWeekMenu.DataSource as DataTable;
                     if (w.ListSourceRowIndex < 0) return;
                     string kfts_dm = dtFcjh.Rows[w.ListSourceRowIndex]["kfts_dm"].ToString();
                     DataTable jshj_dt = CommunityHelper.GetCollectObjectMaster(GetLang("221888")
@@ -365,7 +365,7 @@ namespace Fenroza.Community.Win
         //取消下载
         private void btnWeekMenuCancel_Click(object o, EventArgs w)
         {
-            this.oUxVaFjfjW.ClosePopup();
+            this.ppcWeekMenu.ClosePopup();
         }
 
       

@@ -16,8 +16,8 @@ namespace Fenroza.Community.Win
         {
             try
             {
-                if (popupContainerEdit1.IsPopupOpen)
-                    popupContainerEdit1.ClosePopup();
+                if (ppcSupplier.IsPopupOpen)
+                    ppcSupplier.ClosePopup();
                 string whereD = "a.AH_VISITUNIT = '" + GlobalHelper.UserUnitCode + "'";
                 if (groupControl.Text == "囤积统计")
                 {
@@ -225,13 +225,13 @@ namespace Fenroza.Community.Win
                         MessageHelper.Show("请先维护 制单及报送单位信息！");
                         return;
                     }
-                    comboBoxEdit1.Properties.Items.Clear();
+                    cboSupplierUnit.Properties.Items.Clear();
                     foreach (DataRow dr in dt.Rows)
-                        comboBoxEdit1.Properties.Items.Add(dr["EnterpriseName"].ToString());
-                    comboBoxEdit1.Text = comboBoxEdit1.Properties.Items[0].ToString();
-                    DropCommuntiy.Text = DateTime.Now.ToShortDateString();
-                    DropFoodcg.Text = DateTime.Now.ToShortDateString();
-                    popupContainerEdit1.ShowPopup();
+                        cboSupplierUnit.Properties.Items.Add(dr["EnterpriseName"].ToString());
+                    cboSupplierUnit.Text = cboSupplierUnit.Properties.Items[0].ToString();
+                    dteSupplierFrom.Text = DateTime.Now.ToShortDateString();
+                    dteSupplierTo.Text = DateTime.Now.ToShortDateString();
+                    ppcSupplier.ShowPopup();
                 }
                 else if (StatisticObject == "每日采购信息统计")
                 {

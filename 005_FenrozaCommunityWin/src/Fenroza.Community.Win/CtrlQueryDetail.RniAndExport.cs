@@ -161,13 +161,13 @@ namespace Fenroza.Community.Win
                 }
             }
 
-            if (UVsHR5Tt4f == "按年级")
+            if (statisticTargets == "按年级")
             {
-                exc.Cells[1, 1] = "营养摄入统计(" + hHhGbQsUyh.Text.ToString() + "年级," + XkEGuJO2B0.Text.ToString() + "-" + yKpG7K8uqk.Text.ToString();
+                exc.Cells[1, 1] = "营养摄入统计(" + cboSubItem.Text.ToString() + "年级," + dteStatisticFrom.Text.ToString() + "-" + dteStatisticTo.Text.ToString();
             }
             else
             {
-                exc.Cells[1, 1] = "营养摄入统计(" + hHhGbQsUyh.Text.ToString() + "个人," + XkEGuJO2B0.Text.ToString() + "-" + yKpG7K8uqk.Text.ToString();
+                exc.Cells[1, 1] = "营养摄入统计(" + cboSubItem.Text.ToString() + "个人," + dteStatisticFrom.Text.ToString() + "-" + dteStatisticTo.Text.ToString();
             }
             //写列名
             foreach (DataColumn col in dt.Columns)
@@ -231,13 +231,13 @@ namespace Fenroza.Community.Win
         private void PeriodType_SelectedIndexChanged(object sender, EventArgs e)
         {
             //等于按月
-            if (aLMGNsaSvf.Text.ToString() == "按月")
+            if (cboPeriod.Text.ToString() == "按月")
             {
-                uK9HJ5kSJO = "真空冷冻";
+                periodMode = "真空冷冻";
             }
             else
             {
-                uK9HJ5kSJO = "常温保鲜";
+                periodMode = "常温保鲜";
             }
 
             OnBtnQueryClick(null, null);

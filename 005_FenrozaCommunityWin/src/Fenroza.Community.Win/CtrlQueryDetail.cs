@@ -33,10 +33,10 @@ namespace Fenroza.Community.Win
         /// </summary>
         private void CtrlQueryDetailLoad(object sender, EventArgs e)
         {
-            XkEGuJO2B0.Text = DateTime.Now.ToString("yyyy-MM-dd");
-            yKpG7K8uqk.Text = DateTime.Now.ToString("yyyy-MM-dd");
-            BrCGdWel41.SelectedIndex = 0;
-            aLMGNsaSvf.SelectedIndex = 0;
+            dteStatisticFrom.Text = DateTime.Now.ToString("yyyy-MM-dd");
+            dteStatisticTo.Text = DateTime.Now.ToString("yyyy-MM-dd");
+            cboCategory.SelectedIndex = 0;
+            cboPeriod.SelectedIndex = 0;
         } 
         #endregion
 
@@ -46,90 +46,90 @@ namespace Fenroza.Community.Win
         /// </summary>
         private void OnConditionSelectionChange(object sender, EventArgs e)
         {
-            if (BrCGdWel41.Text.ToString() == "微量营养素摄入量类")
+            if (cboCategory.Text.ToString() == "微量营养素摄入量类")
             {
-                aLMGNsaSvf.Enabled = true;
-                hHhGbQsUyh.Enabled = true;
-                yKpG7K8uqk.Enabled = true;
-                XkEGuJO2B0.Enabled = true;
-                hC6G0PuGpV.Dock = DockStyle.Fill;
-                hC6G0PuGpV.Visible = true;
-                na0VZiaHZ3.Visible = false;
-                Es8V3X1osx.Visible = false;
-                kh6Vdk6nES.Visible = false;
-                Es8V3X1osx.Dock = DockStyle.None;
-                na0VZiaHZ3.Dock = DockStyle.None;
-                kh6Vdk6nES.Dock = DockStyle.None;
-                hHhGbQsUyh.Properties.Items.Clear();
-                hHhGbQsUyh.Properties.Items.Add("钙");
-                hHhGbQsUyh.Properties.Items.Add("铁");
-                UVsHR5Tt4f = "Target006,A22;Target007,A24";
-                exvVLJrbcP.Visible = false;
+                cboPeriod.Enabled = true;
+                cboSubItem.Enabled = true;
+                dteStatisticTo.Enabled = true;
+                dteStatisticFrom.Enabled = true;
+                gridMicronutrient.Dock = DockStyle.Fill;
+                gridMicronutrient.Visible = true;
+                gridDietStructure.Visible = false;
+                gridWeekMenu.Visible = false;
+                gridSurveyor.Visible = false;
+                gridWeekMenu.Dock = DockStyle.None;
+                gridDietStructure.Dock = DockStyle.None;
+                gridSurveyor.Dock = DockStyle.None;
+                cboSubItem.Properties.Items.Clear();
+                cboSubItem.Properties.Items.Add("钙");
+                cboSubItem.Properties.Items.Add("铁");
+                statisticTargets = "Target006,A22;Target007,A24";
+                pnlWeekMenu.Visible = false;
                 OnBtnQueryClick(null, null);
             }
-            else if (BrCGdWel41.Text.ToString() == "膳食结构类")
+            else if (cboCategory.Text.ToString() == "膳食结构类")
             {
-                aLMGNsaSvf.Enabled = true;
-                hHhGbQsUyh.Enabled = true;
-                yKpG7K8uqk.Enabled = true;
-                XkEGuJO2B0.Enabled = true;
-                na0VZiaHZ3.Dock = DockStyle.Fill;
-                na0VZiaHZ3.Visible = true;
-                hC6G0PuGpV.Visible = false;
-                Es8V3X1osx.Visible = false;
-                kh6Vdk6nES.Visible = false;
-                Es8V3X1osx.Dock = DockStyle.None;
-                hC6G0PuGpV.Dock = DockStyle.None;
-                kh6Vdk6nES.Dock = DockStyle.None;
-                hHhGbQsUyh.Properties.Items.Clear();
-                hHhGbQsUyh.Properties.Items.Add("合理");
-                hHhGbQsUyh.Properties.Items.Add("一般");
-                UVsHR5Tt4f = "Target008,A25";
-                exvVLJrbcP.Visible = false;
+                cboPeriod.Enabled = true;
+                cboSubItem.Enabled = true;
+                dteStatisticTo.Enabled = true;
+                dteStatisticFrom.Enabled = true;
+                gridDietStructure.Dock = DockStyle.Fill;
+                gridDietStructure.Visible = true;
+                gridMicronutrient.Visible = false;
+                gridWeekMenu.Visible = false;
+                gridSurveyor.Visible = false;
+                gridWeekMenu.Dock = DockStyle.None;
+                gridMicronutrient.Dock = DockStyle.None;
+                gridSurveyor.Dock = DockStyle.None;
+                cboSubItem.Properties.Items.Clear();
+                cboSubItem.Properties.Items.Add("合理");
+                cboSubItem.Properties.Items.Add("一般");
+                statisticTargets = "Target008,A25";
+                pnlWeekMenu.Visible = false;
                 OnBtnQueryClick(null, null);
             }
-            else if (BrCGdWel41.Text.ToString() == "能量平衡情况类")
+            else if (cboCategory.Text.ToString() == "能量平衡情况类")
             {
-                na0VZiaHZ3.Visible = false;
-                hC6G0PuGpV.Visible = false;
-                kh6Vdk6nES.Visible = false;
-                hC6G0PuGpV.Dock = DockStyle.None;
-                na0VZiaHZ3.Dock = DockStyle.None;
-                kh6Vdk6nES.Dock = DockStyle.None;
-                Es8V3X1osx.Visible = true;
-                Es8V3X1osx.Dock = DockStyle.Fill;
-                hHhGbQsUyh.Properties.Items.Clear();
-                hHhGbQsUyh.Properties.Items.Add("能量摄入不足");
-                UVsHR5Tt4f = "Target009,A25";
-                exvVLJrbcP.Visible = true;
-                aLMGNsaSvf.Enabled = false;
-                hHhGbQsUyh.Enabled = false;
-                XkEGuJO2B0.Enabled = false;
-                yKpG7K8uqk.Enabled = false;
+                gridDietStructure.Visible = false;
+                gridMicronutrient.Visible = false;
+                gridSurveyor.Visible = false;
+                gridMicronutrient.Dock = DockStyle.None;
+                gridDietStructure.Dock = DockStyle.None;
+                gridSurveyor.Dock = DockStyle.None;
+                gridWeekMenu.Visible = true;
+                gridWeekMenu.Dock = DockStyle.Fill;
+                cboSubItem.Properties.Items.Clear();
+                cboSubItem.Properties.Items.Add("能量摄入不足");
+                statisticTargets = "Target009,A25";
+                pnlWeekMenu.Visible = true;
+                cboPeriod.Enabled = false;
+                cboSubItem.Enabled = false;
+                dteStatisticFrom.Enabled = false;
+                dteStatisticTo.Enabled = false;
             }
-            else if (BrCGdWel41.Text.ToString() == "调查人员类")
+            else if (cboCategory.Text.ToString() == "调查人员类")
             {
-                aLMGNsaSvf.Enabled = true;
-                hHhGbQsUyh.Enabled = true;
-                yKpG7K8uqk.Enabled = true;
-                XkEGuJO2B0.Enabled = true;
-                hC6G0PuGpV.Dock = DockStyle.None;
-                hC6G0PuGpV.Visible = false;
-                na0VZiaHZ3.Visible = false;
-                Es8V3X1osx.Visible = false;
-                kh6Vdk6nES.Visible = true;
-                Es8V3X1osx.Dock = DockStyle.None;
-                na0VZiaHZ3.Dock = DockStyle.None;
-                kh6Vdk6nES.Dock = DockStyle.Fill;
-                hHhGbQsUyh.Properties.Items.Clear();
-                hHhGbQsUyh.Properties.Items.Add("社区人员统计");
-                hHhGbQsUyh.Properties.Items.Add("数据录入员统计");
-                hHhGbQsUyh.Text = hHhGbQsUyh.Properties.Items[0].ToString();
-                UVsHR5Tt4f = "Target010,A25";
-                exvVLJrbcP.Visible = false;
+                cboPeriod.Enabled = true;
+                cboSubItem.Enabled = true;
+                dteStatisticTo.Enabled = true;
+                dteStatisticFrom.Enabled = true;
+                gridMicronutrient.Dock = DockStyle.None;
+                gridMicronutrient.Visible = false;
+                gridDietStructure.Visible = false;
+                gridWeekMenu.Visible = false;
+                gridSurveyor.Visible = true;
+                gridWeekMenu.Dock = DockStyle.None;
+                gridDietStructure.Dock = DockStyle.None;
+                gridSurveyor.Dock = DockStyle.Fill;
+                cboSubItem.Properties.Items.Clear();
+                cboSubItem.Properties.Items.Add("社区人员统计");
+                cboSubItem.Properties.Items.Add("数据录入员统计");
+                cboSubItem.Text = cboSubItem.Properties.Items[0].ToString();
+                statisticTargets = "Target010,A25";
+                pnlWeekMenu.Visible = false;
                 OnBtnQueryClick(null, null);
             }
-            hHhGbQsUyh.Text = hHhGbQsUyh.Properties.Items[0].ToString();
+            cboSubItem.Text = cboSubItem.Properties.Items[0].ToString();
         } 
         #endregion
     }
