@@ -26,22 +26,22 @@ namespace Fenroza.Tests
             ListBoxControl foods = Get<ListBoxControl>(screen, "lstFoodNames");
             Assert.Equal(7, foods.Items.Count);
             foods.SelectedIndex = 3;
-            Call(screen, "ListBoxControl1_SelectedIndexChanged");
+            Call(screen, "lstFoodNames_DoubleClick");
             Type(screen, "txtFoodName", "米");
             Assert.Equal(1, foods.Items.Count);
             foods.SelectedIndex = 0;
-            Call(screen, "ListBoxControl1_SelectedIndexChanged");
-            Call(screen, "ListBoxControl1_SelectedIndexChanged");
+            Call(screen, "lstFoodNames_DoubleClick");
+            Call(screen, "lstFoodNames_DoubleClick");
             DataTable record = (DataTable)Get<GridControl>(screen, "gridFoodRecord").DataSource;
             Assert.Equal(new[] { "04002", "大米" }, Column(record, "FFoodName"));
             Assert.Equal(new[] { "04002", "01001" }, Column(record, "FInformationCode"));
 
-            Call(screen, "GridView2_FocusedRowChanged");
+            Call(screen, "viewFoodRecord_FocusedRowChanged");
             Assert.True(Get<GroupControl>(screen, "grpFoodClassTree").Visible);
             GridView cooking = Get<GridView>(screen, "foodListGridView");
             Assert.Equal(new[] { "蒸", "煮粥" }, Column((DataTable)Get<GridControl>(screen, "foodNameGrid").DataSource, "PauseCookingName"));
             cooking.FocusedRowHandle = 1;
-            Call(screen, "GridView5_DoubleClick");
+            Call(screen, "foodListGridView_DoubleClick");
             Assert.Equal("煮粥", record.Rows[1]["PauseCookingName"]);
             Assert.Equal("46", record.Rows[1]["EnergyKilocalorie"].ToString());
             Assert.Equal("1.1", record.Rows[1]["FProteinG"].ToString());
@@ -56,32 +56,32 @@ namespace Fenroza.Tests
             Fill(screen, "2026-12-10", "2026-12-10", "午餐");
             AddFood(screen, "米", 150, 200);
             AddFood(screen, "04002", 100, null);
-            Call(screen, "button3_Click");
+            Call(screen, "btnSave_Click");
             DataRow record = Assert.Single(CommunityHelper.GetDailyCG("").Select());
             Assert.Equal(new object[] { "2026-12-10", "2026-12-10", "午餐", "00101", "餐" },
                 new[] { record["食谱时间"], record["用餐时间"], record["备注"], record["UnitCode"], record["日膳食类型"] });
             Assert.Equal(new[] { "大米", "番茄" }, Column(CommunityHelper.GetDailyCGDetail(" where 父GUID='" + record["GUID"] + "' order by 序号"), "食物名称"));
             Assert.Equal(1, Get<GridView>(screen, "FT1FznMfyN").RowCount);
 
-            Call(screen, "button2_Click");
+            Call(screen, "btnAdd_Click");
             Assert.Equal(0, Detail(screen).Rows.Count);
             Type(screen, "riWvtUjMCR", "2026-12-01");
             Type(screen, "L3avYixp2x", "2026-12-31");
-            Call(screen, "button5_Click");
+            Call(screen, "btnQueryRecords_Click");
             Get<GridView>(screen, "FT1FznMfyN").FocusedRowHandle = 0;
-            Call(screen, "gridView2_RowClick");
+            Call(screen, "viewDailyList_RowClick");
             Assert.Equal(new[] { "大米", "番茄" }, Column(Detail(screen), "食物名称"));
             Assert.Equal("午餐", Get<TextEdit>(screen, "Dx5vFmOomh").Text);
             Assert.Equal("2026-12-10", Get<DateEdit>(screen, "qMVFloaDXG").Text);
 
             Get<GridView>(screen, "gVKFiX43ch").FocusedRowHandle = 0;
-            Call(screen, "button4_Click");
-            Call(screen, "button3_Click");
+            Call(screen, "btnClear_Click");
+            Call(screen, "btnSave_Click");
             Assert.Single(CommunityHelper.GetDailyCG("").Select());
             Assert.Equal(new[] { "番茄" }, Column(CommunityHelper.GetDailyCGDetail(" where 1=1"), "食物名称"));
 
             Answers.Enqueue(DialogResult.OK);
-            Call(screen, "button1_Click");
+            Call(screen, "btnDelete_Click");
             Assert.Equal(0, CommunityHelper.GetDailyCG("").Rows.Count);
             Assert.Equal(0, CommunityHelper.GetDailyCGDetail(" where 1=1").Rows.Count);
             Assert.Equal(new[] { "保存成功", "保存成功", "确认要删除？", "操作成功" }, Messages);
@@ -91,22 +91,22 @@ namespace Fenroza.Tests
         public void DailyRecord_IncompleteEarlyOverweightAndRepeatedRefused()
         {
             CtrlBase screen = Open<CtrlBase>("00209");
-            Call(screen, "button3_Click");
+            Call(screen, "btnSave_Click");
             Type(screen, "fuxFx9oYLj", "2026-12-09");
-            Call(screen, "button3_Click");
+            Call(screen, "btnSave_Click");
             Type(screen, "qMVFloaDXG", "2026-12-10");
-            Call(screen, "button3_Click");
+            Call(screen, "btnSave_Click");
             Type(screen, "Dx5vFmOomh", "晚餐");
-            Call(screen, "button3_Click");
+            Call(screen, "btnSave_Click");
             AddFood(screen, "米", 250, 200);
-            Call(screen, "button3_Click");
+            Call(screen, "btnSave_Click");
             Type(screen, "fuxFx9oYLj", "2026-12-10");
-            Call(screen, "button3_Click");
+            Call(screen, "btnSave_Click");
             Detail(screen).Rows[0]["入选食重"] = 200;
-            Call(screen, "button3_Click");
-            Call(screen, "button2_Click");
+            Call(screen, "btnSave_Click");
+            Call(screen, "btnAdd_Click");
             AddFood(screen, "番茄", 100, null);
-            Call(screen, "button3_Click");
+            Call(screen, "btnSave_Click");
             Assert.Equal(new[] { "请指定日期", "请指定食谱", "请提供备注内容", "请提供膳食内容", "就餐时间应大于食谱时间",
                 "第1行 食物的入选食重大于标准食重", "保存成功", "已存在此条膳食记录" }, Messages);
             Assert.Equal(1, CommunityHelper.GetDailyCG("").Rows.Count);
@@ -121,7 +121,7 @@ namespace Fenroza.Tests
             Detail(screen).Rows[0]["食重"] = 50;
             Detail(screen).Rows[0]["热量时点"] = 3;
             Detail(screen).Rows[1]["食重"] = 80;
-            Call(screen, "button6_Click");
+            Call(screen, "btnRecalcWeight_Click");
             Assert.Equal(new[] { "150", "80" }, Column(Detail(screen), "入选食重"));
             Assert.Equal("1", Detail(screen).Rows[1]["热量时点"].ToString());
 
@@ -139,9 +139,9 @@ namespace Fenroza.Tests
             Call(screen, "LoadRecipe_Click");
             Fill(screen, "2026-12-09", "2026-12-09", "早餐");
             AddFood(screen, "米", 120, 200);
-            Call(screen, "button3_Click");
+            Call(screen, "btnSave_Click");
 
-            Call(screen, "button2_Click");
+            Call(screen, "btnAdd_Click");
             Fill(screen, "2026-12-10", "2026-12-10", "早餐");
             AddFood(screen, "米", 30, 100);
             Call(screen, "LoadRecipe_Click");
@@ -160,8 +160,8 @@ namespace Fenroza.Tests
                 new object[] { "", "合计", 150, 140, "", 0, 0, 0, 0, 0 },
                 new object[] { "04001", "大白菜", 80, 75, "D", 0, 40, 60, 0, 0 });
             FileToChoose = workbook;
-            Call(screen, "BtnFoodImport_Click");
-            Call(screen, "BtnFoodImport_Click");
+            Call(screen, "btnImportExcel_Click");
+            Call(screen, "btnImportExcel_Click");
             DataTable food = (DataTable)Get<GridControl>(screen, "gcFood").DataSource;
             Assert.Equal(new[] { "大米", "大白菜" }, Column(food, "Foodname"));
             Assert.Equal(new[] { "300", "160" }, Column(food, "FoodQuantity"));
@@ -171,7 +171,7 @@ namespace Fenroza.Tests
             string exported = Path.Combine(Folder, "导出.xls");
             FileToChoose = exported;
             Answers.Enqueue(DialogResult.No);
-            Call(screen, "BtnExport_Click");
+            Call(screen, "btnExport_Click");
             using (FileStream file = File.OpenRead(exported))
             {
                 ISheet sheet = new HSSFWorkbook(file).GetSheetAt(0);
@@ -187,11 +187,11 @@ namespace Fenroza.Tests
         {
             CtrlBase screen = Open<CtrlBase>("00209");
             Type(screen, "dateEdit1", "2026-12-07");
-            Call(screen, "btnBrowseStudent_Click");
+            Call(screen, "btnBrowseWeekMenu_Click");
             GridView menus = Get<GridView>(screen, "viewAddableFood");
             Assert.Equal(new[] { "早餐", "午餐" }, Column((DataTable)Get<GridControl>(screen, "gridAddableFood").DataSource, "Meal"));
             menus.FocusedRowHandle = 1;
-            Call(screen, "gvStudentPeroid_DoubleClycle");
+            Call(screen, "btnViewDetails_Click");
             DataTable food = (DataTable)Get<GridControl>(screen, "gcFood").DataSource;
             Assert.Equal(new[] { "大米", "大白菜" }, Column(food, "Foodname"));
             Assert.Equal(new[] { "25000", "30000" }, Column(food, "FoodQuantity"));
@@ -199,7 +199,7 @@ namespace Fenroza.Tests
 
             Get<CheckEdit>(screen, "ceInGarden").Checked = true;
             menus.FocusedRowHandle = 0;
-            Call(screen, "gvStudentPeroid_DoubleClycle");
+            Call(screen, "btnViewDetails_Click");
             Assert.Equal(new[] { "大米", "大白菜", "小麦粉" }, Column(food, "Foodname"));
             Assert.Equal(new[] { "25000", "30000", "10000" }, Column(food, "FoodRealQuantity"));
             Assert.Equal(new[] { "是否追加当前食物记录？" }, Messages);
@@ -211,13 +211,13 @@ namespace Fenroza.Tests
             CtrlBase screen = Open<CtrlBase>("00209");
             Fill(screen, "2026-12-09", "2026-12-09", "早餐");
             AddFood(screen, "米", 100, 200);
-            Call(screen, "button3_Click");
-            Call(screen, "button2_Click");
+            Call(screen, "btnSave_Click");
+            Call(screen, "btnAdd_Click");
             Fill(screen, "2026-12-10", "2026-12-10", "午餐");
             AddFood(screen, "米", 100, 200);
-            Call(screen, "button3_Click");
+            Call(screen, "btnSave_Click");
             Answers.Enqueue(DialogResult.OK);
-            Call(screen, "button1_Click");
+            Call(screen, "btnDelete_Click");
             Assert.Equal("早餐", Assert.Single(CommunityHelper.GetDailyCG("").Select())["备注"]);
         }
 
@@ -226,13 +226,13 @@ namespace Fenroza.Tests
         {
             CtrlBase screen = Open<CtrlBase>("00209");
             Type(screen, "dateEdit1", "2026-12-07");
-            Call(screen, "btnBrowseStudent_Click");
+            Call(screen, "btnBrowseWeekMenu_Click");
             GridView menus = Get<GridView>(screen, "viewAddableFood");
             Get<CheckEdit>(screen, "ceInGarden").Checked = true;
             menus.FocusedRowHandle = 1;
-            Call(screen, "gvStudentPeroid_DoubleClycle");
+            Call(screen, "btnViewDetails_Click");
             menus.FocusedRowHandle = 0;
-            Call(screen, "gvStudentPeroid_DoubleClycle");
+            Call(screen, "btnViewDetails_Click");
             DataTable food = (DataTable)Get<GridControl>(screen, "gcFood").DataSource;
             Assert.Equal(new[] { "大米", "大白菜", "小麦粉" }, Column(food, "Foodname"));
             Assert.Equal(new[] { "25000", "30000", "10000" }, Column(food, "FoodRealQuantity"));
@@ -242,10 +242,10 @@ namespace Fenroza.Tests
         public void DailyRecord_Printed()
         {
             CtrlBase screen = Open<CtrlBase>("00209");
-            Call(screen, "btnReset_Click");
+            Call(screen, "btnPrint_Click");
             Fill(screen, "2026-12-10", "2026-12-10", "午餐");
             AddFood(screen, "米", 150, 200);
-            Call(screen, "btnReset_Click");
+            Call(screen, "btnPrint_Click");
             string printed = Assert.IsType<RibbonFormReport>(Assert.Single(Dialogs)).Controls["Report"].Text;
             Assert.Contains("1\t大米\t01001\t200\t150", printed);
             Assert.Equal(new[] { "无报表数据！" }, Messages);
@@ -263,7 +263,7 @@ namespace Fenroza.Tests
         private static void AddFood(CtrlBase screen, string search, double selected, double? standard)
         {
             Type(screen, "s0oF2RoTfN", search);
-            Call(screen, "button7_Click");
+            Call(screen, "btnSearchFood_Click");
             DataRow row = Detail(screen).Rows[Detail(screen).Rows.Count - 1];
             row["入选食重"] = selected == 0 ? (object)DBNull.Value : selected;
             row["标准食重"] = standard.HasValue ? (object)standard.Value : DBNull.Value;

@@ -152,9 +152,9 @@ namespace Fenroza.Tests
             // 每500人的用量按食堂 MC001 的早餐 200 人、午餐 250 人折算
             CtrlBase daily = Open<CtrlBase>("00209");
             Type(daily, "dateEdit1", "2026-12-14");
-            Call(daily, "btnBrowseStudent_Click");
+            Call(daily, "btnBrowseWeekMenu_Click");
             Get<GridView>(daily, "viewAddableFood").FocusedRowHandle = 0;
-            Call(daily, "gvStudentPeroid_DoubleClycle");
+            Call(daily, "btnViewDetails_Click");
             DataTable food = Grid(daily, "gcFood");
             Assert.Equal(2, food.Rows.Count);
             Assert.Equal("10000", food.Select("Foodname = '小麦粉'")[0]["FoodQuantity"].ToString());

@@ -187,8 +187,8 @@ namespace Fenroza.Community.Win
 			this.foodListGridView.OptionsCustomization.AllowFilter = false;
 			this.foodListGridView.OptionsCustomization.AllowSort = false;
 			this.foodListGridView.OptionsView.ShowGroupPanel = false;
-			this.foodListGridView.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.GridView5_KeyPress);
-			this.foodListGridView.DoubleClick += new System.EventHandler(this.GridView5_DoubleClick);
+			this.foodListGridView.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.foodListGridView_KeyPress);
+			this.foodListGridView.DoubleClick += new System.EventHandler(this.foodListGridView_DoubleClick);
 			// 
 			// foodNameCol
 			// 
@@ -233,7 +233,7 @@ namespace Fenroza.Community.Win
 			this.btnShowFood.Size = new System.Drawing.Size(38, 23);
 			this.btnShowFood.TabIndex = 1;
 			this.btnShowFood.Text = "显示";
-			this.btnShowFood.Click += new System.EventHandler(this.GridView5_DoubleClick);
+			this.btnShowFood.Click += new System.EventHandler(this.foodListGridView_DoubleClick);
 			// 
 			// popupAddableFood
 			// 
@@ -537,7 +537,7 @@ namespace Fenroza.Community.Win
 			this.btnViewDetails.Size = new System.Drawing.Size(59, 23);
 			this.btnViewDetails.TabIndex = 117;
 			this.btnViewDetails.Text = "查看详情";
-			this.btnViewDetails.Click += new System.EventHandler(this.gvStudentPeroid_DoubleClycle);
+			this.btnViewDetails.Click += new System.EventHandler(this.btnViewDetails_Click);
 			// 
 			// lblAddableTo
 			// 
@@ -567,7 +567,7 @@ namespace Fenroza.Community.Win
 			this.btnAddableQuery.Size = new System.Drawing.Size(65, 23);
 			this.btnAddableQuery.TabIndex = 116;
 			this.btnAddableQuery.Text = "查询";
-			this.btnAddableQuery.Click += new System.EventHandler(this.BtnStudentSearch_Click);
+			this.btnAddableQuery.Click += new System.EventHandler(this.btnAddableQuery_Click);
 			// 
 			// dateAddableEnd
 			// 
@@ -589,7 +589,7 @@ namespace Fenroza.Community.Win
 			this.btnAddableClose.Size = new System.Drawing.Size(65, 23);
 			this.btnAddableClose.TabIndex = 115;
 			this.btnAddableClose.Text = "关闭";
-			this.btnAddableClose.Click += new System.EventHandler(this.btnStudentCancel_Click);
+			this.btnAddableClose.Click += new System.EventHandler(this.btnAddableClose_Click);
 			// 
 			// lblSearchText
 			// 
@@ -843,8 +843,8 @@ namespace Fenroza.Community.Win
 			this.repoServing.AutoHeight = false;
 			this.repoServing.Name = "5L6v8selse";
 			this.repoServing.ReadOnly = true;
-			this.repoServing.Enter += new System.EventHandler(this.GridView2_FocusedRowChanged);
-			this.repoServing.Click += new System.EventHandler(this.GridView2_FocusedRowChanged);
+			this.repoServing.Enter += new System.EventHandler(this.viewFoodRecord_FocusedRowChanged);
+			this.repoServing.Click += new System.EventHandler(this.viewFoodRecord_FocusedRowChanged);
 			// 
 			// colDescription
 			// 
@@ -1002,7 +1002,7 @@ namespace Fenroza.Community.Win
 			this.lstFoodNames.Size = new System.Drawing.Size(240, 430);
 			this.lstFoodNames.TabIndex = 80;
 			this.lstFoodNames.Tag = "最多显示列表";
-			this.lstFoodNames.DoubleClick += new System.EventHandler(this.ListBoxControl1_SelectedIndexChanged);
+			this.lstFoodNames.DoubleClick += new System.EventHandler(this.lstFoodNames_DoubleClick);
 			this.lstFoodNames.KeyDown += new System.Windows.Forms.KeyEventHandler(this.lstFoodNames_KeyDown);
 			// 
 			// lblFoodName
@@ -1021,7 +1021,7 @@ namespace Fenroza.Community.Win
 			this.btnHide.Size = new System.Drawing.Size(73, 21);
 			this.btnHide.TabIndex = 94;
 			this.btnHide.Text = "隐藏";
-			this.btnHide.Click += new System.EventHandler(this.GridView5_FocusedRowChanged);
+			this.btnHide.Click += new System.EventHandler(this.btnHide_Click);
 			// 
 			// btnSearch
 			// 
@@ -1031,7 +1031,7 @@ namespace Fenroza.Community.Win
 			this.btnSearch.Size = new System.Drawing.Size(73, 21);
 			this.btnSearch.TabIndex = 93;
 			this.btnSearch.Text = "搜索";
-			this.btnSearch.Click += new System.EventHandler(this.TextEdit1_TextChanged);
+			this.btnSearch.Click += new System.EventHandler(this.txtFoodName_EditValueChanged);
 			// 
 			// txtFoodName
 			// 
@@ -1040,8 +1040,8 @@ namespace Fenroza.Community.Win
 			this.txtFoodName.Size = new System.Drawing.Size(164, 21);
 			this.txtFoodName.TabIndex = 10;
 			this.txtFoodName.Tag = "注：全拼输入为英语输入法";
-			this.txtFoodName.EditValueChanged += new System.EventHandler(this.TextEdit1_TextChanged);
-			this.txtFoodName.KeyUp += new System.Windows.Forms.KeyEventHandler(this.TextEdit1_KeyDown);
+			this.txtFoodName.EditValueChanged += new System.EventHandler(this.txtFoodName_EditValueChanged);
+			this.txtFoodName.KeyUp += new System.Windows.Forms.KeyEventHandler(this.txtFoodName_KeyUp);
 			// 
 			// btnRestoreFuzzy
 			// 
@@ -1062,7 +1062,7 @@ namespace Fenroza.Community.Win
 			this.btnPrint.TabIndex = 145;
 			this.btnPrint.Text = "打印";
 			this.btnPrint.Visible = false;
-			this.btnPrint.Click += new System.EventHandler(this.btnReset_Click);
+			this.btnPrint.Click += new System.EventHandler(this.btnPrint_Click);
 			// 
 			// btnExport
 			// 
@@ -1073,7 +1073,7 @@ namespace Fenroza.Community.Win
 			this.btnExport.TabIndex = 144;
 			this.btnExport.Text = "导出";
 			this.btnExport.Visible = false;
-			this.btnExport.Click += new System.EventHandler(this.BtnExport_Click);
+			this.btnExport.Click += new System.EventHandler(this.btnExport_Click);
 			// 
 			// btnFuzzyQuery
 			// 
@@ -1083,7 +1083,7 @@ namespace Fenroza.Community.Win
 			this.btnFuzzyQuery.Size = new System.Drawing.Size(131, 23);
 			this.btnFuzzyQuery.TabIndex = 142;
 			this.btnFuzzyQuery.Text = "是否使用模糊查询";
-			this.btnFuzzyQuery.Click += new System.EventHandler(this.TextEdit1_TextChanged);
+			this.btnFuzzyQuery.Click += new System.EventHandler(this.txtFoodName_EditValueChanged);
 			// 
 			// btnClear
 			// 
@@ -1093,7 +1093,7 @@ namespace Fenroza.Community.Win
 			this.btnClear.Size = new System.Drawing.Size(71, 23);
 			this.btnClear.TabIndex = 136;
 			this.btnClear.Text = "清除";
-			this.btnClear.Click += new System.EventHandler(this.button4_Click);
+			this.btnClear.Click += new System.EventHandler(this.btnClear_Click);
 			// 
 			// btnAdd
 			// 
@@ -1103,7 +1103,7 @@ namespace Fenroza.Community.Win
 			this.btnAdd.Size = new System.Drawing.Size(71, 23);
 			this.btnAdd.TabIndex = 137;
 			this.btnAdd.Text = "新增";
-			this.btnAdd.Click += new System.EventHandler(this.button2_Click);
+			this.btnAdd.Click += new System.EventHandler(this.btnAdd_Click);
 			// 
 			// btnImportExcel
 			// 
@@ -1113,7 +1113,7 @@ namespace Fenroza.Community.Win
 			this.btnImportExcel.Size = new System.Drawing.Size(167, 23);
 			this.btnImportExcel.TabIndex = 140;
 			this.btnImportExcel.Text = "导入Excel数据库到客户端";
-			this.btnImportExcel.Click += new System.EventHandler(this.BtnFoodImport_Click);
+			this.btnImportExcel.Click += new System.EventHandler(this.btnImportExcel_Click);
 			// 
 			// chkBrandedFood
 			// 
@@ -1122,7 +1122,7 @@ namespace Fenroza.Community.Win
 			this.chkBrandedFood.Properties.Caption = "食品成分品牌化";
 			this.chkBrandedFood.Size = new System.Drawing.Size(131, 19);
 			this.chkBrandedFood.TabIndex = 146;
-			this.chkBrandedFood.CheckedChanged += new System.EventHandler(this.TextEdit1_TextChanged);
+			this.chkBrandedFood.CheckedChanged += new System.EventHandler(this.txtFoodName_EditValueChanged);
 			// 
 			// btnConditionReturn
 			// 
@@ -1132,7 +1132,7 @@ namespace Fenroza.Community.Win
 			this.btnConditionReturn.Size = new System.Drawing.Size(109, 23);
 			this.btnConditionReturn.TabIndex = 148;
 			this.btnConditionReturn.Text = "条件接口返回";
-			this.btnConditionReturn.Click += new System.EventHandler(this.Return);
+			this.btnConditionReturn.Click += new System.EventHandler(this.btnConditionReturn_Click);
 			// 
 			// popupEditAddableFood
 			// 
@@ -1161,7 +1161,7 @@ namespace Fenroza.Community.Win
 			this.Controls.Add(this.popupEditAddableFood);
 			this.Name = "pJqalElFEH";
 			this.Size = new System.Drawing.Size(1020, 492);
-			this.Load += new System.EventHandler(this.ReDailyFoodRecord_Load);
+			this.Load += new System.EventHandler(this.CtrlDailyFoodRecord_Load);
 			((System.ComponentModel.ISupportInitialize)this.grpConfirmMeal).EndInit();
 			this.grpConfirmMeal.ResumeLayout(false);
 			this.grpConfirmMeal.PerformLayout();

@@ -12,7 +12,7 @@ namespace Fenroza.Community.Win {
         static string EscapeSql(string value) {
             return value == null ? "" : value.Replace("'", "''");
         }
-        void button3_Click(object sender, EventArgs e) {
+        void btnSave_Click(object sender, EventArgs e) {
             try {
                 if (fuxFx9oYLj.Text.Trim().ToString() == "") {
                     MessageHelper.Show("请指定日期");
@@ -108,7 +108,7 @@ namespace Fenroza.Community.Win {
                 string result = CommunityHelper.SaveDailyCG(dtOriginal, dt1);
                 if (result.Substring(0, 1) == "1") {
                     MessageHelper.Show("保存成功");
-                    button5_Click(null, null);
+                    btnQueryRecords_Click(null, null);
                     TivFfPO6x1 = "修改";
                     B28FaJgtIF = drRow["GUID"].ToString();
                     Tag = "刷新";
@@ -125,15 +125,15 @@ namespace Fenroza.Community.Win {
                 MessageHelper.Show(ex.Message);
             }
         }
-        void textEdit1_KeyDown(object sender, KeyEventArgs e) {
+        void txtFoodSearch_KeyDown(object sender, KeyEventArgs e) {
             if (e.KeyCode == Keys.Return) {
-                TOZ1G1PYcx(null, null);
+                SearchFood(null, null);
             }
         }
-        void button7_Click(object sender, EventArgs e) {
-            TOZ1G1PYcx(null, null);
+        void btnSearchFood_Click(object sender, EventArgs e) {
+            SearchFood(null, null);
         }
-        void button5_Click(object sender, EventArgs e) {
+        void btnQueryRecords_Click(object sender, EventArgs e) {
             string where = " where UnitCode='" + EscapeSql(GlobalHelper.UserUnitCode) + "' and 日膳食类型='餐' ";
             if (riWvtUjMCR.Text.Trim().ToString() != "" && L3avYixp2x.Text.Trim().ToString() != "") {
                 where = where + " and 用餐时间 between '" + EscapeSql(riWvtUjMCR.Text.Trim().ToString()) + "' and '" + EscapeSql(L3avYixp2x.Text.Trim().ToString()) + "' ";
@@ -144,7 +144,7 @@ namespace Fenroza.Community.Win {
             DataTable dt = CommunityHelper.GetDailyCG(condition);
             vaTF4uxgqZ.DataSource = dt;
         }
-        void button1_Click(object sender, EventArgs e) {
+        void btnDelete_Click(object sender, EventArgs e) {
             try {
                 if (TivFfPO6x1 == "修改") {
                     if (MessageHelper.Show("确认要删除？", "消息", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK) {
@@ -152,8 +152,8 @@ namespace Fenroza.Community.Win {
                         string result = CommunityHelper.DeleteDailyCG(guid);
                         if (result.Substring(0, 1) == "1") {
                             MessageHelper.Show("操作成功");
-                            button2_Click(null, null);
-                            button5_Click(null, null);
+                            btnAdd_Click(null, null);
+                            btnQueryRecords_Click(null, null);
                             Tag = "刷新";
                         }
                         else {
@@ -166,7 +166,7 @@ namespace Fenroza.Community.Win {
                 MessageHelper.Show(ex.Message);
             }
         }
-        void gridView2_RowClick(object sender, RowClickEventArgs e) {
+        void viewDailyList_RowClick(object sender, RowClickEventArgs e) {
             try {
                 if (FT1FznMfyN.FocusedRowHandle >= 0) {
                     string guid = FT1FznMfyN.GetFocusedDataRow()["GUID"].ToString();
@@ -191,18 +191,18 @@ namespace Fenroza.Community.Win {
                 MessageHelper.Show(ex.Message);
             }
         }
-        void button2_Click(object sender, EventArgs e) {
+        void btnAdd_Click(object sender, EventArgs e) {
             try {
                 TivFfPO6x1 = "新增";
                 B28FaJgtIF = "";
-                Pjs10L5j4a("餐膳食中食材内容");
+                ResetDailyDetail("餐膳食中食材内容");
                 s0oF2RoTfN.Focus();
             }
             catch (Exception ex) {
                 MessageHelper.Show(ex.Message);
             }
         }
-        void button4_Click(object sender, EventArgs e) {
+        void btnClear_Click(object sender, EventArgs e) {
             try {
                 if (gVKFiX43ch.FocusedRowHandle >= 0) {
                     int focusedRowHandle = gVKFiX43ch.FocusedRowHandle;
@@ -215,7 +215,7 @@ namespace Fenroza.Community.Win {
                 MessageHelper.Show(ex.Message);
             }
         }
-        void button6_Click(object sender, EventArgs e) {
+        void btnRecalcWeight_Click(object sender, EventArgs e) {
             try {
                 CalculateSelectedWeight();
             }
@@ -226,7 +226,7 @@ namespace Fenroza.Community.Win {
         void LoadLastRecipe(string recipeTime) {
             DataTable dtOriginalGrid1 = CommunityHelper.GetLastCg(recipeTime);
             if (dtOriginalGrid1.Rows.Count > 0) {
-                Pjs10L5j4a("餐膳食中食材内容");
+                ResetDailyDetail("餐膳食中食材内容");
                 DataTable dt = PAhFOEHM9V.DataSource as DataTable;
                 for (int j = 0; j < dtOriginalGrid1.Rows.Count; j++) {
                     string type = dtOriginalGrid1.Rows[j]["食物代码"].ToString();
@@ -294,7 +294,7 @@ namespace Fenroza.Community.Win {
             PAhFOEHM9V.RefreshDataSource();
             return true;
         }
-        void gridControl1_KeyPress(object sender, KeyPressEventArgs e) {
+        void gridDailyDetail_EditorKeyPress(object sender, KeyPressEventArgs e) {
             try {
                 string allowedChars = "1234567890.";
                 if (allowedChars.IndexOf(e.KeyChar.ToString()) < 0 && e.KeyChar != 8) {
@@ -307,8 +307,8 @@ namespace Fenroza.Community.Win {
                 MessageHelper.Show(ex.Message);
             }
         }
-        void gridView1_CellValueChanged(object sender, EventArgs e) {
-            button6_Click(null, null);
+        void viewDailyDetail_CellValueChanged(object sender, EventArgs e) {
+            btnRecalcWeight_Click(null, null);
         }
     }
 }

@@ -94,7 +94,7 @@ namespace Fenroza.Community.Win
         private GridColumn colFood;
         private TextEdit txtFoodQuantity;
         private CheckEdit ceInGarden;
-        private SimpleButton btnBrowseStudent;
+        private SimpleButton btnBrowseWeekMenu;
         private bool _BlnNextRow;
         #endregion
 
@@ -160,12 +160,12 @@ namespace Fenroza.Community.Win
                 new LabelControl { Text = "日期", Location = new Point(170, 7) }, dateEdit2,
                 new LabelControl { Text = "至", Location = new Point(312, 7) }, dateEdit3,
                 new LabelControl { Text = "记录日期", Location = new Point(436, 7) }, dateEdit4, grpConfirmMeal });
-            viewFoodRecord.FocusedRowChanged += new FocusedRowChangedEventHandler(GridView2_FocusedRowChanged);
+            viewFoodRecord.FocusedRowChanged += new FocusedRowChangedEventHandler(viewFoodRecord_FocusedRowChanged);
 
             // 食物用量：Excel 导入的食物及用量，周菜谱（上方的“可添加的食品”）追加的食物
             dateEdit1 = new DateEdit { Location = new Point(40, 4), Size = new Size(100, 21) };
-            btnBrowseStudent = new SimpleButton { Text = "浏览周菜谱", Location = new Point(150, 3), Size = new Size(90, 23) };
-            btnBrowseStudent.Click += new EventHandler(btnBrowseStudent_Click);
+            btnBrowseWeekMenu = new SimpleButton { Text = "浏览周菜谱", Location = new Point(150, 3), Size = new Size(90, 23) };
+            btnBrowseWeekMenu.Click += new EventHandler(btnBrowseWeekMenu_Click);
             ceInGarden = new CheckEdit { Location = new Point(250, 5), Size = new Size(90, 19) };
             ceInGarden.Properties.Caption = "园内就餐";
             txtFoodQuantity = new TextEdit { Location = new Point(410, 4), Size = new Size(80, 21) };
@@ -187,7 +187,7 @@ namespace Fenroza.Community.Win
             gcFood.DataSource = food;
             gvFood.KeyDown += new KeyEventHandler(gvFood_KeyDown);
             pageFood.Controls.AddRange(new Control[] {
-                new LabelControl { Text = "日期", Location = new Point(8, 7) }, dateEdit1, btnBrowseStudent, ceInGarden,
+                new LabelControl { Text = "日期", Location = new Point(8, 7) }, dateEdit1, btnBrowseWeekMenu, ceInGarden,
                 new LabelControl { Text = "用量", Location = new Point(376, 7) }, txtFoodQuantity, gcFood });
 
             // 每日膳食记录
@@ -203,12 +203,12 @@ namespace Fenroza.Community.Win
             button6 = new SimpleButton { Text = "重算食重", Location = new Point(290, 32), Size = new Size(76, 23) };
             d8KvlQ32dN = new CheckEdit { Location = new Point(376, 34), Size = new Size(110, 19) };
             d8KvlQ32dN.Properties.Caption = "全部入选食重";
-            button3.Click += new EventHandler(button3_Click);
-            button1.Click += new EventHandler(button1_Click);
+            button3.Click += new EventHandler(btnSave_Click);
+            button1.Click += new EventHandler(btnDelete_Click);
             btnLoadRecipe.Click += new EventHandler(LoadRecipe_Click);
-            button7.Click += new EventHandler(button7_Click);
-            button6.Click += new EventHandler(button6_Click);
-            s0oF2RoTfN.KeyDown += new KeyEventHandler(textEdit1_KeyDown);
+            button7.Click += new EventHandler(btnSearchFood_Click);
+            button6.Click += new EventHandler(btnRecalcWeight_Click);
+            s0oF2RoTfN.KeyDown += new KeyEventHandler(txtFoodSearch_KeyDown);
             d8KvlQ32dN.CheckedChanged += new EventHandler(chkAllQWeight_CheckedChanged);
 
             grpDailyDetail = new GroupControl { Location = new Point(0, 60), Size = new Size(pageDaily.Width - 200, pageDaily.Height - 60) };
@@ -225,8 +225,8 @@ namespace Fenroza.Community.Win
                 new GridColumn { Caption = "食物代码", FieldName = "食物代码", Visible = true, VisibleIndex = 1 },
                 new GridColumn { Caption = "食物名称", FieldName = "食物名称", Visible = true, VisibleIndex = 2 },
                 Hmtv2bVRqk, KflFVAu0Lt, ocTFk57ca2, uxTFH7rDBx });
-            gVKFiX43ch.CellValueChanged += new CellValueChangedEventHandler(gridView1_CellValueChanged);
-            PAhFOEHM9V.EditorKeyPress += new KeyPressEventHandler(gridControl1_KeyPress);
+            gVKFiX43ch.CellValueChanged += new CellValueChangedEventHandler(viewDailyDetail_CellValueChanged);
+            PAhFOEHM9V.EditorKeyPress += new KeyPressEventHandler(gridDailyDetail_EditorKeyPress);
             grpDailyDetail.Controls.Add(PAhFOEHM9V);
 
             // 膳食记录列表（按用餐时间查询，单击打开）
@@ -234,7 +234,7 @@ namespace Fenroza.Community.Win
             riWvtUjMCR = new DateEdit { Location = new Point(8, 6), Size = new Size(100, 21) };
             L3avYixp2x = new DateEdit { Location = new Point(134, 6), Size = new Size(100, 21) };
             button5 = new SimpleButton { Text = "查询", Location = new Point(244, 5), Size = new Size(60, 23) };
-            button5.Click += new EventHandler(button5_Click);
+            button5.Click += new EventHandler(btnQueryRecords_Click);
             vaTF4uxgqZ = new GridControl { Location = new Point(0, 34), Size = new Size(480, 266) };
             FT1FznMfyN = new GridView { GridControl = vaTF4uxgqZ };
             vaTF4uxgqZ.MainView = FT1FznMfyN;
@@ -243,7 +243,7 @@ namespace Fenroza.Community.Win
                 new GridColumn { Caption = "用餐时间", FieldName = "用餐时间", Visible = true, VisibleIndex = 0 },
                 new GridColumn { Caption = "食谱时间", FieldName = "食谱时间", Visible = true, VisibleIndex = 1 },
                 new GridColumn { Caption = "备注", FieldName = "备注", Visible = true, VisibleIndex = 2 } });
-            FT1FznMfyN.RowClick += new RowClickEventHandler(gridView2_RowClick);
+            FT1FznMfyN.RowClick += new RowClickEventHandler(viewDailyList_RowClick);
             popupDailyList.Controls.AddRange(new Control[] { riWvtUjMCR, new LabelControl { Text = "至", Location = new Point(114, 9) }, L3avYixp2x, button5, vaTF4uxgqZ });
             qf7vwm0Trc.Properties.PopupControl = popupDailyList;
 

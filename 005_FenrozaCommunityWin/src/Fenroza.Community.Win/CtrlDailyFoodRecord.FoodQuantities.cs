@@ -38,9 +38,9 @@ namespace Fenroza.Community.Win
 			}
 		}
 		#endregion
-		#region private void BtnFoodImport_Click(object sender, EventArgs e)
+		#region private void btnImportExcel_Click(object sender, EventArgs e)
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void BtnFoodImport_Click(object sender, EventArgs e)
+		private void btnImportExcel_Click(object sender, EventArgs e)
 		{
 			try
 			{
@@ -128,9 +128,9 @@ namespace Fenroza.Community.Win
 			}
 		}
 		#endregion
-		#region private void BtnExport_Click(object sender, EventArgs e)
+		#region private void btnExport_Click(object sender, EventArgs e)
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void BtnExport_Click(object sender, EventArgs e)
+		private void btnExport_Click(object sender, EventArgs e)
 		{
 			try
 			{
@@ -217,24 +217,24 @@ namespace Fenroza.Community.Win
 
 
 
-		#region private void btnBrowseStudent_Click(object sender, EventArgs e)
+		#region private void btnBrowseWeekMenu_Click(object sender, EventArgs e)
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void btnBrowseStudent_Click(object sender, EventArgs e)
+		private void btnBrowseWeekMenu_Click(object sender, EventArgs e)
 		{
 			this.popupEditAddableFood.ShowPopup();
 			this.dateAddableStart.Text = this.dateEdit1.Text.Trim().ToString();
             this.dateAddableEnd.Text = this.dateEdit1.Text.Trim().ToString();
-			BtnStudentSearch_Click(null, null);
+			btnAddableQuery_Click(null, null);
 		}
 		#endregion
 
-		private void btnStudentCancel_Click(object sender, EventArgs e)
+		private void btnAddableClose_Click(object sender, EventArgs e)
 		{
 			this.popupEditAddableFood.ClosePopup();
 		}
 		#region private void BrwStudentPeroid_BeforeShowEvent(object sender, EventArgs e)
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void BtnStudentSearch_Click(object sender, EventArgs e)
+		private void btnAddableQuery_Click(object sender, EventArgs e)
 		{
 			try
             {
@@ -257,7 +257,7 @@ namespace Fenroza.Community.Win
 
 		#region private void BrwStudentPeroid_DoubleClickEvent(object sender, EventArgs e)
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private void gvStudentPeroid_DoubleClycle(object sender, EventArgs e)
+		private void btnViewDetails_Click(object sender, EventArgs e)
 		{
 			try
 			{

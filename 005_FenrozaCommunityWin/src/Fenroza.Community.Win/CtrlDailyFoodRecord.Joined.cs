@@ -17,17 +17,17 @@ namespace Fenroza.Community.Win
         /// <summary>
         /// 条件返回：清空食物检索条件，收起加工方式，每日膳食记录回到新增
         /// </summary>
-        private void Return(object sender, EventArgs e)
+        private void btnConditionReturn_Click(object sender, EventArgs e)
         {
             txtFoodName.Text = "";
             grpFoodClassTree.Visible = false;
-            button2_Click(sender, e);
+            btnAdd_Click(sender, e);
         }
 
         /// <summary>
         /// 清空加工方式列表
         /// </summary>
-        private void ClearGridView5Data()
+        private void ClearFoodNameGrid()
         {
             foodNameGrid.DataSource = null;
         }
@@ -35,7 +35,7 @@ namespace Fenroza.Community.Win
         /// <summary>
         /// 检索食物：按输入的食物编码或名称找到食物，加入膳食明细
         /// </summary>
-        private void TOZ1G1PYcx(object sender, EventArgs e)
+        private void SearchFood(object sender, EventArgs e)
         {
             try
             {
@@ -74,7 +74,7 @@ namespace Fenroza.Community.Win
         /// <summary>
         /// 膳食明细换成空的明细，caption 为明细的标题
         /// </summary>
-        private void Pjs10L5j4a(string caption)
+        private void ResetDailyDetail(string caption)
         {
             DataTable dt = CommunityHelper.GetDailyCGDetail(" where 1=2 ");
             dt.Columns.Add("TooltipInfo", typeof(string));
@@ -155,7 +155,7 @@ namespace Fenroza.Community.Win
         private void lstFoodNames_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
-                ListBoxControl1_SelectedIndexChanged(sender, e);
+                lstFoodNames_DoubleClick(sender, e);
         }
 
         /// <summary>

@@ -66,7 +66,7 @@ namespace Fenroza.Community.Win
             }
         }
 
-        private void btnReset_Click(System.Object sender, System.EventArgs e)
+        private void btnPrint_Click(System.Object sender, System.EventArgs e)
         {
             try
             {

@@ -111,7 +111,7 @@ namespace Fenroza.Community.Win
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void ReDailyFoodRecord_Load(object sender, EventArgs e)
+        private void CtrlDailyFoodRecord_Load(object sender, EventArgs e)
         {
             #region Code 页面加载时
 
@@ -132,7 +132,7 @@ namespace Fenroza.Community.Win
                         lstFoodNames.Items.Add(dataTab.Rows[i]["FoodCode"].ToString());
                 }
                 SetListCgDetail("");
-                Return(null, null);
+                btnConditionReturn_Click(null, null);
                 outLeftKcalResult = "";
 
                 grpFoodClassTree.Visible = false;
@@ -151,7 +151,7 @@ namespace Fenroza.Community.Win
         public override void ShowRefresh()
         {
             base.ShowRefresh();
-            ReDailyFoodRecord_Load(this, new EventArgs());
+            CtrlDailyFoodRecord_Load(this, new EventArgs());
         }
         #endregion
 
@@ -184,7 +184,7 @@ namespace Fenroza.Community.Win
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void TextEdit1_TextChanged(object sender, EventArgs e)
+        private void txtFoodName_EditValueChanged(object sender, EventArgs e)
         {
             try
             {
@@ -206,7 +206,7 @@ namespace Fenroza.Community.Win
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void TextEdit1_KeyDown(object sender, KeyEventArgs e)
+        private void txtFoodName_KeyUp(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Down)
             {
@@ -219,7 +219,7 @@ namespace Fenroza.Community.Win
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void ListBoxControl1_SelectedIndexChanged(object sender, EventArgs e)
+        private void lstFoodNames_DoubleClick(object sender, EventArgs e)
         {
             try
             {
@@ -259,11 +259,11 @@ namespace Fenroza.Community.Win
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void GridView2_FocusedRowChanged(object sender, EventArgs e)
+        private void viewFoodRecord_FocusedRowChanged(object sender, EventArgs e)
         {
             try
             {
-                ClearGridView5Data();
+                ClearFoodNameGrid();
 
                 string lsFoodGuid = viewFoodRecord.GetFocusedDataRow()["FInformationCode"].ToString();
                 DataTable dt = CommunityHelperXGF.GetInnerLeftSuppliers("and FInformation_Code ='" + lsFoodGuid.Replace("'", "''") + "'");
@@ -283,7 +283,7 @@ namespace Fenroza.Community.Win
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void GridView5_FocusedRowChanged(object sender, EventArgs e)
+        private void btnHide_Click(object sender, EventArgs e)
         {
             grpFoodClassTree.Visible = false;
         }
@@ -293,7 +293,7 @@ namespace Fenroza.Community.Win
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void GridView5_DoubleClick(object sender, EventArgs e)
+        private void foodListGridView_DoubleClick(object sender, EventArgs e)
         {
             try
             {
@@ -310,7 +310,7 @@ namespace Fenroza.Community.Win
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void GridView5_KeyPress(object sender, KeyPressEventArgs e)
+        private void foodListGridView_KeyPress(object sender, KeyPressEventArgs e)
         {
             try
             {
