@@ -61,20 +61,20 @@ namespace Fenroza.Tests
             Assert.Equal(new object[] { "2026-12-10", "2026-12-10", "午餐", "00101", "餐" },
                 new[] { record["食谱时间"], record["用餐时间"], record["备注"], record["UnitCode"], record["日膳食类型"] });
             Assert.Equal(new[] { "大米", "番茄" }, Column(CommunityHelper.GetDailyCGDetail(" where 父GUID='" + record["GUID"] + "' order by 序号"), "食物名称"));
-            Assert.Equal(1, Get<GridView>(screen, "FT1FznMfyN").RowCount);
+            Assert.Equal(1, Get<GridView>(screen, "viewDailyList").RowCount);
 
             Call(screen, "btnAdd_Click");
             Assert.Equal(0, Detail(screen).Rows.Count);
-            Type(screen, "riWvtUjMCR", "2026-12-01");
-            Type(screen, "L3avYixp2x", "2026-12-31");
+            Type(screen, "dateListStart", "2026-12-01");
+            Type(screen, "dateListEnd", "2026-12-31");
             Call(screen, "btnQueryRecords_Click");
-            Get<GridView>(screen, "FT1FznMfyN").FocusedRowHandle = 0;
+            Get<GridView>(screen, "viewDailyList").FocusedRowHandle = 0;
             Call(screen, "viewDailyList_RowClick");
             Assert.Equal(new[] { "大米", "番茄" }, Column(Detail(screen), "食物名称"));
-            Assert.Equal("午餐", Get<TextEdit>(screen, "Dx5vFmOomh").Text);
-            Assert.Equal("2026-12-10", Get<DateEdit>(screen, "qMVFloaDXG").Text);
+            Assert.Equal("午餐", Get<TextEdit>(screen, "txtNote").Text);
+            Assert.Equal("2026-12-10", Get<DateEdit>(screen, "dateRecipeTime").Text);
 
-            Get<GridView>(screen, "gVKFiX43ch").FocusedRowHandle = 0;
+            Get<GridView>(screen, "viewDailyDetail").FocusedRowHandle = 0;
             Call(screen, "btnClear_Click");
             Call(screen, "btnSave_Click");
             Assert.Single(CommunityHelper.GetDailyCG("").Select());
@@ -92,15 +92,15 @@ namespace Fenroza.Tests
         {
             CtrlBase screen = Open<CtrlBase>("00209");
             Call(screen, "btnSave_Click");
-            Type(screen, "fuxFx9oYLj", "2026-12-09");
+            Type(screen, "dateMealTime", "2026-12-09");
             Call(screen, "btnSave_Click");
-            Type(screen, "qMVFloaDXG", "2026-12-10");
+            Type(screen, "dateRecipeTime", "2026-12-10");
             Call(screen, "btnSave_Click");
-            Type(screen, "Dx5vFmOomh", "晚餐");
+            Type(screen, "txtNote", "晚餐");
             Call(screen, "btnSave_Click");
             AddFood(screen, "米", 250, 200);
             Call(screen, "btnSave_Click");
-            Type(screen, "fuxFx9oYLj", "2026-12-10");
+            Type(screen, "dateMealTime", "2026-12-10");
             Call(screen, "btnSave_Click");
             Detail(screen).Rows[0]["入选食重"] = 200;
             Call(screen, "btnSave_Click");
@@ -125,9 +125,9 @@ namespace Fenroza.Tests
             Assert.Equal(new[] { "150", "80" }, Column(Detail(screen), "入选食重"));
             Assert.Equal("1", Detail(screen).Rows[1]["热量时点"].ToString());
 
-            Get<CheckEdit>(screen, "d8KvlQ32dN").Checked = true;
+            Get<CheckEdit>(screen, "chkAllQWeight").Checked = true;
             Assert.Equal(new[] { "200", "80" }, Column(Detail(screen), "入选食重"));
-            Get<CheckEdit>(screen, "d8KvlQ32dN").Checked = false;
+            Get<CheckEdit>(screen, "chkAllQWeight").Checked = false;
             Assert.Equal(new[] { "", "" }, Column(Detail(screen), "入选食重"));
         }
 
@@ -135,7 +135,7 @@ namespace Fenroza.Tests
         public void DailyRecord_LastRecipesFoodsLoaded()
         {
             CtrlBase screen = Open<CtrlBase>("00209");
-            Type(screen, "qMVFloaDXG", "2026-12-09");
+            Type(screen, "dateRecipeTime", "2026-12-09");
             Call(screen, "LoadRecipe_Click");
             Fill(screen, "2026-12-09", "2026-12-09", "早餐");
             AddFood(screen, "米", 120, 200);
@@ -186,7 +186,7 @@ namespace Fenroza.Tests
         public void FoodQuantities_WeekMenuFoundAndItsFoodsAppendedForTheDiners()
         {
             CtrlBase screen = Open<CtrlBase>("00209");
-            Type(screen, "dateEdit1", "2026-12-07");
+            Type(screen, "dateWeekMenu", "2026-12-07");
             Call(screen, "btnBrowseWeekMenu_Click");
             GridView menus = Get<GridView>(screen, "viewAddableFood");
             Assert.Equal(new[] { "早餐", "午餐" }, Column((DataTable)Get<GridControl>(screen, "gridAddableFood").DataSource, "Meal"));
@@ -225,7 +225,7 @@ namespace Fenroza.Tests
         public void FoodQuantities_InGardenMenusCountedOnceInTheRealQuantity()
         {
             CtrlBase screen = Open<CtrlBase>("00209");
-            Type(screen, "dateEdit1", "2026-12-07");
+            Type(screen, "dateWeekMenu", "2026-12-07");
             Call(screen, "btnBrowseWeekMenu_Click");
             GridView menus = Get<GridView>(screen, "viewAddableFood");
             Get<CheckEdit>(screen, "ceInGarden").Checked = true;
@@ -254,15 +254,15 @@ namespace Fenroza.Tests
         /// <summary>The record's recipe time, meal time and note.</summary>
         private static void Fill(CtrlBase screen, string recipe, string meal, string note)
         {
-            Type(screen, "qMVFloaDXG", recipe);
-            Type(screen, "fuxFx9oYLj", meal);
-            Type(screen, "Dx5vFmOomh", note);
+            Type(screen, "dateRecipeTime", recipe);
+            Type(screen, "dateMealTime", meal);
+            Type(screen, "txtNote", note);
         }
 
         /// <summary>Searches a food into the record's foods and gives its selected and standard weights.</summary>
         private static void AddFood(CtrlBase screen, string search, double selected, double? standard)
         {
-            Type(screen, "s0oF2RoTfN", search);
+            Type(screen, "txtFoodSearch", search);
             Call(screen, "btnSearchFood_Click");
             DataRow row = Detail(screen).Rows[Detail(screen).Rows.Count - 1];
             row["入选食重"] = selected == 0 ? (object)DBNull.Value : selected;
@@ -271,7 +271,7 @@ namespace Fenroza.Tests
 
         private static DataTable Detail(CtrlBase screen)
         {
-            return (DataTable)Get<GridControl>(screen, "PAhFOEHM9V").DataSource;
+            return (DataTable)Get<GridControl>(screen, "gridDailyDetail").DataSource;
         }
 
         internal static void WriteWorkbook(string path, string[] header, params object[][] rows)

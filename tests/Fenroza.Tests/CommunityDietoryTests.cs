@@ -151,7 +151,7 @@ namespace Fenroza.Tests
 
             // 每500人的用量按食堂 MC001 的早餐 200 人、午餐 250 人折算
             CtrlBase daily = Open<CtrlBase>("00209");
-            Type(daily, "dateEdit1", "2026-12-14");
+            Type(daily, "dateWeekMenu", "2026-12-14");
             Call(daily, "btnBrowseWeekMenu_Click");
             Get<GridView>(daily, "viewAddableFood").FocusedRowHandle = 0;
             Call(daily, "btnViewDetails_Click");

@@ -14,44 +14,44 @@ namespace Fenroza.Community.Win {
         }
         void btnSave_Click(object sender, EventArgs e) {
             try {
-                if (fuxFx9oYLj.Text.Trim().ToString() == "") {
+                if (dateMealTime.Text.Trim().ToString() == "") {
                     MessageHelper.Show("请指定日期");
                     return;
                 }
-                if (qMVFloaDXG.Text.Trim().ToString() == "") {
+                if (dateRecipeTime.Text.Trim().ToString() == "") {
                     MessageHelper.Show("请指定食谱");
                     return;
                 }
-                if (Dx5vFmOomh.Text.Trim().ToString() == "") {
+                if (txtNote.Text.Trim().ToString() == "") {
                     MessageHelper.Show("请提供备注内容");
                     return;
                 }
-                DataTable dt = PAhFOEHM9V.DataSource as DataTable;
+                DataTable dt = gridDailyDetail.DataSource as DataTable;
                 DataTable dt1 = dt.Copy();
                 if (dt1.Rows.Count < 1) {
                     MessageHelper.Show("请提供膳食内容");
                     return;
                 }
                 DateTime mealTime;
-                DateTime.TryParse(fuxFx9oYLj.Text.Trim(), out mealTime);
+                DateTime.TryParse(dateMealTime.Text.Trim(), out mealTime);
                 DateTime recipeTime;
-                DateTime.TryParse(qMVFloaDXG.Text.Trim(), out recipeTime);
+                DateTime.TryParse(dateRecipeTime.Text.Trim(), out recipeTime);
                 if (mealTime < recipeTime) {
                     MessageHelper.Show("就餐时间应大于食谱时间");
-                    fuxFx9oYLj.Focus();
-                    fuxFx9oYLj.SelectAll();
+                    dateMealTime.Focus();
+                    dateMealTime.SelectAll();
                     return;
                 }
-                string recipeDate = DateTime.Parse(qMVFloaDXG.Text.Trim().ToString()).ToString("yyyy-MM-dd");
-                if (TivFfPO6x1 == "新增") {
+                string recipeDate = DateTime.Parse(dateRecipeTime.Text.Trim().ToString()).ToString("yyyy-MM-dd");
+                if (editMode == "新增") {
                     DataTable dtExist = CommunityHelper.GetDailyCG(" where 食谱时间='" + recipeDate + "' and UnitCode='" + EscapeSql(GlobalHelper.UserUnitCode) + "' and 日膳食类型='餐'");
                     if (dtExist.Rows.Count > 0) {
                         MessageHelper.Show("已存在此条膳食记录");
                         return;
                     }
                 }
-                else if (TivFfPO6x1 == "修改") {
-                    DataTable dtExist = CommunityHelper.GetDailyCG(" where 食谱时间='" + recipeDate + "' and UnitCode='" + EscapeSql(GlobalHelper.UserUnitCode) + "' and GUID<>'" + EscapeSql(B28FaJgtIF) + "' and 日膳食类型='餐'");
+                else if (editMode == "修改") {
+                    DataTable dtExist = CommunityHelper.GetDailyCG(" where 食谱时间='" + recipeDate + "' and UnitCode='" + EscapeSql(GlobalHelper.UserUnitCode) + "' and GUID<>'" + EscapeSql(editingGuid) + "' and 日膳食类型='餐'");
                     if (dtExist.Rows.Count > 0) {
                         MessageHelper.Show("已存在此条膳食记录");
                         return;
@@ -71,20 +71,20 @@ namespace Fenroza.Community.Win {
                 }
                 DataTable dtOriginal = new DataTable();
                 DataRow drRow = null;
-                if (TivFfPO6x1 == "新增") {
+                if (editMode == "新增") {
                     dtOriginal = CommunityHelper.GetDailyCG(" where 1=2 ");
                     drRow = dtOriginal.NewRow();
                 }
-                else if (TivFfPO6x1 == "修改") {
-                    dtOriginal = CommunityHelper.GetDailyCG(" where GUID='" + EscapeSql(B28FaJgtIF) + "' and UnitCode='" + EscapeSql(GlobalHelper.UserUnitCode) + "' ");
+                else if (editMode == "修改") {
+                    dtOriginal = CommunityHelper.GetDailyCG(" where GUID='" + EscapeSql(editingGuid) + "' and UnitCode='" + EscapeSql(GlobalHelper.UserUnitCode) + "' ");
                     drRow = dtOriginal.Rows[0];
                 }
-                drRow["食谱时间"] = qMVFloaDXG.Text.Trim().ToString();
-                drRow["用餐时间"] = fuxFx9oYLj.Text.Trim().ToString();
-                drRow["备注"] = Dx5vFmOomh.Text.Trim().ToString();
+                drRow["食谱时间"] = dateRecipeTime.Text.Trim().ToString();
+                drRow["用餐时间"] = dateMealTime.Text.Trim().ToString();
+                drRow["备注"] = txtNote.Text.Trim().ToString();
                 drRow["LastOperate"] = DateTime.Now.ToShortDateString();
                 drRow["UnitCode"] = GlobalHelper.UserUnitCode;
-                if (TivFfPO6x1 == "新增") {
+                if (editMode == "新增") {
                     drRow["CreateTime"] = DateTime.Now.ToShortDateString();
                     drRow["GUID"] = FormHelper.GetSystemUniqueId();
                     dtOriginal.Rows.Add(drRow);
@@ -109,8 +109,8 @@ namespace Fenroza.Community.Win {
                 if (result.Substring(0, 1) == "1") {
                     MessageHelper.Show("保存成功");
                     btnQueryRecords_Click(null, null);
-                    TivFfPO6x1 = "修改";
-                    B28FaJgtIF = drRow["GUID"].ToString();
+                    editMode = "修改";
+                    editingGuid = drRow["GUID"].ToString();
                     Tag = "刷新";
                 }
                 else {
@@ -135,20 +135,20 @@ namespace Fenroza.Community.Win {
         }
         void btnQueryRecords_Click(object sender, EventArgs e) {
             string where = " where UnitCode='" + EscapeSql(GlobalHelper.UserUnitCode) + "' and 日膳食类型='餐' ";
-            if (riWvtUjMCR.Text.Trim().ToString() != "" && L3avYixp2x.Text.Trim().ToString() != "") {
-                where = where + " and 用餐时间 between '" + EscapeSql(riWvtUjMCR.Text.Trim().ToString()) + "' and '" + EscapeSql(L3avYixp2x.Text.Trim().ToString()) + "' ";
+            if (dateListStart.Text.Trim().ToString() != "" && dateListEnd.Text.Trim().ToString() != "") {
+                where = where + " and 用餐时间 between '" + EscapeSql(dateListStart.Text.Trim().ToString()) + "' and '" + EscapeSql(dateListEnd.Text.Trim().ToString()) + "' ";
             }
             DailyFoodRecord_Initial_Grid(where);
         }
         void DailyFoodRecord_Initial_Grid(string condition) {
             DataTable dt = CommunityHelper.GetDailyCG(condition);
-            vaTF4uxgqZ.DataSource = dt;
+            gridDailyList.DataSource = dt;
         }
         void btnDelete_Click(object sender, EventArgs e) {
             try {
-                if (TivFfPO6x1 == "修改") {
+                if (editMode == "修改") {
                     if (MessageHelper.Show("确认要删除？", "消息", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK) {
-                        string guid = B28FaJgtIF;
+                        string guid = editingGuid;
                         string result = CommunityHelper.DeleteDailyCG(guid);
                         if (result.Substring(0, 1) == "1") {
                             MessageHelper.Show("操作成功");
@@ -168,8 +168,8 @@ namespace Fenroza.Community.Win {
         }
         void viewDailyList_RowClick(object sender, RowClickEventArgs e) {
             try {
-                if (FT1FznMfyN.FocusedRowHandle >= 0) {
-                    string guid = FT1FznMfyN.GetFocusedDataRow()["GUID"].ToString();
+                if (viewDailyList.FocusedRowHandle >= 0) {
+                    string guid = viewDailyList.GetFocusedDataRow()["GUID"].ToString();
                     DataTable dt = CommunityHelper.GetDailyCG(" where GUID='" + EscapeSql(guid) + "' and UnitCode='" + EscapeSql(GlobalHelper.UserUnitCode) + "' ");
                     DataTable dt1 = CommunityHelper.GetDailyCGDetail(" where 父GUID='" + EscapeSql(guid) + "' order by 序号");
                     if (dt.Rows.Count < 1 || dt1.Rows.Count < 1) {
@@ -177,14 +177,14 @@ namespace Fenroza.Community.Win {
                         return;
                     }
                     dt1.Columns.Add("TooltipInfo", typeof(string));
-                    PAhFOEHM9V.DataSource = dt1;
-                    fuxFx9oYLj.Text = DateTime.Parse(dt.Rows[0]["用餐时间"].ToString()).ToShortDateString();
-                    qMVFloaDXG.Text = DateTime.Parse(dt.Rows[0]["食谱时间"].ToString()).ToShortDateString();
-                    Dx5vFmOomh.Text = dt.Rows[0]["备注"].ToString();
-                    TivFfPO6x1 = "修改";
-                    B28FaJgtIF = guid;
+                    gridDailyDetail.DataSource = dt1;
+                    dateMealTime.Text = DateTime.Parse(dt.Rows[0]["用餐时间"].ToString()).ToShortDateString();
+                    dateRecipeTime.Text = DateTime.Parse(dt.Rows[0]["食谱时间"].ToString()).ToShortDateString();
+                    txtNote.Text = dt.Rows[0]["备注"].ToString();
+                    editMode = "修改";
+                    editingGuid = guid;
                     Tag = "加载单条数据";
-                    qf7vwm0Trc.ClosePopup();
+                    popupEditDailyList.ClosePopup();
                 }
             }
             catch (Exception ex) {
@@ -193,10 +193,10 @@ namespace Fenroza.Community.Win {
         }
         void btnAdd_Click(object sender, EventArgs e) {
             try {
-                TivFfPO6x1 = "新增";
-                B28FaJgtIF = "";
+                editMode = "新增";
+                editingGuid = "";
                 ResetDailyDetail("餐膳食中食材内容");
-                s0oF2RoTfN.Focus();
+                txtFoodSearch.Focus();
             }
             catch (Exception ex) {
                 MessageHelper.Show(ex.Message);
@@ -204,10 +204,10 @@ namespace Fenroza.Community.Win {
         }
         void btnClear_Click(object sender, EventArgs e) {
             try {
-                if (gVKFiX43ch.FocusedRowHandle >= 0) {
-                    int focusedRowHandle = gVKFiX43ch.FocusedRowHandle;
-                    DataTable dt = PAhFOEHM9V.DataSource as DataTable;
-                    dt.Rows.Remove(gVKFiX43ch.GetDataRow(focusedRowHandle));
+                if (viewDailyDetail.FocusedRowHandle >= 0) {
+                    int focusedRowHandle = viewDailyDetail.FocusedRowHandle;
+                    DataTable dt = gridDailyDetail.DataSource as DataTable;
+                    dt.Rows.Remove(viewDailyDetail.GetDataRow(focusedRowHandle));
                     Tag = "刷新";
                 }
             }
@@ -227,7 +227,7 @@ namespace Fenroza.Community.Win {
             DataTable dtOriginalGrid1 = CommunityHelper.GetLastCg(recipeTime);
             if (dtOriginalGrid1.Rows.Count > 0) {
                 ResetDailyDetail("餐膳食中食材内容");
-                DataTable dt = PAhFOEHM9V.DataSource as DataTable;
+                DataTable dt = gridDailyDetail.DataSource as DataTable;
                 for (int j = 0; j < dtOriginalGrid1.Rows.Count; j++) {
                     string type = dtOriginalGrid1.Rows[j]["食物代码"].ToString();
                     bool found = false;
@@ -260,11 +260,11 @@ namespace Fenroza.Community.Win {
         }
         void LoadRecipe_Click(object sender, EventArgs e) {
             try {
-                if (qMVFloaDXG.Text.Trim().ToString() == "") {
+                if (dateRecipeTime.Text.Trim().ToString() == "") {
                     MessageHelper.Show("请指定食谱");
                     return;
                 }
-                string recipeTime = DateTime.Parse(qMVFloaDXG.Text.Trim().ToString()).ToString();
+                string recipeTime = DateTime.Parse(dateRecipeTime.Text.Trim().ToString()).ToString();
                 LoadLastRecipe(recipeTime);
             }
             catch (Exception ex) {
@@ -274,7 +274,7 @@ namespace Fenroza.Community.Win {
         void button8_Click(object sender, EventArgs e) {
         }
         bool CalculateSelectedWeight() {
-            DataTable dt = PAhFOEHM9V.DataSource as DataTable;
+            DataTable dt = gridDailyDetail.DataSource as DataTable;
             foreach (DataRow dr in dt.Rows) {
                 if (dr["食重"].ToString().Trim() == "" || float.Parse(dr["食重"].ToString().Trim()) == 0) {
                     continue;
@@ -291,14 +291,14 @@ namespace Fenroza.Community.Win {
                     dr["入选食重"] = (sz * rl).ToString();
                 }
             }
-            PAhFOEHM9V.RefreshDataSource();
+            gridDailyDetail.RefreshDataSource();
             return true;
         }
         void gridDailyDetail_EditorKeyPress(object sender, KeyPressEventArgs e) {
             try {
                 string allowedChars = "1234567890.";
                 if (allowedChars.IndexOf(e.KeyChar.ToString()) < 0 && e.KeyChar != 8) {
-                    if (gVKFiX43ch.FocusedColumn == ocTFk57ca2 || gVKFiX43ch.FocusedColumn == KflFVAu0Lt || gVKFiX43ch.FocusedColumn == uxTFH7rDBx) {
+                    if (viewDailyDetail.FocusedColumn == colFoodWeight || viewDailyDetail.FocusedColumn == colSelectedWeight || viewDailyDetail.FocusedColumn == colCalorieFactor) {
                         e.Handled = true;
                     }
                 }

@@ -99,35 +99,35 @@ namespace Fenroza.Community.Win
         #endregion
 
         #region 每日膳食记录
-        private DateEdit fuxFx9oYLj;          // 用餐时间
-        private DateEdit qMVFloaDXG;          // 食谱时间
-        private TextEdit Dx5vFmOomh;          // 备注
-        private TextEdit s0oF2RoTfN;          // 食物检索
-        private CheckEdit d8KvlQ32dN;         // 全部入选食重
+        private DateEdit dateMealTime;        // 用餐时间
+        private DateEdit dateRecipeTime;      // 食谱时间
+        private TextEdit txtNote;             // 备注
+        private TextEdit txtFoodSearch;       // 食物检索
+        private CheckEdit chkAllQWeight;      // 全部入选食重
         private GroupControl grpDailyDetail;
-        private GridControl PAhFOEHM9V;       // 膳食明细
-        private GridView gVKFiX43ch;
-        private GridColumn Hmtv2bVRqk;        // 标准食重
-        private GridColumn KflFVAu0Lt;        // 入选食重
-        private GridColumn ocTFk57ca2;        // 食重
-        private GridColumn uxTFH7rDBx;        // 热量时点
-        private PopupContainerEdit qf7vwm0Trc; // 膳食记录列表
+        private GridControl gridDailyDetail;  // 膳食明细
+        private GridView viewDailyDetail;
+        private GridColumn colStandardWeight;  // 标准食重
+        private GridColumn colSelectedWeight;  // 入选食重
+        private GridColumn colFoodWeight;     // 食重
+        private GridColumn colCalorieFactor;  // 热量时点
+        private PopupContainerEdit popupEditDailyList;  // 膳食记录列表
         private PopupContainerControl popupDailyList;
-        private DateEdit riWvtUjMCR;
-        private DateEdit L3avYixp2x;
-        private GridControl vaTF4uxgqZ;
-        private GridView FT1FznMfyN;
-        private GridControl mC3vWAYieK;       // 就餐对象
+        private DateEdit dateListStart;
+        private DateEdit dateListEnd;
+        private GridControl gridDailyList;
+        private GridView viewDailyList;
+        private GridControl gridCustomerType;  // 就餐对象
         private GridView viewCustomerType;
-        private GridColumn zajvh3tYp3;
-        private SimpleButton button1;         // 删除
-        private SimpleButton button3;         // 保存
-        private SimpleButton button5;         // 查询
-        private SimpleButton button6;         // 重算食重
-        private SimpleButton button7;         // 检索
+        private GridColumn colCustomerType;
+        private SimpleButton btnDelete;       // 删除
+        private SimpleButton btnSave;         // 保存
+        private SimpleButton btnQueryRecords;  // 查询
+        private SimpleButton btnRecalcWeight;  // 重算食重
+        private SimpleButton btnSearchFood;   // 检索
         private SimpleButton btnLoadRecipe;   // 载入上次食谱
-        private string TivFfPO6x1;            // "新增" / "修改"
-        private string B28FaJgtIF;            // 修改中的记录 GUID
+        private string editMode;              // "新增" / "修改"
+        private string editingGuid;           // 修改中的记录 GUID
         #endregion
 
         private XtraTabControl tabFamilies;
@@ -148,22 +148,22 @@ namespace Fenroza.Community.Win
 
             // 确认记餐：记录人、日期，其下为 InitializeComponent 的确认记餐
             components = new System.ComponentModel.Container();
-            textEdit11 = new TextEdit { Location = new Point(56, 4), Size = new Size(100, 21) };
-            dateEdit2 = new DateEdit { Location = new Point(206, 4), Size = new Size(100, 21) };
-            dateEdit3 = new DateEdit { Location = new Point(330, 4), Size = new Size(100, 21) };
-            dateEdit4 = new DateEdit { Location = new Point(490, 4), Size = new Size(100, 21) };
+            txtRecorder = new TextEdit { Location = new Point(56, 4), Size = new Size(100, 21) };
+            dateFrom = new DateEdit { Location = new Point(206, 4), Size = new Size(100, 21) };
+            dateTo = new DateEdit { Location = new Point(330, 4), Size = new Size(100, 21) };
+            dateRecord = new DateEdit { Location = new Point(490, 4), Size = new Size(100, 21) };
             Controls.Remove(grpConfirmMeal);
             grpConfirmMeal.Location = new Point(0, 30);
             grpConfirmMeal.Size = new Size(pageConfirm.Width, pageConfirm.Height - 30);
             pageConfirm.Controls.AddRange(new Control[] {
-                new LabelControl { Text = "记录人", Location = new Point(8, 7) }, textEdit11,
-                new LabelControl { Text = "日期", Location = new Point(170, 7) }, dateEdit2,
-                new LabelControl { Text = "至", Location = new Point(312, 7) }, dateEdit3,
-                new LabelControl { Text = "记录日期", Location = new Point(436, 7) }, dateEdit4, grpConfirmMeal });
+                new LabelControl { Text = "记录人", Location = new Point(8, 7) }, txtRecorder,
+                new LabelControl { Text = "日期", Location = new Point(170, 7) }, dateFrom,
+                new LabelControl { Text = "至", Location = new Point(312, 7) }, dateTo,
+                new LabelControl { Text = "记录日期", Location = new Point(436, 7) }, dateRecord, grpConfirmMeal });
             viewFoodRecord.FocusedRowChanged += new FocusedRowChangedEventHandler(viewFoodRecord_FocusedRowChanged);
 
             // 食物用量：Excel 导入的食物及用量，周菜谱（上方的“可添加的食品”）追加的食物
-            dateEdit1 = new DateEdit { Location = new Point(40, 4), Size = new Size(100, 21) };
+            dateWeekMenu = new DateEdit { Location = new Point(40, 4), Size = new Size(100, 21) };
             btnBrowseWeekMenu = new SimpleButton { Text = "浏览周菜谱", Location = new Point(150, 3), Size = new Size(90, 23) };
             btnBrowseWeekMenu.Click += new EventHandler(btnBrowseWeekMenu_Click);
             ceInGarden = new CheckEdit { Location = new Point(250, 5), Size = new Size(90, 19) };
@@ -187,82 +187,82 @@ namespace Fenroza.Community.Win
             gcFood.DataSource = food;
             gvFood.KeyDown += new KeyEventHandler(gvFood_KeyDown);
             pageFood.Controls.AddRange(new Control[] {
-                new LabelControl { Text = "日期", Location = new Point(8, 7) }, dateEdit1, btnBrowseWeekMenu, ceInGarden,
+                new LabelControl { Text = "日期", Location = new Point(8, 7) }, dateWeekMenu, btnBrowseWeekMenu, ceInGarden,
                 new LabelControl { Text = "用量", Location = new Point(376, 7) }, txtFoodQuantity, gcFood });
 
             // 每日膳食记录
-            fuxFx9oYLj = new DateEdit { Location = new Point(64, 4), Size = new Size(100, 21) };
-            qMVFloaDXG = new DateEdit { Location = new Point(232, 4), Size = new Size(100, 21) };
-            Dx5vFmOomh = new TextEdit { Location = new Point(376, 4), Size = new Size(150, 21) };
-            button3 = new SimpleButton { Text = "保存", Location = new Point(540, 3), Size = new Size(60, 23) };
-            button1 = new SimpleButton { Text = "删除", Location = new Point(606, 3), Size = new Size(60, 23) };
+            dateMealTime = new DateEdit { Location = new Point(64, 4), Size = new Size(100, 21) };
+            dateRecipeTime = new DateEdit { Location = new Point(232, 4), Size = new Size(100, 21) };
+            txtNote = new TextEdit { Location = new Point(376, 4), Size = new Size(150, 21) };
+            btnSave = new SimpleButton { Text = "保存", Location = new Point(540, 3), Size = new Size(60, 23) };
+            btnDelete = new SimpleButton { Text = "删除", Location = new Point(606, 3), Size = new Size(60, 23) };
             btnLoadRecipe = new SimpleButton { Text = "载入上次食谱", Location = new Point(672, 3), Size = new Size(96, 23) };
-            qf7vwm0Trc = new PopupContainerEdit { Location = new Point(840, 4), Size = new Size(120, 21) };
-            s0oF2RoTfN = new TextEdit { Location = new Point(64, 33), Size = new Size(150, 21) };
-            button7 = new SimpleButton { Text = "检索", Location = new Point(220, 32), Size = new Size(60, 23) };
-            button6 = new SimpleButton { Text = "重算食重", Location = new Point(290, 32), Size = new Size(76, 23) };
-            d8KvlQ32dN = new CheckEdit { Location = new Point(376, 34), Size = new Size(110, 19) };
-            d8KvlQ32dN.Properties.Caption = "全部入选食重";
-            button3.Click += new EventHandler(btnSave_Click);
-            button1.Click += new EventHandler(btnDelete_Click);
+            popupEditDailyList = new PopupContainerEdit { Location = new Point(840, 4), Size = new Size(120, 21) };
+            txtFoodSearch = new TextEdit { Location = new Point(64, 33), Size = new Size(150, 21) };
+            btnSearchFood = new SimpleButton { Text = "检索", Location = new Point(220, 32), Size = new Size(60, 23) };
+            btnRecalcWeight = new SimpleButton { Text = "重算食重", Location = new Point(290, 32), Size = new Size(76, 23) };
+            chkAllQWeight = new CheckEdit { Location = new Point(376, 34), Size = new Size(110, 19) };
+            chkAllQWeight.Properties.Caption = "全部入选食重";
+            btnSave.Click += new EventHandler(btnSave_Click);
+            btnDelete.Click += new EventHandler(btnDelete_Click);
             btnLoadRecipe.Click += new EventHandler(LoadRecipe_Click);
-            button7.Click += new EventHandler(btnSearchFood_Click);
-            button6.Click += new EventHandler(btnRecalcWeight_Click);
-            s0oF2RoTfN.KeyDown += new KeyEventHandler(txtFoodSearch_KeyDown);
-            d8KvlQ32dN.CheckedChanged += new EventHandler(chkAllQWeight_CheckedChanged);
+            btnSearchFood.Click += new EventHandler(btnSearchFood_Click);
+            btnRecalcWeight.Click += new EventHandler(btnRecalcWeight_Click);
+            txtFoodSearch.KeyDown += new KeyEventHandler(txtFoodSearch_KeyDown);
+            chkAllQWeight.CheckedChanged += new EventHandler(chkAllQWeight_CheckedChanged);
 
             grpDailyDetail = new GroupControl { Location = new Point(0, 60), Size = new Size(pageDaily.Width - 200, pageDaily.Height - 60) };
             grpDailyDetail.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-            PAhFOEHM9V = new GridControl { Dock = DockStyle.Fill };
-            gVKFiX43ch = new GridView { GridControl = PAhFOEHM9V };
-            PAhFOEHM9V.MainView = gVKFiX43ch;
-            Hmtv2bVRqk = new GridColumn { Caption = "标准食重", FieldName = "标准食重", Visible = true, VisibleIndex = 3 };
-            KflFVAu0Lt = new GridColumn { Caption = "入选食重", FieldName = "入选食重", Visible = true, VisibleIndex = 4 };
-            ocTFk57ca2 = new GridColumn { Caption = "食重", FieldName = "食重", Visible = true, VisibleIndex = 5 };
-            uxTFH7rDBx = new GridColumn { Caption = "热量时点", FieldName = "热量时点", Visible = true, VisibleIndex = 6 };
-            gVKFiX43ch.Columns.AddRange(new GridColumn[] {
+            gridDailyDetail = new GridControl { Dock = DockStyle.Fill };
+            viewDailyDetail = new GridView { GridControl = gridDailyDetail };
+            gridDailyDetail.MainView = viewDailyDetail;
+            colStandardWeight = new GridColumn { Caption = "标准食重", FieldName = "标准食重", Visible = true, VisibleIndex = 3 };
+            colSelectedWeight = new GridColumn { Caption = "入选食重", FieldName = "入选食重", Visible = true, VisibleIndex = 4 };
+            colFoodWeight = new GridColumn { Caption = "食重", FieldName = "食重", Visible = true, VisibleIndex = 5 };
+            colCalorieFactor = new GridColumn { Caption = "热量时点", FieldName = "热量时点", Visible = true, VisibleIndex = 6 };
+            viewDailyDetail.Columns.AddRange(new GridColumn[] {
                 new GridColumn { Caption = "序号", FieldName = "序号", Visible = true, VisibleIndex = 0 },
                 new GridColumn { Caption = "食物代码", FieldName = "食物代码", Visible = true, VisibleIndex = 1 },
                 new GridColumn { Caption = "食物名称", FieldName = "食物名称", Visible = true, VisibleIndex = 2 },
-                Hmtv2bVRqk, KflFVAu0Lt, ocTFk57ca2, uxTFH7rDBx });
-            gVKFiX43ch.CellValueChanged += new CellValueChangedEventHandler(viewDailyDetail_CellValueChanged);
-            PAhFOEHM9V.EditorKeyPress += new KeyPressEventHandler(gridDailyDetail_EditorKeyPress);
-            grpDailyDetail.Controls.Add(PAhFOEHM9V);
+                colStandardWeight, colSelectedWeight, colFoodWeight, colCalorieFactor });
+            viewDailyDetail.CellValueChanged += new CellValueChangedEventHandler(viewDailyDetail_CellValueChanged);
+            gridDailyDetail.EditorKeyPress += new KeyPressEventHandler(gridDailyDetail_EditorKeyPress);
+            grpDailyDetail.Controls.Add(gridDailyDetail);
 
             // 膳食记录列表（按用餐时间查询，单击打开）
             popupDailyList = new PopupContainerControl { Size = new Size(480, 300) };
-            riWvtUjMCR = new DateEdit { Location = new Point(8, 6), Size = new Size(100, 21) };
-            L3avYixp2x = new DateEdit { Location = new Point(134, 6), Size = new Size(100, 21) };
-            button5 = new SimpleButton { Text = "查询", Location = new Point(244, 5), Size = new Size(60, 23) };
-            button5.Click += new EventHandler(btnQueryRecords_Click);
-            vaTF4uxgqZ = new GridControl { Location = new Point(0, 34), Size = new Size(480, 266) };
-            FT1FznMfyN = new GridView { GridControl = vaTF4uxgqZ };
-            vaTF4uxgqZ.MainView = FT1FznMfyN;
-            FT1FznMfyN.OptionsBehavior.Editable = false;
-            FT1FznMfyN.Columns.AddRange(new GridColumn[] {
+            dateListStart = new DateEdit { Location = new Point(8, 6), Size = new Size(100, 21) };
+            dateListEnd = new DateEdit { Location = new Point(134, 6), Size = new Size(100, 21) };
+            btnQueryRecords = new SimpleButton { Text = "查询", Location = new Point(244, 5), Size = new Size(60, 23) };
+            btnQueryRecords.Click += new EventHandler(btnQueryRecords_Click);
+            gridDailyList = new GridControl { Location = new Point(0, 34), Size = new Size(480, 266) };
+            viewDailyList = new GridView { GridControl = gridDailyList };
+            gridDailyList.MainView = viewDailyList;
+            viewDailyList.OptionsBehavior.Editable = false;
+            viewDailyList.Columns.AddRange(new GridColumn[] {
                 new GridColumn { Caption = "用餐时间", FieldName = "用餐时间", Visible = true, VisibleIndex = 0 },
                 new GridColumn { Caption = "食谱时间", FieldName = "食谱时间", Visible = true, VisibleIndex = 1 },
                 new GridColumn { Caption = "备注", FieldName = "备注", Visible = true, VisibleIndex = 2 } });
-            FT1FznMfyN.RowClick += new RowClickEventHandler(viewDailyList_RowClick);
-            popupDailyList.Controls.AddRange(new Control[] { riWvtUjMCR, new LabelControl { Text = "至", Location = new Point(114, 9) }, L3avYixp2x, button5, vaTF4uxgqZ });
-            qf7vwm0Trc.Properties.PopupControl = popupDailyList;
+            viewDailyList.RowClick += new RowClickEventHandler(viewDailyList_RowClick);
+            popupDailyList.Controls.AddRange(new Control[] { dateListStart, new LabelControl { Text = "至", Location = new Point(114, 9) }, dateListEnd, btnQueryRecords, gridDailyList });
+            popupEditDailyList.Properties.PopupControl = popupDailyList;
 
             // 就餐对象（显示就餐对象类型的名称）
-            mC3vWAYieK = new GridControl { Location = new Point(pageDaily.Width - 196, 60), Size = new Size(192, pageDaily.Height - 60) };
-            mC3vWAYieK.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Right;
-            viewCustomerType = new GridView { GridControl = mC3vWAYieK };
-            mC3vWAYieK.MainView = viewCustomerType;
-            zajvh3tYp3 = new GridColumn { Caption = "就餐对象", FieldName = "CustomerTypeObjectId", Visible = true };
-            viewCustomerType.Columns.Add(zajvh3tYp3);
+            gridCustomerType = new GridControl { Location = new Point(pageDaily.Width - 196, 60), Size = new Size(192, pageDaily.Height - 60) };
+            gridCustomerType.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Right;
+            viewCustomerType = new GridView { GridControl = gridCustomerType };
+            gridCustomerType.MainView = viewCustomerType;
+            colCustomerType = new GridColumn { Caption = "就餐对象", FieldName = "CustomerTypeObjectId", Visible = true };
+            viewCustomerType.Columns.Add(colCustomerType);
             viewCustomerType.CustomColumnDisplayText += new CustomColumnDisplayTextEventHandler(GridView_CustomColumnDisplayText);
 
             pageDaily.Controls.AddRange(new Control[] {
-                new LabelControl { Text = "用餐时间", Location = new Point(8, 7) }, fuxFx9oYLj,
-                new LabelControl { Text = "食谱时间", Location = new Point(176, 7) }, qMVFloaDXG,
-                new LabelControl { Text = "备注", Location = new Point(344, 7) }, Dx5vFmOomh, button3, button1, btnLoadRecipe,
-                new LabelControl { Text = "膳食记录", Location = new Point(780, 7) }, qf7vwm0Trc,
-                new LabelControl { Text = "食物", Location = new Point(8, 36) }, s0oF2RoTfN, button7, button6, d8KvlQ32dN,
-                grpDailyDetail, mC3vWAYieK, popupDailyList });
+                new LabelControl { Text = "用餐时间", Location = new Point(8, 7) }, dateMealTime,
+                new LabelControl { Text = "食谱时间", Location = new Point(176, 7) }, dateRecipeTime,
+                new LabelControl { Text = "备注", Location = new Point(344, 7) }, txtNote, btnSave, btnDelete, btnLoadRecipe,
+                new LabelControl { Text = "膳食记录", Location = new Point(780, 7) }, popupEditDailyList,
+                new LabelControl { Text = "食物", Location = new Point(8, 36) }, txtFoodSearch, btnSearchFood, btnRecalcWeight, chkAllQWeight,
+                grpDailyDetail, gridCustomerType, popupDailyList });
 
             Controls.Add(tabFamilies);
 
@@ -272,7 +272,7 @@ namespace Fenroza.Community.Win
 
             // 日期按 年-月-日 显示，与保存及查询条件中的日期一致
             foreach (DateEdit date in new DateEdit[] { dateStart, dateEnd, dateNutrientStart, dateNutrientEnd, dateAddableStart, dateAddableEnd,
-                dateEdit1, dateEdit2, dateEdit3, dateEdit4, fuxFx9oYLj, qMVFloaDXG, riWvtUjMCR, L3avYixp2x })
+                dateWeekMenu, dateFrom, dateTo, dateRecord, dateMealTime, dateRecipeTime, dateListStart, dateListEnd })
                 date.Properties.DisplayFormat.FormatString = "yyyy-MM-dd";
         }
     }

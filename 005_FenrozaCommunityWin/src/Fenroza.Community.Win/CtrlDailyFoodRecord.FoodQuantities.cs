@@ -222,8 +222,8 @@ namespace Fenroza.Community.Win
 		private void btnBrowseWeekMenu_Click(object sender, EventArgs e)
 		{
 			this.popupEditAddableFood.ShowPopup();
-			this.dateAddableStart.Text = this.dateEdit1.Text.Trim().ToString();
-            this.dateAddableEnd.Text = this.dateEdit1.Text.Trim().ToString();
+			this.dateAddableStart.Text = this.dateWeekMenu.Text.Trim().ToString();
+            this.dateAddableEnd.Text = this.dateWeekMenu.Text.Trim().ToString();
 			btnAddableQuery_Click(null, null);
 		}
 		#endregion

@@ -39,7 +39,7 @@ namespace Fenroza.Community.Win
         {
             try
             {
-                string keyword = EscapeSql(s0oF2RoTfN.Text.Trim());
+                string keyword = EscapeSql(txtFoodSearch.Text.Trim());
                 if (keyword == "") return;
                 DataTable foods = CommunityHelper.GetFoodIdName(" FoodCode = '" + keyword + "' or FoodName like '%" + keyword + "%' order by FoodCode");
                 if (foods.Rows.Count < 1)
@@ -47,7 +47,7 @@ namespace Fenroza.Community.Win
                     MessageHelper.Show("没有找到此食物");
                     return;
                 }
-                DataTable dt = PAhFOEHM9V.DataSource as DataTable;
+                DataTable dt = gridDailyDetail.DataSource as DataTable;
                 foreach (DataRow exists in dt.Rows)
                 {
                     if (exists["食物代码"].ToString() == foods.Rows[0]["FoodCode"].ToString())
@@ -63,7 +63,7 @@ namespace Fenroza.Community.Win
                 row["脚标1"] = 0;
                 row["脚标2"] = 0;
                 dt.Rows.Add(row);
-                s0oF2RoTfN.SelectAll();
+                txtFoodSearch.SelectAll();
             }
             catch (Exception ex)
             {
@@ -78,7 +78,7 @@ namespace Fenroza.Community.Win
         {
             DataTable dt = CommunityHelper.GetDailyCGDetail(" where 1=2 ");
             dt.Columns.Add("TooltipInfo", typeof(string));
-            PAhFOEHM9V.DataSource = dt;
+            gridDailyDetail.DataSource = dt;
             grpDailyDetail.Text = caption;
         }
 

@@ -14,23 +14,23 @@ namespace Fenroza.Community.Win
         {
             try
             {
-                if (d8KvlQ32dN.Checked)
+                if (chkAllQWeight.Checked)
                 {
-                    for (int i = 0; i < gVKFiX43ch.RowCount; i++)
+                    for (int i = 0; i < viewDailyDetail.RowCount; i++)
                     {
                         //如果可以修改
-                        if (gVKFiX43ch.GetRowCellValue(i, Hmtv2bVRqk) != null && gVKFiX43ch.GetRowCellValue(i, Hmtv2bVRqk).ToString().Trim() != "")
+                        if (viewDailyDetail.GetRowCellValue(i, colStandardWeight) != null && viewDailyDetail.GetRowCellValue(i, colStandardWeight).ToString().Trim() != "")
                         {
-                            gVKFiX43ch.SetRowCellValue(i, KflFVAu0Lt, gVKFiX43ch.GetRowCellValue(i, Hmtv2bVRqk));
+                            viewDailyDetail.SetRowCellValue(i, colSelectedWeight, viewDailyDetail.GetRowCellValue(i, colStandardWeight));
                         }
 
                     }
                 }
                 else
                 {
-                    for (int i = 0; i < gVKFiX43ch.RowCount; i++)
+                    for (int i = 0; i < viewDailyDetail.RowCount; i++)
                     {
-                        gVKFiX43ch.SetRowCellValue(i, KflFVAu0Lt, "");
+                        viewDailyDetail.SetRowCellValue(i, colSelectedWeight, "");
 
                     }
                 }
@@ -50,11 +50,11 @@ namespace Fenroza.Community.Win
         {
             try
             {
-                if (e.Column == zajvh3tYp3)
+                if (e.Column == colCustomerType)
                 {
                     int RowIndex = e.ListSourceRowIndex;
                     if (RowIndex < 0) return;
-                    DataTable curTable = mC3vWAYieK.DataSource as DataTable;
+                    DataTable curTable = gridCustomerType.DataSource as DataTable;
                     string id = curTable.Rows[RowIndex]["CustomerTypeObjectId"].ToString();
                     DataTable objCt = CommunityHelper.GetCollectObjectMaster("select Label From CollectObjectMaster Where Name = 'CustomerType' And Value = '" + id.Replace("'", "''") + "'");
                     e.DisplayText = objCt.Rows[0]["Label"].ToString();
@@ -71,15 +71,15 @@ namespace Fenroza.Community.Win
             try
             {
                 this.CreateWaitDialog();
-                if (gVKFiX43ch.RowCount < 1)
+                if (viewDailyDetail.RowCount < 1)
                 {
                     this.CloseWaitDialog();
                     MessageHelper.Show("无报表数据！");
                     return;
                 }
 
-                DataTable tempDt = this.PAhFOEHM9V.DataSource as DataTable;
-                string day = this.qMVFloaDXG.Text.Trim();
+                DataTable tempDt = this.gridDailyDetail.DataSource as DataTable;
+                string day = this.dateRecipeTime.Text.Trim();
                 if (day == "")
                 {
                     this.CloseWaitDialog();

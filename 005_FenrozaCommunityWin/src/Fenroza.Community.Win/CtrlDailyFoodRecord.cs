@@ -27,10 +27,10 @@ namespace Fenroza.Community.Win
         private DevExpress.XtraEditors.SimpleButton simpleButton1;
         private DevExpress.XtraEditors.SimpleButton simpleButton2;
         private DevExpress.XtraEditors.TextEdit txtFoodName;
-        private DevExpress.XtraEditors.DateEdit dateEdit1;
+        private DevExpress.XtraEditors.DateEdit dateWeekMenu;
         private DevExpress.XtraEditors.LabelControl labelControl2;
         private DevExpress.XtraEditors.LabelControl labelControl3;
-        private DevExpress.XtraEditors.DateEdit dateEdit2;
+        private DevExpress.XtraEditors.DateEdit dateFrom;
         private DevExpress.XtraEditors.GroupControl grpFoodClassTree;
         private DevExpress.XtraGrid.GridControl foodNameGrid;
         private DevExpress.XtraGrid.Views.Grid.GridView foodListGridView;
@@ -59,14 +59,14 @@ namespace Fenroza.Community.Win
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn5;
         private DevExpress.XtraEditors.SimpleButton simpleButton4;
         private DevExpress.XtraEditors.SimpleButton simpleButton5;
-        private DevExpress.XtraEditors.DateEdit dateEdit3;
+        private DevExpress.XtraEditors.DateEdit dateTo;
         private DevExpress.XtraEditors.LabelControl labelControl4;
-        private DevExpress.XtraEditors.DateEdit dateEdit4;
+        private DevExpress.XtraEditors.DateEdit dateRecord;
         private DevExpress.XtraEditors.LabelControl labelControl5;
         private DevExpress.XtraEditors.SimpleButton simpleButton6;
         private DevExpress.XtraEditors.SimpleButton simpleButton7;
         private DevExpress.XtraGrid.Columns.GridColumn gridColumn42;
-        private DevExpress.XtraEditors.TextEdit textEdit11;
+        private DevExpress.XtraEditors.TextEdit txtRecorder;
         private DevExpress.XtraEditors.LabelControl labelControl11;
         private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEdit4;
         private DevExpress.XtraEditors.SimpleButton simpleButton8;
@@ -117,11 +117,11 @@ namespace Fenroza.Community.Win
 
             try
             {
-                dateEdit1.Text = DateTime.Now.ToShortDateString();
-                dateEdit2.Text = DateTime.Now.ToShortDateString();
-                dateEdit3.Text = DateTime.Now.ToShortDateString();
-                dateEdit4.Text = DateTime.Now.ToShortDateString();            
-                textEdit11.Text = GlobalHelper.UserName;
+                dateWeekMenu.Text = DateTime.Now.ToShortDateString();
+                dateFrom.Text = DateTime.Now.ToShortDateString();
+                dateTo.Text = DateTime.Now.ToShortDateString();
+                dateRecord.Text = DateTime.Now.ToShortDateString();            
+                txtRecorder.Text = GlobalHelper.UserName;
                 IsEnterForNext = true;
 
                 DataTable dataTab = CommunityHelper.GetLoadFood();
