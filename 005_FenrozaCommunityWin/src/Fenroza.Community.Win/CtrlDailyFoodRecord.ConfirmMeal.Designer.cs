@@ -252,7 +252,7 @@ namespace Fenroza.Community.Win
 			this.popupAddableFood.Controls.Add(this.dateAddableEnd);
 			this.popupAddableFood.Controls.Add(this.btnAddableClose);
 			this.popupAddableFood.Location = new System.Drawing.Point(379, 107);
-			this.popupAddableFood.Name = "wRLy3hISejhtqc5Liq";
+			this.popupAddableFood.Name = "popupAddableFood";
 			this.popupAddableFood.Size = new System.Drawing.Size(539, 382);
 			this.popupAddableFood.TabIndex = 118;
 			// 
@@ -260,7 +260,7 @@ namespace Fenroza.Community.Win
 			// 
 			this.popupNutrientFilter.Controls.Add(this.grpNutrientFilter);
 			this.popupNutrientFilter.Location = new System.Drawing.Point(142, 15);
-			this.popupNutrientFilter.Name = "RQfQUE4A6u";
+			this.popupNutrientFilter.Name = "popupNutrientFilter";
 			this.popupNutrientFilter.Size = new System.Drawing.Size(368, 451);
 			this.popupNutrientFilter.TabIndex = 146;
 			// 
@@ -274,16 +274,16 @@ namespace Fenroza.Community.Win
 			this.grpNutrientFilter.Controls.Add(this.gridNutrientItems);
 			this.grpNutrientFilter.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.grpNutrientFilter.Location = new System.Drawing.Point(0, 0);
-			this.grpNutrientFilter.Name = "vPqQ0wyRBH";
+			this.grpNutrientFilter.Name = "grpNutrientFilter";
 			this.grpNutrientFilter.Size = new System.Drawing.Size(368, 451);
 			this.grpNutrientFilter.TabIndex = 1;
 			this.grpNutrientFilter.Text = "vPqQ0wyRBH";
 			// 
 			// btnNutrientSearch
 			// 
-			this.btnNutrientSearch.Image = ((System.Drawing.Image)(resources.GetObject("pPCvZclYxa.Image")));
+			this.btnNutrientSearch.Image = ((System.Drawing.Image)(resources.GetObject("btnNutrientSearch.Image")));
 			this.btnNutrientSearch.Location = new System.Drawing.Point(284, 23);
-			this.btnNutrientSearch.Name = "0eQv6cMjbM";
+			this.btnNutrientSearch.Name = "btnNutrientSearch";
 			this.btnNutrientSearch.Size = new System.Drawing.Size(76, 23);
 			this.btnNutrientSearch.TabIndex = 137;
 			this.btnNutrientSearch.Text = "搜索";
@@ -293,7 +293,7 @@ namespace Fenroza.Community.Win
 			// 
 			this.dateNutrientEnd.EditValue = null;
 			this.dateNutrientEnd.Location = new System.Drawing.Point(193, 25);
-			this.dateNutrientEnd.Name = "tBAv9wPeNJ";
+			this.dateNutrientEnd.Name = "dateNutrientEnd";
 			this.dateNutrientEnd.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
 			this.dateNutrientEnd.Properties.VistaTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
@@ -304,7 +304,7 @@ namespace Fenroza.Community.Win
 			// lblNutrientTo
 			// 
 			this.lblNutrientTo.Location = new System.Drawing.Point(175, 28);
-			this.lblNutrientTo.Name = "tLEvAARTzW";
+			this.lblNutrientTo.Name = "lblNutrientTo";
 			this.lblNutrientTo.Size = new System.Drawing.Size(12, 14);
 			this.lblNutrientTo.TabIndex = 3;
 			this.lblNutrientTo.Text = "至";
@@ -313,7 +313,7 @@ namespace Fenroza.Community.Win
 			// 
 			this.dateNutrientStart.EditValue = null;
 			this.dateNutrientStart.Location = new System.Drawing.Point(83, 25);
-			this.dateNutrientStart.Name = "NH9vJBK9fz";
+			this.dateNutrientStart.Name = "dateNutrientStart";
 			this.dateNutrientStart.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
 			this.dateNutrientStart.Properties.VistaTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
@@ -324,7 +324,7 @@ namespace Fenroza.Community.Win
 			// lblNutrients
 			// 
 			this.lblNutrients.Location = new System.Drawing.Point(5, 28);
-			this.lblNutrients.Name = "HKTvFCXM0w";
+			this.lblNutrients.Name = "lblNutrients";
 			this.lblNutrients.Size = new System.Drawing.Size(72, 14);
 			this.lblNutrients.TabIndex = 1;
 			this.lblNutrients.Text = "六大营养素";
@@ -334,7 +334,7 @@ namespace Fenroza.Community.Win
 			this.gridNutrientItems.Dock = System.Windows.Forms.DockStyle.Bottom;
 			this.gridNutrientItems.Location = new System.Drawing.Point(2, 52);
 			this.gridNutrientItems.MainView = this.viewNutrientItems;
-			this.gridNutrientItems.Name = "qDevadJi4m";
+			this.gridNutrientItems.Name = "gridNutrientItems";
 			this.gridNutrientItems.Size = new System.Drawing.Size(364, 397);
 			this.gridNutrientItems.TabIndex = 0;
 			this.gridNutrientItems.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
@@ -456,7 +456,7 @@ namespace Fenroza.Community.Win
             this.colItem,
             this.colSubItem});
 			this.viewNutrientItems.GridControl = this.gridNutrientItems;
-			this.viewNutrientItems.Name = "MGYHOaEF4K";
+			this.viewNutrientItems.Name = "viewNutrientItems";
 			this.viewNutrientItems.OptionsBehavior.Editable = false;
 			this.viewNutrientItems.OptionsCustomization.AllowFilter = false;
 			this.viewNutrientItems.OptionsCustomization.AllowSort = false;
@@ -467,7 +467,7 @@ namespace Fenroza.Community.Win
 			// 
 			this.colItem.Caption = "大类";
 			this.colItem.FieldName = "Item";
-			this.colItem.Name = "GeLOFpKkDD";
+			this.colItem.Name = "colItem";
 			this.colItem.Visible = true;
 			this.colItem.VisibleIndex = 0;
 			// 
@@ -475,7 +475,7 @@ namespace Fenroza.Community.Win
 			// 
 			this.colSubItem.Caption = "小类";
 			this.colSubItem.FieldName = "SubItem";
-			this.colSubItem.Name = "4FlOVbhtFo";
+			this.colSubItem.Name = "colSubItem";
 			this.colSubItem.Visible = true;
 			this.colSubItem.VisibleIndex = 1;
 			// 
@@ -484,7 +484,7 @@ namespace Fenroza.Community.Win
 			this.gridAddableFood.Dock = System.Windows.Forms.DockStyle.Bottom;
 			this.gridAddableFood.Location = new System.Drawing.Point(2, 39);
 			this.gridAddableFood.MainView = this.viewAddableFood;
-			this.gridAddableFood.Name = "bCxOX6CjJN";
+			this.gridAddableFood.Name = "gridAddableFood";
 			this.gridAddableFood.Size = new System.Drawing.Size(535, 341);
 			this.gridAddableFood.TabIndex = 110;
 			this.gridAddableFood.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
@@ -496,7 +496,7 @@ namespace Fenroza.Community.Win
             this.colPinyinName,
             this.colFullPinyinName});
 			this.viewAddableFood.GridControl = this.gridAddableFood;
-			this.viewAddableFood.Name = "T1DvfpXGm8";
+			this.viewAddableFood.Name = "viewAddableFood";
 			this.viewAddableFood.OptionsCustomization.AllowFilter = false;
 			this.viewAddableFood.OptionsCustomization.AllowSort = false;
 			this.viewAddableFood.OptionsView.ShowGroupPanel = false;
@@ -506,7 +506,7 @@ namespace Fenroza.Community.Win
 			// 
 			this.colPinyinName.Caption = "日期";
 			this.colPinyinName.FieldName = "Date";
-			this.colPinyinName.Name = "2jpvHktXWm";
+			this.colPinyinName.Name = "colPinyinName";
 			this.colPinyinName.OptionsColumn.AllowEdit = false;
 			this.colPinyinName.Visible = true;
 			this.colPinyinName.VisibleIndex = 0;
@@ -516,7 +516,7 @@ namespace Fenroza.Community.Win
 			// 
 			this.colFullPinyinName.Caption = "餐次";
 			this.colFullPinyinName.FieldName = "Meal";
-			this.colFullPinyinName.Name = "Uw4vfGiD1B";
+			this.colFullPinyinName.Name = "colFullPinyinName";
 			this.colFullPinyinName.OptionsColumn.AllowEdit = false;
 			this.colFullPinyinName.Visible = true;
 			this.colFullPinyinName.VisibleIndex = 1;
@@ -525,7 +525,7 @@ namespace Fenroza.Community.Win
 			// lblAddableFood
 			// 
 			this.lblAddableFood.Location = new System.Drawing.Point(10, 13);
-			this.lblAddableFood.Name = "0ZCvMz5XAd";
+			this.lblAddableFood.Name = "lblAddableFood";
 			this.lblAddableFood.Size = new System.Drawing.Size(96, 14);
 			this.lblAddableFood.TabIndex = 111;
 			this.lblAddableFood.Text = "可添加的食品：";
@@ -533,7 +533,7 @@ namespace Fenroza.Community.Win
 			// btnViewDetails
 			// 
 			this.btnViewDetails.Location = new System.Drawing.Point(463, 8);
-			this.btnViewDetails.Name = "wEcvTq6zN6";
+			this.btnViewDetails.Name = "btnViewDetails";
 			this.btnViewDetails.Size = new System.Drawing.Size(59, 23);
 			this.btnViewDetails.TabIndex = 117;
 			this.btnViewDetails.Text = "查看详情";
@@ -542,7 +542,7 @@ namespace Fenroza.Community.Win
 			// lblAddableTo
 			// 
 			this.lblAddableTo.Location = new System.Drawing.Point(204, 13);
-			this.lblAddableTo.Name = "nRTvKmh3SX";
+			this.lblAddableTo.Name = "lblAddableTo";
 			this.lblAddableTo.Size = new System.Drawing.Size(12, 14);
 			this.lblAddableTo.TabIndex = 113;
 			this.lblAddableTo.Text = "至";
@@ -551,7 +551,7 @@ namespace Fenroza.Community.Win
 			// 
 			this.dateAddableStart.EditValue = null;
 			this.dateAddableStart.Location = new System.Drawing.Point(107, 8);
-			this.dateAddableStart.Name = "MpBvOIN8MH";
+			this.dateAddableStart.Name = "dateAddableStart";
 			this.dateAddableStart.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
 			this.dateAddableStart.Properties.VistaTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
@@ -561,9 +561,9 @@ namespace Fenroza.Community.Win
 			// 
 			// btnAddableQuery
 			// 
-			this.btnAddableQuery.Image = ((System.Drawing.Image)(resources.GetObject("dJHvoJOGnE.Image")));
+			this.btnAddableQuery.Image = ((System.Drawing.Image)(resources.GetObject("btnAddableQuery.Image")));
 			this.btnAddableQuery.Location = new System.Drawing.Point(395, 8);
-			this.btnAddableQuery.Name = "MkCFZ3IEV3";
+			this.btnAddableQuery.Name = "btnAddableQuery";
 			this.btnAddableQuery.Size = new System.Drawing.Size(65, 23);
 			this.btnAddableQuery.TabIndex = 116;
 			this.btnAddableQuery.Text = "查询";
@@ -573,7 +573,7 @@ namespace Fenroza.Community.Win
 			// 
 			this.dateAddableEnd.EditValue = null;
 			this.dateAddableEnd.Location = new System.Drawing.Point(216, 8);
-			this.dateAddableEnd.Name = "pviv6wGb8G";
+			this.dateAddableEnd.Name = "dateAddableEnd";
 			this.dateAddableEnd.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
 			this.dateAddableEnd.Properties.VistaTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
@@ -583,9 +583,9 @@ namespace Fenroza.Community.Win
 			// 
 			// btnAddableClose
 			// 
-			this.btnAddableClose.Image = ((System.Drawing.Image)(resources.GetObject("sSGvRMFe9I.Image")));
+			this.btnAddableClose.Image = ((System.Drawing.Image)(resources.GetObject("btnAddableClose.Image")));
 			this.btnAddableClose.Location = new System.Drawing.Point(308, 7);
-			this.btnAddableClose.Name = "Rk6vqP4bGt";
+			this.btnAddableClose.Name = "btnAddableClose";
 			this.btnAddableClose.Size = new System.Drawing.Size(65, 23);
 			this.btnAddableClose.TabIndex = 115;
 			this.btnAddableClose.Text = "关闭";
@@ -594,7 +594,7 @@ namespace Fenroza.Community.Win
 			// lblSearchText
 			// 
 			this.lblSearchText.Location = new System.Drawing.Point(674, 9);
-			this.lblSearchText.Name = "bSEFVV2YWO";
+			this.lblSearchText.Name = "lblSearchText";
 			this.lblSearchText.Size = new System.Drawing.Size(72, 14);
 			this.lblSearchText.TabIndex = 2;
 			this.lblSearchText.Text = "含搜索字符";
@@ -602,7 +602,7 @@ namespace Fenroza.Community.Win
 			// txtSearchItem
 			// 
 			this.txtSearchItem.Location = new System.Drawing.Point(925, 4);
-			this.txtSearchItem.Name = "LciFLBVWwZ";
+			this.txtSearchItem.Name = "txtSearchItem";
 			this.txtSearchItem.Size = new System.Drawing.Size(86, 21);
 			this.txtSearchItem.TabIndex = 139;
 			this.txtSearchItem.Visible = false;
@@ -611,7 +611,7 @@ namespace Fenroza.Community.Win
 			// 
 			this.popupEditNutrient.EditValue = "所有";
 			this.popupEditNutrient.Location = new System.Drawing.Point(752, 4);
-			this.popupEditNutrient.Name = "kubv0bBeIG";
+			this.popupEditNutrient.Name = "popupEditNutrient";
 			this.popupEditNutrient.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
 			this.popupEditNutrient.Properties.PopupControl = this.popupNutrientFilter;
@@ -621,7 +621,7 @@ namespace Fenroza.Community.Win
 			// lblSearchItem
 			// 
 			this.lblSearchItem.Location = new System.Drawing.Point(879, 7);
-			this.lblSearchItem.Name = "P2gvQ5Ox8P";
+			this.lblSearchItem.Name = "lblSearchItem";
 			this.lblSearchItem.Size = new System.Drawing.Size(40, 14);
 			this.lblSearchItem.TabIndex = 138;
 			this.lblSearchItem.Text = "搜索项";
@@ -632,7 +632,7 @@ namespace Fenroza.Community.Win
 			this.gridFoodRecord.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 			this.gridFoodRecord.Location = new System.Drawing.Point(341, 29);
 			this.gridFoodRecord.MainView = this.viewFoodRecord;
-			this.gridFoodRecord.Name = "tIkvBTXqFY";
+			this.gridFoodRecord.Name = "gridFoodRecord";
 			this.gridFoodRecord.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
             this.repoTextEdit1,
             this.repoTextEdit2,
@@ -773,7 +773,7 @@ namespace Fenroza.Community.Win
             this.colFoodNameE});
 			this.viewFoodRecord.GridControl = this.gridFoodRecord;
 			this.viewFoodRecord.GroupFooterShowMode = DevExpress.XtraGrid.Views.Grid.GroupFooterShowMode.VisibleAlways;
-			this.viewFoodRecord.Name = "TuLvzoLsdT";
+			this.viewFoodRecord.Name = "viewFoodRecord";
 			this.viewFoodRecord.OptionsCustomization.AllowColumnMoving = false;
 			this.viewFoodRecord.OptionsCustomization.AllowFilter = false;
 			this.viewFoodRecord.OptionsCustomization.AllowSort = false;
@@ -787,7 +787,7 @@ namespace Fenroza.Community.Win
 			// 
 			this.colFoodName.Caption = "食物名称";
 			this.colFoodName.FieldName = "FFoodName";
-			this.colFoodName.Name = "CJXTdSArKP";
+			this.colFoodName.Name = "colFoodName";
 			this.colFoodName.OptionsColumn.AllowEdit = false;
 			this.colFoodName.OptionsColumn.AllowFocus = false;
 			this.colFoodName.Visible = true;
@@ -798,7 +798,7 @@ namespace Fenroza.Community.Win
 			// 
 			this.colStandardPortion.Caption = "标准份量";
 			this.colStandardPortion.FieldName = "config";
-			this.colStandardPortion.Name = "geyFQblqt0";
+			this.colStandardPortion.Name = "colStandardPortion";
 			this.colStandardPortion.OptionsColumn.AllowSize = false;
 			this.colStandardPortion.Visible = true;
 			this.colStandardPortion.VisibleIndex = 2;
@@ -808,7 +808,7 @@ namespace Fenroza.Community.Win
 			// 
 			this.colWeight.Caption = "重量(G/ML)";
 			this.colWeight.FieldName = "Weight";
-			this.colWeight.Name = "cmWFmmg0Cd";
+			this.colWeight.Name = "colWeight";
 			this.colWeight.OptionsColumn.AllowSize = false;
 			this.colWeight.Visible = true;
 			this.colWeight.VisibleIndex = 3;
@@ -818,7 +818,7 @@ namespace Fenroza.Community.Win
 			// 
 			this.colEnergy.Caption = "能量(KCAL)";
 			this.colEnergy.FieldName = "EnergyKilocalorie";
-			this.colEnergy.Name = "2psFVNAIBZ";
+			this.colEnergy.Name = "colEnergy";
 			this.colEnergy.OptionsColumn.AllowSize = false;
 			this.colEnergy.Visible = true;
 			this.colEnergy.VisibleIndex = 4;
@@ -829,7 +829,7 @@ namespace Fenroza.Community.Win
 			this.colServing.Caption = "份数";
 			this.colServing.ColumnEdit = this.repoServing;
 			this.colServing.FieldName = "Serving";
-			this.colServing.Name = "E2ppGIBe37";
+			this.colServing.Name = "colServing";
 			this.colServing.OptionsColumn.AllowSize = false;
 			this.colServing.SummaryItem.DisplayFormat = "{0:0.#}";
 			this.colServing.SummaryItem.SummaryType = DevExpress.Data.SummaryItemType.Sum;
@@ -841,7 +841,7 @@ namespace Fenroza.Community.Win
 			// repoServing
 			// 
 			this.repoServing.AutoHeight = false;
-			this.repoServing.Name = "5L6v8selse";
+			this.repoServing.Name = "repoServing";
 			this.repoServing.ReadOnly = true;
 			this.repoServing.Enter += new System.EventHandler(this.viewFoodRecord_FocusedRowChanged);
 			this.repoServing.Click += new System.EventHandler(this.viewFoodRecord_FocusedRowChanged);
@@ -850,7 +850,7 @@ namespace Fenroza.Community.Win
 			// 
 			this.colDescription.Caption = "描述";
 			this.colDescription.FieldName = "PauseCookingName";
-			this.colDescription.Name = "qJevlQarmM";
+			this.colDescription.Name = "colDescription";
 			this.colDescription.Visible = true;
 			this.colDescription.VisibleIndex = 6;
 			// 
@@ -859,7 +859,7 @@ namespace Fenroza.Community.Win
 			this.colUnitType.Caption = "测量单位";
 			this.colUnitType.ColumnEdit = this.repoUnitType;
 			this.colUnitType.FieldName = "UnitType";
-			this.colUnitType.Name = "sEPIwntKDf";
+			this.colUnitType.Name = "colUnitType";
 			this.colUnitType.OptionsColumn.AllowSize = false;
 			this.colUnitType.Visible = true;
 			this.colUnitType.VisibleIndex = 7;
@@ -869,7 +869,7 @@ namespace Fenroza.Community.Win
 			// 
 			this.repoUnitType.AutoHeight = false;
 			this.repoUnitType.MaxLength = 25;
-			this.repoUnitType.Name = "7k9vb6WixB";
+			this.repoUnitType.Name = "repoUnitType";
 			this.repoUnitType.Enter += new System.EventHandler(this.repoUnitType_Enter);
 			this.repoUnitType.Click += new System.EventHandler(this.repoUnitType_Enter);
 			// 
@@ -877,7 +877,7 @@ namespace Fenroza.Community.Win
 			// 
 			this.colNutritionStructure.Caption = "营养结构";
 			this.colNutritionStructure.FieldName = "config";
-			this.colNutritionStructure.Name = "zm1FAK42XV";
+			this.colNutritionStructure.Name = "colNutritionStructure";
 			this.colNutritionStructure.OptionsColumn.AllowSize = false;
 			this.colNutritionStructure.Visible = true;
 			this.colNutritionStructure.VisibleIndex = 8;
@@ -887,7 +887,7 @@ namespace Fenroza.Community.Win
 			// 
 			this.colFoodId.Caption = "食物编号";
 			this.colFoodId.FieldName = "FInformationCode";
-			this.colFoodId.Name = "ieuFFXG0k5";
+			this.colFoodId.Name = "colFoodId";
 			this.colFoodId.OptionsColumn.AllowSize = false;
 			this.colFoodId.Visible = true;
 			this.colFoodId.VisibleIndex = 9;
@@ -897,7 +897,7 @@ namespace Fenroza.Community.Win
 			// 
 			this.colFoodType.Caption = "食物类别";
 			this.colFoodType.FieldName = "FoodType";
-			this.colFoodType.Name = "1oLF2eH2ep";
+			this.colFoodType.Name = "colFoodType";
 			this.colFoodType.OptionsColumn.AllowSize = false;
 			this.colFoodType.Visible = true;
 			this.colFoodType.VisibleIndex = 10;
@@ -907,7 +907,7 @@ namespace Fenroza.Community.Win
 			// 
 			this.colFoodNameE.Caption = "食物名称(E)";
 			this.colFoodNameE.FieldName = "Food_Name_E";
-			this.colFoodNameE.Name = "duiFeHhRMz";
+			this.colFoodNameE.Name = "colFoodNameE";
 			this.colFoodNameE.OptionsColumn.AllowEdit = false;
 			this.colFoodNameE.OptionsColumn.AllowFocus = false;
 			this.colFoodNameE.Visible = true;
@@ -917,32 +917,32 @@ namespace Fenroza.Community.Win
 			// repoTextEdit1
 			// 
 			this.repoTextEdit1.AutoHeight = false;
-			this.repoTextEdit1.Name = "ulLzhfgAlU";
+			this.repoTextEdit1.Name = "repoTextEdit1";
 			// 
 			// repoTextEdit2
 			// 
 			this.repoTextEdit2.AutoHeight = false;
-			this.repoTextEdit2.Name = "EK9z88r2SA";
+			this.repoTextEdit2.Name = "repoTextEdit2";
 			// 
 			// repoComboBox
 			// 
 			this.repoComboBox.AutoHeight = false;
 			this.repoComboBox.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-			this.repoComboBox.Name = "XiYmRW2qFV";
+			this.repoComboBox.Name = "repoComboBox";
 			// 
 			// repoPopupContainerEdit
 			// 
 			this.repoPopupContainerEdit.AutoHeight = false;
 			this.repoPopupContainerEdit.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-			this.repoPopupContainerEdit.Name = "NjpXgBgJ4j";
+			this.repoPopupContainerEdit.Name = "repoPopupContainerEdit";
 			// 
 			// dateEnd
 			// 
 			this.dateEnd.EditValue = null;
 			this.dateEnd.Location = new System.Drawing.Point(554, 4);
-			this.dateEnd.Name = "tbnXIIzglo";
+			this.dateEnd.Name = "dateEnd";
 			this.dateEnd.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
 			this.dateEnd.Properties.VistaTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
@@ -953,7 +953,7 @@ namespace Fenroza.Community.Win
 			// lblEndDate
 			// 
 			this.lblEndDate.Location = new System.Drawing.Point(502, 7);
-			this.lblEndDate.Name = "bOlfDBUg42";
+			this.lblEndDate.Name = "lblEndDate";
 			this.lblEndDate.Size = new System.Drawing.Size(52, 14);
 			this.lblEndDate.TabIndex = 134;
 			this.lblEndDate.Text = "到期时间";
@@ -961,7 +961,7 @@ namespace Fenroza.Community.Win
 			// lblStartDate
 			// 
 			this.lblStartDate.Location = new System.Drawing.Point(351, 7);
-			this.lblStartDate.Name = "7upBH2yBYA";
+			this.lblStartDate.Name = "lblStartDate";
 			this.lblStartDate.Size = new System.Drawing.Size(52, 14);
 			this.lblStartDate.TabIndex = 133;
 			this.lblStartDate.Text = "开始时间";
@@ -970,7 +970,7 @@ namespace Fenroza.Community.Win
 			// 
 			this.dateStart.EditValue = null;
 			this.dateStart.Location = new System.Drawing.Point(409, 4);
-			this.dateStart.Name = "WRbfx7S79q";
+			this.dateStart.Name = "dateStart";
 			this.dateStart.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
 			this.dateStart.Properties.VistaTimeProperties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
@@ -988,7 +988,7 @@ namespace Fenroza.Community.Win
 			this.pnlFoodSearch.Controls.Add(this.txtFoodName);
 			this.pnlFoodSearch.Dock = System.Windows.Forms.DockStyle.Left;
 			this.pnlFoodSearch.Location = new System.Drawing.Point(0, 0);
-			this.pnlFoodSearch.Name = "lVzInQF8E9";
+			this.pnlFoodSearch.Name = "pnlFoodSearch";
 			this.pnlFoodSearch.Size = new System.Drawing.Size(335, 459);
 			this.pnlFoodSearch.TabIndex = 103;
 			// 
@@ -998,7 +998,7 @@ namespace Fenroza.Community.Win
             | System.Windows.Forms.AnchorStyles.Left)));
 			this.lstFoodNames.HorizontalScrollbar = true;
 			this.lstFoodNames.Location = new System.Drawing.Point(0, 31);
-			this.lstFoodNames.Name = "kQoFhQQlTu";
+			this.lstFoodNames.Name = "lstFoodNames";
 			this.lstFoodNames.Size = new System.Drawing.Size(240, 430);
 			this.lstFoodNames.TabIndex = 80;
 			this.lstFoodNames.Tag = "最多显示列表";
@@ -1008,16 +1008,16 @@ namespace Fenroza.Community.Win
 			// lblFoodName
 			// 
 			this.lblFoodName.Location = new System.Drawing.Point(3, 8);
-			this.lblFoodName.Name = "ZTSVZxghus";
+			this.lblFoodName.Name = "lblFoodName";
 			this.lblFoodName.Size = new System.Drawing.Size(65, 14);
 			this.lblFoodName.TabIndex = 76;
 			this.lblFoodName.Text = "食物名称：";
 			// 
 			// btnHide
 			// 
-			this.btnHide.Image = ((System.Drawing.Image)(resources.GetObject("KWBF5P0PeT.Image")));
+			this.btnHide.Image = ((System.Drawing.Image)(resources.GetObject("btnHide.Image")));
 			this.btnHide.Location = new System.Drawing.Point(252, 164);
-			this.btnHide.Name = "YbiLK0twQr";
+			this.btnHide.Name = "btnHide";
 			this.btnHide.Size = new System.Drawing.Size(73, 21);
 			this.btnHide.TabIndex = 94;
 			this.btnHide.Text = "隐藏";
@@ -1025,9 +1025,9 @@ namespace Fenroza.Community.Win
 			// 
 			// btnSearch
 			// 
-			this.btnSearch.Image = ((System.Drawing.Image)(resources.GetObject("aj5FgbFYrl.Image")));
+			this.btnSearch.Image = ((System.Drawing.Image)(resources.GetObject("btnSearch.Image")));
 			this.btnSearch.Location = new System.Drawing.Point(252, 122);
-			this.btnSearch.Name = "HhGv7UMDbN";
+			this.btnSearch.Name = "btnSearch";
 			this.btnSearch.Size = new System.Drawing.Size(73, 21);
 			this.btnSearch.TabIndex = 93;
 			this.btnSearch.Text = "搜索";
@@ -1036,7 +1036,7 @@ namespace Fenroza.Community.Win
 			// txtFoodName
 			// 
 			this.txtFoodName.Location = new System.Drawing.Point(76, 7);
-			this.txtFoodName.Name = "XDQvk8T3QH";
+			this.txtFoodName.Name = "txtFoodName";
 			this.txtFoodName.Size = new System.Drawing.Size(164, 21);
 			this.txtFoodName.TabIndex = 10;
 			this.txtFoodName.Tag = "注：全拼输入为英语输入法";
@@ -1045,9 +1045,9 @@ namespace Fenroza.Community.Win
 			// 
 			// btnRestoreFuzzy
 			// 
-			this.btnRestoreFuzzy.Image = ((System.Drawing.Image)(resources.GetObject("Timvn8pcir.Image")));
+			this.btnRestoreFuzzy.Image = ((System.Drawing.Image)(resources.GetObject("btnRestoreFuzzy.Image")));
 			this.btnRestoreFuzzy.Location = new System.Drawing.Point(468, 3);
-			this.btnRestoreFuzzy.Name = "SL4v1BiO1M";
+			this.btnRestoreFuzzy.Name = "btnRestoreFuzzy";
 			this.btnRestoreFuzzy.Size = new System.Drawing.Size(83, 23);
 			this.btnRestoreFuzzy.TabIndex = 138;
 			this.btnRestoreFuzzy.Text = "恢复模糊";
@@ -1055,9 +1055,9 @@ namespace Fenroza.Community.Win
 			// 
 			// btnPrint
 			// 
-			this.btnPrint.Image = ((System.Drawing.Image)(resources.GetObject("Gvbv3LmRW4.Image")));
+			this.btnPrint.Image = ((System.Drawing.Image)(resources.GetObject("btnPrint.Image")));
 			this.btnPrint.Location = new System.Drawing.Point(930, 0);
-			this.btnPrint.Name = "rDDvo0h8GI";
+			this.btnPrint.Name = "btnPrint";
 			this.btnPrint.Size = new System.Drawing.Size(71, 23);
 			this.btnPrint.TabIndex = 145;
 			this.btnPrint.Text = "打印";
@@ -1066,9 +1066,9 @@ namespace Fenroza.Community.Win
 			// 
 			// btnExport
 			// 
-			this.btnExport.Image = ((System.Drawing.Image)(resources.GetObject("VOFvKgVcbm.Image")));
+			this.btnExport.Image = ((System.Drawing.Image)(resources.GetObject("btnExport.Image")));
 			this.btnExport.Location = new System.Drawing.Point(949, 1);
-			this.btnExport.Name = "847vo1w2jN";
+			this.btnExport.Name = "btnExport";
 			this.btnExport.Size = new System.Drawing.Size(71, 23);
 			this.btnExport.TabIndex = 144;
 			this.btnExport.Text = "导出";
@@ -1077,9 +1077,9 @@ namespace Fenroza.Community.Win
 			// 
 			// btnFuzzyQuery
 			// 
-			this.btnFuzzyQuery.Image = ((System.Drawing.Image)(resources.GetObject("VpOvCBAl3c.Image")));
+			this.btnFuzzyQuery.Image = ((System.Drawing.Image)(resources.GetObject("btnFuzzyQuery.Image")));
 			this.btnFuzzyQuery.Location = new System.Drawing.Point(162, 3);
-			this.btnFuzzyQuery.Name = "1clvMK5A2I";
+			this.btnFuzzyQuery.Name = "btnFuzzyQuery";
 			this.btnFuzzyQuery.Size = new System.Drawing.Size(131, 23);
 			this.btnFuzzyQuery.TabIndex = 142;
 			this.btnFuzzyQuery.Text = "是否使用模糊查询";
@@ -1087,9 +1087,9 @@ namespace Fenroza.Community.Win
 			// 
 			// btnClear
 			// 
-			this.btnClear.Image = ((System.Drawing.Image)(resources.GetObject("m4fveObWuZ.Image")));
+			this.btnClear.Image = ((System.Drawing.Image)(resources.GetObject("btnClear.Image")));
 			this.btnClear.Location = new System.Drawing.Point(85, 3);
-			this.btnClear.Name = "baGvuaNtzr";
+			this.btnClear.Name = "btnClear";
 			this.btnClear.Size = new System.Drawing.Size(71, 23);
 			this.btnClear.TabIndex = 136;
 			this.btnClear.Text = "清除";
@@ -1097,9 +1097,9 @@ namespace Fenroza.Community.Win
 			// 
 			// btnAdd
 			// 
-			this.btnAdd.Image = ((System.Drawing.Image)(resources.GetObject("j4UvIGZ76A.Image")));
+			this.btnAdd.Image = ((System.Drawing.Image)(resources.GetObject("btnAdd.Image")));
 			this.btnAdd.Location = new System.Drawing.Point(8, 3);
-			this.btnAdd.Name = "iuMgVVpJIP";
+			this.btnAdd.Name = "btnAdd";
 			this.btnAdd.Size = new System.Drawing.Size(71, 23);
 			this.btnAdd.TabIndex = 137;
 			this.btnAdd.Text = "新增";
@@ -1107,9 +1107,9 @@ namespace Fenroza.Community.Win
 			// 
 			// btnImportExcel
 			// 
-			this.btnImportExcel.Image = ((System.Drawing.Image)(resources.GetObject("PR2vfUbRiX.Image")));
+			this.btnImportExcel.Image = ((System.Drawing.Image)(resources.GetObject("btnImportExcel.Image")));
 			this.btnImportExcel.Location = new System.Drawing.Point(295, 3);
-			this.btnImportExcel.Name = "UQvv3jNj1W";
+			this.btnImportExcel.Name = "btnImportExcel";
 			this.btnImportExcel.Size = new System.Drawing.Size(167, 23);
 			this.btnImportExcel.TabIndex = 140;
 			this.btnImportExcel.Text = "导入Excel数据库到客户端";
@@ -1118,7 +1118,7 @@ namespace Fenroza.Community.Win
 			// chkBrandedFood
 			// 
 			this.chkBrandedFood.Location = new System.Drawing.Point(753, 5);
-			this.chkBrandedFood.Name = "Cv3vIvJMHd";
+			this.chkBrandedFood.Name = "chkBrandedFood";
 			this.chkBrandedFood.Properties.Caption = "食品成分品牌化";
 			this.chkBrandedFood.Size = new System.Drawing.Size(131, 19);
 			this.chkBrandedFood.TabIndex = 146;
@@ -1126,9 +1126,9 @@ namespace Fenroza.Community.Win
 			// 
 			// btnConditionReturn
 			// 
-			this.btnConditionReturn.Image = ((System.Drawing.Image)(resources.GetObject("aVMvL360EA.Image")));
+			this.btnConditionReturn.Image = ((System.Drawing.Image)(resources.GetObject("btnConditionReturn.Image")));
 			this.btnConditionReturn.Location = new System.Drawing.Point(557, 3);
-			this.btnConditionReturn.Name = "uIPvCbOMWJ";
+			this.btnConditionReturn.Name = "btnConditionReturn";
 			this.btnConditionReturn.Size = new System.Drawing.Size(109, 23);
 			this.btnConditionReturn.TabIndex = 148;
 			this.btnConditionReturn.Text = "条件接口返回";
@@ -1137,7 +1137,7 @@ namespace Fenroza.Community.Win
 			// popupEditAddableFood
 			// 
 			this.popupEditAddableFood.Location = new System.Drawing.Point(344, 4);
-			this.popupEditAddableFood.Name = "W2qvAovlf0";
+			this.popupEditAddableFood.Name = "popupEditAddableFood";
 			this.popupEditAddableFood.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.popupEditAddableFood.Properties.PopupControl = this.popupAddableFood;
@@ -1159,7 +1159,7 @@ namespace Fenroza.Community.Win
 			this.Controls.Add(this.btnAdd);
 			this.Controls.Add(this.btnClear);
 			this.Controls.Add(this.popupEditAddableFood);
-			this.Name = "pJqalElFEH";
+			this.Name = "CtrlDailyFoodRecord";
 			this.Size = new System.Drawing.Size(1020, 492);
 			this.Load += new System.EventHandler(this.CtrlDailyFoodRecord_Load);
 			((System.ComponentModel.ISupportInitialize)this.grpConfirmMeal).EndInit();
