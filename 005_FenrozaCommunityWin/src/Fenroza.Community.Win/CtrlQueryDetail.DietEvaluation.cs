@@ -26,7 +26,7 @@ private void btnDietEvaluate_Click(object o, EventArgs w)
                     if (this.personCode != null && this.personCode != "")
                     {
                         //合理膳食评价，获取参数
-                        float menuDays = CommunityHelper.GetWeekMenuCount(this.personCode, ((Control)this.dateFrom).Tag.ToString(), ((Control)this.dateTo).Tag.ToString());
+                        float menuDays = CommunityHelper.GetWeekMenuCount(this.personCode, this.dateFrom.Tag.ToString(), this.dateTo.Tag.ToString());
                         DataTable dtSum = this.gridFood.DataSource as DataTable;
 
                         if (dtSum.Rows.Count > 0)
@@ -282,8 +282,8 @@ private void btnDietEvaluate_Click(object o, EventArgs w)
                             DataTable tbPerson = CommunityHelper.GetCollectObjectMaster("mIwznij3J1".DeString() + this.personCode + "B6hfmovOO2".DeString());
                             //人名
                             string personName = tbPerson.Rows[0]["NJy7HTVzU3".DeString()].ToString();
-                            xReport.date = "4urrh21Zm2y4".DeString() + personName + "nUk8Zz61P4".DeString() + ((Control)this.dateFrom).Tag.ToString() + "H85XecoX8QCf".DeString() + ((Control)this.dateTo).Tag.ToString();
-                            xReport.nameForExport = "x9VFto40FJ8".DeString() + ((Control)this.dateFrom).Tag.ToString() + "bK0P14QIAS3s".DeString() + ((Control)this.dateTo).Tag.ToString();
+                            xReport.date = "4urrh21Zm2y4".DeString() + personName + "nUk8Zz61P4".DeString() + this.dateFrom.Tag.ToString() + "H85XecoX8QCf".DeString() + this.dateTo.Tag.ToString();
+                            xReport.nameForExport = "x9VFto40FJ8".DeString() + this.dateFrom.Tag.ToString() + "bK0P14QIAS3s".DeString() + this.dateTo.Tag.ToString();
                             RibbonFormReport form = new RibbonFormReport();
                             form.ReportTitle = GlobalHelper.Get("41w7ot2xl2".DeString());
                             form.Text = "lcw7d3Zvby".DeString();
