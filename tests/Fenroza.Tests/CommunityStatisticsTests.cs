@@ -150,7 +150,7 @@ namespace Fenroza.Tests
             CtrlQueryDetail screen = Open<CtrlQueryDetail>("00212");
             Type(screen, "DtpQueryBeginDate", "2026-12-01");
             Type(screen, "DtpQueryEndDate", "2026-12-01");
-            Call(screen, "btnSelect_ConfirmClick");
+            Call(screen, "btnSelectConfirm_Click");
             DataTable detail = Shown(screen, "gridFoodcgSum");
             DataRow[] grains = detail.Select("AD_FOODCATEGORY='谷类'");
             Assert.Equal(new[] { "小麦粉", "大米" }, Array.ConvertAll(grains, row => row["FoodCG"].ToString()));
@@ -160,7 +160,7 @@ namespace Fenroza.Tests
 
             Type(screen, "DtpQueryEndDate", "2026-12-02");
             Get<RadioGroup>(screen, "rgQueryProp").SelectedIndex = 1;
-            Call(screen, "btnSelect_ConfirmClick");
+            Call(screen, "btnSelectConfirm_Click");
             DataTable sum = Shown(screen, "gridFoodcgSum");
             Assert.Equal(new[] { "乳类", "畜肉类", "蔬菜类", "蛋类", "谷类" }, Column(sum, "AD_FOODCATEGORY"));
             Assert.Equal(new[] { "250", "80", "330", "110", "510" }, Column(sum, "FoodQty"));
@@ -168,11 +168,11 @@ namespace Fenroza.Tests
 
             // 支出情况：食物组的六项评分，汇总为各组之和
             Get<ComboBoxEdit>(screen, "cboStatisticObject").SelectedIndex = 1;
-            Call(screen, "btnSelect_ConfirmClick");
+            Call(screen, "btnSelectConfirm_Click");
             DataTable expense = Shown(screen, "gridGcdcSum");
             Assert.Equal("240", expense.Select("AD_FOODCATEGORY='谷薯类'")[0]["BasicKC"].ToString());
             Get<RadioGroup>(screen, "rgQueryProp").SelectedIndex = 0;
-            Call(screen, "btnSelect_ConfirmClick");
+            Call(screen, "btnSelectConfirm_Click");
             Assert.Equal("GC2001#早餐", Shown(screen, "gridGcdcSum").Rows[0]["ItemChName"]);
 
             // 每日采购信息：每日膳食记录录入的一餐
@@ -182,15 +182,15 @@ namespace Fenroza.Tests
                 "用餐时间", "2026-12-03", "UnitCode", "00101"), foods));
             Get<ComboBoxEdit>(screen, "cboStatisticObject").SelectedIndex = 3;
             Type(screen, "DtpQueryEndDate", "2026-12-05");
-            Call(screen, "btnSelect_ConfirmClick");
+            Call(screen, "btnSelectConfirm_Click");
             Assert.Equal(new[] { "大米", "大白菜" }, Column(Shown(screen, "gridDailycg"), "FoodCG"));
             Get<RadioGroup>(screen, "rgQueryProp").SelectedIndex = 1;
-            Call(screen, "btnSelect_ConfirmClick");
+            Call(screen, "btnSelectConfirm_Click");
             Assert.Equal(new[] { "蔬菜类:200", "谷类:300" }, Array.ConvertAll(Shown(screen, "gridDailycg").Select(), row => row["AD_FOODCATEGORY"] + ":" + row["FoodQty"]));
 
             // 供应商：制单及报送单位
             Get<ComboBoxEdit>(screen, "cboStatisticObject").SelectedIndex = 2;
-            Call(screen, "btnSelect_ConfirmClick");
+            Call(screen, "btnSelectConfirm_Click");
             Assert.Contains("营养科配送中心", Get<ComboBoxEdit>(screen, "cboSupplierUnit").Properties.Items);
             Assert.Empty(Messages);
         }
@@ -202,19 +202,19 @@ namespace Fenroza.Tests
             Get<RadioGroup>(screen, "rgQueryProp").SelectedIndex = 1;
             Type(screen, "DtpQueryBeginDate", "2026-12-01");
             Type(screen, "DtpQueryEndDate", "2026-12-02");
-            Call(screen, "btnSelect_ConfirmClick");
+            Call(screen, "btnSelectConfirm_Click");
             Assert.Equal(5, Shown(screen, "gridFoodcgSum").Rows.Count);
             Type(screen, "DtpQueryBeginDate", "2030-01-01");
             Type(screen, "DtpQueryEndDate", "2030-01-02");
-            Call(screen, "btnSelect_ConfirmClick");
+            Call(screen, "btnSelectConfirm_Click");
             Assert.Equal(0, Shown(screen, "gridFoodcgSum").Rows.Count);
 
             Get<ComboBoxEdit>(screen, "cboStatisticObject").SelectedIndex = 1;
             Type(screen, "DtpQueryBeginDate", "2026-12-01");
-            Call(screen, "btnSelect_ConfirmClick");
+            Call(screen, "btnSelectConfirm_Click");
             Assert.NotEqual(0, Shown(screen, "gridGcdcSum").Rows.Count);
             Type(screen, "DtpQueryBeginDate", "2030-01-01");
-            Call(screen, "btnSelect_ConfirmClick");
+            Call(screen, "btnSelectConfirm_Click");
             Assert.Equal(0, Shown(screen, "gridGcdcSum").Rows.Count);
             Assert.Empty(Messages);
         }
@@ -229,7 +229,7 @@ namespace Fenroza.Tests
             CtrlQueryDetail screen = Open<CtrlQueryDetail>("00212");
             Type(screen, "DtpQueryBeginDate", "2026-12-02");
             Type(screen, "DtpQueryEndDate", "2026-12-02");
-            Call(screen, "btnSelect_ConfirmClick");
+            Call(screen, "btnSelectConfirm_Click");
             DataRow bill = Assert.Single(Shown(screen, "gridFoodcgSum").Select("GOC_Name='01001' AND FoodQty=140"));
             Assert.Equal("谷类", bill["AD_FOODCATEGORY"]);
         }

@@ -115,8 +115,8 @@ namespace Fenroza.Community.Win
         private DevExpress.XtraGrid.Views.Grid.GridView grdViewProductSum;
         private DevExpress.XtraGrid.Views.Grid.GridView grdViewRankingDetail;
         private DevExpress.XtraGrid.Views.Grid.GridView grdViewRankingTable;
-        private DevExpress.XtraEditors.GroupControl groupBox1;
-        private DevExpress.XtraEditors.PopupContainerControl groupControl3;
+        private DevExpress.XtraEditors.GroupControl grpRanks;
+        private DevExpress.XtraEditors.PopupContainerControl popupRanks;
         private DevExpress.XtraEditors.LabelControl lblControlType;
         private DevExpress.XtraEditors.LabelControl lblCustomerRange;
         private DevExpress.XtraEditors.LabelControl lblDataRangeFrom;
@@ -311,7 +311,7 @@ namespace Fenroza.Community.Win
             DtpQueryBeginDate = new DateEdit { Location = new Point(370, 4), Size = new Size(100, 21) };
             DtpQueryEndDate = new DateEdit { Location = new Point(490, 4), Size = new Size(100, 21) };
             btnSelectConfirm = new SimpleButton { Text = "统计", Location = new Point(600, 3), Size = new Size(60, 23) };
-            btnSelectConfirm.Click += new EventHandler(btnSelect_ConfirmClick);
+            btnSelectConfirm.Click += new EventHandler(btnSelectConfirm_Click);
             ppcSupplier = new PopupContainerEdit { Location = new Point(730, 4), Size = new Size(150, 21) };
             popupSupplier = new PopupContainerControl { Size = new Size(260, 100) };
             cboSupplierUnit = new ComboBoxEdit { Location = new Point(80, 6), Size = new Size(170, 21) };

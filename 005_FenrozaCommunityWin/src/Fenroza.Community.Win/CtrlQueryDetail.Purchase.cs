@@ -12,7 +12,7 @@ namespace Fenroza.Community.Win
 {
     public partial class CtrlQueryDetail : CtrlBase
     {
-        private void btnSelect_ConfirmClick(object sender, EventArgs e)
+        private void btnSelectConfirm_Click(object sender, EventArgs e)
         {
             try
             {

@@ -19,10 +19,10 @@ namespace Fenroza.Community.Win
             this.cbeDataRangeTypes = new DevExpress.XtraEditors.ComboBoxEdit();
             this.lblDataRangeFrom = new DevExpress.XtraEditors.LabelControl();
             this.ppcRanks = new DevExpress.XtraEditors.PopupContainerEdit();
-            this.groupControl3 = new DevExpress.XtraEditors.PopupContainerControl();
+            this.popupRanks = new DevExpress.XtraEditors.PopupContainerControl();
             this.btnResetRanks = new DevExpress.XtraEditors.SimpleButton();
             this.btnSelectRanks = new DevExpress.XtraEditors.SimpleButton();
-            this.groupBox1 = new DevExpress.XtraEditors.GroupControl();
+            this.grpRanks = new DevExpress.XtraEditors.GroupControl();
             this.dteCusEnd = new DevExpress.XtraEditors.DateEdit();
             this.xLblTo = new DevExpress.XtraEditors.LabelControl();
             this.dteCusBegin = new DevExpress.XtraEditors.DateEdit();
@@ -131,10 +131,10 @@ namespace Fenroza.Community.Win
             ((System.ComponentModel.ISupportInitialize)(this.dteBeginDate.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.cbeDataRangeTypes.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.ppcRanks.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.groupControl3)).BeginInit();
-            this.groupControl3.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.groupBox1)).BeginInit();
-            this.groupBox1.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.popupRanks)).BeginInit();
+            this.popupRanks.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.grpRanks)).BeginInit();
+            this.grpRanks.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dteCusEnd.Properties.VistaTimeProperties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dteCusEnd.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dteCusBegin.Properties.VistaTimeProperties)).BeginInit();
@@ -322,19 +322,19 @@ namespace Fenroza.Community.Win
             this.ppcRanks.Name = "ppcRanks";
             this.ppcRanks.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
-            this.ppcRanks.Properties.PopupControl = this.groupControl3;
+            this.ppcRanks.Properties.PopupControl = this.popupRanks;
             this.ppcRanks.Size = new System.Drawing.Size(100, 21);
             this.ppcRanks.TabIndex = 9;
             // 
-            // groupControl3
+            // popupRanks
             // 
-            this.groupControl3.Controls.Add(this.btnResetRanks);
-            this.groupControl3.Controls.Add(this.btnSelectRanks);
-            this.groupControl3.Controls.Add(this.groupBox1);
-            this.groupControl3.Location = new System.Drawing.Point(273, 73);
-            this.groupControl3.Name = "groupControl3";
-            this.groupControl3.Size = new System.Drawing.Size(415, 232);
-            this.groupControl3.TabIndex = 9;
+            this.popupRanks.Controls.Add(this.btnResetRanks);
+            this.popupRanks.Controls.Add(this.btnSelectRanks);
+            this.popupRanks.Controls.Add(this.grpRanks);
+            this.popupRanks.Location = new System.Drawing.Point(273, 73);
+            this.popupRanks.Name = "popupRanks";
+            this.popupRanks.Size = new System.Drawing.Size(415, 232);
+            this.popupRanks.TabIndex = 9;
             // 
             // btnResetRanks
             // 
@@ -356,22 +356,22 @@ namespace Fenroza.Community.Win
             this.btnSelectRanks.Text = "选  择";
             this.btnSelectRanks.Click += new System.EventHandler(this.btnWeekMenuOk_Click);
             // 
-            // groupBox1
+            // grpRanks
             // 
-            this.groupBox1.Controls.Add(this.dteCusEnd);
-            this.groupBox1.Controls.Add(this.xLblTo);
-            this.groupBox1.Controls.Add(this.dteCusBegin);
-            this.groupBox1.Controls.Add(this.lblCustomerRange);
-            this.groupBox1.Controls.Add(this.rgpCustomDataRange);
-            this.groupBox1.Controls.Add(this.rgpCustomerRange);
-            this.groupBox1.Controls.Add(this.ceCustomerRange);
-            this.groupBox1.Controls.Add(this.lblControlType);
-            this.groupBox1.Controls.Add(this.cbeControlType);
-            this.groupBox1.Location = new System.Drawing.Point(3, 3);
-            this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Size = new System.Drawing.Size(327, 226);
-            this.groupBox1.TabIndex = 0;
-            this.groupBox1.Text = "显示方式";
+            this.grpRanks.Controls.Add(this.dteCusEnd);
+            this.grpRanks.Controls.Add(this.xLblTo);
+            this.grpRanks.Controls.Add(this.dteCusBegin);
+            this.grpRanks.Controls.Add(this.lblCustomerRange);
+            this.grpRanks.Controls.Add(this.rgpCustomDataRange);
+            this.grpRanks.Controls.Add(this.rgpCustomerRange);
+            this.grpRanks.Controls.Add(this.ceCustomerRange);
+            this.grpRanks.Controls.Add(this.lblControlType);
+            this.grpRanks.Controls.Add(this.cbeControlType);
+            this.grpRanks.Location = new System.Drawing.Point(3, 3);
+            this.grpRanks.Name = "grpRanks";
+            this.grpRanks.Size = new System.Drawing.Size(327, 226);
+            this.grpRanks.TabIndex = 0;
+            this.grpRanks.Text = "显示方式";
             // 
             // dteCusEnd
             // 
@@ -1609,14 +1609,14 @@ namespace Fenroza.Community.Win
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.Controls.Add(this.grdProductSumDetail);
-            this.Controls.Add(this.groupControl3);
+            this.Controls.Add(this.popupRanks);
             this.Controls.Add(this.grdCustomerSum);
             this.Controls.Add(this.grdCustomerSumDetail);
             this.Controls.Add(this.grdProductRanking);
             this.Controls.Add(this.pnlConditions);
             this.Name = "CtrlQueryDetail";
             this.Size = new System.Drawing.Size(1020, 660);
-            this.Load += new System.EventHandler(this.CtrlQueryDetailLoad);
+            this.Load += new System.EventHandler(this.CtrlQueryDetail_Load);
             ((System.ComponentModel.ISupportInitialize)(this.pnlConditions)).EndInit();
             this.pnlConditions.ResumeLayout(false);
             this.pnlConditions.PerformLayout();
@@ -1628,11 +1628,11 @@ namespace Fenroza.Community.Win
             ((System.ComponentModel.ISupportInitialize)(this.dteBeginDate.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.cbeDataRangeTypes.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.ppcRanks.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.groupControl3)).EndInit();
-            this.groupControl3.ResumeLayout(false);
-            ((System.ComponentModel.ISupportInitialize)(this.groupBox1)).EndInit();
-            this.groupBox1.ResumeLayout(false);
-            this.groupBox1.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.popupRanks)).EndInit();
+            this.popupRanks.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.grpRanks)).EndInit();
+            this.grpRanks.ResumeLayout(false);
+            this.grpRanks.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dteCusEnd.Properties.VistaTimeProperties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dteCusEnd.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.dteCusBegin.Properties.VistaTimeProperties)).EndInit();

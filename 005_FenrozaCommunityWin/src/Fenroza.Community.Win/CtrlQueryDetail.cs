@@ -22,16 +22,16 @@ namespace Fenroza.Community.Win
         public override void ShowRefresh()
         {
             base.ShowRefresh();
-            CtrlQueryDetailLoad(this, new EventArgs());
+            CtrlQueryDetail_Load(this, new EventArgs());
         }
         #endregion
 
-        #region CtrlQueryDetailLoad(初始化起始时间和终止时间等)
+        #region CtrlQueryDetail_Load(初始化起始时间和终止时间等)
         /// <summary>
         /// 加载控件后调用(起始时间和结束时间初始化,
         /// 指定查询条件(调查对象):微量营养素摄入量类和能量平衡情况类)
         /// </summary>
-        private void CtrlQueryDetailLoad(object sender, EventArgs e)
+        private void CtrlQueryDetail_Load(object sender, EventArgs e)
         {
             dteStatisticFrom.Text = DateTime.Now.ToString("yyyy-MM-dd");
             dteStatisticTo.Text = DateTime.Now.ToString("yyyy-MM-dd");
