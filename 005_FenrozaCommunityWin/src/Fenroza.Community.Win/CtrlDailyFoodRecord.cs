@@ -297,7 +297,7 @@ namespace Fenroza.Community.Win
         {
             try
             {
-                HandleGridView();
+                ApplyChosenCooking();
             }
             catch (System.Exception ex)
             {
@@ -316,7 +316,7 @@ namespace Fenroza.Community.Win
             {
                 if (e.KeyChar == '\r')
                 {
-                    HandleGridView();
+                    ApplyChosenCooking();
                 }
             }
             catch (System.Exception ex)
@@ -328,7 +328,7 @@ namespace Fenroza.Community.Win
         /// <summary>
         /// gridview2的数据获取
         /// </summary>
-        private void HandleGridView()
+        private void ApplyChosenCooking()
         {
             DataRow row = viewFoodRecord.GetFocusedDataRow();
             DataTable dtRecord = gridFoodRecord.DataSource as DataTable;
