@@ -167,7 +167,7 @@ namespace Fenroza.Tests
         {
             CtrlBase screen = OpenFor("MC001");
             Call(screen, "btnSearchMenu_Click");
-            Get<GridView>(screen, "mfyQHw6H8l").FocusedRowHandle = 0;
+            Get<GridView>(screen, "menuListView").FocusedRowHandle = 0;
             Call(screen, "menuListView_RowClick");
             return screen;
         }
@@ -176,15 +176,15 @@ namespace Fenroza.Tests
         public void PurchasePlan_SavedMenuPickedRecalculatedAndPrinted()
         {
             CtrlBase screen = OpenSavedMenu();
-            Assert.Equal("2026-12-01", Get<DateEdit>(screen, "UYZQTYrqsa").Text);
-            Assert.Equal("2026-12-06", Get<DateEdit>(screen, "hD9tjjVBrF").Text);
-            Assert.Equal(new[] { "小麦粉", "大米", "大白菜" }, Column(Grid(screen, "kE7QebEtJY"), "名称"));
+            Assert.Equal("2026-12-01", Get<DateEdit>(screen, "dtpMenuBeginDate").Text);
+            Assert.Equal("2026-12-06", Get<DateEdit>(screen, "dtpMenuEndDate").Text);
+            Assert.Equal(new[] { "小麦粉", "大米", "大白菜" }, Column(Grid(screen, "gcMenuFood"), "名称"));
             // 每500人的需求量 × 可食部（大白菜 87%）
-            DataTable plan = Grid(screen, "KPgQEduGhO");
+            DataTable plan = Grid(screen, "gcPlan");
             Assert.Equal(new[] { "25kg", "50kg", "52.2kg" }, Column(plan, "需求量"));
             Assert.Equal(new[] { "早餐", "午餐", "午餐" }, Column(plan, "单位"));
 
-            Call(screen, "Ux6tEmEEgj");
+            Call(screen, "btnPrintPlan_Click");
             Form report = Assert.IsType<RibbonFormReport>(Assert.Single(Dialogs));
             string text = report.Controls["Report"].Text;
             Assert.Contains("采购日期：2026-12-06", text);
@@ -196,34 +196,34 @@ namespace Fenroza.Tests
         public void PurchasePlan_DishesInsertedReplacedDeletedAndSorted()
         {
             CtrlBase screen = OpenSavedMenu();
-            GridView dishes = Get<GridView>(screen, "gBUQIfp7jJ");
-            ListBoxControl foods = Get<ListBoxControl>(screen, "s30Q2dU7nW");
-            Type(screen, "lhsQLpoOy8", "fq");
+            GridView dishes = Get<GridView>(screen, "gvMenuFood");
+            ListBoxControl foods = Get<ListBoxControl>(screen, "lbFoodResult");
+            Type(screen, "txtFoodKeyword", "fq");
             Call(screen, "btnCountMeal_Click");
             foods.SelectedIndex = 0;
-            Type(screen, "HfgQOcFem6", "晚餐");
+            Type(screen, "cbPlanMeal", "晚餐");
             dishes.FocusedRowHandle = 2;
-            Call(screen, "Rc9tITkI3C");
-            DataTable menu = Grid(screen, "kE7QebEtJY");
+            Call(screen, "btnInsertFood_Click");
+            DataTable menu = Grid(screen, "gcMenuFood");
             Assert.Equal(new[] { "小麦粉", "大米", "番茄", "大白菜" }, Column(menu, "名称"));
             Assert.Equal(new[] { "04002", "D", "kg" }, new[] { menu.Rows[2]["编号"].ToString(), menu.Rows[2]["序号"].ToString(), menu.Rows[2]["单位"].ToString() });
             menu.Rows[2]["需求量"] = menu.Rows[2]["初始量"] = 10;
 
-            Type(screen, "lhsQLpoOy8", "11001");
+            Type(screen, "txtFoodKeyword", "11001");
             Call(screen, "btnCountMeal_Click");
             foods.SelectedIndex = 0;
             dishes.FocusedRowHandle = 0;
-            Call(screen, "a5jtQRMAqF");
+            Call(screen, "btnReplaceFood_Click");
             Assert.Equal(new[] { "鸡蛋", "大米", "番茄", "大白菜" }, Column(menu, "名称"));
-            Assert.Equal(new[] { "22kg", "50kg", "9.7kg", "52.2kg" }, Column(Grid(screen, "KPgQEduGhO"), "需求量"));
+            Assert.Equal(new[] { "22kg", "50kg", "9.7kg", "52.2kg" }, Column(Grid(screen, "gcPlan"), "需求量"));
 
             dishes.FocusedRowHandle = 1;
-            Call(screen, "Q2AttAnSUU");
-            Assert.Equal(new[] { "鸡蛋", "番茄", "大白菜" }, Column(Grid(screen, "kE7QebEtJY"), "名称"));
-            Assert.Equal(new[] { "鸡蛋", "番茄", "大白菜" }, Column(Grid(screen, "KPgQEduGhO"), "名称"));
+            Call(screen, "btnDeleteFood_Click");
+            Assert.Equal(new[] { "鸡蛋", "番茄", "大白菜" }, Column(Grid(screen, "gcMenuFood"), "名称"));
+            Assert.Equal(new[] { "鸡蛋", "番茄", "大白菜" }, Column(Grid(screen, "gcPlan"), "名称"));
 
-            Call(screen, "OKZt3ibT7m");
-            Assert.Equal(new[] { "B", "D", "L" }, Column(Grid(screen, "kE7QebEtJY"), "序号"));
+            Call(screen, "btnSortFood_Click");
+            Assert.Equal(new[] { "B", "D", "L" }, Column(Grid(screen, "gcMenuFood"), "序号"));
             Assert.Empty(Messages);
         }
 
@@ -231,16 +231,16 @@ namespace Fenroza.Tests
         public void PurchasePlan_DishInsertedWithoutAnAmountAndAnotherDeleted()
         {
             CtrlBase screen = OpenSavedMenu();
-            GridView dishes = Get<GridView>(screen, "gBUQIfp7jJ");
-            Type(screen, "lhsQLpoOy8", "fq");
+            GridView dishes = Get<GridView>(screen, "gvMenuFood");
+            Type(screen, "txtFoodKeyword", "fq");
             Call(screen, "btnCountMeal_Click");
-            Get<ListBoxControl>(screen, "s30Q2dU7nW").SelectedIndex = 0;
-            Type(screen, "HfgQOcFem6", "晚餐");
+            Get<ListBoxControl>(screen, "lbFoodResult").SelectedIndex = 0;
+            Type(screen, "cbPlanMeal", "晚餐");
             dishes.FocusedRowHandle = 2;
-            Call(screen, "Rc9tITkI3C");
+            Call(screen, "btnInsertFood_Click");
             dishes.FocusedRowHandle = 0;
-            Call(screen, "Q2AttAnSUU");
-            DataTable plan = Grid(screen, "KPgQEduGhO");
+            Call(screen, "btnDeleteFood_Click");
+            DataTable plan = Grid(screen, "gcPlan");
             Assert.Equal(new[] { "大米", "番茄", "大白菜" }, Column(plan, "名称"));
             Assert.Equal(new[] { "50kg", "", "52.2kg" }, Column(plan, "需求量"));
             Assert.Empty(Messages);
@@ -263,27 +263,27 @@ namespace Fenroza.Tests
         public void FoodSearch_ByNameCodeOrPinyinAndSetMenusByName()
         {
             CtrlBase screen = OpenFor("MC001");
-            ListBoxControl foods = Get<ListBoxControl>(screen, "s30Q2dU7nW");
+            ListBoxControl foods = Get<ListBoxControl>(screen, "lbFoodResult");
             foreach (string key in new[] { "白菜", "04001", "dbc" })
             {
-                Type(screen, "lhsQLpoOy8", key);
+                Type(screen, "txtFoodKeyword", key);
                 Call(screen, "btnCountMeal_Click");
                 Assert.Equal(new[] { "大白菜" }, Column((DataTable)foods.DataSource, "FoodName"));
             }
-            Type(screen, "vWgQbs6HBF", "FQ");
-            Call(screen, "Krmt1KGZcU");
-            Assert.Equal(new[] { "番茄炒蛋" }, Column((DataTable)Get<ListBoxControl>(screen, "uYjQ0Nli5L").DataSource, "MenuName"));
+            Type(screen, "txtMenuKeyword", "FQ");
+            Call(screen, "btnSearchMenuFood_Click");
+            Assert.Equal(new[] { "番茄炒蛋" }, Column((DataTable)Get<ListBoxControl>(screen, "lbMenuResult").DataSource, "MenuName"));
         }
         [Fact]
         public void Supplement_NutrientsOfTheMenuPer500DinersAndPerPersonCalculatedAndPrinted()
         {
             CtrlBase screen = OpenSavedMenu();
             Call(screen, "btnCalculate_Click");
-            DataTable menu = Grid(screen, "kE7QebEtJY");
+            DataTable menu = Grid(screen, "gcMenuFood");
             // 需求量 kg × 1000 × 可食部 % × 每100克可食部的含量：小麦粉 25kg 蛋白质 11.2，大白菜 60kg × 87% 蛋白质 1.5
             Assert.Equal(new[] { "2800", "3700", "783" }, Column(menu, "蛋白质"));
             Assert.Equal(new[] { "18400", "38950", "1670.4" }, Column(menu, "碳水化合物"));
-            Get<RadioGroup>(screen, "uIwYnb18gf").SelectedIndex = 1;
+            Get<RadioGroup>(screen, "rgCalcMode").SelectedIndex = 1;
             Call(screen, "btnCalculate_Click");
             Assert.Equal(new[] { "5.6", "7.4", "1.6" }, Column(menu, "蛋白质"));
 
@@ -308,10 +308,10 @@ namespace Fenroza.Tests
         {
             CtrlBase screen = OpenSavedMenu();
             Get<DevExpress.XtraTab.XtraTabControl>(screen, "tabFamilies").SelectedTabPageIndex = 2;
-            Get<GridView>(screen, "R6uYWGbvWB").FocusedRowHandle = 0;
+            Get<GridView>(screen, "gridViewModule").FocusedRowHandle = 0;
             Call(screen, "gridViewModule_RowClick");
-            GridView categories = Get<GridView>(screen, "OHuY5r0YoA");
-            Assert.Equal(new[] { "大米", "小麦粉", "大白菜", "鸡蛋" }, Column(Grid(screen, "HOZYTA6BSr"), "FoodName"));
+            GridView categories = Get<GridView>(screen, "gridViewModuleDetail");
+            Assert.Equal(new[] { "大米", "小麦粉", "大白菜", "鸡蛋" }, Column(Grid(screen, "gridControlModuleDetail"), "FoodName"));
             categories.FocusedRowHandle = 0;
             Call(screen, "gridViewModuleDetail_Click");
             Call(screen, "btnAddModule_Click");
@@ -321,26 +321,26 @@ namespace Fenroza.Tests
             categories.FocusedRowHandle = 2;
             Call(screen, "gridViewModuleDetail_Click");
             Call(screen, "btnAddModule_Click");
-            DataTable chosen = Grid(screen, "eqLY7dv39h");
+            DataTable chosen = Grid(screen, "gridControlSelected");
             Assert.Equal(new[] { "大米", "小麦粉", "大白菜" }, Column(chosen, "FoodName"));
-            Get<GridView>(screen, "vGCYu2NfCG").FocusedRowHandle = 0;
+            Get<GridView>(screen, "gridViewSelected").FocusedRowHandle = 0;
             Call(screen, "btnRemoveModule_Click");
             Assert.Equal(new[] { "大白菜" }, Column(chosen, "FoodName"));
 
             Call(screen, "cmdAddItem_Click");
-            Assert.True(Get<PanelControl>(screen, "FsyYphX5Ev").Visible);
-            Assert.Equal(new object[] { "普通膳食", "清真膳食", "---自定义膳食---" }, Get<ComboBoxEdit>(screen, "uKhYSY9QON").Properties.Items.ToArray());
+            Assert.True(Get<PanelControl>(screen, "panelAddItem").Visible);
+            Assert.Equal(new object[] { "普通膳食", "清真膳食", "---自定义膳食---" }, Get<ComboBoxEdit>(screen, "cbDietType").Properties.Items.ToArray());
             Call(screen, "cmdSure_Click");
-            DataRow intake = Grid(screen, "kE7QebEtJY").Rows[3];
+            DataRow intake = Grid(screen, "gcMenuFood").Rows[3];
             Assert.Equal(new[] { "普通膳食", "04", "17", "04001", "大白菜", "蔬菜类", "200" }, new[] { intake["FoodType"], intake["sNatureId"], intake["sEnergy"],
                 intake["sSubNatureId"], intake["sNatureName"], intake["sSubNatureName"], intake["dFoodCount"] });
             Assert.Empty(chosen.Rows);
-            Assert.False(Get<PanelControl>(screen, "FsyYphX5Ev").Visible);
+            Assert.False(Get<PanelControl>(screen, "panelAddItem").Visible);
             Assert.Equal(new[] { "【主食】已添加" }, Messages);
 
             Call(screen, "cmdAddItem_Click");
             Call(screen, "cmdCancel_Click");
-            Assert.False(Get<PanelControl>(screen, "FsyYphX5Ev").Visible);
+            Assert.False(Get<PanelControl>(screen, "panelAddItem").Visible);
         }
         [Fact]
         public void Gather_SchedulesListedByCollectDatesAndATaskChosen()
@@ -367,8 +367,8 @@ namespace Fenroza.Tests
             CtrlBase screen = OpenFor("MC001");
             Type(screen, "tbSearchCollect", "MC");
             Call(screen, "btn_SearchCollect_Click");
-            Assert.Equal(new[] { "MC001", "MC002" }, Column(Grid(screen, "zA2QWVmpU6"), "MDetailNo"));
-            Assert.Equal(new[] { "230", "20" }, Column(Grid(screen, "LyjQVGNk1f"), "Quantity"));
+            Assert.Equal(new[] { "MC001", "MC002" }, Column(Grid(screen, "gcCollect"), "MDetailNo"));
+            Assert.Equal(new[] { "230", "20" }, Column(Grid(screen, "gcCustomer"), "Quantity"));
             Assert.Empty(Messages);
         }
 

@@ -15,7 +15,7 @@ namespace Fenroza.Community.Win
 {
     /// <summary>
     /// CtrlDietory 的设计器部分：声明各部分代码使用而没有文件声明的控件，在 InitializeComponent 中
-    /// 与 2.Phase2 部分声明的控件一起创建，每部分一个页签：周菜谱、采购计划、营养补充、采集、营养小报；
+    /// 与 CtrlDietory.cs 声明的控件一起创建，每部分一个页签：周菜谱、采购计划、营养补充、采集、营养小报；
     /// 上方的食堂（就餐人数的收集记录）为各页签共用。
     /// </summary>
     public partial class CtrlDietory
@@ -25,7 +25,7 @@ namespace Fenroza.Community.Win
         private XtraTabControl tabFamilies;
         #endregion
 
-        #region 周菜谱（Source 部分）
+        #region 周菜谱（WeekMenu 部分）
         private string mCateCode = "";       // 食堂
         private string mMode = "add";        // "add" / "edit"
         private string mEditMenuID = "";     // 修改中的菜单
@@ -46,58 +46,58 @@ namespace Fenroza.Community.Win
         private SimpleButton btnAdd, btnDel, btnCancel, btnSave, btnDelMenu, btnSearch;
         #endregion
 
-        #region 采购计划（Fenroza.Community.Win、DB_Dietoty 部分）
-        private string iwRtiB68ai = "";      // 所选食堂的收集记录（就餐人数）
-        private string myutOO28ee = "";      // 所选菜单
-        private string WqAt0ChwZo = "";      // "Modify"
-        private PopupContainerEdit zk6QBd8PWG;     // 已保存的菜单
+        #region 采购计划（PurchasePlan、PlanDishes 部分）
+        private string canteenNo = "";       // 所选食堂的收集记录（就餐人数）
+        private string planMenuId = "";      // 所选菜单
+        private string planMode = "";        // "Modify"
+        private PopupContainerEdit popMenu;  // 已保存的菜单
         private PopupContainerControl popupMenuList;
         private GridControl gcMenuList;
-        private GridView mfyQHw6H8l;
-        private DateEdit UYZQTYrqsa;         // 菜单开始日期
-        private DateEdit hD9tjjVBrF;         // 菜单结束日期（报告日期）
-        private TextEdit luKt4jtFBL;         // 报告日期
-        private GridControl kE7QebEtJY;      // 菜单的菜品
-        private GridView gBUQIfp7jJ;
-        private GridColumn JX1QQOGfI2;       // 需求量
-        private GridColumn QvNQjJjExP;       // 序号（餐次）
-        private GridColumn hc2Q4NGxWE;       // 餐次名称
-        private GridControl KPgQEduGhO;      // 采购计划
-        private XtraTabControl BicQdKTAI9;   // 食物检索：单菜 / 套菜
-        private TextEdit lhsQLpoOy8;
-        private TextEdit vWgQbs6HBF;
-        private ListBoxControl s30Q2dU7nW;
-        private ListBoxControl uYjQ0Nli5L;
-        private ComboBoxEdit HfgQOcFem6;     // 餐次
+        private GridView menuListView;
+        private DateEdit dtpMenuBeginDate;   // 菜单开始日期
+        private DateEdit dtpMenuEndDate;     // 菜单结束日期（报告日期）
+        private TextEdit txtReportDate;      // 报告日期
+        private GridControl gcMenuFood;      // 菜单的菜品
+        private GridView gvMenuFood;
+        private GridColumn colDemand;        // 需求量
+        private GridColumn colMealCode;      // 序号（餐次）
+        private GridColumn colMealName;      // 餐次名称
+        private GridControl gcPlan;          // 采购计划
+        private XtraTabControl xtcSearch;    // 食物检索：单菜 / 套菜
+        private TextEdit txtFoodKeyword;
+        private TextEdit txtMenuKeyword;
+        private ListBoxControl lbFoodResult;
+        private ListBoxControl lbMenuResult;
+        private ComboBoxEdit cbPlanMeal;     // 餐次
         private TextEdit tbSearchCollect;
-        private GridControl zA2QWVmpU6;      // 收集记录
-        private GridColumn aNyYtyODPf;
-        private GridControl LyjQVGNk1f;      // 就餐对象
-        private GridColumn z2dQkxHxHl;
+        private GridControl gcCollect;       // 收集记录
+        private GridColumn colCollectDate;
+        private GridControl gcCustomer;      // 就餐对象
+        private GridColumn colCustomerType;
         private SimpleButton btnSearchMenu, btnRecalMenu, btnInsertFood, btnReplaceFood, btnDeleteFood, btnSortFood, btnPrintPlan,
             btnCountMeal, btnSearchMenuFood, btnSearchCollect;
         #endregion
 
-        #region 营养补充、摄入（FoodNutritionCalc、Fenroza.Win/Common 部分）
-        private PopupContainerEdit aT6YVmd4D6;     // 膳食模板
+        #region 营养补充、摄入（Supplement、Intake 部分）
+        private PopupContainerEdit popupContainerEditModule; // 膳食模板
         private PopupContainerControl popupModule;
         private GridControl gcModule;
-        private GridView R6uYWGbvWB;
-        private GridControl HOZYTA6BSr;      // 模板的菜品类别
-        private GridView OHuY5r0YoA;
-        private GridColumn gU1Ygv5Sfg;
-        private GridColumn GAsYliekmC;
-        private GridControl eqLY7dv39h;      // 已选类别
-        private GridView vGCYu2NfCG;
-        private GridColumn CmDYbAgys1;
-        private GridControl j6TYaOkHO0;
-        private RadioGroup uIwYnb18gf;       // 计算方式
-        private PanelControl FsyYphX5Ev;     // 增加摄入
-        private ComboBoxEdit uKhYSY9QON, ilNYXFKx9f, FhZYKnVcSs, kmMYCdgpWH;
+        private GridView gridViewModule;
+        private GridControl gridControlModuleDetail; // 模板的菜品类别
+        private GridView gridViewModuleDetail;
+        private GridColumn colCheck;
+        private GridColumn colDishTypeName;
+        private GridControl gridControlSelected; // 已选类别
+        private GridView gridViewSelected;
+        private GridColumn colSelectedDishTypeName;
+        private GridControl gridControlModuleFood;
+        private RadioGroup rgCalcMode;       // 计算方式
+        private PanelControl panelAddItem;   // 增加摄入
+        private ComboBoxEdit cbDietType, cbDietPlace, cbMealPeriod, cbMealNo;
         private SimpleButton btnAddModule, btnRemoveModule, btnCalculate, btnPrintSupplement, cmdAddItem, cmdSure, cmdCancel;
         #endregion
 
-        #region 营养小报、摄入对比（CTRL、Community 部分）
+        #region 营养小报、摄入对比（Bulletin、IntakeCharts 部分）
         private string patientId = "";
         private string collectId = "";
         private ComboBoxEdit cbPatient;
@@ -131,7 +131,7 @@ namespace Fenroza.Community.Win
             Load += new EventHandler(CtrlDietory_Load);
 
             // 日期按 年-月-日 显示，与保存及查询条件中的日期一致
-            foreach (DateEdit date in new DateEdit[] { dtpBeginDate, dtpEndDate, dtpSeaBeginDate, dtpSeaEndDate, UYZQTYrqsa, hD9tjjVBrF,
+            foreach (DateEdit date in new DateEdit[] { dtpBeginDate, dtpEndDate, dtpSeaBeginDate, dtpSeaEndDate, dtpMenuBeginDate, dtpMenuEndDate,
                 tdtpGatherDate, tdtpCollectDate, tdtpCollectDate_Begin, tdtpCollectDate_End, tdtpGatherDate_Condition, tdtpGatherDate_Edit,
                 tedMenuIngredientCCtypeS, tedMenuIngredientCCtypeE, tedMenuIngredientCCtype })
                 date.Properties.DisplayFormat.FormatString = "yyyy-MM-dd";
@@ -191,7 +191,7 @@ namespace Fenroza.Community.Win
             // 餐次列存餐次编码，显示其名称
             gvPrice.CustomColumnDisplayText += delegate(object sender, CustomColumnDisplayTextEventArgs e)
             {
-                if (e.Column.FieldName == "MealName") e.DisplayText = u1Ety8BPDB(Convert.ToString(e.Value), 1);
+                if (e.Column.FieldName == "MealName") e.DisplayText = GetNameTag(Convert.ToString(e.Value), 1);
             };
 
             dtpSeaBeginDate = new DateEdit { Location = new Point(670, 34), Size = new Size(100, 21) };
@@ -217,96 +217,96 @@ namespace Fenroza.Community.Win
         /// </summary>
         private void InitializePlan(XtraTabPage page)
         {
-            zk6QBd8PWG = new PopupContainerEdit { Location = new Point(44, 4), Size = new Size(140, 21) };
+            popMenu = new PopupContainerEdit { Location = new Point(44, 4), Size = new Size(140, 21) };
             popupMenuList = new PopupContainerControl { Size = new Size(400, 260) };
             gcMenuList = new GridControl { Dock = DockStyle.Fill };
-            mfyQHw6H8l = NewGrid(gcMenuList, Column("menu_id", "菜单"), Column("menu_date", "开始日期"), Column("endMenu_date", "结束日期"));
-            mfyQHw6H8l.OptionsBehavior.Editable = false;
-            mfyQHw6H8l.RowClick += new RowClickEventHandler(menuListView_RowClick);
+            menuListView = NewGrid(gcMenuList, Column("menu_id", "菜单"), Column("menu_date", "开始日期"), Column("endMenu_date", "结束日期"));
+            menuListView.OptionsBehavior.Editable = false;
+            menuListView.RowClick += new RowClickEventHandler(menuListView_RowClick);
             popupMenuList.Controls.Add(gcMenuList);
-            zk6QBd8PWG.Properties.PopupControl = popupMenuList;
+            popMenu.Properties.PopupControl = popupMenuList;
             btnSearchMenu = new SimpleButton { Text = "查询菜单", Location = new Point(190, 3), Size = new Size(70, 23) };
             btnSearchMenu.Click += new EventHandler(btnSearchMenu_Click);
-            UYZQTYrqsa = new DateEdit { Location = new Point(300, 4), Size = new Size(100, 21) };
-            hD9tjjVBrF = new DateEdit { Location = new Point(424, 4), Size = new Size(100, 21) };
-            hD9tjjVBrF.TextChanged += new EventHandler(dateEdit_TextChanged);
-            luKt4jtFBL = new TextEdit { Location = new Point(530, 4), Size = new Size(90, 21) };
+            dtpMenuBeginDate = new DateEdit { Location = new Point(300, 4), Size = new Size(100, 21) };
+            dtpMenuEndDate = new DateEdit { Location = new Point(424, 4), Size = new Size(100, 21) };
+            dtpMenuEndDate.TextChanged += new EventHandler(dateEdit_TextChanged);
+            txtReportDate = new TextEdit { Location = new Point(530, 4), Size = new Size(90, 21) };
             btnRecalMenu = new SimpleButton { Text = "重算", Location = new Point(630, 3), Size = new Size(56, 23) };
             btnPrintPlan = new SimpleButton { Text = "打印采购计划", Location = new Point(690, 3), Size = new Size(96, 23) };
             btnRecalMenu.Click += new EventHandler(btn_recalMenu_Click);
-            btnPrintPlan.Click += new EventHandler(Ux6tEmEEgj);
+            btnPrintPlan.Click += new EventHandler(btnPrintPlan_Click);
 
             // 食物检索：单菜（名称、编码、拼音）、套菜
-            BicQdKTAI9 = new XtraTabControl { Location = new Point(0, 32), Size = new Size(180, 480) };
+            xtcSearch = new XtraTabControl { Location = new Point(0, 32), Size = new Size(180, 480) };
             XtraTabPage single = new XtraTabPage { Text = "单菜" };
             XtraTabPage set = new XtraTabPage { Text = "套菜" };
-            BicQdKTAI9.TabPages.AddRange(new TabPage[] { single, set });
-            lhsQLpoOy8 = new TextEdit { Location = new Point(2, 2), Size = new Size(110, 21) };
+            xtcSearch.TabPages.AddRange(new TabPage[] { single, set });
+            txtFoodKeyword = new TextEdit { Location = new Point(2, 2), Size = new Size(110, 21) };
             btnCountMeal = new SimpleButton { Text = "检索", Location = new Point(116, 1), Size = new Size(50, 23) };
-            s30Q2dU7nW = new ListBoxControl { Location = new Point(2, 28), Size = new Size(168, 420) };
-            lhsQLpoOy8.KeyDown += new KeyEventHandler(tbPerNumber_KeyDown);
+            lbFoodResult = new ListBoxControl { Location = new Point(2, 28), Size = new Size(168, 420) };
+            txtFoodKeyword.KeyDown += new KeyEventHandler(tbPerNumber_KeyDown);
             btnCountMeal.Click += new EventHandler(btnCountMeal_Click);
-            single.Controls.AddRange(new Control[] { lhsQLpoOy8, btnCountMeal, s30Q2dU7nW });
-            vWgQbs6HBF = new TextEdit { Location = new Point(2, 2), Size = new Size(110, 21) };
+            single.Controls.AddRange(new Control[] { txtFoodKeyword, btnCountMeal, lbFoodResult });
+            txtMenuKeyword = new TextEdit { Location = new Point(2, 2), Size = new Size(110, 21) };
             btnSearchMenuFood = new SimpleButton { Text = "检索", Location = new Point(116, 1), Size = new Size(50, 23) };
-            uYjQ0Nli5L = new ListBoxControl { Location = new Point(2, 28), Size = new Size(168, 420) };
-            vWgQbs6HBF.KeyDown += new KeyEventHandler(o4htFSiOK1);
-            btnSearchMenuFood.Click += new EventHandler(Krmt1KGZcU);
-            set.Controls.AddRange(new Control[] { vWgQbs6HBF, btnSearchMenuFood, uYjQ0Nli5L });
+            lbMenuResult = new ListBoxControl { Location = new Point(2, 28), Size = new Size(168, 420) };
+            txtMenuKeyword.KeyDown += new KeyEventHandler(txtMenuKeyword_KeyDown);
+            btnSearchMenuFood.Click += new EventHandler(btnSearchMenuFood_Click);
+            set.Controls.AddRange(new Control[] { txtMenuKeyword, btnSearchMenuFood, lbMenuResult });
 
-            HfgQOcFem6 = new ComboBoxEdit { Location = new Point(224, 34), Size = new Size(80, 21) };
-            HfgQOcFem6.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
+            cbPlanMeal = new ComboBoxEdit { Location = new Point(224, 34), Size = new Size(80, 21) };
+            cbPlanMeal.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
             btnInsertFood = new SimpleButton { Text = "插入", Location = new Point(310, 33), Size = new Size(50, 23) };
             btnReplaceFood = new SimpleButton { Text = "替换", Location = new Point(364, 33), Size = new Size(50, 23) };
             btnDeleteFood = new SimpleButton { Text = "删除", Location = new Point(418, 33), Size = new Size(50, 23) };
             btnSortFood = new SimpleButton { Text = "排序", Location = new Point(472, 33), Size = new Size(50, 23) };
-            btnInsertFood.Click += new EventHandler(Rc9tITkI3C);
-            btnReplaceFood.Click += new EventHandler(a5jtQRMAqF);
-            btnDeleteFood.Click += new EventHandler(Q2AttAnSUU);
-            btnSortFood.Click += new EventHandler(OKZt3ibT7m);
+            btnInsertFood.Click += new EventHandler(btnInsertFood_Click);
+            btnReplaceFood.Click += new EventHandler(btnReplaceFood_Click);
+            btnDeleteFood.Click += new EventHandler(btnDeleteFood_Click);
+            btnSortFood.Click += new EventHandler(btnSortFood_Click);
 
-            kE7QebEtJY = new GridControl { Location = new Point(184, 60), Size = new Size(440, 452) };
-            JX1QQOGfI2 = Column("需求量", "需求量(每500人)");
-            QvNQjJjExP = Column("序号", "餐次编码");
-            hc2Q4NGxWE = Column("序号", "餐次");
-            hc2Q4NGxWE.Name = "餐次";
-            gBUQIfp7jJ = NewGrid(kE7QebEtJY, hc2Q4NGxWE, Column("编号", "编号"), Column("名称", "名称"), JX1QQOGfI2, Column("单位", "单位"), Column("初始量", "初始量"));
-            QvNQjJjExP.Visible = false;
-            gBUQIfp7jJ.Columns.Add(QvNQjJjExP);
-            gBUQIfp7jJ.OptionsView.AllowCellMerge = true;
-            gBUQIfp7jJ.CustomColumnDisplayText += new CustomColumnDisplayTextEventHandler(Ak6teGSdjV);
-            gBUQIfp7jJ.CellMerge += new CellMergeEventHandler(kqatqA7hmV);
-            gBUQIfp7jJ.KeyDown += new KeyEventHandler(NNMtZOHvtY);
-            kE7QebEtJY.EditorKeyDown += new KeyEventHandler(WevtnQO97y);
+            gcMenuFood = new GridControl { Location = new Point(184, 60), Size = new Size(440, 452) };
+            colDemand = Column("需求量", "需求量(每500人)");
+            colMealCode = Column("序号", "餐次编码");
+            colMealName = Column("序号", "餐次");
+            colMealName.Name = "餐次";
+            gvMenuFood = NewGrid(gcMenuFood, colMealName, Column("编号", "编号"), Column("名称", "名称"), colDemand, Column("单位", "单位"), Column("初始量", "初始量"));
+            colMealCode.Visible = false;
+            gvMenuFood.Columns.Add(colMealCode);
+            gvMenuFood.OptionsView.AllowCellMerge = true;
+            gvMenuFood.CustomColumnDisplayText += new CustomColumnDisplayTextEventHandler(gvMenuFood_CustomColumnDisplayText);
+            gvMenuFood.CellMerge += new CellMergeEventHandler(gvMenuFood_CellMerge);
+            gvMenuFood.KeyDown += new KeyEventHandler(gvMenuFood_KeyDown);
+            gcMenuFood.EditorKeyDown += new KeyEventHandler(gcMenuFood_EditorKeyDown);
 
-            KPgQEduGhO = new GridControl { Location = new Point(630, 32), Size = new Size(370, 250) };
-            NewGrid(KPgQEduGhO, Column("名称", "名称"), Column("需求量", "采购量"), Column("单位", "餐次"));
-            ((GridView)KPgQEduGhO.MainView).OptionsBehavior.Editable = false;
+            gcPlan = new GridControl { Location = new Point(630, 32), Size = new Size(370, 250) };
+            NewGrid(gcPlan, Column("名称", "名称"), Column("需求量", "采购量"), Column("单位", "餐次"));
+            ((GridView)gcPlan.MainView).OptionsBehavior.Editable = false;
 
             // 收集记录（就餐人数）
             tbSearchCollect = new TextEdit { Location = new Point(630, 290), Size = new Size(150, 21) };
             btnSearchCollect = new SimpleButton { Text = "收集记录", Location = new Point(786, 289), Size = new Size(70, 23) };
             tbSearchCollect.KeyDown += new KeyEventHandler(tbSearchFood_KeyDown);
             btnSearchCollect.Click += new EventHandler(btn_SearchCollect_Click);
-            zA2QWVmpU6 = new GridControl { Location = new Point(630, 316), Size = new Size(370, 100) };
-            aNyYtyODPf = Column("CollectDate", "收集日期");
-            GridView collects = NewGrid(zA2QWVmpU6, Column("MDetailNo", "收集记录"), aNyYtyODPf, Column("BreakfastQuantity", "早餐人数"),
+            gcCollect = new GridControl { Location = new Point(630, 316), Size = new Size(370, 100) };
+            colCollectDate = Column("CollectDate", "收集日期");
+            GridView gvCollect = NewGrid(gcCollect, Column("MDetailNo", "收集记录"), colCollectDate, Column("BreakfastQuantity", "早餐人数"),
                 Column("LunchQuantity", "午餐人数"), Column("DinnerQuantity", "晚餐人数"));
-            collects.OptionsBehavior.Editable = false;
-            collects.CustomColumnDisplayText += new CustomColumnDisplayTextEventHandler(ryAtCUTreY);
-            LyjQVGNk1f = new GridControl { Location = new Point(630, 420), Size = new Size(370, 92) };
-            z2dQkxHxHl = Column("CustomerType", "就餐对象");
-            GridView customers = NewGrid(LyjQVGNk1f, z2dQkxHxHl, Column("Quantity", "人数"));
-            customers.OptionsBehavior.Editable = false;
-            customers.CustomColumnDisplayText += new CustomColumnDisplayTextEventHandler(QrVtKV5MLM);
+            gvCollect.OptionsBehavior.Editable = false;
+            gvCollect.CustomColumnDisplayText += new CustomColumnDisplayTextEventHandler(gvCollect_CustomColumnDisplayText);
+            gcCustomer = new GridControl { Location = new Point(630, 420), Size = new Size(370, 92) };
+            colCustomerType = Column("CustomerType", "就餐对象");
+            GridView gvCustomer = NewGrid(gcCustomer, colCustomerType, Column("Quantity", "人数"));
+            gvCustomer.OptionsBehavior.Editable = false;
+            gvCustomer.CustomColumnDisplayText += new CustomColumnDisplayTextEventHandler(gvCustomer_CustomColumnDisplayText);
 
             page.Controls.AddRange(new Control[] {
-                new LabelControl { Text = "菜单", Location = new Point(8, 7) }, zk6QBd8PWG, btnSearchMenu,
-                new LabelControl { Text = "日期", Location = new Point(266, 7) }, UYZQTYrqsa,
-                new LabelControl { Text = "至", Location = new Point(406, 7) }, hD9tjjVBrF, luKt4jtFBL, btnRecalMenu, btnPrintPlan,
-                BicQdKTAI9, new LabelControl { Text = "餐次", Location = new Point(188, 37) }, HfgQOcFem6,
-                btnInsertFood, btnReplaceFood, btnDeleteFood, btnSortFood, kE7QebEtJY, KPgQEduGhO, tbSearchCollect, btnSearchCollect,
-                zA2QWVmpU6, LyjQVGNk1f, popupMenuList });
+                new LabelControl { Text = "菜单", Location = new Point(8, 7) }, popMenu, btnSearchMenu,
+                new LabelControl { Text = "日期", Location = new Point(266, 7) }, dtpMenuBeginDate,
+                new LabelControl { Text = "至", Location = new Point(406, 7) }, dtpMenuEndDate, txtReportDate, btnRecalMenu, btnPrintPlan,
+                xtcSearch, new LabelControl { Text = "餐次", Location = new Point(188, 37) }, cbPlanMeal,
+                btnInsertFood, btnReplaceFood, btnDeleteFood, btnSortFood, gcMenuFood, gcPlan, tbSearchCollect, btnSearchCollect,
+                gcCollect, gcCustomer, popupMenuList });
         }
 
         /// <summary>
@@ -314,39 +314,39 @@ namespace Fenroza.Community.Win
         /// </summary>
         private void InitializeSupplement(XtraTabPage page)
         {
-            aT6YVmd4D6 = new PopupContainerEdit { Location = new Point(64, 4), Size = new Size(150, 21) };
-            aT6YVmd4D6.Click += new EventHandler(popupContainerEditModule_Click);
+            popupContainerEditModule = new PopupContainerEdit { Location = new Point(64, 4), Size = new Size(150, 21) };
+            popupContainerEditModule.Click += new EventHandler(popupContainerEditModule_Click);
             popupModule = new PopupContainerControl { Size = new Size(300, 200) };
             gcModule = new GridControl { Dock = DockStyle.Fill };
-            R6uYWGbvWB = NewGrid(gcModule, Column("ModuleID", "模板编码"), Column("ModuleName", "膳食模板"));
-            R6uYWGbvWB.OptionsBehavior.Editable = false;
-            R6uYWGbvWB.RowClick += new RowClickEventHandler(gridViewModule_RowClick);
+            gridViewModule = NewGrid(gcModule, Column("ModuleID", "模板编码"), Column("ModuleName", "膳食模板"));
+            gridViewModule.OptionsBehavior.Editable = false;
+            gridViewModule.RowClick += new RowClickEventHandler(gridViewModule_RowClick);
             popupModule.Controls.Add(gcModule);
-            aT6YVmd4D6.Properties.PopupControl = popupModule;
+            popupContainerEditModule.Properties.PopupControl = popupModule;
 
-            HOZYTA6BSr = new GridControl { Location = new Point(0, 32), Size = new Size(420, 300) };
-            gU1Ygv5Sfg = Column("Check", "选择");
-            GAsYliekmC = Column("DishTypeName", "类别");
-            OHuY5r0YoA = NewGrid(HOZYTA6BSr, gU1Ygv5Sfg, GAsYliekmC, Column("FoodName", "菜品"), Column("dFoodCount", "用量"));
-            OHuY5r0YoA.OptionsBehavior.Editable = false;
-            OHuY5r0YoA.OptionsView.AllowCellMerge = true;
-            OHuY5r0YoA.CellMerge += new CellMergeEventHandler(gridViewModuleDetail_CellMerge);
-            OHuY5r0YoA.Click += new EventHandler(gridViewModuleDetail_Click);
+            gridControlModuleDetail = new GridControl { Location = new Point(0, 32), Size = new Size(420, 300) };
+            colCheck = Column("Check", "选择");
+            colDishTypeName = Column("DishTypeName", "类别");
+            gridViewModuleDetail = NewGrid(gridControlModuleDetail, colCheck, colDishTypeName, Column("FoodName", "菜品"), Column("dFoodCount", "用量"));
+            gridViewModuleDetail.OptionsBehavior.Editable = false;
+            gridViewModuleDetail.OptionsView.AllowCellMerge = true;
+            gridViewModuleDetail.CellMerge += new CellMergeEventHandler(gridViewModuleDetail_CellMerge);
+            gridViewModuleDetail.Click += new EventHandler(gridViewModuleDetail_Click);
             btnAddModule = new SimpleButton { Text = "添加 >>", Location = new Point(426, 120), Size = new Size(70, 23) };
             btnRemoveModule = new SimpleButton { Text = "<< 移除", Location = new Point(426, 150), Size = new Size(70, 23) };
             btnAddModule.Click += new EventHandler(btnAddModule_Click);
             btnRemoveModule.Click += new EventHandler(btnRemoveModule_Click);
-            eqLY7dv39h = new GridControl { Location = new Point(502, 32), Size = new Size(420, 300) };
-            CmDYbAgys1 = Column("DishTypeName", "类别");
-            vGCYu2NfCG = NewGrid(eqLY7dv39h, CmDYbAgys1, Column("FoodName", "菜品"), Column("dFoodCount", "用量"));
-            vGCYu2NfCG.OptionsBehavior.Editable = false;
-            vGCYu2NfCG.OptionsView.AllowCellMerge = true;
-            vGCYu2NfCG.CellMerge += new CellMergeEventHandler(gridViewSelected_CellMerge);
-            j6TYaOkHO0 = new GridControl { Visible = false };
+            gridControlSelected = new GridControl { Location = new Point(502, 32), Size = new Size(420, 300) };
+            colSelectedDishTypeName = Column("DishTypeName", "类别");
+            gridViewSelected = NewGrid(gridControlSelected, colSelectedDishTypeName, Column("FoodName", "菜品"), Column("dFoodCount", "用量"));
+            gridViewSelected.OptionsBehavior.Editable = false;
+            gridViewSelected.OptionsView.AllowCellMerge = true;
+            gridViewSelected.CellMerge += new CellMergeEventHandler(gridViewSelected_CellMerge);
+            gridControlModuleFood = new GridControl { Visible = false };
 
-            uIwYnb18gf = new RadioGroup { Location = new Point(230, 2), Size = new Size(220, 26) };
-            uIwYnb18gf.Properties.Items.AddRange(new RadioGroupItem[] { new RadioGroupItem("0", "每500人"), new RadioGroupItem("1", "每人") });
-            uIwYnb18gf.SelectedIndex = 0;
+            rgCalcMode = new RadioGroup { Location = new Point(230, 2), Size = new Size(220, 26) };
+            rgCalcMode.Properties.Items.AddRange(new RadioGroupItem[] { new RadioGroupItem("0", "每500人"), new RadioGroupItem("1", "每人") });
+            rgCalcMode.SelectedIndex = 0;
             btnCalculate = new SimpleButton { Text = "计算", Location = new Point(456, 3), Size = new Size(56, 23) };
             btnPrintSupplement = new SimpleButton { Text = "打印", Location = new Point(516, 3), Size = new Size(56, 23) };
             cmdAddItem = new SimpleButton { Text = "增加摄入", Location = new Point(580, 3), Size = new Size(72, 23) };
@@ -355,28 +355,28 @@ namespace Fenroza.Community.Win
             cmdAddItem.Click += new EventHandler(cmdAddItem_Click);
 
             // 增加摄入：膳食类型、地点、进餐段、餐次
-            FsyYphX5Ev = new PanelControl { Location = new Point(0, 340), Size = new Size(920, 60), Visible = false };
-            uKhYSY9QON = new ComboBoxEdit { Location = new Point(64, 6), Size = new Size(120, 21) };
-            ilNYXFKx9f = new ComboBoxEdit { Location = new Point(250, 6), Size = new Size(120, 21) };
-            FhZYKnVcSs = new ComboBoxEdit { Location = new Point(440, 6), Size = new Size(120, 21) };
-            kmMYCdgpWH = new ComboBoxEdit { Location = new Point(610, 6), Size = new Size(120, 21) };
+            panelAddItem = new PanelControl { Location = new Point(0, 340), Size = new Size(920, 60), Visible = false };
+            cbDietType = new ComboBoxEdit { Location = new Point(64, 6), Size = new Size(120, 21) };
+            cbDietPlace = new ComboBoxEdit { Location = new Point(250, 6), Size = new Size(120, 21) };
+            cbMealPeriod = new ComboBoxEdit { Location = new Point(440, 6), Size = new Size(120, 21) };
+            cbMealNo = new ComboBoxEdit { Location = new Point(610, 6), Size = new Size(120, 21) };
             cmdSure = new SimpleButton { Text = "确定", Location = new Point(740, 5), Size = new Size(56, 23) };
             cmdCancel = new SimpleButton { Text = "取消", Location = new Point(800, 5), Size = new Size(56, 23) };
             cmdSure.Click += new EventHandler(cmdSure_Click);
             cmdCancel.Click += new EventHandler(cmdCancel_Click);
-            FsyYphX5Ev.Controls.AddRange(new Control[] {
-                new LabelControl { Text = "膳食类型", Location = new Point(6, 9) }, uKhYSY9QON,
-                new LabelControl { Text = "地点", Location = new Point(216, 9) }, ilNYXFKx9f,
-                new LabelControl { Text = "进餐段", Location = new Point(392, 9) }, FhZYKnVcSs,
-                new LabelControl { Text = "餐次", Location = new Point(574, 9) }, kmMYCdgpWH, cmdSure, cmdCancel });
+            panelAddItem.Controls.AddRange(new Control[] {
+                new LabelControl { Text = "膳食类型", Location = new Point(6, 9) }, cbDietType,
+                new LabelControl { Text = "地点", Location = new Point(216, 9) }, cbDietPlace,
+                new LabelControl { Text = "进餐段", Location = new Point(392, 9) }, cbMealPeriod,
+                new LabelControl { Text = "餐次", Location = new Point(574, 9) }, cbMealNo, cmdSure, cmdCancel });
 
             page.Controls.AddRange(new Control[] {
-                new LabelControl { Text = "膳食模板", Location = new Point(8, 7) }, aT6YVmd4D6, uIwYnb18gf, btnCalculate, btnPrintSupplement, cmdAddItem,
-                HOZYTA6BSr, btnAddModule, btnRemoveModule, eqLY7dv39h, j6TYaOkHO0, FsyYphX5Ev, popupModule });
+                new LabelControl { Text = "膳食模板", Location = new Point(8, 7) }, popupContainerEditModule, rgCalcMode, btnCalculate, btnPrintSupplement, cmdAddItem,
+                gridControlModuleDetail, btnAddModule, btnRemoveModule, gridControlSelected, gridControlModuleFood, panelAddItem, popupModule });
         }
 
         /// <summary>
-        /// 采集（2.Phase2 部分声明的控件）：采集日期、采集任务、菜谱的食物及推荐量
+        /// 采集（CtrlDietory.cs 声明的控件）：采集日期、采集任务、菜谱的食物及推荐量
         /// </summary>
         private void InitializeGather(XtraTabPage page)
         {

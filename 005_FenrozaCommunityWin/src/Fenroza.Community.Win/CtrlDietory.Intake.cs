@@ -27,62 +27,62 @@ namespace Fenroza.Community.Win
         {
             try
             {
-                if (iwRtiB68ai == "")
+                if (canteenNo == "")
                 {
                     MessageHelper.Show("请选择需要进行食物摄取人的膳食模板！");
                     return;
                 }
                 //初始化膳食类型
                 DataTable dt = CommunityHelper.GetCategory("shs");
-                uKhYSY9QON.Properties.Items.Clear();
+                cbDietType.Properties.Items.Clear();
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
-                    uKhYSY9QON.Properties.Items.Add(dt.Rows[i]["sFoodType"].ToString());
+                    cbDietType.Properties.Items.Add(dt.Rows[i]["sFoodType"].ToString());
                 }
-                uKhYSY9QON.Properties.Items.Add("---自定义膳食---");
-                uKhYSY9QON.Text = "选择膳食类型";
+                cbDietType.Properties.Items.Add("---自定义膳食---");
+                cbDietType.Text = "选择膳食类型";
                 //初始化膳食地点
                 dt = CommunityHelper.GetCategory("ssdd");
-                ilNYXFKx9f.Properties.Items.Clear();
+                cbDietPlace.Properties.Items.Clear();
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
-                    ilNYXFKx9f.Properties.Items.Add(dt.Rows[i]["sFoodType"].ToString());
-                    ilNYXFKx9f.Text = ilNYXFKx9f.Properties.Items[0].ToString();
+                    cbDietPlace.Properties.Items.Add(dt.Rows[i]["sFoodType"].ToString());
+                    cbDietPlace.Text = cbDietPlace.Properties.Items[0].ToString();
                 }
-                ilNYXFKx9f.Properties.Items.Add("---自定义地点---");
+                cbDietPlace.Properties.Items.Add("---自定义地点---");
                 if (GlobalHelper.UserUnitArea.Trim() != "")
                 {
-                    ilNYXFKx9f.Text = GlobalHelper.UserUnitArea;
+                    cbDietPlace.Text = GlobalHelper.UserUnitArea;
                 }
                 else
                 {
-                    ilNYXFKx9f.Text = "---自定义地点---";
+                    cbDietPlace.Text = "---自定义地点---";
                 }
 
                 //初始化进餐时间
                 dt = CommunityHelper.GetCategory("sszq");
-                FhZYKnVcSs.Properties.Items.Clear();
+                cbMealPeriod.Properties.Items.Clear();
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
-                    FhZYKnVcSs.Properties.Items.Add(dt.Rows[i]["sFoodType"].ToString());
-                    FhZYKnVcSs.Text = FhZYKnVcSs.Properties.Items[0].ToString();
+                    cbMealPeriod.Properties.Items.Add(dt.Rows[i]["sFoodType"].ToString());
+                    cbMealPeriod.Text = cbMealPeriod.Properties.Items[0].ToString();
                 }
 
-                FhZYKnVcSs.Properties.Items.Add("---自定义进餐段---");
-                FhZYKnVcSs.Text = "---自定义进餐段---";
+                cbMealPeriod.Properties.Items.Add("---自定义进餐段---");
+                cbMealPeriod.Text = "---自定义进餐段---";
                 //餐次
                 dt = CommunityHelper.GetCategory("zc");
-                kmMYCdgpWH.Properties.Items.Clear();
+                cbMealNo.Properties.Items.Clear();
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
-                    kmMYCdgpWH.Properties.Items.Add(dt.Rows[i]["sFoodType"].ToString());
-                    kmMYCdgpWH.Text = kmMYCdgpWH.Properties.Items[0].ToString();
+                    cbMealNo.Properties.Items.Add(dt.Rows[i]["sFoodType"].ToString());
+                    cbMealNo.Text = cbMealNo.Properties.Items[0].ToString();
                 }
-                kmMYCdgpWH.Properties.Items.Add("---自定义餐次---");
-                kmMYCdgpWH.Text = "---自定义餐次---";
+                cbMealNo.Properties.Items.Add("---自定义餐次---");
+                cbMealNo.Text = "---自定义餐次---";
 
-                if (HOZYTA6BSr.DataSource != null)
-                    HOZYTA6BSr.DataSource = (HOZYTA6BSr.DataSource as DataTable).Clone();
+                if (gridControlModuleDetail.DataSource != null)
+                    gridControlModuleDetail.DataSource = (gridControlModuleDetail.DataSource as DataTable).Clone();
                 //更新近7天的饮食数据
                 updateFoodList7Day();
                 //检测进餐类型并且更新视图列
@@ -90,7 +90,7 @@ namespace Fenroza.Community.Win
                 viewListFood_FocusedColumnChanged(null, null);
                 DataTable Dt = CommunityHelper.GetModuleDetail("sel");
                 Dt.Columns.Add("bDelete", typeof(Boolean));
-                FsyYphX5Ev.Visible = true;
+                panelAddItem.Visible = true;
             }
             catch (Exception ex)
             {
@@ -104,7 +104,7 @@ namespace Fenroza.Community.Win
 
         void cmdCancel_Click(object sender, EventArgs e)
         {
-            FsyYphX5Ev.Visible = false;
+            panelAddItem.Visible = false;
         }
 
         /// <summary>
@@ -115,13 +115,13 @@ namespace Fenroza.Community.Win
         {
             try
             {
-                if (hD9tjjVBrF.Text.Trim().ToString() == "")
+                if (dtpMenuEndDate.Text.Trim().ToString() == "")
                 {
-                    luKt4jtFBL.Text = "";
+                    txtReportDate.Text = "";
                     return;
                 }
-                DateTime date = DateTime.Parse(hD9tjjVBrF.Text.Trim().ToString());
-                luKt4jtFBL.Text = date.ToString("");
+                DateTime date = DateTime.Parse(dtpMenuEndDate.Text.Trim().ToString());
+                txtReportDate.Text = date.ToString("");
             }
             catch (Exception ex)
             {
@@ -139,21 +139,21 @@ namespace Fenroza.Community.Win
             {
                 //如果摄取记录没有，那么插入当天的第一条记录
 
-                if (R6uYWGbvWB.RowCount < 1)
+                if (gridViewModule.RowCount < 1)
                 {
                     cmdAddDiary_Click(null, null);
 
                 }
-                sbSql("update  T_FOOD_DIARY set Scholar='False' where fid='" + myutOO28ee.Replace("'", "''") + "'");
+                sbSql("update  T_FOOD_DIARY set Scholar='False' where fid='" + planMenuId.Replace("'", "''") + "'");
 
-                DataTable viewPop = this.eqLY7dv39h.DataSource as DataTable;
+                DataTable viewPop = this.gridControlSelected.DataSource as DataTable;
 
 
                 //处理营养分析
 
                 if (viewPop == null || viewPop.Rows.Count < 1)
                 {
-                    viewPop = HOZYTA6BSr.DataSource as DataTable;
+                    viewPop = gridControlModuleDetail.DataSource as DataTable;
                 }
 
                 if (viewPop != null && viewPop.Rows.Count > 0)
@@ -175,7 +175,7 @@ namespace Fenroza.Community.Win
                 MoTableNoOne(null, null);
                 this.cmdAdd_Click(sender, new EventArgs());
 
-                FsyYphX5Ev.Visible = false;
+                panelAddItem.Visible = false;
             }
             catch (Exception ex)
             {
@@ -189,7 +189,7 @@ namespace Fenroza.Community.Win
 
         private void insertFoodList(string sFoodType, string sNatureId, string sEnergy, string sSubNatureId, float dFoodCount)
         {
-            DataTable dtFood = this.kE7QebEtJY.DataSource as DataTable;
+            DataTable dtFood = this.gcMenuFood.DataSource as DataTable;
             DataTable dtNatureName = CommunityHelper.GetFoodIdName("'" + (sSubNatureId ?? "").Replace("'", "''") + "'");
 
             //循环查找列表中时候存在
@@ -204,7 +204,7 @@ namespace Fenroza.Community.Win
                         dtFood.Rows[i]["sDescribe"] = "";
                     }
                     dtFood.Rows[i]["dFoodCount"] = (float.Parse(dtFood.Rows[i]["dFoodCount"].ToString()) + dFoodCount).ToString();
-                    kE7QebEtJY.DataSource = dtFood;
+                    gcMenuFood.DataSource = dtFood;
                     return;
                 }
             }
@@ -219,7 +219,7 @@ namespace Fenroza.Community.Win
             newRow["sNatureName"] = dtNatureName.Rows[0]["sName"].ToString();
             newRow["sSubNatureName"] = dtNatureName.Rows[0]["sNutriName"].ToString();
             dtFood.Rows.Add(newRow);
-            kE7QebEtJY.DataSource = dtFood;
+            gcMenuFood.DataSource = dtFood;
         }
 
        

@@ -18,7 +18,7 @@ namespace Fenroza.Community.Win
         /// </summary>
         private void cbCanteen_EditValueChanged(object sender, EventArgs e)
         {
-            mCateCode = iwRtiB68ai = cbCanteen.Text.Trim();
+            mCateCode = canteenNo = cbCanteen.Text.Trim();
             if (mCateCode == "")
                 return;
             NewWeekMenu();
@@ -50,14 +50,14 @@ namespace Fenroza.Community.Win
             foreach (DataRow row in CommunityHelper.GetCollectMealSums("ORDER BY MDetailNo").Rows)
                 cbCanteen.Properties.Items.Add(row["MDetailNo"].ToString());
             lkMeal.Properties.Items.Clear();
-            HfgQOcFem6.Properties.Items.Clear();
+            cbPlanMeal.Properties.Items.Clear();
             foreach (DataRow row in CommunityHelper.GetMealTimeDict("W").Rows)
             {
                 lkMeal.Properties.Items.Add(row["DictDesc"].ToString());
-                HfgQOcFem6.Properties.Items.Add(row["DictDesc"].ToString());
+                cbPlanMeal.Properties.Items.Add(row["DictDesc"].ToString());
             }
             if (lkMeal.Properties.Items.Count > 0)
-                lkMeal.Text = HfgQOcFem6.Text = lkMeal.Properties.Items[0].ToString();
+                lkMeal.Text = cbPlanMeal.Text = lkMeal.Properties.Items[0].ToString();
             DataTable foods = CommunityHelper.GetFoodIdName("ORDER BY FoodCode");
             listBox.Items.Clear();
             foreach (DataRow row in foods.Rows)
@@ -75,7 +75,7 @@ namespace Fenroza.Community.Win
 
         #endregion
 
-        #region 周菜谱（Source 部分）
+        #region 周菜谱（WeekMenu 部分）
 
         /// <summary>
         /// 新菜单：空的菜品列表
@@ -122,69 +122,69 @@ namespace Fenroza.Community.Win
 
         #endregion
 
-        #region 采购计划（Fenroza.Community.Win、DB_Dietoty 部分）
+        #region 采购计划（PurchasePlan、PlanDishes 部分）
 
         /// <summary>
         /// 查询所选食堂已保存的菜单（菜单列表）
         /// </summary>
-        private void z2gtff4Q5Y(object sender, EventArgs e)
+        private void LoadSavedMenus(object sender, EventArgs e)
         {
             gcMenuList.DataSource = CommunityHelper.GetWeekMenuMaster("SELECT DISTINCT menu_id, menu_date, endMenu_date FROM Comm_WeekMenuMaster WHERE MDetailNo = '"
-                + SqlEscape(iwRtiB68ai) + "' AND menu_id IS NOT NULL ORDER BY menu_date DESC");
+                + SqlEscape(canteenNo) + "' AND menu_id IS NOT NULL ORDER BY menu_date DESC");
         }
 
         /// <summary>
         /// 未选菜单：清空菜单的菜品及采购计划
         /// </summary>
-        private void Wn8IxxFqe8(object sender, EventArgs e)
+        private void ClearMenu(object sender, EventArgs e)
         {
-            Y5SI20S9St("WHERE 1=0");
-            KPgQEduGhO.DataSource = null;
-            UYZQTYrqsa.Text = hD9tjjVBrF.Text = "";
-            myutOO28ee = "";
+            LoadMenuFood("WHERE 1=0");
+            gcPlan.DataSource = null;
+            dtpMenuBeginDate.Text = dtpMenuEndDate.Text = "";
+            planMenuId = "";
         }
 
         /// <summary>
         /// 载入菜单的菜品（编号、名称、餐次编码“序号”、每500人的需求量 kg）
         /// </summary>
-        private void Y5SI20S9St(string condition)
+        private void LoadMenuFood(string condition)
         {
-            kE7QebEtJY.DataSource = CommunityHelper.GetWeekMenuFood(condition);
+            gcMenuFood.DataSource = CommunityHelper.GetWeekMenuFood(condition);
         }
 
         /// <summary>
         /// 单菜检索：按名称、编码、拼音找食物
         /// </summary>
-        private void gAtI57xEsP(string condition)
+        private void SearchFood(string condition)
         {
-            s30Q2dU7nW.DataSource = CommunityHelper.GetFoodIdName(condition + " ORDER BY FoodCode");
-            s30Q2dU7nW.DisplayMember = "FoodName";
-            s30Q2dU7nW.ValueMember = "FoodCode";
+            lbFoodResult.DataSource = CommunityHelper.GetFoodIdName(condition + " ORDER BY FoodCode");
+            lbFoodResult.DisplayMember = "FoodName";
+            lbFoodResult.ValueMember = "FoodCode";
         }
 
         /// <summary>
         /// 套菜检索：按名称、拼音码找菜谱
         /// </summary>
-        private void W8nIg8MDYh(string condition)
+        private void SearchSetMenu(string condition)
         {
-            uYjQ0Nli5L.DataSource = CommunityHelper.GetMenu(condition + " ORDER BY MenuCode");
-            uYjQ0Nli5L.DisplayMember = "MenuName";
-            uYjQ0Nli5L.ValueMember = "MenuCode";
+            lbMenuResult.DataSource = CommunityHelper.GetMenu(condition + " ORDER BY MenuCode");
+            lbMenuResult.DisplayMember = "MenuName";
+            lbMenuResult.ValueMember = "MenuCode";
         }
 
         /// <summary>
         /// 查询收集记录（就餐人数）：按输入的编号，及其就餐对象
         /// </summary>
-        private void D9LIL4MgSZ(object sender, EventArgs e)
+        private void SearchCollect(object sender, EventArgs e)
         {
-            zA2QWVmpU6.DataSource = CommunityHelper.GetCollectMealSums("WHERE MDetailNo LIKE '%" + SqlEscape(tbSearchCollect.Text.Trim()) + "%' ORDER BY MDetailNo");
-            LyjQVGNk1f.DataSource = CommunityHelper.GetCollectObjectDetail("SELECT * FROM Comm_CollectCustomer WHERE MDetailNo = '" + SqlEscape(iwRtiB68ai) + "'");
+            gcCollect.DataSource = CommunityHelper.GetCollectMealSums("WHERE MDetailNo LIKE '%" + SqlEscape(tbSearchCollect.Text.Trim()) + "%' ORDER BY MDetailNo");
+            gcCustomer.DataSource = CommunityHelper.GetCollectObjectDetail("SELECT * FROM Comm_CollectCustomer WHERE MDetailNo = '" + SqlEscape(canteenNo) + "'");
         }
 
         /// <summary>
         /// 营养素对照：true 为营养素（Element）、其 RNI 列（RNI）及编码（ECode），false 为食物编码的替换（民生实业 → 本年市局）
         /// </summary>
-        private DataTable BMiIzvZvCf(bool element)
+        private DataTable GetReferenceTable(bool element)
         {
             if (element)
                 return GetRNITable();
@@ -196,12 +196,12 @@ namespace Fenroza.Community.Win
 
         #endregion
 
-        #region 营养补充（FoodNutritionCalc 部分）
+        #region 营养补充（Supplement 部分）
 
         /// <summary>
         /// 每500人：菜单每种菜品的蛋白质、脂肪、碳水化合物（克），由需求量（kg）、可食部及食物成分（每100克可食部）算出
         /// </summary>
-        private void PJftSLkkfi()
+        private void SupplementPer500()
         {
             Supplement(1);
         }
@@ -209,14 +209,14 @@ namespace Fenroza.Community.Win
         /// <summary>
         /// 每人：每500人的量除以500
         /// </summary>
-        private void IhktwHYBUo()
+        private void SupplementPerPerson()
         {
             Supplement(500);
         }
 
         private void Supplement(int persons)
         {
-            DataTable menu = kE7QebEtJY.DataSource as DataTable;
+            DataTable menu = gcMenuFood.DataSource as DataTable;
             if (menu == null)
                 return;
             string[,] nutrients = { { "蛋白质", "PROTEIN" }, { "脂肪", "FAT" }, { "碳水化合物", "CHO" } };
@@ -250,23 +250,23 @@ namespace Fenroza.Community.Win
         {
             foreach (DataColumn column in menu.Columns)
             {
-                if (gBUQIfp7jJ.Columns[column.ColumnName] == null && (column.ColumnName == "蛋白质" || column.ColumnName == "脂肪" || column.ColumnName == "碳水化合物"))
-                    gBUQIfp7jJ.Columns.Add(new DevExpress.XtraGrid.Columns.GridColumn { FieldName = column.ColumnName, Caption = column.ColumnName + "(g)", Name = column.ColumnName, Visible = true, VisibleIndex = gBUQIfp7jJ.Columns.Count });
+                if (gvMenuFood.Columns[column.ColumnName] == null && (column.ColumnName == "蛋白质" || column.ColumnName == "脂肪" || column.ColumnName == "碳水化合物"))
+                    gvMenuFood.Columns.Add(new DevExpress.XtraGrid.Columns.GridColumn { FieldName = column.ColumnName, Caption = column.ColumnName + "(g)", Name = column.ColumnName, Visible = true, VisibleIndex = gvMenuFood.Columns.Count });
             }
-            kE7QebEtJY.DataSource = menu;
+            gcMenuFood.DataSource = menu;
         }
 
         #endregion
 
-        #region 增加摄入（Fenroza.Win/Common 部分）
+        #region 增加摄入（Intake 部分）
 
         /// <summary>
         /// 近7天的摄入：菜单的菜品（所选菜单）
         /// </summary>
         private void updateFoodList7Day()
         {
-            if (myutOO28ee != "" && kE7QebEtJY.DataSource == null)
-                Y5SI20S9St("where menu_id='" + SqlEscape(myutOO28ee) + "' ORDER BY XH ");
+            if (planMenuId != "" && gcMenuFood.DataSource == null)
+                LoadMenuFood("where menu_id='" + SqlEscape(planMenuId) + "' ORDER BY XH ");
         }
 
         /// <summary>
@@ -274,13 +274,13 @@ namespace Fenroza.Community.Win
         /// </summary>
         private void viewListFood_FocusedColumnChanged(object sender, EventArgs e)
         {
-            DataTable menu = kE7QebEtJY.DataSource as DataTable;
+            DataTable menu = gcMenuFood.DataSource as DataTable;
             if (menu == null)
                 return;
             foreach (string column in new[] { "FoodType", "sNatureName", "sSubNatureName", "dFoodCount" })
             {
-                if (gBUQIfp7jJ.Columns[column] == null && menu.Columns.Contains(column))
-                    gBUQIfp7jJ.Columns.Add(new DevExpress.XtraGrid.Columns.GridColumn { FieldName = column, Caption = column, Name = column, Visible = true, VisibleIndex = gBUQIfp7jJ.Columns.Count });
+                if (gvMenuFood.Columns[column] == null && menu.Columns.Contains(column))
+                    gvMenuFood.Columns.Add(new DevExpress.XtraGrid.Columns.GridColumn { FieldName = column, Caption = column, Name = column, Visible = true, VisibleIndex = gvMenuFood.Columns.Count });
             }
         }
 
@@ -289,7 +289,7 @@ namespace Fenroza.Community.Win
         /// </summary>
         private void cmdAddDiary_Click(object sender, EventArgs e)
         {
-            sbSql("INSERT INTO T_FOOD_DIARY (fid, Scholar, DiaryDate) VALUES ('" + SqlEscape(myutOO28ee) + "', 'True', '" + DateTime.Today.ToString("yyyy-MM-dd") + "')");
+            sbSql("INSERT INTO T_FOOD_DIARY (fid, Scholar, DiaryDate) VALUES ('" + SqlEscape(planMenuId) + "', 'True', '" + DateTime.Today.ToString("yyyy-MM-dd") + "')");
         }
 
         /// <summary>
@@ -306,7 +306,7 @@ namespace Fenroza.Community.Win
         private void updateFoodList(object sender, EventArgs e)
         {
             viewListFood_FocusedColumnChanged(sender, e);
-            kE7QebEtJY.DataSource = kE7QebEtJY.DataSource;
+            gcMenuFood.DataSource = gcMenuFood.DataSource;
         }
 
         /// <summary>
@@ -314,8 +314,8 @@ namespace Fenroza.Community.Win
         /// </summary>
         private void MoTableNoOne(object sender, EventArgs e)
         {
-            if (gBUQIfp7jJ.RowCount > 0)
-                gBUQIfp7jJ.FocusedRowHandle = 0;
+            if (gvMenuFood.RowCount > 0)
+                gvMenuFood.FocusedRowHandle = 0;
         }
 
         /// <summary>
@@ -323,13 +323,13 @@ namespace Fenroza.Community.Win
         /// </summary>
         private void cmdAdd_Click(object sender, EventArgs e)
         {
-            if (eqLY7dv39h.DataSource != null)
-                (eqLY7dv39h.DataSource as DataTable).Rows.Clear();
+            if (gridControlSelected.DataSource != null)
+                (gridControlSelected.DataSource as DataTable).Rows.Clear();
         }
 
         #endregion
 
-        #region 采集（2.Phase2 部分）
+        #region 采集（CtrlDietory.cs 部分）
 
         /// <summary>
         /// 采集任务的食物
@@ -373,7 +373,7 @@ namespace Fenroza.Community.Win
 
         #endregion
 
-        #region 营养小报、摄入对比（CTRL、Community 部分）
+        #region 营养小报、摄入对比（Bulletin、IntakeCharts 部分）
 
         /// <summary>
         /// 营养小报的营养素表：名称、编码（RNIEleCode）、推荐量（RNI）、摄入量（stand）、比值及评价

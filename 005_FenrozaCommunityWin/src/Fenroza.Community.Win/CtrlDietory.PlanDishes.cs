@@ -18,7 +18,7 @@ namespace Fenroza.Community.Win
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private List<string> FmItrjAF9N()
+		private List<string> GetMealNames()
 		{
 			List<string> list = new List<string>();
 			list.Add(CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(25420));
@@ -31,7 +31,7 @@ namespace Fenroza.Community.Win
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private string u1Ety8BPDB(string code, int kind)
+		private string GetNameTag(string code, int kind)
 		{
 			DataTable table;
 			if (kind == 0)
@@ -51,36 +51,36 @@ namespace Fenroza.Community.Win
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void Ak6teGSdjV(object sender, CustomColumnDisplayTextEventArgs e)
+		private void gvMenuFood_CustomColumnDisplayText(object sender, CustomColumnDisplayTextEventArgs e)
 		{
 			if (e.Column.Name == CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(25680))
 			{
-				DataRow row = gBUQIfp7jJ.GetDataRow(e.RowHandle);
-				e.DisplayText = u1Ety8BPDB(row[CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(25708)].ToString(), 1);
+				DataRow row = gvMenuFood.GetDataRow(e.RowHandle);
+				e.DisplayText = GetNameTag(row[CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(25708)].ToString(), 1);
 			}
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void Rc9tITkI3C(object sender, EventArgs e)
+		private void btnInsertFood_Click(object sender, EventArgs e)
 		{
 			try
 			{
-				if (BicQdKTAI9.SelectedTabPageIndex == 0 && gBUQIfp7jJ.FocusedRowHandle >= 0)
+				if (xtcSearch.SelectedTabPageIndex == 0 && gvMenuFood.FocusedRowHandle >= 0)
 				{
-					if (s30Q2dU7nW.SelectedIndex >= 0)
+					if (lbFoodResult.SelectedIndex >= 0)
 					{
-						int rowHandle = gBUQIfp7jJ.FocusedRowHandle;
-						DataTable table = kE7QebEtJY.DataSource as DataTable;
-						string foodName = s30Q2dU7nW.Text.Trim().ToString();
+						int rowHandle = gvMenuFood.FocusedRowHandle;
+						DataTable table = gcMenuFood.DataSource as DataTable;
+						string foodName = lbFoodResult.Text.Trim().ToString();
 						DataRow newRow = table.NewRow();
 						if (table.Rows[rowHandle][CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(25740)].ToString().Trim() != "")
 						{
 							newRow[CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(25762)] = table.Rows[rowHandle][CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(25784)].ToString();
 							newRow[CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(25806)] = table.Rows[rowHandle][CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(25828)].ToString();
 						}
-						newRow[CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(25850)] = u1Ety8BPDB(HfgQOcFem6.Text.ToString(), 0);
+						newRow[CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(25850)] = GetNameTag(cbPlanMeal.Text.ToString(), 0);
 						newRow[CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(25882)] = foodName;
-						newRow[CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(25904)] = s30Q2dU7nW.SelectedValue.ToString();
+						newRow[CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(25904)] = lbFoodResult.SelectedValue.ToString();
 						DataTable food = CommunityHelper.GetFoodIdName(CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(25922) + EscapeSqlLiteral(foodName) + CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(25958));
 						newRow[CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(25964)] = food.Rows[0][CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(25986)].ToString();
 						table.Rows.InsertAt(newRow, rowHandle);
@@ -95,15 +95,15 @@ namespace Fenroza.Community.Win
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void Q2AttAnSUU(object sender, EventArgs e)
+		private void btnDeleteFood_Click(object sender, EventArgs e)
 		{
 			try
 			{
-				if (gBUQIfp7jJ.FocusedRowHandle >= 0)
+				if (gvMenuFood.FocusedRowHandle >= 0)
 				{
-					int rowHandle = gBUQIfp7jJ.FocusedRowHandle;
-					DataTable table = kE7QebEtJY.DataSource as DataTable;
-					table.Rows.Remove(gBUQIfp7jJ.GetDataRow(rowHandle));
+					int rowHandle = gvMenuFood.FocusedRowHandle;
+					DataTable table = gcMenuFood.DataSource as DataTable;
+					table.Rows.Remove(gvMenuFood.GetDataRow(rowHandle));
 					this.Tag = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26018);
 					btn_recalMenu_Click(null, null);
 					btnCalculate_Click(null, null);
@@ -116,20 +116,20 @@ namespace Fenroza.Community.Win
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void a5jtQRMAqF(object sender, EventArgs e)
+		private void btnReplaceFood_Click(object sender, EventArgs e)
 		{
 			try
 			{
-				if (BicQdKTAI9.SelectedTabPageIndex == 0)
+				if (xtcSearch.SelectedTabPageIndex == 0)
 				{
-					if (s30Q2dU7nW.SelectedIndex >= 0 && gBUQIfp7jJ.FocusedRowHandle >= 0)
+					if (lbFoodResult.SelectedIndex >= 0 && gvMenuFood.FocusedRowHandle >= 0)
 					{
-						int rowHandle = gBUQIfp7jJ.FocusedRowHandle;
-						DataTable table = kE7QebEtJY.DataSource as DataTable;
+						int rowHandle = gvMenuFood.FocusedRowHandle;
+						DataTable table = gcMenuFood.DataSource as DataTable;
 						DataRow row = table.Rows[rowHandle];
-						row[CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26028)] = s30Q2dU7nW.Text.Trim().ToString();
-						row[CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26050)] = s30Q2dU7nW.SelectedValue.ToString();
-						DataTable food = CommunityHelper.GetFoodIdName(CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26068) + EscapeSqlLiteral(s30Q2dU7nW.Text.Trim().ToString()) + CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26104));
+						row[CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26028)] = lbFoodResult.Text.Trim().ToString();
+						row[CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26050)] = lbFoodResult.SelectedValue.ToString();
+						DataTable food = CommunityHelper.GetFoodIdName(CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26068) + EscapeSqlLiteral(lbFoodResult.Text.Trim().ToString()) + CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26104));
 						row[CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26110)] = food.Rows[0][CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26132)].ToString();
 						this.Tag = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26154);
 						btn_recalMenu_Click(null, null);
@@ -175,7 +175,7 @@ namespace Fenroza.Community.Win
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private double[] OH5tYle7el(string condition, int factor, string mealCode)
+		private double[] SumGradesByMeal(string condition, int factor, string mealCode)
 		{
 			DataTable detail = CommunityHelper.GetCollectDetailSum(string.Concat(CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26410), condition, CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26472)));
 			DataTable grades = new DataTable();
@@ -238,19 +238,19 @@ namespace Fenroza.Community.Win
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void kqatqA7hmV(object sender, CellMergeEventArgs e)
+		private void gvMenuFood_CellMerge(object sender, CellMergeEventArgs e)
 		{
 			try
 			{
-				if (e.Column == hc2Q4NGxWE)
+				if (e.Column == colMealName)
 				{
 					int rowHandle1 = e.RowHandle1;
 					int rowHandle2 = e.RowHandle2;
-					if (gBUQIfp7jJ.GetRowCellValue(rowHandle1, QvNQjJjExP).ToString() != gBUQIfp7jJ.GetRowCellValue(rowHandle2, QvNQjJjExP).ToString())
+					if (gvMenuFood.GetRowCellValue(rowHandle1, colMealCode).ToString() != gvMenuFood.GetRowCellValue(rowHandle2, colMealCode).ToString())
 					{
 						e.Handled = true;
 					}
-					else if (gBUQIfp7jJ.GetRowCellValue(rowHandle2, hc2Q4NGxWE).ToString() == "" && gBUQIfp7jJ.GetRowCellValue(rowHandle1, hc2Q4NGxWE).ToString() == "")
+					else if (gvMenuFood.GetRowCellValue(rowHandle2, colMealName).ToString() == "" && gvMenuFood.GetRowCellValue(rowHandle1, colMealName).ToString() == "")
 					{
 						e.Handled = true;
 					}
@@ -263,21 +263,21 @@ namespace Fenroza.Community.Win
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void NNMtZOHvtY(object sender, KeyEventArgs e)
+		private void gvMenuFood_KeyDown(object sender, KeyEventArgs e)
 		{
-			if (gBUQIfp7jJ.FocusedColumn == JX1QQOGfI2)
+			if (gvMenuFood.FocusedColumn == colDemand)
 			{
 				if (e.KeyCode == Keys.Return)
 				{
-					if (BicQdKTAI9.SelectedTabPageIndex == 0)
+					if (xtcSearch.SelectedTabPageIndex == 0)
 					{
-						lhsQLpoOy8.Focus();
-						lhsQLpoOy8.SelectAll();
+						txtFoodKeyword.Focus();
+						txtFoodKeyword.SelectAll();
 					}
 					else
 					{
-						vWgQbs6HBF.Focus();
-						vWgQbs6HBF.SelectAll();
+						txtMenuKeyword.Focus();
+						txtMenuKeyword.SelectAll();
 					}
 					btn_recalMenu_Click(null, null);
 					btnCalculate_Click(null, null);
@@ -286,36 +286,36 @@ namespace Fenroza.Community.Win
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void WevtnQO97y(object sender, KeyEventArgs e)
+		private void gcMenuFood_EditorKeyDown(object sender, KeyEventArgs e)
 		{
-			if (gBUQIfp7jJ.FocusedColumn == JX1QQOGfI2)
+			if (gvMenuFood.FocusedColumn == colDemand)
 			{
 				if (e.KeyCode == Keys.Return)
 				{
-					if (BicQdKTAI9.SelectedTabPageIndex == 0)
+					if (xtcSearch.SelectedTabPageIndex == 0)
 					{
-						lhsQLpoOy8.Focus();
-						lhsQLpoOy8.SelectAll();
+						txtFoodKeyword.Focus();
+						txtFoodKeyword.SelectAll();
 					}
 					else
 					{
-						vWgQbs6HBF.Focus();
-						vWgQbs6HBF.SelectAll();
+						txtMenuKeyword.Focus();
+						txtMenuKeyword.SelectAll();
 					}
 				}
 			}
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void Krmt1KGZcU(object sender, EventArgs e)
+		private void btnSearchMenuFood_Click(object sender, EventArgs e)
 		{
 			try
 			{
-				string keyword = vWgQbs6HBF.Text.Trim().ToString();
+				string keyword = txtMenuKeyword.Text.Trim().ToString();
 				if (keyword != "")
 				{
 					string escaped = EscapeSqlLiteral(keyword);
-					W8nIg8MDYh(CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26806) + escaped + CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26848) + escaped + CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26898));
+					SearchSetMenu(CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26806) + escaped + CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26848) + escaped + CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26898));
 				}
 			}
 			catch (Exception ex)
@@ -325,13 +325,13 @@ namespace Fenroza.Community.Win
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void o4htFSiOK1(object sender, KeyEventArgs e)
+		private void txtMenuKeyword_KeyDown(object sender, KeyEventArgs e)
 		{
 			try
 			{
 				if (e.KeyCode == Keys.Down || e.KeyCode == Keys.Return)
 				{
-					uYjQ0Nli5L.Focus();
+					lbMenuResult.Focus();
 				}
 			}
 			catch (Exception ex)
@@ -341,33 +341,33 @@ namespace Fenroza.Community.Win
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void RJxtvod1tC(object sender, KeyEventArgs e)
+		private void SearchCollectOnEnter(object sender, KeyEventArgs e)
 		{
 			if (e.KeyCode == Keys.Return || e.KeyCode == Keys.Return)
 			{
-				D9LIL4MgSZ(null, null);
+				SearchCollect(null, null);
 			}
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void Ux6tEmEEgj(object sender, EventArgs e)
+		private void btnPrintPlan_Click(object sender, EventArgs e)
 		{
 			try
 			{
-				if (iwRtiB68ai == "")
+				if (canteenNo == "")
 				{
 					MessageHelper.Show(CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26910));
 					return;
 				}
 				base.CreateWaitDialog();
-				DataTable plan = KPgQEduGhO.DataSource as DataTable;
+				DataTable plan = gcPlan.DataSource as DataTable;
 				if (plan.Rows.Count < 1)
 				{
 					base.CloseWaitDialog();
 					MessageHelper.Show(CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26932));
 					return;
 				}
-				string date = hD9tjjVBrF.Text.Trim();
+				string date = dtpMenuEndDate.Text.Trim();
 				RibbonFormReport form = new RibbonFormReport();
 				XtraPlan report = new XtraPlan();
 				report.date = date;
@@ -387,14 +387,14 @@ namespace Fenroza.Community.Win
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void ryAtCUTreY(object sender, CustomColumnDisplayTextEventArgs e)
+		private void gvCollect_CustomColumnDisplayText(object sender, CustomColumnDisplayTextEventArgs e)
 		{
 			try
 			{
-				if (e.Column == aNyYtyODPf)
+				if (e.Column == colCollectDate)
 				{
 					int rowHandle = e.RowHandle;
-					DataTable table = zA2QWVmpU6.DataSource as DataTable;
+					DataTable table = gcCollect.DataSource as DataTable;
 					e.DisplayText = DateTime.Parse(table.Rows[rowHandle][CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26990)].ToString()).ToShortDateString();
 				}
 			}
@@ -405,16 +405,16 @@ namespace Fenroza.Community.Win
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void OKZt3ibT7m(object sender, EventArgs e)
+		private void btnSortFood_Click(object sender, EventArgs e)
 		{
 			try
 			{
-				DataTable table = kE7QebEtJY.DataSource as DataTable;
+				DataTable table = gcMenuFood.DataSource as DataTable;
 				DataView view = table.DefaultView;
 				view.Sort = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(27016);
 				table = view.ToTable();
-				kE7QebEtJY.DataSource = table;
-				kE7QebEtJY.RefreshDataSource();
+				gcMenuFood.DataSource = table;
+				gcMenuFood.RefreshDataSource();
 			}
 			catch (Exception ex)
 			{
@@ -423,14 +423,14 @@ namespace Fenroza.Community.Win
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void QrVtKV5MLM(object sender, CustomColumnDisplayTextEventArgs e)
+		private void gvCustomer_CustomColumnDisplayText(object sender, CustomColumnDisplayTextEventArgs e)
 		{
 			try
 			{
-				if (e.Column == z2dQkxHxHl)
+				if (e.Column == colCustomerType)
 				{
 					int rowHandle = e.RowHandle;
-					DataTable table = LyjQVGNk1f.DataSource as DataTable;
+					DataTable table = gcCustomer.DataSource as DataTable;
 					string objectCode = table.Rows[rowHandle][CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(27068)].ToString();
 					DataTable master = CommunityHelper.GetCollectObjectMaster(CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(27116) + EscapeSqlLiteral(objectCode) + CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(27170));
 					e.DisplayText = master.Rows[0][CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(27176)].ToString();
@@ -443,11 +443,11 @@ namespace Fenroza.Community.Win
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void yLdtssQ5Ws(object sender, EventArgs e)
+		private void RecalculatePlan(object sender, EventArgs e)
 		{
 			try
 			{
-				if (iwRtiB68ai != "")
+				if (canteenNo != "")
 				{
 					btn_recalMenu_Click(null, null);
 					btnCalculate_Click(null, null);

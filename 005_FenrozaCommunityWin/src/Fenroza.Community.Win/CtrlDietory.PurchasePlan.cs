@@ -26,17 +26,17 @@ namespace Fenroza.Community.Win
         {
             try
             {
-                if (iwRtiB68ai == "")
+                if (canteenNo == "")
                 {
                     MessageHelper.Show("请先设置查询条件");
                     return;
                 }
-                if (mfyQHw6H8l.FocusedRowHandle < 0)
+                if (menuListView.FocusedRowHandle < 0)
                 {
-                    Wn8IxxFqe8(null, null);
+                    ClearMenu(null, null);
                     return;
                 }
-                String menu_id = mfyQHw6H8l.GetFocusedDataRow()["menu_id"].ToString();
+                String menu_id = menuListView.GetFocusedDataRow()["menu_id"].ToString();
                 string menuIdLiteral = menu_id.Replace("'", "''");
                 DataTable dt_master = CommunityHelper.GetWeekMenuMaster("where menu_id='" + menuIdLiteral + "'");
                 if (dt_master.Rows.Count < 1)
@@ -45,16 +45,16 @@ namespace Fenroza.Community.Win
                     return;
                 }
                 else {
-                    UYZQTYrqsa.Text = dt_master.Rows[0]["menu_date"].ToString();
-                    hD9tjjVBrF.Text = dt_master.Rows[0]["endMenu_date"].ToString();
+                    dtpMenuBeginDate.Text = dt_master.Rows[0]["menu_date"].ToString();
+                    dtpMenuEndDate.Text = dt_master.Rows[0]["endMenu_date"].ToString();
                 }
-                Y5SI20S9St("where menu_id='" + menuIdLiteral + "' ORDER BY XH ");
+                LoadMenuFood("where menu_id='" + menuIdLiteral + "' ORDER BY XH ");
                 btnSearchMenu_Click(null, null);
                 btn_recalMenu_Click(null, null);
-                WqAt0ChwZo = "Modify";
-                myutOO28ee = menu_id;
+                planMode = "Modify";
+                planMenuId = menu_id;
                 Tag = "dietory";
-                zk6QBd8PWG.ClosePopup();
+                popMenu.ClosePopup();
             }
             catch (Exception ex)
             {
@@ -66,7 +66,7 @@ namespace Fenroza.Community.Win
         {
             try
             {
-                z2gtff4Q5Y(null, null);
+                LoadSavedMenus(null, null);
             }
             catch (Exception ex)
             {
@@ -78,19 +78,19 @@ namespace Fenroza.Community.Win
         {
             try
             {
-                if (iwRtiB68ai == "")
+                if (canteenNo == "")
                 {
                     MessageHelper.Show("请选择某份菜单");
                     return;
                 }
 
-                DataTable dtCj = CommunityHelper.GetMealSumFromCollect(iwRtiB68ai);
+                DataTable dtCj = CommunityHelper.GetMealSumFromCollect(canteenNo);
                 if (dtCj.Rows.Count < 0)
                 {
                     return;
                 }
 
-                DataTable mealDetail = kE7QebEtJY.DataSource as DataTable;
+                DataTable mealDetail = gcMenuFood.DataSource as DataTable;
                 DataTable tb = mealDetail.Copy();
                 string tempValue;
                 foreach (DataRow row in tb.Rows)
@@ -118,7 +118,7 @@ namespace Fenroza.Community.Win
                     bool findSameRow = false;
                     for (int j = 0; j < tbResult.Rows.Count; j++)
                     {
-                        if (tbResult.Rows[j]["单位"].ToString().Trim() == row["单位"].ToString().Trim() && tbResult.Rows[j]["序号"].ToString().Trim() == u1Ety8BPDB(row["序号"].ToString().Trim(), 1))
+                        if (tbResult.Rows[j]["单位"].ToString().Trim() == row["单位"].ToString().Trim() && tbResult.Rows[j]["序号"].ToString().Trim() == GetNameTag(row["序号"].ToString().Trim(), 1))
                         {
                             rtRow = tbResult.Rows[j];
                             if (row["初始量"].ToString().Trim() != "")
@@ -145,7 +145,7 @@ namespace Fenroza.Community.Win
                         if (rtRow["需求量"].ToString() != "")
                             rtRow["需求量"] = Math.Round(float.Parse(rtRow["需求量"].ToString()) * Percentage / 100, 1);
 
-                        rtRow["单位"] = u1Ety8BPDB(row["序号"].ToString(), 1);
+                        rtRow["单位"] = GetNameTag(row["序号"].ToString(), 1);
                         tbResult.Rows.Add(rtRow);
                     }
                 }
@@ -157,7 +157,7 @@ namespace Fenroza.Community.Win
                     if (rowt["序号"].ToString().IndexOf("004") < 0 && rowt["序号"].ToString().IndexOf("006") < 0)
                         rowt["需求量"] = rowt["需求量"] + "kg";
                 }
-                KPgQEduGhO.DataSource = tbResult;
+                gcPlan.DataSource = tbResult;
             }
             catch (Exception ex)
             {
@@ -171,7 +171,7 @@ namespace Fenroza.Community.Win
             {
                 if (e.KeyCode == Keys.Down || e.KeyCode == Keys.Return)
                 {
-                    s30Q2dU7nW.Focus();
+                    lbFoodResult.Focus();
                 }
             }
             catch (Exception ex)
@@ -183,35 +183,35 @@ namespace Fenroza.Community.Win
 
         private void btn_SearchCollect_Click(object sender, EventArgs e)
         {
-            if (iwRtiB68ai == "")
+            if (canteenNo == "")
             {
                 MessageHelper.Show("请选择某份菜单");
                 return;
             }
-            D9LIL4MgSZ(null, null);
+            SearchCollect(null, null);
         }
 
         private void btnCountMeal_Click(object sender, EventArgs e)
         {
             try
             {
-                if (iwRtiB68ai == "")
+                if (canteenNo == "")
                 {
                     MessageHelper.Show("请选择某份菜单");
                     return;
                 }
-                string tbName = lhsQLpoOy8.Text.Trim().ToString();
+                string tbName = txtFoodKeyword.Text.Trim().ToString();
                 if (tbName != "")
                 {
                     string safeName = tbName.Replace("'", "''");
                     if (Regex.IsMatch(tbName, @"^[0-9]+$"))
                     {
-                        gAtI57xEsP(" where foodName like '%" + safeName + "%' or foodcode like '%" + safeName + "%' or pinyin like '%" + safeName
+                        SearchFood(" where foodName like '%" + safeName + "%' or foodcode like '%" + safeName + "%' or pinyin like '%" + safeName
                             + "%' ");
                     }
                     else
                     {
-                        gAtI57xEsP(" where foodName like '%" + safeName + "%' or pinyin like '%" + safeName
+                        SearchFood(" where foodName like '%" + safeName + "%' or pinyin like '%" + safeName
                               + "%' or pinyinchar like '%" + safeName + "%' ");
                     }
                 }
@@ -239,12 +239,12 @@ namespace Fenroza.Community.Win
         {
             if (e.KeyCode == Keys.Return)
             {
-                if (iwRtiB68ai == "")
+                if (canteenNo == "")
                 {
                     MessageHelper.Show("请选择某份菜单");
                     return;
                 }
-                D9LIL4MgSZ(null, null);
+                SearchCollect(null, null);
             }
         }
 
@@ -258,11 +258,11 @@ namespace Fenroza.Community.Win
         #region 其它方法
 
         float countFoodClassCollect(string foodClass) {
-            DataTable tb = kE7QebEtJY.DataSource as DataTable;
+            DataTable tb = gcMenuFood.DataSource as DataTable;
             int howmany = 0;
             for (int i = 0; i < tb.Rows.Count; i++) {
                 string tempCode=tb.Rows[i]["编号"].ToString();
-                DataTable set11=BMiIzvZvCf(false);
+                DataTable set11=GetReferenceTable(false);
                 foreach (DataRow dr in set11.Rows)
                 {
                     if (dr["民生实业"].ToString()==tempCode)
@@ -371,7 +371,7 @@ namespace Fenroza.Community.Win
             try
             {
                 string tempWhere = "select 食物名称, 食物编码, Superior_code, Grand_code , '0' Category from SanDaoTable where 1>0";
-                foreach (Control ctrl in FsyYphX5Ev.Controls)
+                foreach (Control ctrl in panelAddItem.Controls)
                 {
                     if (ctrl.Tag != null && ctrl.Tag.ToString()!="" && ctrl.Text.ToString().Trim() != "")
                     {
@@ -385,7 +385,7 @@ namespace Fenroza.Community.Win
                 {
                     tempTable.Rows[i]["类别"] = false;
                 }
-                j6TYaOkHO0.DataSource = tempTable;
+                gridControlModuleFood.DataSource = tempTable;
 
             }
             catch (Exception ex)

@@ -15,17 +15,17 @@ namespace Fenroza.Community.Win
         {
             try
             {
-                if (iwRtiB68ai == "")
+                if (canteenNo == "")
                 {
                     MessageHelper.Show("对不起，配料表营养补充请通过[食谱分析]菜单进入");
                     return;
                 }
                 CreateWaitDialog();
-                int SelectIndex = uIwYnb18gf.SelectedIndex;
-                if (uIwYnb18gf.Properties.Items[SelectIndex].Value.ToString().Trim() == "0")
-                    PJftSLkkfi();
-                else if (uIwYnb18gf.Properties.Items[SelectIndex].Value.ToString().Trim() == "1")
-                    IhktwHYBUo();
+                int SelectIndex = rgCalcMode.SelectedIndex;
+                if (rgCalcMode.Properties.Items[SelectIndex].Value.ToString().Trim() == "0")
+                    SupplementPer500();
+                else if (rgCalcMode.Properties.Items[SelectIndex].Value.ToString().Trim() == "1")
+                    SupplementPerPerson();
                 this.CloseWaitDialog();
             }
             catch (Exception ex)
@@ -90,7 +90,7 @@ namespace Fenroza.Community.Win
         }
         private DataTable SumForSameCode(DataTable dt)//dt含EleCode和Quantity  
         {
-            DataTable oldtbExport = BMiIzvZvCf(true);
+            DataTable oldtbExport = GetReferenceTable(true);
             DataTable dtElement = new DataTable();
 
             dtElement.Columns.Add("ECode", typeof(string));
@@ -126,15 +126,15 @@ namespace Fenroza.Community.Win
         {
             try
             {
-                if (iwRtiB68ai == "")
+                if (canteenNo == "")
                 {
                     MessageHelper.Show("对不起，请通过[食谱分析]菜单进入");
                     return;
                 }
-                if (gBUQIfp7jJ.RowCount > 0)
+                if (gvMenuFood.RowCount > 0)
                 {
                     CreateWaitDialog();
-                    DataTable dtDetail = kE7QebEtJY.DataSource as DataTable;
+                    DataTable dtDetail = gcMenuFood.DataSource as DataTable;
                     if (dtDetail.Rows.Count < 1)
                     {
                         CloseWaitDialog();
@@ -143,10 +143,10 @@ namespace Fenroza.Community.Win
                     }
                     string date = string.Empty;
                     string dateForExport = string.Empty;
-                    if (hD9tjjVBrF.Text.Trim() != "")
+                    if (dtpMenuEndDate.Text.Trim() != "")
                     {
-                        date = "报告日期：" + hD9tjjVBrF.Text.Trim();
-                        dateForExport = hD9tjjVBrF.Text.Trim();
+                        date = "报告日期：" + dtpMenuEndDate.Text.Trim();
+                        dateForExport = dtpMenuEndDate.Text.Trim();
                     }
                     else
                     {
@@ -185,14 +185,14 @@ namespace Fenroza.Community.Win
         {
             try
             {
-                string moduleId = R6uYWGbvWB.GetFocusedDataRow()["ModuleID"].ToString();
+                string moduleId = gridViewModule.GetFocusedDataRow()["ModuleID"].ToString();
                 DataTable dtDetail = CommunityHelper.GetModuleDetail("where ModuleID='" + moduleId.Replace("'", "''") + "' order by DishTypeName");
                 dtDetail.Columns.Add("Check", typeof(bool));
                 foreach (DataRow row in dtDetail.Rows)
                 {
                     row["Check"] = false;
                 }
-                HOZYTA6BSr.DataSource = dtDetail;
+                gridControlModuleDetail.DataSource = dtDetail;
             }
             catch (Exception ex)
             {
@@ -204,11 +204,11 @@ namespace Fenroza.Community.Win
         {
             try
             {
-                if (e.Column == gU1Ygv5Sfg || e.Column == GAsYliekmC)
+                if (e.Column == colCheck || e.Column == colDishTypeName)
                 {
                     int rowHandle1 = e.RowHandle1;
                     int rowHandle2 = e.RowHandle2;
-                    DataTable dtDetail = HOZYTA6BSr.DataSource as DataTable;
+                    DataTable dtDetail = gridControlModuleDetail.DataSource as DataTable;
                     if (dtDetail.Rows[rowHandle1]["DishTypeName"].ToString() != dtDetail.Rows[rowHandle2]["DishTypeName"].ToString())
                     {
                         e.Handled = true;
@@ -225,11 +225,11 @@ namespace Fenroza.Community.Win
         {
             try
             {
-                if (OHuY5r0YoA.FocusedRowHandle >= 0)
+                if (gridViewModuleDetail.FocusedRowHandle >= 0)
                 {
-                    int rowHandle = OHuY5r0YoA.FocusedRowHandle;
-                    DataTable dtDetail = HOZYTA6BSr.DataSource as DataTable;
-                    DataRow focusedRow = OHuY5r0YoA.GetDataRow(rowHandle);
+                    int rowHandle = gridViewModuleDetail.FocusedRowHandle;
+                    DataTable dtDetail = gridControlModuleDetail.DataSource as DataTable;
+                    DataRow focusedRow = gridViewModuleDetail.GetDataRow(rowHandle);
                     string typeName = focusedRow["DishTypeName"].ToString();
                     string check = focusedRow["Check"].ToString();
                     foreach (DataRow row in dtDetail.Rows)
@@ -259,7 +259,7 @@ namespace Fenroza.Community.Win
             try
             {
                 List<string> typeNames = new List<string>();
-                DataTable dtDetail = HOZYTA6BSr.DataSource as DataTable;
+                DataTable dtDetail = gridControlModuleDetail.DataSource as DataTable;
                 if (dtDetail == null)
                     return;
                 foreach (DataRow row in dtDetail.Rows)
@@ -272,11 +272,11 @@ namespace Fenroza.Community.Win
                     MessageHelper.Show("请选择要添加的类别！");
                     return;
                 }
-                if (eqLY7dv39h.DataSource == null)
+                if (gridControlSelected.DataSource == null)
                 {
                     InitSelectedModule();
                 }
-                DataTable dtSelected = eqLY7dv39h.DataSource as DataTable;
+                DataTable dtSelected = gridControlSelected.DataSource as DataTable;
                 foreach (DataRow row in dtSelected.Rows)
                 {
                     string typeName = row["DishTypeName"].ToString();
@@ -302,18 +302,18 @@ namespace Fenroza.Community.Win
         {
             DataTable dtSelected = CommunityHelper.GetModuleDetail("where 1=2");
             dtSelected.Columns.Add("Check", typeof(string));
-            eqLY7dv39h.DataSource = dtSelected;
+            gridControlSelected.DataSource = dtSelected;
         }
 
         private void gridViewSelected_CellMerge(object sender, CellMergeEventArgs e)
         {
             try
             {
-                if (e.Column == CmDYbAgys1)
+                if (e.Column == colSelectedDishTypeName)
                 {
                     int rowHandle1 = e.RowHandle1;
                     int rowHandle2 = e.RowHandle2;
-                    DataTable dtSelected = eqLY7dv39h.DataSource as DataTable;
+                    DataTable dtSelected = gridControlSelected.DataSource as DataTable;
                     if (dtSelected.Rows[rowHandle1]["DishTypeName"].ToString() != dtSelected.Rows[rowHandle2]["DishTypeName"].ToString())
                     {
                         e.Handled = true;
@@ -330,11 +330,11 @@ namespace Fenroza.Community.Win
         {
             try
             {
-                if (vGCYu2NfCG.FocusedRowHandle >= 0)
+                if (gridViewSelected.FocusedRowHandle >= 0)
                 {
-                    int rowHandle = vGCYu2NfCG.FocusedRowHandle;
-                    DataTable dtSelected = eqLY7dv39h.DataSource as DataTable;
-                    string typeName = vGCYu2NfCG.GetDataRow(rowHandle)["DishTypeName"].ToString();
+                    int rowHandle = gridViewSelected.FocusedRowHandle;
+                    DataTable dtSelected = gridControlSelected.DataSource as DataTable;
+                    string typeName = gridViewSelected.GetDataRow(rowHandle)["DishTypeName"].ToString();
                     for (int i = dtSelected.Rows.Count - 1; i >= 0; i--)
                     {
                         if (dtSelected.Rows[i]["DishTypeName"].ToString() == typeName)
@@ -342,7 +342,7 @@ namespace Fenroza.Community.Win
                             dtSelected.Rows.RemoveAt(i);
                         }
                     }
-                    eqLY7dv39h.RefreshDataSource();
+                    gridControlSelected.RefreshDataSource();
                 }
             }
             catch (Exception ex)
@@ -353,7 +353,7 @@ namespace Fenroza.Community.Win
 
         private void popupContainerEditModule_Click(object sender, EventArgs e)
         {
-            aT6YVmd4D6.ShowPopup();
+            popupContainerEditModule.ShowPopup();
         }
     }
 }

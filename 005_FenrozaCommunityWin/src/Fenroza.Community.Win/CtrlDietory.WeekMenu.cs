@@ -40,7 +40,7 @@ namespace Fenroza.Community.Win
 
                     dtRst = gcPrice.DataSource as DataTable;
                     dr = dtRst.NewRow();
-                    dr["MealName"] = u1Ety8BPDB(this.lkMeal.Text.ToString(), 0);
+                    dr["MealName"] = GetNameTag(this.lkMeal.Text.ToString(), 0);
                     dr["FoodID"] = foodID;
                     dr["FoodName"] = dtFoodList.Rows[0]["foodname"].ToString();
                     dr["UnitName"] = dtFoodList.Rows[0]["unitName"].ToString();
@@ -69,7 +69,7 @@ namespace Fenroza.Community.Win
                         newRow["FoodName"] = drMenu["FoodName"].ToString();
                         newRow["UnitName"] = drMenu["UnitName"].ToString();
                         newRow["PriceLevel"] = drMenu["LevelName"].ToString();
-                        newRow["MealName"] = u1Ety8BPDB(this.lkMeal.Text.ToString(), 0);
+                        newRow["MealName"] = GetNameTag(this.lkMeal.Text.ToString(), 0);
                         dtRst.Rows.Add(newRow);
                     }
 
