@@ -199,7 +199,7 @@ namespace Fenroza.Tests
             GridView dishes = Get<GridView>(screen, "gvMenuFood");
             ListBoxControl foods = Get<ListBoxControl>(screen, "lbFoodResult");
             Type(screen, "txtFoodKeyword", "fq");
-            Call(screen, "btnCountMeal_Click");
+            Call(screen, "btnSearchFood_Click");
             foods.SelectedIndex = 0;
             Type(screen, "cbPlanMeal", "晚餐");
             dishes.FocusedRowHandle = 2;
@@ -210,7 +210,7 @@ namespace Fenroza.Tests
             menu.Rows[2]["需求量"] = menu.Rows[2]["初始量"] = 10;
 
             Type(screen, "txtFoodKeyword", "11001");
-            Call(screen, "btnCountMeal_Click");
+            Call(screen, "btnSearchFood_Click");
             foods.SelectedIndex = 0;
             dishes.FocusedRowHandle = 0;
             Call(screen, "btnReplaceFood_Click");
@@ -233,7 +233,7 @@ namespace Fenroza.Tests
             CtrlBase screen = OpenSavedMenu();
             GridView dishes = Get<GridView>(screen, "gvMenuFood");
             Type(screen, "txtFoodKeyword", "fq");
-            Call(screen, "btnCountMeal_Click");
+            Call(screen, "btnSearchFood_Click");
             Get<ListBoxControl>(screen, "lbFoodResult").SelectedIndex = 0;
             Type(screen, "cbPlanMeal", "晚餐");
             dishes.FocusedRowHandle = 2;
@@ -267,11 +267,11 @@ namespace Fenroza.Tests
             foreach (string key in new[] { "白菜", "04001", "dbc" })
             {
                 Type(screen, "txtFoodKeyword", key);
-                Call(screen, "btnCountMeal_Click");
+                Call(screen, "btnSearchFood_Click");
                 Assert.Equal(new[] { "大白菜" }, Column((DataTable)foods.DataSource, "FoodName"));
             }
             Type(screen, "txtMenuKeyword", "FQ");
-            Call(screen, "btnSearchMenuFood_Click");
+            Call(screen, "btnSearchSetMenu_Click");
             Assert.Equal(new[] { "番茄炒蛋" }, Column((DataTable)Get<ListBoxControl>(screen, "lbMenuResult").DataSource, "MenuName"));
         }
         [Fact]

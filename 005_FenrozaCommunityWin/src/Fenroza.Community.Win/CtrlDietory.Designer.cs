@@ -75,7 +75,7 @@ namespace Fenroza.Community.Win
         private GridControl gcCustomer;      // 就餐对象
         private GridColumn colCustomerType;
         private SimpleButton btnSearchMenu, btnRecalMenu, btnInsertFood, btnReplaceFood, btnDeleteFood, btnSortFood, btnPrintPlan,
-            btnCountMeal, btnSearchMenuFood, btnSearchCollect;
+            btnSearchFood, btnSearchSetMenu, btnSearchCollect;
         #endregion
 
         #region 营养补充、摄入（Supplement、Intake 部分）
@@ -229,7 +229,7 @@ namespace Fenroza.Community.Win
             btnSearchMenu.Click += new EventHandler(btnSearchMenu_Click);
             dtpMenuBeginDate = new DateEdit { Location = new Point(300, 4), Size = new Size(100, 21) };
             dtpMenuEndDate = new DateEdit { Location = new Point(424, 4), Size = new Size(100, 21) };
-            dtpMenuEndDate.TextChanged += new EventHandler(dateEdit_TextChanged);
+            dtpMenuEndDate.TextChanged += new EventHandler(dtpMenuEndDate_TextChanged);
             txtReportDate = new TextEdit { Location = new Point(530, 4), Size = new Size(90, 21) };
             btnRecalMenu = new SimpleButton { Text = "重算", Location = new Point(630, 3), Size = new Size(56, 23) };
             btnPrintPlan = new SimpleButton { Text = "打印采购计划", Location = new Point(690, 3), Size = new Size(96, 23) };
@@ -242,17 +242,17 @@ namespace Fenroza.Community.Win
             XtraTabPage set = new XtraTabPage { Text = "套菜" };
             xtcSearch.TabPages.AddRange(new TabPage[] { single, set });
             txtFoodKeyword = new TextEdit { Location = new Point(2, 2), Size = new Size(110, 21) };
-            btnCountMeal = new SimpleButton { Text = "检索", Location = new Point(116, 1), Size = new Size(50, 23) };
+            btnSearchFood = new SimpleButton { Text = "检索", Location = new Point(116, 1), Size = new Size(50, 23) };
             lbFoodResult = new ListBoxControl { Location = new Point(2, 28), Size = new Size(168, 420) };
-            txtFoodKeyword.KeyDown += new KeyEventHandler(tbPerNumber_KeyDown);
-            btnCountMeal.Click += new EventHandler(btnCountMeal_Click);
-            single.Controls.AddRange(new Control[] { txtFoodKeyword, btnCountMeal, lbFoodResult });
+            txtFoodKeyword.KeyDown += new KeyEventHandler(txtFoodKeyword_KeyDown);
+            btnSearchFood.Click += new EventHandler(btnSearchFood_Click);
+            single.Controls.AddRange(new Control[] { txtFoodKeyword, btnSearchFood, lbFoodResult });
             txtMenuKeyword = new TextEdit { Location = new Point(2, 2), Size = new Size(110, 21) };
-            btnSearchMenuFood = new SimpleButton { Text = "检索", Location = new Point(116, 1), Size = new Size(50, 23) };
+            btnSearchSetMenu = new SimpleButton { Text = "检索", Location = new Point(116, 1), Size = new Size(50, 23) };
             lbMenuResult = new ListBoxControl { Location = new Point(2, 28), Size = new Size(168, 420) };
             txtMenuKeyword.KeyDown += new KeyEventHandler(txtMenuKeyword_KeyDown);
-            btnSearchMenuFood.Click += new EventHandler(btnSearchMenuFood_Click);
-            set.Controls.AddRange(new Control[] { txtMenuKeyword, btnSearchMenuFood, lbMenuResult });
+            btnSearchSetMenu.Click += new EventHandler(btnSearchSetMenu_Click);
+            set.Controls.AddRange(new Control[] { txtMenuKeyword, btnSearchSetMenu, lbMenuResult });
 
             cbPlanMeal = new ComboBoxEdit { Location = new Point(224, 34), Size = new Size(80, 21) };
             cbPlanMeal.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
@@ -286,7 +286,7 @@ namespace Fenroza.Community.Win
             // 收集记录（就餐人数）
             tbSearchCollect = new TextEdit { Location = new Point(630, 290), Size = new Size(150, 21) };
             btnSearchCollect = new SimpleButton { Text = "收集记录", Location = new Point(786, 289), Size = new Size(70, 23) };
-            tbSearchCollect.KeyDown += new KeyEventHandler(tbSearchFood_KeyDown);
+            tbSearchCollect.KeyDown += new KeyEventHandler(tbSearchCollect_KeyDown);
             btnSearchCollect.Click += new EventHandler(btn_SearchCollect_Click);
             gcCollect = new GridControl { Location = new Point(630, 316), Size = new Size(370, 100) };
             colCollectDate = Column("CollectDate", "收集日期");

@@ -111,7 +111,7 @@ namespace Fenroza.Community.Win
         /// 日期改变事件
         /// </summary>
 
-        void dateEdit_TextChanged(object sender, EventArgs e)
+        void dtpMenuEndDate_TextChanged(object sender, EventArgs e)
         {
             try
             {

@@ -307,7 +307,7 @@ namespace Fenroza.Community.Win
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		private void btnSearchMenuFood_Click(object sender, EventArgs e)
+		private void btnSearchSetMenu_Click(object sender, EventArgs e)
 		{
 			try
 			{

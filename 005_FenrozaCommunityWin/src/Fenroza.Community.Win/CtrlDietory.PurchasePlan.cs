@@ -165,7 +165,7 @@ namespace Fenroza.Community.Win
             }
         }
 
-        private void tbPerNumber_KeyDown(object sender, KeyEventArgs e)
+        private void txtFoodKeyword_KeyDown(object sender, KeyEventArgs e)
         {
             try
             {
@@ -191,7 +191,7 @@ namespace Fenroza.Community.Win
             SearchCollect(null, null);
         }
 
-        private void btnCountMeal_Click(object sender, EventArgs e)
+        private void btnSearchFood_Click(object sender, EventArgs e)
         {
             try
             {
@@ -235,7 +235,7 @@ namespace Fenroza.Community.Win
 
         }
 
-        private void tbSearchFood_KeyDown(object sender, KeyEventArgs e)
+        private void tbSearchCollect_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return)
             {
