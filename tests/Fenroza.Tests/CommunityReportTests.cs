@@ -98,7 +98,7 @@ namespace Fenroza.Tests
             Assert.Contains("蔬菜类\tg\t340\t400\t85\t摄入量不足", printed);
             Assert.Contains("水果类\tg\t50\t200\t25\t摄入量过低", printed);
             Assert.Contains("蛋类\tg\t20\t50\t40\t摄入量极少", printed);
-            Assert.Contains("\n  2、蔬菜摄入不足，每天至少吃到500克，深色蔬菜占一半", Text(report, "llblyingyansg"));
+            Assert.Contains("\n  2、蔬菜摄入不足，每天至少吃到500克，深色蔬菜占一半", Text(report, "xlbl_Advice"));
             // The fat table: each food group with the weight of its foods.
             Assert.Contains("谷类、薯类、杂豆类\t250.5\t", printed);
             Assert.Contains("蔬菜、菌藻和水果类\t340\t", printed);

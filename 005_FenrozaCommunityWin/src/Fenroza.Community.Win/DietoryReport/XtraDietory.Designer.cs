@@ -25,10 +25,10 @@ namespace Fenroza.Community.Win
 
         private XRLabel xlbl_Title;
         private XRLabel xlbl_Date;
-        private XRLabel llblyingyansg;
+        private XRLabel xlbl_Advice;
         private XRTable tab_DRI;
         private XRTable xTG_DID;
-        private XRTable xTG_xyjk;
+        private XRTable xTG_fat;
         private XRTable xTG_pro;
         private XRTable xTG_energy;
         private XRChart xrChart1;
@@ -59,12 +59,12 @@ namespace Fenroza.Community.Win
         {
             xlbl_Title = Label("xlbl_Title", null, 0F, 30F, new Font("宋体", 16F, FontStyle.Bold));
             xlbl_Date = Label("xlbl_Date", null, 70F, 25F, null);
-            llblyingyansg = Label("llblyingyansg", null, 380F, 170F, null);
+            xlbl_Advice = Label("xlbl_Advice", null, 380F, 170F, null);
             tab_DRI = Table("tab_DRI", 40F, 300F, new[] { "食物类别", "单位", "摄入量", "推荐量", "比值(%)", "评价" },
                 Blank("谷薯类", 6), Blank("蔬菜类", 6), Blank("水果类", 6), Blank("鱼禽肉类", 6), Blank("蛋类", 6), Blank("奶及奶制品", 6),
                 Blank("大豆及其制品", 6), Blank("坚果类", 6), Blank("烹调油", 6), Blank("食盐", 6), Blank("饮水", 6));
             xTG_DID = Table("xTG_DID", 35F, 50F, new[] { "食物类别", "实际摄入量" }, Blank("", 2));
-            xTG_xyjk = Table("xTG_xyjk", 35F, 50F, new[] { "食物", "重量(克)", "饱和脂肪酸", "反式脂肪酸", "饱和脂肪酸(%)", "不饱和脂肪酸(%)" },
+            xTG_fat = Table("xTG_fat", 35F, 50F, new[] { "食物", "重量(克)", "饱和脂肪酸", "反式脂肪酸", "饱和脂肪酸(%)", "不饱和脂肪酸(%)" },
                 Blank("", 6));
             xTG_pro = Table("xTG_pro", 35F, 100F, new[] { "项目", "植物蛋白质(克)", "动物蛋白质(克)", "备注" },
                 Blank("建议摄入量上限", 4), Blank("建议摄入量下限", 4), new[] { "实际摄入量", "", "", "优质蛋白宜占1/3以上" });
@@ -77,7 +77,7 @@ namespace Fenroza.Community.Win
 
             DetailBand detail = new DetailBand { Name = "Detail", HeightF = 560F };
             detail.Controls.AddRange(new XRControl[] { Label(null, "一、各类食物摄入量", 10F, 25F, Heading), tab_DRI,
-                Label(null, "膳食建议：", 350F, 25F, new Font("宋体", 10.5F, FontStyle.Bold)), llblyingyansg });
+                Label(null, "膳食建议：", 350F, 25F, new Font("宋体", 10.5F, FontStyle.Bold)), xlbl_Advice });
             TopMarginBand topMargin = new TopMarginBand { Name = "TopMargin", HeightF = 60F };
             topMargin.Controls.Add(new XRPageInfo { Format = "打印日期：{0:yyyy-MM-dd}", PageInfo = PageInfo.DateTime,
                 LocationFloat = new PointFloat(450F, 30F), SizeF = new SizeF(200F, 23F) });
@@ -90,7 +90,7 @@ namespace Fenroza.Community.Win
 
             Bands.AddRange(new Band[] { detail, topMargin, bottomMargin, header,
                 Section(0, 90F, Label(null, "二、饮食结构", 5F, 25F, Heading), xTG_DID),
-                Section(1, 300F, Label(null, "三、脂肪酸摄入", 5F, 25F, Heading), xTG_xyjk, xrChart2),
+                Section(1, 300F, Label(null, "三、脂肪酸摄入", 5F, 25F, Heading), xTG_fat, xrChart2),
                 Section(2, 350F, Label(null, "四、蛋白质", 5F, 25F, Heading), xTG_pro, xrChart1),
                 Section(3, 375F, Label(null, "五、能量", 5F, 25F, Heading), xTG_energy, xrChart3),
                 Section(4, 40F, Label(null, "注：比值为摄入量占推荐量的百分比。", 5F, 25F, new Font("宋体", 9F))) });

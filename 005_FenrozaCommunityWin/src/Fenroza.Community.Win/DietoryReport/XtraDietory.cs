@@ -12,10 +12,10 @@ namespace Fenroza.Community.Win
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void ThisLoad()
         {
-            if ((string)this.date != null)
+            if (this.date != null)
                 this.xlbl_Date.Text = this.date;
 
-            if ((string)this.nameForExport != null)
+            if (this.nameForExport != null)
             {
                 this.ExportOptions.PrintPreview.DefaultFileName =
                     GlobalHelper.UserUnitName + "-" + DateTime.Now.ToShortDateString() +
@@ -30,8 +30,8 @@ namespace Fenroza.Community.Win
             {
                 for (j = 0; j < this.dtElement.Rows.Count; j++)
                 {
-                    string strjzzdwbmc = this.tab_DRI.Rows[i].Cells[0].Text.ToString();
-                    if (this.dtElement.Rows[j]["element_name"].ToString() == strjzzdwbmc)
+                    string elementName = this.tab_DRI.Rows[i].Cells[0].Text.ToString();
+                    if (this.dtElement.Rows[j]["element_name"].ToString() == elementName)
                     {
                         this.tab_DRI.Rows[i].Cells[2].Text = this.dtElement.Rows[j]["jcz"].ToString();                   
 
@@ -79,9 +79,9 @@ namespace Fenroza.Community.Win
             i = 0;
             while (i < this.dtFoodAlysis.Rows.Count)
             {
-                if (this.xTG_xyjk.Rows.Count == i + 1)
+                if (this.xTG_fat.Rows.Count == i + 1)
                 {
-                    FormHelper.AppendXRTableRow(this.xTG_xyjk);
+                    FormHelper.AppendXRTableRow(this.xTG_fat);
                 }
 
                 if (this.dtFoodAlysis.Rows[i]["unsaturatedfat"].ToString() != "")
@@ -103,12 +103,12 @@ namespace Fenroza.Community.Win
                         this.dtFoodAlysis.Rows[i]["trans_fat_s"] = this.dtFoodAlysis.Rows[i]["trans_fat_s"].ToString() + "克";
                 }
 
-                this.xTG_xyjk.Rows[i + 1].Cells[0].Text = this.dtFoodAlysis.Rows[i]["food_name"].ToString();
-                this.xTG_xyjk.Rows[i + 1].Cells[1].Text = this.dtFoodAlysis.Rows[i]["weight"].ToString();
-                this.xTG_xyjk.Rows[i + 1].Cells[2].Text = this.dtFoodAlysis.Rows[i]["saturatedfat_s"].ToString();
-                this.xTG_xyjk.Rows[i + 1].Cells[3].Text = this.dtFoodAlysis.Rows[i]["trans_fat_s"].ToString();
-                this.xTG_xyjk.Rows[i + 1].Cells[4].Text = this.dtFoodAlysis.Rows[i]["saturatedfat1"].ToString();
-                this.xTG_xyjk.Rows[i + 1].Cells[5].Text = this.dtFoodAlysis.Rows[i]["unsaturatedfat1"].ToString();
+                this.xTG_fat.Rows[i + 1].Cells[0].Text = this.dtFoodAlysis.Rows[i]["food_name"].ToString();
+                this.xTG_fat.Rows[i + 1].Cells[1].Text = this.dtFoodAlysis.Rows[i]["weight"].ToString();
+                this.xTG_fat.Rows[i + 1].Cells[2].Text = this.dtFoodAlysis.Rows[i]["saturatedfat_s"].ToString();
+                this.xTG_fat.Rows[i + 1].Cells[3].Text = this.dtFoodAlysis.Rows[i]["trans_fat_s"].ToString();
+                this.xTG_fat.Rows[i + 1].Cells[4].Text = this.dtFoodAlysis.Rows[i]["saturatedfat1"].ToString();
+                this.xTG_fat.Rows[i + 1].Cells[5].Text = this.dtFoodAlysis.Rows[i]["unsaturatedfat1"].ToString();
 
                 this.xrChart2.Series[0].Points.Add(
                    new DevExpress.XtraCharts.SeriesPoint(this.dtFoodAlysis.Rows[i]["food_name"], 
@@ -352,7 +352,7 @@ namespace Fenroza.Community.Win
 
                 if (strRtvalue.Trim() == string.Empty)
                     strRtvalue = "\n  无须调整";
-                this.llblyingyansg.Text = strRtvalue;
+                this.xlbl_Advice.Text = strRtvalue;
                 strRtvalue = strRtvalue + "\n\n";
                 strRtvalue = strRtvalue + "  改变不良饮食习惯" + "\n";
                 strRtvalue = strRtvalue + "    （1）建议随餐饮水";
@@ -394,7 +394,7 @@ namespace Fenroza.Community.Win
                 strRtvalue = strRtvalue + "\n    盐水鸭，盐几乎不会影响血压升高，但是味精会影响";
                 #endregion
 
-                this.llblyingyansg.Text = strRtvalue;
+                this.xlbl_Advice.Text = strRtvalue;
                 #endregion
 
                 #region 蛋白质图表
