@@ -101,9 +101,8 @@ namespace Fenroza.Community.Win
 			{
 				if (gvMenuFood.FocusedRowHandle >= 0)
 				{
-					int rowHandle = gvMenuFood.FocusedRowHandle;
 					DataTable table = gcMenuFood.DataSource as DataTable;
-					table.Rows.Remove(gvMenuFood.GetDataRow(rowHandle));
+					table.Rows.Remove(gvMenuFood.GetDataRow(gvMenuFood.FocusedRowHandle));
 					this.Tag = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26018);
 					btn_recalMenu_Click(null, null);
 					btnCalculate_Click(null, null);
@@ -244,13 +243,11 @@ namespace Fenroza.Community.Win
 			{
 				if (e.Column == colMealName)
 				{
-					int rowHandle1 = e.RowHandle1;
-					int rowHandle2 = e.RowHandle2;
-					if (gvMenuFood.GetRowCellValue(rowHandle1, colMealCode).ToString() != gvMenuFood.GetRowCellValue(rowHandle2, colMealCode).ToString())
+					if (gvMenuFood.GetRowCellValue(e.RowHandle1, colMealCode).ToString() != gvMenuFood.GetRowCellValue(e.RowHandle2, colMealCode).ToString())
 					{
 						e.Handled = true;
 					}
-					else if (gvMenuFood.GetRowCellValue(rowHandle2, colMealName).ToString() == "" && gvMenuFood.GetRowCellValue(rowHandle1, colMealName).ToString() == "")
+					else if (gvMenuFood.GetRowCellValue(e.RowHandle2, colMealName).ToString() == "" && gvMenuFood.GetRowCellValue(e.RowHandle1, colMealName).ToString() == "")
 					{
 						e.Handled = true;
 					}
@@ -393,9 +390,8 @@ namespace Fenroza.Community.Win
 			{
 				if (e.Column == colCollectDate)
 				{
-					int rowHandle = e.RowHandle;
 					DataTable table = gcCollect.DataSource as DataTable;
-					e.DisplayText = DateTime.Parse(table.Rows[rowHandle][CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26990)].ToString()).ToShortDateString();
+					e.DisplayText = DateTime.Parse(table.Rows[e.RowHandle][CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(26990)].ToString()).ToShortDateString();
 				}
 			}
 			catch (Exception ex)
@@ -429,9 +425,8 @@ namespace Fenroza.Community.Win
 			{
 				if (e.Column == colCustomerType)
 				{
-					int rowHandle = e.RowHandle;
 					DataTable table = gcCustomer.DataSource as DataTable;
-					string objectCode = table.Rows[rowHandle][CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(27068)].ToString();
+					string objectCode = table.Rows[e.RowHandle][CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(27068)].ToString();
 					DataTable master = CommunityHelper.GetCollectObjectMaster(CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(27116) + EscapeSqlLiteral(objectCode) + CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(27170));
 					e.DisplayText = master.Rows[0][CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(27176)].ToString();
 				}
