@@ -25,12 +25,12 @@ namespace Fenroza.Tests
         public void Entry_CountsSubmittedListedAndThePeriodRefusedAgain()
         {
             XtraUserControl2 screen = Open<XtraUserControl2>("00210");
-            GridView rows = Get<GridView>(screen, "Br9ld1XY40");
+            GridView rows = Get<GridView>(screen, "gridViewDetail");
             Assert.Equal(new[] { "早餐", "午餐", "晚餐" }, Column(rows, "ITEM_NAME"));
-            Assert.Equal(Today, Get<DateEdit>(screen, "aboLt7DuNs").Text);
+            Assert.Equal(Today, Get<DateEdit>(screen, "dateAdded").Text);
 
             EnterPeriod(screen, "2026-12-10", "2026-12-05", "2026-12-08");
-            rows.SetRowCellValue(0, Get<GridColumn>(screen, "o4Pl6J9H3F"), "3");
+            rows.SetRowCellValue(0, Get<GridColumn>(screen, "colInput1"), "3");
             rows.SetRowCellValue(1, Get<GridColumn>(screen, "colInput5"), "2");
             Click(screen, "btnSUBMIT");
 
@@ -41,7 +41,7 @@ namespace Fenroza.Tests
             Assert.Equal(new[] { "3", "0", "0" }, Column(counts, "Hoe"));
             Assert.Equal(new[] { "0", "2", "0" }, Column(counts, "sety_now"));
             // The saved entry is listed at once.
-            Assert.Equal(new[] { entry["id"].ToString() }, Column(Get<GridView>(screen, "lpblU0fkot"), "id"));
+            Assert.Equal(new[] { entry["id"].ToString() }, Column(Get<GridView>(screen, "gridViewList"), "id"));
 
             Click(screen, "btnRESET");
             Assert.Equal(new[] { "", "", "" }, Column(rows, "input1"));
@@ -55,11 +55,11 @@ namespace Fenroza.Tests
         public void Entry_SavedEntryChangedAndSavedAgain()
         {
             XtraUserControl2 screen = Open<XtraUserControl2>("00210");
-            GridView rows = Get<GridView>(screen, "Br9ld1XY40");
+            GridView rows = Get<GridView>(screen, "gridViewDetail");
             EnterPeriod(screen, "2026-12-10", "2026-12-05", "2026-12-08");
-            rows.SetRowCellValue(0, Get<GridColumn>(screen, "o4Pl6J9H3F"), "3");
+            rows.SetRowCellValue(0, Get<GridColumn>(screen, "colInput1"), "3");
             Click(screen, "btnSUBMIT");
-            rows.SetRowCellValue(0, Get<GridColumn>(screen, "o4Pl6J9H3F"), "4");
+            rows.SetRowCellValue(0, Get<GridColumn>(screen, "colInput1"), "4");
             Click(screen, "btnSUBMIT");
             Assert.Equal(new[] { "保存成功！", "保存成功！" }, Messages);
             DataRow entry = Assert.Single(Query("SELECT * FROM gcdc_master WHERE pDate IS NOT NULL").Select());
@@ -75,7 +75,7 @@ namespace Fenroza.Tests
             EnterPeriod(screen, "2026-12-06", "2026-12-05", "2026-12-08");
             Click(screen, "btnSUBMIT");
             EnterPeriod(screen, "2026-12-10", "2026-12-05", "2026-12-08");
-            Get<GridView>(screen, "Br9ld1XY40").SetRowCellValue(2, Get<GridColumn>(screen, "colInput4"), "5");
+            Get<GridView>(screen, "gridViewDetail").SetRowCellValue(2, Get<GridColumn>(screen, "colInput4"), "5");
             Click(screen, "btnSUBMIT");
             Assert.Equal(new[] { "检查日期，应该大于等于结束日期", "添加日期需大于等于检查日期", "表内数值大于查询时间，请核实。" }, Messages);
             Assert.Equal(0, Query("SELECT * FROM gcdc_master WHERE pDate IS NOT NULL").Rows.Count);
@@ -87,11 +87,11 @@ namespace Fenroza.Tests
             XtraUserControl2 screen = Open<XtraUserControl2>("00210");
             EnterPeriod(screen, "2026-12-10", "2026-12-05", "2026-12-08");
             Click(screen, "btnSUBMIT");
-            GridView list = Get<GridView>(screen, "lpblU0fkot");
-            Type(screen, "cGtloTDGSh", DateTime.Today.AddDays(-3).ToString("yyyy-MM-dd"));
-            Type(screen, "UK3lTSPhOW", DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd"));
+            GridView list = Get<GridView>(screen, "gridViewList");
+            Type(screen, "dateSearchFrom", DateTime.Today.AddDays(-3).ToString("yyyy-MM-dd"));
+            Type(screen, "dateSearchTo", DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd"));
             Assert.Equal(0, list.RowCount);
-            Type(screen, "UK3lTSPhOW", Today);
+            Type(screen, "dateSearchTo", Today);
             Assert.Equal(1, list.RowCount);
         }
 
@@ -101,15 +101,15 @@ namespace Fenroza.Tests
             XtraUserControl2 screen = Open<XtraUserControl2>("00210");
             Call(screen, "btnImportBatchData_Click");
             EnterPeriod(screen, "2026-12-10", "2026-12-01", "2026-12-08");
-            GridView rows = Get<GridView>(screen, "Br9ld1XY40");
+            GridView rows = Get<GridView>(screen, "gridViewDetail");
             for (int i = 0; i < 3; i++)
                 rows.SetRowCellValue(i, Get<GridColumn>(screen, "colInput" + (5 + i % 2)), (i + 1).ToString());
             Click(screen, "btnSUBMIT");
             Click(screen, "btnRESET");
 
             Click(screen, "btnImportBatchData");
-            Assert.Equal(1, Get<GridView>(screen, "dtOLf8WNMh").RowCount);
-            Type(screen, "U4YLhNxp4x", "8");
+            Assert.Equal(1, Get<GridView>(screen, "gridViewBatch").RowCount);
+            Type(screen, "txtBatchValue", "8");
             Click(screen, "applyButton");
             Assert.Equal(new[] { "8", "8", "8" }, Column(rows, "input1"));
             Assert.Equal(new[] { "8", "8", "8" }, Column(rows, "input4"));
@@ -131,7 +131,7 @@ namespace Fenroza.Tests
             DataTable plates = Query("SELECT * FROM 收集数据明细 ORDER BY 牙板编号");
             Assert.Equal(new[] { "YB01", "YB02", "YB03" }, Column(plates, "牙板编号"));
             Assert.Equal(new[] { set["调查编号"].ToString() }, new[] { plates.Rows[2]["调查编号"].ToString() });
-            Assert.Equal(new[] { "优", "良", "中" }, Column(Get<GridView>(screen, "Br9ld1XY40"), "成绩"));
+            Assert.Equal(new[] { "优", "良", "中" }, Column(Get<GridView>(screen, "gridViewDetail"), "成绩"));
         }
 
         [Fact]
@@ -157,15 +157,15 @@ namespace Fenroza.Tests
             Import(screen, "2026-12-01", "2026-12-03", "2026-12-05", "YB01", "YB04");
             Import(screen, "2026-12-06", "2026-12-08", "2026-12-09", "YB03");
             Click(screen, "btnRESET");
-            Type(screen, "cGtloTDGSh", "2026-12-01");
+            Type(screen, "dateSearchFrom", "2026-12-01");
             Click(screen, "btnQuery");
-            GridView list = Get<GridView>(screen, "lpblU0fkot");
+            GridView list = Get<GridView>(screen, "gridViewList");
             Assert.Equal(new[] { "2026-12-01", "2026-12-06" }, Column(list, "数据开始时间"));
 
-            Call(screen, "gridView_RowCellClick");
-            Assert.Equal(new[] { "YB01", "YB04" }, Column(Get<GridView>(screen, "Br9ld1XY40"), "牙板编号"));
-            Assert.Equal("2026-12-01", Get<DateEdit>(screen, "aboLt7DuNs").Text);
-            Assert.Equal("2026-12-05 00:00:00", Get<DateEdit>(screen, "xCQl4D5Hma").Text);
+            Call(screen, "gridViewList_RowCellClick");
+            Assert.Equal(new[] { "YB01", "YB04" }, Column(Get<GridView>(screen, "gridViewDetail"), "牙板编号"));
+            Assert.Equal("2026-12-01", Get<DateEdit>(screen, "dateAdded").Text);
+            Assert.Equal("2026-12-05 00:00:00", Get<DateEdit>(screen, "dateCheck").Text);
 
             Click(screen, "btReport");
             RibbonFormReport report = Assert.IsType<RibbonFormReport>(Assert.Single(Dialogs));
@@ -181,19 +181,19 @@ namespace Fenroza.Tests
         {
             XtraUserControl2 screen = Open<XtraUserControl2>("00210");
             Import(screen, "2026-12-01", "2026-12-03", "2026-12-05", "YB01");
-            Type(screen, "cGtloTDGSh", "2026-12-01");
+            Type(screen, "dateSearchFrom", "2026-12-01");
             Click(screen, "btnQuery");
             Answers.Enqueue(DialogResult.Cancel);
-            Click(screen, "sctgzyjjbtn");
+            Click(screen, "btnDelete");
             Assert.Equal(1, Query("SELECT * FROM 收集数据").Rows.Count);
             Answers.Enqueue(DialogResult.OK);
-            Click(screen, "sctgzyjjbtn");
+            Click(screen, "btnDelete");
 
             Assert.Equal(0, Query("SELECT * FROM 收集数据").Rows.Count);
             Assert.Equal(0, Query("SELECT * FROM 收集数据明细").Rows.Count);
-            Assert.Equal(0, Get<GridView>(screen, "lpblU0fkot").RowCount);
-            Assert.Equal(new[] { "早餐", "午餐", "晚餐" }, Column(Get<GridView>(screen, "Br9ld1XY40"), "ITEM_NAME"));
-            Click(screen, "sctgzyjjbtn");
+            Assert.Equal(0, Get<GridView>(screen, "gridViewList").RowCount);
+            Assert.Equal(new[] { "早餐", "午餐", "晚餐" }, Column(Get<GridView>(screen, "gridViewDetail"), "ITEM_NAME"));
+            Click(screen, "btnDelete");
             Assert.Equal("删除成功！", Messages[Messages.Count - 2]);
             Assert.Equal("请选择要删除的记录！", Messages[Messages.Count - 1]);
         }
@@ -206,7 +206,7 @@ namespace Fenroza.Tests
             string file = Path.Combine(Folder, "collected.xls");
             FileToChoose = file;
             Answers.Enqueue(DialogResult.No);
-            Click(screen, "piclStandard");
+            Click(screen, "btnExport");
 
             using (FileStream stream = File.OpenRead(file))
             {
@@ -223,9 +223,9 @@ namespace Fenroza.Tests
         /// <summary>Types the entry's dates: added (添加日期), end (结束日期) and check (检查日期).</summary>
         private static void EnterPeriod(XtraUserControl2 screen, string added, string end, string check)
         {
-            Type(screen, "aboLt7DuNs", added);
-            Type(screen, "tEElzQh3BG", end);
-            Type(screen, "xCQl4D5Hma", check);
+            Type(screen, "dateAdded", added);
+            Type(screen, "datePeriodEnd", end);
+            Type(screen, "dateCheck", check);
         }
 
         /// <summary>Imports a 牙板 workbook of the plates (tooth i+1 for the i-th) as a dataset of the dates, through the edit popup.</summary>
@@ -248,11 +248,11 @@ namespace Fenroza.Tests
             using (FileStream stream = File.Create(file))
                 book.Write(stream);
 
-            Type(screen, "aboLt7DuNs", begin);
-            Type(screen, "tEElzQh3BG", stored);
-            Type(screen, "xCQl4D5Hma", end);
-            Call(screen, "bjbtn");
-            Type(screen, "W46LKUBpBf", file);
+            Type(screen, "dateAdded", begin);
+            Type(screen, "datePeriodEnd", stored);
+            Type(screen, "dateCheck", end);
+            Call(screen, "btnEdit_Click");
+            Type(screen, "txtWorkbook", file);
             Click(screen, "btnSaveData");
         }
     }

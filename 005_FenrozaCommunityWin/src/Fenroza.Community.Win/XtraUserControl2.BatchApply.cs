@@ -20,14 +20,14 @@ namespace Fenroza.Community.Win
         {
             try
             {
-                int rowHandle = dtOLf8WNMh.FocusedRowHandle;
+                int rowHandle = gridViewBatch.FocusedRowHandle;
                 if (rowHandle >= 0)
                 {
-                    string objectId = dtOLf8WNMh.GetFocusedDataRow()[QJtMpTgAa2(152456)].ToString();
+                    string objectId = gridViewBatch.GetFocusedDataRow()[QJtMpTgAa2(152456)].ToString();
                     DataTable detail = CommunityHelper.GetCollectObjectDetail(QJtMpTgAa2(152504) + objectId + QJtMpTgAa2(152558));
                     if (detail.Rows.Count > 0)
                     {
-                        DataTable table = vxNlxrB3Fe.DataSource as DataTable;
+                        DataTable table = gridDetail.DataSource as DataTable;
                         if (table != null)
                         {
                             foreach (DataRow row in table.Rows)
@@ -41,12 +41,12 @@ namespace Fenroza.Community.Win
                                     row[QJtMpTgAa2(152716)] = matches[0][QJtMpTgAa2(152740)].ToString();
                                     row[QJtMpTgAa2(152764)] = matches[0][QJtMpTgAa2(152780)].ToString();
                                 }
-                                row[QJtMpTgAa2(152796)] = U4YLhNxp4x.Text.Trim();
-                                row[QJtMpTgAa2(152814)] = U4YLhNxp4x.Text.Trim();
-                                row[QJtMpTgAa2(152838)] = U4YLhNxp4x.Text.Trim();
-                                row[QJtMpTgAa2(152864)] = U4YLhNxp4x.Text.Trim();
+                                row[QJtMpTgAa2(152796)] = txtBatchValue.Text.Trim();
+                                row[QJtMpTgAa2(152814)] = txtBatchValue.Text.Trim();
+                                row[QJtMpTgAa2(152838)] = txtBatchValue.Text.Trim();
+                                row[QJtMpTgAa2(152864)] = txtBatchValue.Text.Trim();
                             }
-                            NkqLwPD8Eo.ClosePopup();
+                            popupBatchEdit.ClosePopup();
                         }
                     }
                 }
@@ -64,7 +64,7 @@ namespace Fenroza.Community.Win
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void cancelButton_Click(object sender, EventArgs e)
         {
-            NkqLwPD8Eo.ClosePopup();
+            popupBatchEdit.ClosePopup();
         }
     }
 }

@@ -25,25 +25,25 @@ namespace Fenroza.Community.Win
         /// <summary>
         /// 采集数据列表双击事件
         /// </summary>
-        private void gridView_RowCellClick(object sender, RowCellClickEventArgs e)
+        private void gridViewList_RowCellClick(object sender, RowCellClickEventArgs e)
         {
             try
             {
-                if (lpblU0fkot.FocusedRowHandle >= 0)
+                if (gridViewList.FocusedRowHandle >= 0)
                 {
-                    string id = lpblU0fkot.GetFocusedDataRow()["调查编号"].ToString();
+                    string id = gridViewList.GetFocusedDataRow()["调查编号"].ToString();
                     DataTable dt = CommunityHelperXGF.GetGcdcDetail("select *,''成绩, ''性别  from 收集数据明细 where 调查编号='" + id.Replace("'", "''") + "'");
                     if (dt.Rows.Count > 0)
                     {
-                        vxNlxrB3Fe.DataSource = dt;
+                        gridDetail.DataSource = dt;
                     }
                     DataTable dtTop = CommunityHelperXGF.GetGcdcMaster("select 调查日期,数据开始时间,数据结束时间 from 收集数据 where 调查编号='" + id.Replace("'", "''") + "'");
 
                     if (dtTop.Rows.Count > 0)
                     {
-                        aboLt7DuNs.Text = DateTime.Parse(dtTop.Rows[0]["数据开始时间"].ToString()).ToString("yyyy-MM-dd");
-                        tEElzQh3BG.Text = DateTime.Parse(dtTop.Rows[0]["调查日期"].ToString()).ToString("yyyy-MM-dd HH:mm:ss");
-                        xCQl4D5Hma.Text = DateTime.Parse(dtTop.Rows[0]["数据结束时间"].ToString()).ToString("yyyy-MM-dd HH:mm:ss");
+                        dateAdded.Text = DateTime.Parse(dtTop.Rows[0]["数据开始时间"].ToString()).ToString("yyyy-MM-dd");
+                        datePeriodEnd.Text = DateTime.Parse(dtTop.Rows[0]["调查日期"].ToString()).ToString("yyyy-MM-dd HH:mm:ss");
+                        dateCheck.Text = DateTime.Parse(dtTop.Rows[0]["数据结束时间"].ToString()).ToString("yyyy-MM-dd HH:mm:ss");
 
                         sysId = id;
                         this.Tag = "1";
@@ -75,7 +75,7 @@ namespace Fenroza.Community.Win
         /// <summary>
         /// 删除收集数据
         /// </summary>
-        private void sctgzyjjbtn_click(object sender, EventArgs e)
+        private void btnDelete_Click(object sender, EventArgs e)
         {
             try
             {
@@ -94,16 +94,16 @@ namespace Fenroza.Community.Win
         {
             try
             {
-                if (this.lpblU0fkot.SelectedRowsCount > 0)
+                if (this.gridViewList.SelectedRowsCount > 0)
                 {
                     if (MessageHelper.Show("确实要删除选中的数据吗？\n【确认删除】删除数据并记入删除库备份\n【取消】操作退出", "信息确认", System.Windows.Forms.MessageBoxButtons.OKCancel, System.Windows.Forms.MessageBoxIcon.Question) == DialogResult.OK)
                     {
-                        string sysAutoId = lpblU0fkot.GetFocusedDataRow()["调查编号"].ToString();
+                        string sysAutoId = gridViewList.GetFocusedDataRow()["调查编号"].ToString();
                         string result = CommunityHelperXGF.DeleteGcMasterDetail(sysAutoId);
                         if (result.Substring(0, 1) == "1")
                         {
                             btnQuery_Click(null, null);
-                            gridView_RowCellClick(null, null);
+                            gridViewList_RowCellClick(null, null);
                         }
                         FormHelper.ShowResult(result);
                     }
@@ -122,14 +122,14 @@ namespace Fenroza.Community.Win
         /// <summary>
         /// 编辑数据
         /// </summary>
-        private void bjbtn(object sender, EventArgs e)
+        private void btnEdit_Click(object sender, EventArgs e)
         {
             try
             {
-                wG5LnepoSy.Text = this.aboLt7DuNs.Text.Trim().ToString();
-                EOrLvtOYjo.Text = this.tEElzQh3BG.Text.Trim().ToString();
-                CGQLEgvaWj.Text = this.xCQl4D5Hma.Text.Trim().ToString();
-                OICLYeI7tU.ShowPopup();
+                dateDataBegin.Text = this.dateAdded.Text.Trim().ToString();
+                dateStored.Text = this.datePeriodEnd.Text.Trim().ToString();
+                dateDataEnd.Text = this.dateCheck.Text.Trim().ToString();
+                popupImportEdit.ShowPopup();
             }
             catch (Exception ex)
             {
@@ -163,7 +163,7 @@ namespace Fenroza.Community.Win
         /// <summary>
         /// 导出excel
         /// </summary>
-        private void piclStandard_Click(object sender, EventArgs e)
+        private void btnExport_Click(object sender, EventArgs e)
         {
             try
             {
@@ -179,8 +179,8 @@ namespace Fenroza.Community.Win
                 {
                     this.CreateWaitDialog(); string filePath = saveFileDialog.FileName.ToString();
                     this.CloseWaitDialog();
-                    vxNlxrB3Fe.ExportToXls(filePath);
-                    DoSomethingInUI(filePath);
+                    gridDetail.ExportToXls(filePath);
+                    AskOpenExportedFile(filePath);
                 }
             }
             catch (Exception ex)
@@ -192,7 +192,7 @@ namespace Fenroza.Community.Win
         /// <summary>
         /// 打开导出的工作薄
         /// </summary>
-        private void DoSomethingInUI(string filePath)
+        private void AskOpenExportedFile(string filePath)
         {
             if (DevExpress.XtraEditors.XtraMessageBox.Show("【确认】打开收集数据Excel\n【取消】操作退出", "信息确认", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
@@ -210,12 +210,12 @@ namespace Fenroza.Community.Win
             }
         }
 
-        private void gridView_CustomColumnDisplayText(object sender, DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventArgs e)
+        private void gridViewList_CustomColumnDisplayText(object sender, DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventArgs e)
         {
             if (e.Column.Name == "gridColumn20")
             {
                 #region 传值
-                DataRow dr = lpblU0fkot.GetDataRow(e.RowHandle);
+                DataRow dr = gridViewList.GetDataRow(e.RowHandle);
                 e.DisplayText = (dr["数据易读编号"].ToString()) + " " + dr["管理类别"].ToString();
 
                 #endregion
@@ -241,7 +241,7 @@ namespace Fenroza.Community.Win
                 if (file.ShowDialog() == DialogResult.OK)
                 {
                     string fileName = file.FileName;
-                    W46LKUBpBf.Text = fileName;
+                    txtWorkbook.Text = fileName;
                 }
             }
             catch (Exception ex)
@@ -257,7 +257,7 @@ namespace Fenroza.Community.Win
         {
             try
             {
-                string path = W46LKUBpBf.Text.Trim().ToString();
+                string path = txtWorkbook.Text.Trim().ToString();
                 if (path=="")
                 {
                     MessageHelper.Show("请先选择Excel工作簿！");
@@ -291,8 +291,8 @@ namespace Fenroza.Community.Win
                     }
 
                     #region 从form1传的参数
-                    string strDateBegin = this.wG5LnepoSy.Text.Trim().ToString();
-                    string strDateEnd = this.CGQLEgvaWj.Text.Trim().ToString();
+                    string strDateBegin = this.dateDataBegin.Text.Trim().ToString();
+                    string strDateEnd = this.dateDataEnd.Text.Trim().ToString();
                     if (Convert.ToDateTime(strDateEnd) < Convert.ToDateTime(strDateBegin))
                     {
                         MessageHelper.Show("收集结束时间不能小于开始时间！");
@@ -321,9 +321,9 @@ namespace Fenroza.Community.Win
 
                     drNew["调查编号"] = FormHelper.GetSystemUniqueId();
                     drNew["调查日期"] = DateTime.Now.ToString();
-                    drNew["数据开始时间"] = this.wG5LnepoSy.Text.Trim().ToString();
-                    drNew["入库时间"] = DateTime.Parse(this.EOrLvtOYjo.Text.ToString()).ToString("yyyy-MM-dd HH:mm:ss");
-                    drNew["数据结束时间"] = DateTime.Parse(this.CGQLEgvaWj.Text.ToString()).ToString("yyyy-MM-dd HH:mm:ss");
+                    drNew["数据开始时间"] = this.dateDataBegin.Text.Trim().ToString();
+                    drNew["入库时间"] = DateTime.Parse(this.dateStored.Text.ToString()).ToString("yyyy-MM-dd HH:mm:ss");
+                    drNew["数据结束时间"] = DateTime.Parse(this.dateDataEnd.Text.ToString()).ToString("yyyy-MM-dd HH:mm:ss");
                     drNew["状态"] = DateTime.Now.ToString();
                     drNew["入库人编号"] = -1;
                     drNew["单位编号"] = GlobalHelper.UserUnitCode;
@@ -338,12 +338,12 @@ namespace Fenroza.Community.Win
                     {
                         FormHelper.ShowResult(result);
                         state = 1;
-                        this.vxNlxrB3Fe.DataSource = dt;
-                        aboLt7DuNs.Text = wG5LnepoSy.Text.Trim().ToString();
-                        tEElzQh3BG.Text = EOrLvtOYjo.Text.Trim().ToString();
-                        xCQl4D5Hma.Text = CGQLEgvaWj.Text.Trim().ToString();
+                        this.gridDetail.DataSource = dt;
+                        dateAdded.Text = dateDataBegin.Text.Trim().ToString();
+                        datePeriodEnd.Text = dateStored.Text.Trim().ToString();
+                        dateCheck.Text = dateDataEnd.Text.Trim().ToString();
                         sysId = drNew["调查编号"].ToString();
-                        OICLYeI7tU.ClosePopup();
+                        popupImportEdit.ClosePopup();
                     }
                     else
                     {
@@ -369,14 +369,14 @@ namespace Fenroza.Community.Win
             {
                
 
-                if (lpblU0fkot.RowCount < 1)
+                if (gridViewList.RowCount < 1)
                 {
                     MessageHelper.Show("该统计无数据！");
                     return;
                 }
 
                 this.CreateWaitDialog();
-                DataTable tableMaser = this.pqplWsWjXL.DataSource as DataTable;
+                DataTable tableMaser = this.gridList.DataSource as DataTable;
                 List<string> listMaster = new List<string>();
                 foreach (DataRow drMaster in tableMaser.Rows)
                 {
@@ -429,8 +429,8 @@ namespace Fenroza.Community.Win
                     MessageHelper.Show("提取数据集失败！");
                     return;
                 }
-                lx9LXxDwmh.DataSource = dt;
-                NkqLwPD8Eo.ShowPopup();
+                gridBatch.DataSource = dt;
+                popupBatchEdit.ShowPopup();
 
             }
             catch (Exception ex)

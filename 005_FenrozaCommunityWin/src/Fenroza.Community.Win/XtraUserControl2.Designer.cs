@@ -18,34 +18,34 @@ namespace Fenroza.Community.Win
     {
         #region 组件设计器生成的代码
 
-        private void Cwr2BZ8c3q()
+        private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
             this.panelTop = new PanelControl();
             this.lblAdd = new LabelControl();
-            this.aboLt7DuNs = new DateEdit();
+            this.dateAdded = new DateEdit();
             this.lblEnd = new LabelControl();
-            this.tEElzQh3BG = new DateEdit();
+            this.datePeriodEnd = new DateEdit();
             this.lblCheck = new LabelControl();
-            this.xCQl4D5Hma = new DateEdit();
+            this.dateCheck = new DateEdit();
             this.btnSUBMIT = new SimpleButton();
             this.btnRESET = new SimpleButton();
             this.lblSearch = new LabelControl();
-            this.cGtloTDGSh = new DateEdit();
+            this.dateSearchFrom = new DateEdit();
             this.lblSearchTo = new LabelControl();
-            this.UK3lTSPhOW = new DateEdit();
+            this.dateSearchTo = new DateEdit();
             this.lblQueryCode = new LabelControl();
             this.xtedtQueryCode = new TextEdit();
             this.btnQuery = new SimpleButton();
             this.btnEdit = new SimpleButton();
-            this.OICLYeI7tU = new PopupContainerEdit();
+            this.popupImportEdit = new PopupContainerEdit();
             this.btnImportBatchData = new SimpleButton();
-            this.NkqLwPD8Eo = new PopupContainerEdit();
-            this.piclStandard = new SimpleButton();
+            this.popupBatchEdit = new PopupContainerEdit();
+            this.btnExport = new SimpleButton();
             this.btReport = new SimpleButton();
-            this.sctgzyjjbtn = new SimpleButton();
-            this.pqplWsWjXL = new GridControl();
-            this.lpblU0fkot = new GridView();
+            this.btnDelete = new SimpleButton();
+            this.gridList = new GridControl();
+            this.gridViewList = new GridView();
             this.colPDate = new GridColumn();
             this.colCreator = new GridColumn();
             this.colUnitName = new GridColumn();
@@ -53,10 +53,10 @@ namespace Fenroza.Community.Win
             this.colSurveyDate = new GridColumn();
             this.colDataBegin = new GridColumn();
             this.colDataEnd = new GridColumn();
-            this.vxNlxrB3Fe = new GridControl();
-            this.Br9ld1XY40 = new GridView();
+            this.gridDetail = new GridControl();
+            this.gridViewDetail = new GridView();
             this.colItemName = new GridColumn();
-            this.o4Pl6J9H3F = new GridColumn();
+            this.colInput1 = new GridColumn();
             this.colInput2 = new GridColumn();
             this.colInput3 = new GridColumn();
             this.colInput4 = new GridColumn();
@@ -72,24 +72,24 @@ namespace Fenroza.Community.Win
             this.colInfectious = new GridColumn();
             this.colSystem = new GridColumn();
             this.colGrade = new GridColumn();
-            this.popupEdit = new PopupContainerControl();
+            this.popupImportContainer = new PopupContainerControl();
             this.lblBegin = new LabelControl();
-            this.wG5LnepoSy = new DateEdit();
+            this.dateDataBegin = new DateEdit();
             this.lblStore = new LabelControl();
-            this.EOrLvtOYjo = new DateEdit();
+            this.dateStored = new DateEdit();
             this.lblDataEnd = new LabelControl();
-            this.CGQLEgvaWj = new DateEdit();
+            this.dateDataEnd = new DateEdit();
             this.lblPath = new LabelControl();
-            this.W46LKUBpBf = new TextEdit();
+            this.txtWorkbook = new TextEdit();
             this.btnOpenxls = new SimpleButton();
             this.btnSaveData = new SimpleButton();
-            this.popupBatch = new PopupContainerControl();
-            this.lx9LXxDwmh = new GridControl();
-            this.dtOLf8WNMh = new GridView();
+            this.popupBatchContainer = new PopupContainerControl();
+            this.gridBatch = new GridControl();
+            this.gridViewBatch = new GridView();
             this.colBatchId = new GridColumn();
             this.colBatchDate = new GridColumn();
             this.lblValue = new LabelControl();
-            this.U4YLhNxp4x = new TextEdit();
+            this.txtBatchValue = new TextEdit();
             this.applyButton = new SimpleButton();
             this.cancelButton = new SimpleButton();
             this.SuspendLayout();
@@ -98,25 +98,25 @@ namespace Fenroza.Community.Win
             // 
             this.lblAdd.Location = new Point(8, 11);
             this.lblAdd.Text = "添加日期";
-            this.aboLt7DuNs.Location = new Point(64, 8);
-            this.aboLt7DuNs.Name = "aboLt7DuNs";
-            this.aboLt7DuNs.Size = new Size(110, 21);
-            this.aboLt7DuNs.Properties.DisplayFormat.FormatString = "yyyy-MM-dd";
-            this.aboLt7DuNs.Properties.DisplayFormat.FormatType = FormatType.DateTime;
+            this.dateAdded.Location = new Point(64, 8);
+            this.dateAdded.Name = "dateAdded";
+            this.dateAdded.Size = new Size(110, 21);
+            this.dateAdded.Properties.DisplayFormat.FormatString = "yyyy-MM-dd";
+            this.dateAdded.Properties.DisplayFormat.FormatType = FormatType.DateTime;
             this.lblEnd.Location = new Point(184, 11);
             this.lblEnd.Text = "结束日期";
-            this.tEElzQh3BG.Location = new Point(240, 8);
-            this.tEElzQh3BG.Name = "tEElzQh3BG";
-            this.tEElzQh3BG.Size = new Size(150, 21);
-            this.tEElzQh3BG.Properties.DisplayFormat.FormatString = "yyyy-MM-dd HH:mm:ss";
-            this.tEElzQh3BG.Properties.DisplayFormat.FormatType = FormatType.DateTime;
+            this.datePeriodEnd.Location = new Point(240, 8);
+            this.datePeriodEnd.Name = "datePeriodEnd";
+            this.datePeriodEnd.Size = new Size(150, 21);
+            this.datePeriodEnd.Properties.DisplayFormat.FormatString = "yyyy-MM-dd HH:mm:ss";
+            this.datePeriodEnd.Properties.DisplayFormat.FormatType = FormatType.DateTime;
             this.lblCheck.Location = new Point(400, 11);
             this.lblCheck.Text = "检查日期";
-            this.xCQl4D5Hma.Location = new Point(456, 8);
-            this.xCQl4D5Hma.Name = "xCQl4D5Hma";
-            this.xCQl4D5Hma.Size = new Size(150, 21);
-            this.xCQl4D5Hma.Properties.DisplayFormat.FormatString = "yyyy-MM-dd HH:mm:ss";
-            this.xCQl4D5Hma.Properties.DisplayFormat.FormatType = FormatType.DateTime;
+            this.dateCheck.Location = new Point(456, 8);
+            this.dateCheck.Name = "dateCheck";
+            this.dateCheck.Size = new Size(150, 21);
+            this.dateCheck.Properties.DisplayFormat.FormatString = "yyyy-MM-dd HH:mm:ss";
+            this.dateCheck.Properties.DisplayFormat.FormatType = FormatType.DateTime;
             this.btnSUBMIT.Location = new Point(620, 7);
             this.btnSUBMIT.Name = "btnSUBMIT";
             this.btnSUBMIT.Size = new Size(75, 23);
@@ -132,20 +132,20 @@ namespace Fenroza.Community.Win
             // 
             this.lblSearch.Location = new Point(8, 43);
             this.lblSearch.Text = "录入日期";
-            this.cGtloTDGSh.Location = new Point(64, 40);
-            this.cGtloTDGSh.Name = "cGtloTDGSh";
-            this.cGtloTDGSh.Size = new Size(110, 21);
-            this.cGtloTDGSh.Properties.DisplayFormat.FormatString = "yyyy-MM-dd";
-            this.cGtloTDGSh.Properties.DisplayFormat.FormatType = FormatType.DateTime;
-            this.cGtloTDGSh.EditValueChanged += new EventHandler(this.dateEdit1_EditValueChanged);
+            this.dateSearchFrom.Location = new Point(64, 40);
+            this.dateSearchFrom.Name = "dateSearchFrom";
+            this.dateSearchFrom.Size = new Size(110, 21);
+            this.dateSearchFrom.Properties.DisplayFormat.FormatString = "yyyy-MM-dd";
+            this.dateSearchFrom.Properties.DisplayFormat.FormatType = FormatType.DateTime;
+            this.dateSearchFrom.EditValueChanged += new EventHandler(this.dateSearch_EditValueChanged);
             this.lblSearchTo.Location = new Point(184, 43);
             this.lblSearchTo.Text = "至";
-            this.UK3lTSPhOW.Location = new Point(204, 40);
-            this.UK3lTSPhOW.Name = "UK3lTSPhOW";
-            this.UK3lTSPhOW.Size = new Size(110, 21);
-            this.UK3lTSPhOW.Properties.DisplayFormat.FormatString = "yyyy-MM-dd";
-            this.UK3lTSPhOW.Properties.DisplayFormat.FormatType = FormatType.DateTime;
-            this.UK3lTSPhOW.EditValueChanged += new EventHandler(this.dateEdit1_EditValueChanged);
+            this.dateSearchTo.Location = new Point(204, 40);
+            this.dateSearchTo.Name = "dateSearchTo";
+            this.dateSearchTo.Size = new Size(110, 21);
+            this.dateSearchTo.Properties.DisplayFormat.FormatString = "yyyy-MM-dd";
+            this.dateSearchTo.Properties.DisplayFormat.FormatType = FormatType.DateTime;
+            this.dateSearchTo.EditValueChanged += new EventHandler(this.dateSearch_EditValueChanged);
             this.lblQueryCode.Location = new Point(324, 43);
             this.lblQueryCode.Text = "编码";
             this.xtedtQueryCode.Location = new Point(356, 40);
@@ -161,39 +161,39 @@ namespace Fenroza.Community.Win
             this.btnEdit.Name = "btnEdit";
             this.btnEdit.Size = new Size(75, 23);
             this.btnEdit.Text = "导入工作簿";
-            this.btnEdit.Click += new EventHandler(this.bjbtn);
-            this.OICLYeI7tU.Location = new Point(600, 40);
-            this.OICLYeI7tU.Name = "OICLYeI7tU";
-            this.OICLYeI7tU.Size = new Size(20, 21);
-            this.OICLYeI7tU.Properties.PopupControl = this.popupEdit;
+            this.btnEdit.Click += new EventHandler(this.btnEdit_Click);
+            this.popupImportEdit.Location = new Point(600, 40);
+            this.popupImportEdit.Name = "popupImportEdit";
+            this.popupImportEdit.Size = new Size(20, 21);
+            this.popupImportEdit.Properties.PopupControl = this.popupImportContainer;
             this.btnImportBatchData.Location = new Point(626, 39);
             this.btnImportBatchData.Name = "btnImportBatchData";
             this.btnImportBatchData.Size = new Size(75, 23);
             this.btnImportBatchData.Text = "批量导入";
             this.btnImportBatchData.Click += new EventHandler(this.btnImportBatchData_Click);
-            this.NkqLwPD8Eo.Location = new Point(701, 40);
-            this.NkqLwPD8Eo.Name = "NkqLwPD8Eo";
-            this.NkqLwPD8Eo.Size = new Size(20, 21);
-            this.NkqLwPD8Eo.Properties.PopupControl = this.popupBatch;
-            this.piclStandard.Location = new Point(727, 39);
-            this.piclStandard.Name = "piclStandard";
-            this.piclStandard.Size = new Size(75, 23);
-            this.piclStandard.Text = "导出";
-            this.piclStandard.Click += new EventHandler(this.piclStandard_Click);
+            this.popupBatchEdit.Location = new Point(701, 40);
+            this.popupBatchEdit.Name = "popupBatchEdit";
+            this.popupBatchEdit.Size = new Size(20, 21);
+            this.popupBatchEdit.Properties.PopupControl = this.popupBatchContainer;
+            this.btnExport.Location = new Point(727, 39);
+            this.btnExport.Name = "btnExport";
+            this.btnExport.Size = new Size(75, 23);
+            this.btnExport.Text = "导出";
+            this.btnExport.Click += new EventHandler(this.btnExport_Click);
             this.btReport.Location = new Point(808, 39);
             this.btReport.Name = "btReport";
             this.btReport.Size = new Size(75, 23);
             this.btReport.Text = "打印";
             this.btReport.Click += new EventHandler(this.btReport_Click);
-            this.sctgzyjjbtn.Location = new Point(889, 39);
-            this.sctgzyjjbtn.Name = "sctgzyjjbtn";
-            this.sctgzyjjbtn.Size = new Size(75, 23);
-            this.sctgzyjjbtn.Text = "删除";
-            this.sctgzyjjbtn.Click += new EventHandler(this.sctgzyjjbtn_click);
-            this.panelTop.Controls.AddRange(new Control[] { this.lblAdd, this.aboLt7DuNs, this.lblEnd, this.tEElzQh3BG, this.lblCheck,
-                this.xCQl4D5Hma, this.btnSUBMIT, this.btnRESET, this.lblSearch, this.cGtloTDGSh, this.lblSearchTo, this.UK3lTSPhOW,
-                this.lblQueryCode, this.xtedtQueryCode, this.btnQuery, this.btnEdit, this.OICLYeI7tU, this.btnImportBatchData,
-                this.NkqLwPD8Eo, this.piclStandard, this.btReport, this.sctgzyjjbtn });
+            this.btnDelete.Location = new Point(889, 39);
+            this.btnDelete.Name = "btnDelete";
+            this.btnDelete.Size = new Size(75, 23);
+            this.btnDelete.Text = "删除";
+            this.btnDelete.Click += new EventHandler(this.btnDelete_Click);
+            this.panelTop.Controls.AddRange(new Control[] { this.lblAdd, this.dateAdded, this.lblEnd, this.datePeriodEnd, this.lblCheck,
+                this.dateCheck, this.btnSUBMIT, this.btnRESET, this.lblSearch, this.dateSearchFrom, this.lblSearchTo, this.dateSearchTo,
+                this.lblQueryCode, this.xtedtQueryCode, this.btnQuery, this.btnEdit, this.popupImportEdit, this.btnImportBatchData,
+                this.popupBatchEdit, this.btnExport, this.btReport, this.btnDelete });
             this.panelTop.Dock = DockStyle.Top;
             this.panelTop.Name = "panelTop";
             this.panelTop.Size = new Size(980, 70);
@@ -214,32 +214,32 @@ namespace Fenroza.Community.Win
             this.colDataBegin.FieldName = "数据开始时间";
             this.colDataEnd.Caption = "数据结束时间";
             this.colDataEnd.FieldName = "数据结束时间";
-            this.lpblU0fkot.Columns.AddRange(new GridColumn[] { this.colPDate, this.colCreator, this.colUnitName, this.colSurveyId,
+            this.gridViewList.Columns.AddRange(new GridColumn[] { this.colPDate, this.colCreator, this.colUnitName, this.colSurveyId,
                 this.colSurveyDate, this.colDataBegin, this.colDataEnd });
-            for (int i = 0; i < this.lpblU0fkot.Columns.Count; i++)
+            for (int i = 0; i < this.gridViewList.Columns.Count; i++)
             {
-                this.lpblU0fkot.Columns[i].Name = "colList" + i;
-                this.lpblU0fkot.Columns[i].Visible = true;
-                this.lpblU0fkot.Columns[i].VisibleIndex = i;
+                this.gridViewList.Columns[i].Name = "colList" + i;
+                this.gridViewList.Columns[i].Visible = true;
+                this.gridViewList.Columns[i].VisibleIndex = i;
             }
-            this.lpblU0fkot.GridControl = this.pqplWsWjXL;
-            this.lpblU0fkot.Name = "lpblU0fkot";
-            this.lpblU0fkot.OptionsBehavior.Editable = false;
-            this.lpblU0fkot.RowCellClick += new RowCellClickEventHandler(this.gridView_RowCellClick);
-            this.lpblU0fkot.CustomColumnDisplayText += new DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventHandler(this.gridView_CustomColumnDisplayText);
-            this.pqplWsWjXL.MainView = this.lpblU0fkot;
-            this.pqplWsWjXL.Dock = DockStyle.Left;
-            this.pqplWsWjXL.Name = "pqplWsWjXL";
-            this.pqplWsWjXL.Size = new Size(420, 500);
+            this.gridViewList.GridControl = this.gridList;
+            this.gridViewList.Name = "gridViewList";
+            this.gridViewList.OptionsBehavior.Editable = false;
+            this.gridViewList.RowCellClick += new RowCellClickEventHandler(this.gridViewList_RowCellClick);
+            this.gridViewList.CustomColumnDisplayText += new DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventHandler(this.gridViewList_CustomColumnDisplayText);
+            this.gridList.MainView = this.gridViewList;
+            this.gridList.Dock = DockStyle.Left;
+            this.gridList.Name = "gridList";
+            this.gridList.Size = new Size(420, 500);
             // 
             // 明细：录入项目（数值1-8）或收集数据明细（牙板）
             // 
             this.colItemName.Caption = "项目";
             this.colItemName.FieldName = "ITEM_NAME";
             this.colItemName.OptionsColumn.AllowEdit = false;
-            this.o4Pl6J9H3F.Caption = "数值1";
-            this.o4Pl6J9H3F.FieldName = "input1";
-            GridColumn[] inputs = { this.o4Pl6J9H3F, this.colInput2, this.colInput3, this.colInput4, this.colInput5, this.colInput6,
+            this.colInput1.Caption = "数值1";
+            this.colInput1.FieldName = "input1";
+            GridColumn[] inputs = { this.colInput1, this.colInput2, this.colInput3, this.colInput4, this.colInput5, this.colInput6,
                 this.colInput7, this.colInput8 };
             for (int i = 1; i < inputs.Length; i++)
             {
@@ -262,52 +262,52 @@ namespace Fenroza.Community.Win
             this.colSystem.FieldName = "所属系统";
             this.colGrade.Caption = "成绩";
             this.colGrade.FieldName = "成绩";
-            this.Br9ld1XY40.Columns.Add(this.colItemName);
-            this.Br9ld1XY40.Columns.AddRange(inputs);
-            this.Br9ld1XY40.Columns.AddRange(new GridColumn[] { this.colPlateCode, this.colPlateName, this.colTooth, this.colVoiced,
+            this.gridViewDetail.Columns.Add(this.colItemName);
+            this.gridViewDetail.Columns.AddRange(inputs);
+            this.gridViewDetail.Columns.AddRange(new GridColumn[] { this.colPlateCode, this.colPlateName, this.colTooth, this.colVoiced,
                 this.colAlive, this.colInfectious, this.colSystem, this.colGrade });
-            for (int i = 0; i < this.Br9ld1XY40.Columns.Count; i++)
+            for (int i = 0; i < this.gridViewDetail.Columns.Count; i++)
             {
-                if (this.Br9ld1XY40.Columns[i].Name == null)
-                    this.Br9ld1XY40.Columns[i].Name = "colDetail" + i;
-                this.Br9ld1XY40.Columns[i].Visible = true;
-                this.Br9ld1XY40.Columns[i].VisibleIndex = i;
+                if (this.gridViewDetail.Columns[i].Name == null)
+                    this.gridViewDetail.Columns[i].Name = "colDetail" + i;
+                this.gridViewDetail.Columns[i].Visible = true;
+                this.gridViewDetail.Columns[i].VisibleIndex = i;
             }
-            this.o4Pl6J9H3F.Name = "o4Pl6J9H3F";
-            this.Br9ld1XY40.GridControl = this.vxNlxrB3Fe;
-            this.Br9ld1XY40.Name = "Br9ld1XY40";
-            this.vxNlxrB3Fe.MainView = this.Br9ld1XY40;
-            this.vxNlxrB3Fe.Dock = DockStyle.Fill;
-            this.vxNlxrB3Fe.Name = "vxNlxrB3Fe";
+            this.colInput1.Name = "colInput1";
+            this.gridViewDetail.GridControl = this.gridDetail;
+            this.gridViewDetail.Name = "gridViewDetail";
+            this.gridDetail.MainView = this.gridViewDetail;
+            this.gridDetail.Dock = DockStyle.Fill;
+            this.gridDetail.Name = "gridDetail";
             // 
             // 导入工作簿：数据开始时间、入库时间、数据结束时间，工作簿路径
             // 
             this.lblBegin.Location = new Point(8, 11);
             this.lblBegin.Text = "开始时间";
-            this.wG5LnepoSy.Location = new Point(76, 8);
-            this.wG5LnepoSy.Name = "wG5LnepoSy";
-            this.wG5LnepoSy.Size = new Size(150, 21);
-            this.wG5LnepoSy.Properties.DisplayFormat.FormatString = "yyyy-MM-dd";
-            this.wG5LnepoSy.Properties.DisplayFormat.FormatType = FormatType.DateTime;
+            this.dateDataBegin.Location = new Point(76, 8);
+            this.dateDataBegin.Name = "dateDataBegin";
+            this.dateDataBegin.Size = new Size(150, 21);
+            this.dateDataBegin.Properties.DisplayFormat.FormatString = "yyyy-MM-dd";
+            this.dateDataBegin.Properties.DisplayFormat.FormatType = FormatType.DateTime;
             this.lblStore.Location = new Point(8, 38);
             this.lblStore.Text = "入库时间";
-            this.EOrLvtOYjo.Location = new Point(76, 35);
-            this.EOrLvtOYjo.Name = "EOrLvtOYjo";
-            this.EOrLvtOYjo.Size = new Size(150, 21);
-            this.EOrLvtOYjo.Properties.DisplayFormat.FormatString = "yyyy-MM-dd HH:mm:ss";
-            this.EOrLvtOYjo.Properties.DisplayFormat.FormatType = FormatType.DateTime;
+            this.dateStored.Location = new Point(76, 35);
+            this.dateStored.Name = "dateStored";
+            this.dateStored.Size = new Size(150, 21);
+            this.dateStored.Properties.DisplayFormat.FormatString = "yyyy-MM-dd HH:mm:ss";
+            this.dateStored.Properties.DisplayFormat.FormatType = FormatType.DateTime;
             this.lblDataEnd.Location = new Point(8, 65);
             this.lblDataEnd.Text = "结束时间";
-            this.CGQLEgvaWj.Location = new Point(76, 62);
-            this.CGQLEgvaWj.Name = "CGQLEgvaWj";
-            this.CGQLEgvaWj.Size = new Size(150, 21);
-            this.CGQLEgvaWj.Properties.DisplayFormat.FormatString = "yyyy-MM-dd HH:mm:ss";
-            this.CGQLEgvaWj.Properties.DisplayFormat.FormatType = FormatType.DateTime;
+            this.dateDataEnd.Location = new Point(76, 62);
+            this.dateDataEnd.Name = "dateDataEnd";
+            this.dateDataEnd.Size = new Size(150, 21);
+            this.dateDataEnd.Properties.DisplayFormat.FormatString = "yyyy-MM-dd HH:mm:ss";
+            this.dateDataEnd.Properties.DisplayFormat.FormatType = FormatType.DateTime;
             this.lblPath.Location = new Point(8, 92);
             this.lblPath.Text = "工作簿";
-            this.W46LKUBpBf.Location = new Point(76, 89);
-            this.W46LKUBpBf.Name = "W46LKUBpBf";
-            this.W46LKUBpBf.Size = new Size(208, 21);
+            this.txtWorkbook.Location = new Point(76, 89);
+            this.txtWorkbook.Name = "txtWorkbook";
+            this.txtWorkbook.Size = new Size(208, 21);
             this.btnOpenxls.Location = new Point(290, 88);
             this.btnOpenxls.Name = "btnOpenxls";
             this.btnOpenxls.Size = new Size(60, 23);
@@ -318,10 +318,10 @@ namespace Fenroza.Community.Win
             this.btnSaveData.Size = new Size(60, 23);
             this.btnSaveData.Text = "导入";
             this.btnSaveData.Click += new EventHandler(this.btnSaveData_Click);
-            this.popupEdit.Controls.AddRange(new Control[] { this.lblBegin, this.wG5LnepoSy, this.lblStore, this.EOrLvtOYjo,
-                this.lblDataEnd, this.CGQLEgvaWj, this.lblPath, this.W46LKUBpBf, this.btnOpenxls, this.btnSaveData });
-            this.popupEdit.Name = "popupEdit";
-            this.popupEdit.Size = new Size(360, 150);
+            this.popupImportContainer.Controls.AddRange(new Control[] { this.lblBegin, this.dateDataBegin, this.lblStore, this.dateStored,
+                this.lblDataEnd, this.dateDataEnd, this.lblPath, this.txtWorkbook, this.btnOpenxls, this.btnSaveData });
+            this.popupImportContainer.Name = "popupImportContainer";
+            this.popupImportContainer.Size = new Size(360, 150);
             // 
             // 批量导入：选一条收集记录，按项目取其数值，另有数值统一填入
             // 
@@ -335,19 +335,19 @@ namespace Fenroza.Community.Win
             this.colBatchDate.Name = "colBatchDate";
             this.colBatchDate.Visible = true;
             this.colBatchDate.VisibleIndex = 1;
-            this.dtOLf8WNMh.Columns.AddRange(new GridColumn[] { this.colBatchId, this.colBatchDate });
-            this.dtOLf8WNMh.GridControl = this.lx9LXxDwmh;
-            this.dtOLf8WNMh.Name = "dtOLf8WNMh";
-            this.dtOLf8WNMh.OptionsBehavior.Editable = false;
-            this.lx9LXxDwmh.MainView = this.dtOLf8WNMh;
-            this.lx9LXxDwmh.Location = new Point(8, 8);
-            this.lx9LXxDwmh.Name = "lx9LXxDwmh";
-            this.lx9LXxDwmh.Size = new Size(344, 160);
+            this.gridViewBatch.Columns.AddRange(new GridColumn[] { this.colBatchId, this.colBatchDate });
+            this.gridViewBatch.GridControl = this.gridBatch;
+            this.gridViewBatch.Name = "gridViewBatch";
+            this.gridViewBatch.OptionsBehavior.Editable = false;
+            this.gridBatch.MainView = this.gridViewBatch;
+            this.gridBatch.Location = new Point(8, 8);
+            this.gridBatch.Name = "gridBatch";
+            this.gridBatch.Size = new Size(344, 160);
             this.lblValue.Location = new Point(8, 181);
             this.lblValue.Text = "统一数值";
-            this.U4YLhNxp4x.Location = new Point(76, 178);
-            this.U4YLhNxp4x.Name = "U4YLhNxp4x";
-            this.U4YLhNxp4x.Size = new Size(100, 21);
+            this.txtBatchValue.Location = new Point(76, 178);
+            this.txtBatchValue.Name = "txtBatchValue";
+            this.txtBatchValue.Size = new Size(100, 21);
             this.applyButton.Location = new Point(196, 177);
             this.applyButton.Name = "applyButton";
             this.applyButton.Size = new Size(75, 23);
@@ -358,17 +358,17 @@ namespace Fenroza.Community.Win
             this.cancelButton.Size = new Size(75, 23);
             this.cancelButton.Text = "取消";
             this.cancelButton.Click += new EventHandler(this.cancelButton_Click);
-            this.popupBatch.Controls.AddRange(new Control[] { this.lx9LXxDwmh, this.lblValue, this.U4YLhNxp4x, this.applyButton, this.cancelButton });
-            this.popupBatch.Name = "popupBatch";
-            this.popupBatch.Size = new Size(360, 210);
+            this.popupBatchContainer.Controls.AddRange(new Control[] { this.gridBatch, this.lblValue, this.txtBatchValue, this.applyButton, this.cancelButton });
+            this.popupBatchContainer.Name = "popupBatchContainer";
+            this.popupBatchContainer.Size = new Size(360, 210);
             // 
             // XtraUserControl2
             // 
-            this.Controls.Add(this.vxNlxrB3Fe);
-            this.Controls.Add(this.pqplWsWjXL);
+            this.Controls.Add(this.gridDetail);
+            this.Controls.Add(this.gridList);
             this.Controls.Add(this.panelTop);
-            this.Controls.Add(this.popupEdit);
-            this.Controls.Add(this.popupBatch);
+            this.Controls.Add(this.popupImportContainer);
+            this.Controls.Add(this.popupBatchContainer);
             this.Name = "XtraUserControl2";
             this.Size = new Size(980, 570);
             this.Load += new EventHandler(this.XtraUserControl2_Load);
@@ -385,30 +385,30 @@ namespace Fenroza.Community.Win
         private LabelControl lblSearchTo;
         private LabelControl lblQueryCode;
         /// <summary>添加日期（起始日期）</summary>
-        private DateEdit aboLt7DuNs;
+        private DateEdit dateAdded;
         /// <summary>结束日期</summary>
-        private DateEdit tEElzQh3BG;
+        private DateEdit datePeriodEnd;
         /// <summary>检查日期</summary>
-        private DateEdit xCQl4D5Hma;
+        private DateEdit dateCheck;
         /// <summary>录入日期范围（收集记录、收集数据集的查询）</summary>
-        private DateEdit cGtloTDGSh;
-        private DateEdit UK3lTSPhOW;
+        private DateEdit dateSearchFrom;
+        private DateEdit dateSearchTo;
         private TextEdit xtedtQueryCode;
         private SimpleButton btnSUBMIT;
         private SimpleButton btnRESET;
         private SimpleButton btnQuery;
         private SimpleButton btnEdit;
         private SimpleButton btnImportBatchData;
-        private SimpleButton piclStandard;
+        private SimpleButton btnExport;
         private SimpleButton btReport;
-        private SimpleButton sctgzyjjbtn;
+        private SimpleButton btnDelete;
         /// <summary>导入工作簿的弹出窗口</summary>
-        private PopupContainerEdit OICLYeI7tU;
+        private PopupContainerEdit popupImportEdit;
         /// <summary>批量导入的弹出窗口</summary>
-        private PopupContainerEdit NkqLwPD8Eo;
+        private PopupContainerEdit popupBatchEdit;
         /// <summary>列表</summary>
-        private GridControl pqplWsWjXL;
-        private GridView lpblU0fkot;
+        private GridControl gridList;
+        private GridView gridViewList;
         private GridColumn colPDate;
         private GridColumn colCreator;
         private GridColumn colUnitName;
@@ -417,11 +417,11 @@ namespace Fenroza.Community.Win
         private GridColumn colDataBegin;
         private GridColumn colDataEnd;
         /// <summary>明细</summary>
-        private GridControl vxNlxrB3Fe;
-        private GridView Br9ld1XY40;
+        private GridControl gridDetail;
+        private GridView gridViewDetail;
         private GridColumn colItemName;
         /// <summary>数值1（input1），录入时的第一列</summary>
-        private GridColumn o4Pl6J9H3F;
+        private GridColumn colInput1;
         private GridColumn colInput2;
         private GridColumn colInput3;
         private GridColumn colInput4;
@@ -437,30 +437,30 @@ namespace Fenroza.Community.Win
         private GridColumn colInfectious;
         private GridColumn colSystem;
         private GridColumn colGrade;
-        private PopupContainerControl popupEdit;
+        private PopupContainerControl popupImportContainer;
         private LabelControl lblBegin;
         private LabelControl lblStore;
         private LabelControl lblDataEnd;
         private LabelControl lblPath;
         /// <summary>数据开始时间</summary>
-        private DateEdit wG5LnepoSy;
+        private DateEdit dateDataBegin;
         /// <summary>入库时间</summary>
-        private DateEdit EOrLvtOYjo;
+        private DateEdit dateStored;
         /// <summary>数据结束时间</summary>
-        private DateEdit CGQLEgvaWj;
+        private DateEdit dateDataEnd;
         /// <summary>工作簿路径</summary>
-        private TextEdit W46LKUBpBf;
+        private TextEdit txtWorkbook;
         private SimpleButton btnOpenxls;
         private SimpleButton btnSaveData;
-        private PopupContainerControl popupBatch;
+        private PopupContainerControl popupBatchContainer;
         /// <summary>收集记录（批量导入的来源）</summary>
-        private GridControl lx9LXxDwmh;
-        private GridView dtOLf8WNMh;
+        private GridControl gridBatch;
+        private GridView gridViewBatch;
         private GridColumn colBatchId;
         private GridColumn colBatchDate;
         private LabelControl lblValue;
         /// <summary>统一填入的数值</summary>
-        private TextEdit U4YLhNxp4x;
+        private TextEdit txtBatchValue;
         private SimpleButton applyButton;
         private SimpleButton cancelButton;
 
@@ -471,9 +471,9 @@ namespace Fenroza.Community.Win
         {
             try
             {
-                this.pqplWsWjXL.DataSource = CommunityHelperXGF.GetGcdcMaster("select * from 收集数据 where 单位编号='" + GlobalHelper.UserUnitCode
-                    + "' and 数据开始时间>='" + this.cGtloTDGSh.DateTime.ToString("yyyy-MM-dd") + "' and 数据开始时间<'"
-                    + this.UK3lTSPhOW.DateTime.AddDays(1).ToString("yyyy-MM-dd") + "' order by 数据开始时间");
+                this.gridList.DataSource = CommunityHelperXGF.GetGcdcMaster("select * from 收集数据 where 单位编号='" + GlobalHelper.UserUnitCode
+                    + "' and 数据开始时间>='" + this.dateSearchFrom.DateTime.ToString("yyyy-MM-dd") + "' and 数据开始时间<'"
+                    + this.dateSearchTo.DateTime.AddDays(1).ToString("yyyy-MM-dd") + "' order by 数据开始时间");
             }
             catch (Exception ex)
             {

@@ -20,7 +20,7 @@ namespace Fenroza.Community.Win
         {
             this.components = null;
             this.state = 0;
-            this.Cwr2BZ8c3q();
+            this.InitializeComponent();
             this.createLoad();
         }
 
@@ -37,7 +37,7 @@ namespace Fenroza.Community.Win
             try
             {
                 this.dtTemp = CommunityHelperXGF.GetGcdcDetail("AND id=''");
-                this.pqplWsWjXL.DataSource = this.dtTemp;
+                this.gridList.DataSource = this.dtTemp;
             }
             catch (Exception exception)
             {
@@ -52,10 +52,10 @@ namespace Fenroza.Community.Win
             {
                 DataTable sTUITEM = SysClass.GetSTUITEM2("C12");
                 sTUITEM.Columns.Add("id", typeof(string));
-                this.vxNlxrB3Fe.DataSource = sTUITEM;
-                this.Br9ld1XY40.Focus();
-                this.Br9ld1XY40.FocusedRowHandle = 0;
-                this.Br9ld1XY40.FocusedColumn = this.o4Pl6J9H3F;
+                this.gridDetail.DataSource = sTUITEM;
+                this.gridViewDetail.Focus();
+                this.gridViewDetail.FocusedRowHandle = 0;
+                this.gridViewDetail.FocusedColumn = this.colInput1;
             }
             catch (Exception exception)
             {
@@ -69,14 +69,14 @@ namespace Fenroza.Community.Win
             try
             {
                 this.setGrid();
-                this.aboLt7DuNs.Text = DateTime.Now.ToShortDateString();
-                this.tEElzQh3BG.Text = DateTime.Now.ToShortDateString();
-                this.xCQl4D5Hma.Text = DateTime.Now.ToShortDateString();
+                this.dateAdded.Text = DateTime.Now.ToShortDateString();
+                this.datePeriodEnd.Text = DateTime.Now.ToShortDateString();
+                this.dateCheck.Text = DateTime.Now.ToShortDateString();
                 base.IsEnterForNext = true;
-                this.cGtloTDGSh.Text = DateTime.Now.ToShortDateString();
-                this.UK3lTSPhOW.Text = DateTime.Now.ToShortDateString();
+                this.dateSearchFrom.Text = DateTime.Now.ToShortDateString();
+                this.dateSearchTo.Text = DateTime.Now.ToShortDateString();
                 this.createLoad();
-                this.SeatchLoad();
+                this.SearchLoad();
                 base.Tag = "修改";
             }
             catch (Exception exception)
@@ -91,27 +91,27 @@ namespace Fenroza.Community.Win
             bool flag = false;
             try
             {
-                string a = this.aboLt7DuNs.DateTime.Date.ToString("D");
-                string aa = this.tEElzQh3BG.DateTime.Date.ToString("D");
-                string str3 = this.xCQl4D5Hma.DateTime.Date.ToString("D");
-                DateTime time = DateTime.Parse(this.tEElzQh3BG.Text.Trim().ToString());
-                DateTime time2 = DateTime.Parse(this.xCQl4D5Hma.Text.Trim().ToString());
+                string a = this.dateAdded.DateTime.Date.ToString("D");
+                string aa = this.datePeriodEnd.DateTime.Date.ToString("D");
+                string str3 = this.dateCheck.DateTime.Date.ToString("D");
+                DateTime time = DateTime.Parse(this.datePeriodEnd.Text.Trim().ToString());
+                DateTime time2 = DateTime.Parse(this.dateCheck.Text.Trim().ToString());
                 if (a == "0001年01月01日")
                 {
                     MessageHelper.Show("请选择起始日期");
-                    this.aboLt7DuNs.Focus();
+                    this.dateAdded.Focus();
                     flag = true;
                 }
                 else if (aa == "0001年01月01日")
                 {
                     MessageHelper.Show("请选择结束日期");
-                    this.tEElzQh3BG.Focus();
+                    this.datePeriodEnd.Focus();
                     flag = true;
                 }
                 else if (str3 == "0001年01月01日")
                 {
                     MessageHelper.Show("请选择检查日期");
-                    this.xCQl4D5Hma.Focus();
+                    this.dateCheck.Focus();
                     flag = true;
                 }
                 else if (time > time2)
@@ -135,11 +135,11 @@ namespace Fenroza.Community.Win
                 if (!this.isSubmit())
                 {
                     string str = string.Empty;
-                    string text = this.tEElzQh3BG.Text.Trim().ToString();
-                    string str3 = this.xCQl4D5Hma.Text.Trim().ToString();
-                    DateTime time = DateTime.Parse(this.tEElzQh3BG.Text.Trim().ToString());
-                    DateTime time2 = DateTime.Parse(this.xCQl4D5Hma.Text.Trim().ToString());
-                    DateTime time3 = DateTime.Parse(this.aboLt7DuNs.Text.Trim().ToString());
+                    string text = this.datePeriodEnd.Text.Trim().ToString();
+                    string str3 = this.dateCheck.Text.Trim().ToString();
+                    DateTime time = DateTime.Parse(this.datePeriodEnd.Text.Trim().ToString());
+                    DateTime time2 = DateTime.Parse(this.dateCheck.Text.Trim().ToString());
+                    DateTime time3 = DateTime.Parse(this.dateAdded.Text.Trim().ToString());
                     if (time2 < time)
                     {
                         MessageHelper.Show("检查日期需大于等于结束日期");
@@ -212,8 +212,8 @@ namespace Fenroza.Community.Win
         {
             try
             {
-                DateTime time = DateTime.Parse(this.aboLt7DuNs.Text);
-                DateTime time2 = DateTime.Parse(this.tEElzQh3BG.Text);
+                DateTime time = DateTime.Parse(this.dateAdded.Text);
+                DateTime time2 = DateTime.Parse(this.datePeriodEnd.Text);
                 DataTable dataTable = new DataTable();
                 DataRow emptyRow = null;
                 if (this.state == 0)
@@ -230,7 +230,7 @@ namespace Fenroza.Community.Win
                 }
                 emptyRow["creator"] = GlobalHelper.UserName;
                 emptyRow["creatorno"] = GlobalHelper.UserNO;
-                emptyRow["info"] = "{\"type\":\"" + this.tEElzQh3BG.Text.Trim() + "\",\"card\":\"" + this.xCQl4D5Hma.Text.Trim() + "\"}";
+                emptyRow["info"] = "{\"type\":\"" + this.datePeriodEnd.Text.Trim() + "\",\"card\":\"" + this.dateCheck.Text.Trim() + "\"}";
                 emptyRow["delflag"] = -1;
                 emptyRow["UnitCode"] = GlobalHelper.UserUnitCode;
                 emptyRow["UnitName"] = GlobalHelper.UserUnitName;
@@ -238,7 +238,7 @@ namespace Fenroza.Community.Win
                 {
                     dataTable.Rows.Add(emptyRow.ItemArray);
                 }
-                DataTable inputlist = this.vxNlxrB3Fe.DataSource as DataTable;
+                DataTable inputlist = this.gridDetail.DataSource as DataTable;
                 foreach (DataRow row in inputlist.Rows)
                 {
                     row["maID"] = emptyRow["id"].ToString();
@@ -256,8 +256,8 @@ namespace Fenroza.Community.Win
                     inputlist.Rows[num]["ccreport"] = (inputlist.Rows[num]["input8"].ToString() == "") ? "0" : inputlist.Rows[num]["input8"].ToString();
                     num++;
                 }
-                DateTime time3 = DateTime.Parse(this.tEElzQh3BG.Text.Trim().ToString());
-                DateTime time4 = DateTime.Parse(this.xCQl4D5Hma.Text.Trim().ToString());
+                DateTime time3 = DateTime.Parse(this.datePeriodEnd.Text.Trim().ToString());
+                DateTime time4 = DateTime.Parse(this.dateCheck.Text.Trim().ToString());
                 int num2 = (time4 - time3).Days + 1;
                 num = 0;
                 while (num < inputlist.Rows.Count)
@@ -276,8 +276,8 @@ namespace Fenroza.Community.Win
                 string str3 = CommunityHelperXGF.SaveGcMasterDetail(dataTable, inputlist);
                 if (str3.Substring(0, 1) == "1")
                 {
-                    this.tEElzQh3BG.Tag = this.tEElzQh3BG.Text.ToString();
-                    this.SeatchLoad();
+                    this.datePeriodEnd.Tag = this.datePeriodEnd.Text.ToString();
+                    this.SearchLoad();
                     base.Tag = "";
                     this.sysId = emptyRow["id"].ToString();
                     this.state = 1;
@@ -297,9 +297,9 @@ namespace Fenroza.Community.Win
             {
                 this.setGrid();
                 this.state = 0;
-                this.aboLt7DuNs.Text = DateTime.Now.ToShortDateString();
-                this.tEElzQh3BG.Text = DateTime.Now.ToShortDateString();
-                this.xCQl4D5Hma.Text = DateTime.Now.ToShortDateString();
+                this.dateAdded.Text = DateTime.Now.ToShortDateString();
+                this.datePeriodEnd.Text = DateTime.Now.ToShortDateString();
+                this.dateCheck.Text = DateTime.Now.ToShortDateString();
             }
             catch (Exception exception)
             {
@@ -308,11 +308,11 @@ namespace Fenroza.Community.Win
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void dateEdit1_EditValueChanged(object sender, EventArgs e)
+        private void dateSearch_EditValueChanged(object sender, EventArgs e)
         {
             try
             {
-                this.SeatchLoad();
+                this.SearchLoad();
             }
             catch (Exception exception)
             {
@@ -321,13 +321,13 @@ namespace Fenroza.Community.Win
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void SeatchLoad()
+        private void SearchLoad()
         {
             try
             {
                 string str2;
-                string str = this.cGtloTDGSh.DateTime.Date.ToString("D");
-                string str3 = this.UK3lTSPhOW.DateTime.Date.ToString("D");
+                string str = this.dateSearchFrom.DateTime.Date.ToString("D");
+                string str3 = this.dateSearchTo.DateTime.Date.ToString("D");
                 if (str == "0001年01月01日")
                 {
                     MessageHelper.Show("请选择起始日期");
@@ -338,12 +338,12 @@ namespace Fenroza.Community.Win
                 }
                 else
                 {
-                    DateTime date = this.cGtloTDGSh.DateTime.Date;
-                    DateTime time2 = this.UK3lTSPhOW.DateTime.Date;
+                    DateTime date = this.dateSearchFrom.DateTime.Date;
+                    DateTime time2 = this.dateSearchTo.DateTime.Date;
                     DateTime time = time2.AddDays(1.0);
                     str2 = "AND delflag !=-4  AND deletefalg !=-2" + " AND createdate>='" + date + "'" + " AND createdate<'" + time + "' AND associatecode IN ('0')" + "order by pDate";
                     DataTable table = CommunityHelperXGF.GetGcdcMaster(str2);
-                    this.pqplWsWjXL.DataSource = table;
+                    this.gridList.DataSource = table;
                 }
             }
             catch (Exception exception)
