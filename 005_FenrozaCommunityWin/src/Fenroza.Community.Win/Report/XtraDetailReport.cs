@@ -16,102 +16,102 @@ namespace Fenroza.Community.Win
                 case "统计食用量":
                     if (MxOrHz == "明细")
                     {
-                        HK0CiV65uK.Visible = true;
-                        detailters();
+                        panelUseDetail.Visible = true;
+                        UseDetailPrint();
                     }
                     else
                     {
-                        z8J3Lfv9Mb.Visible = true;
-                        DetailPrint();
+                        panelUseSummary.Visible = true;
+                        UseSummaryPrint();
                     }
                     break;
                 case "每日餐次食用营养量":
                     if (MxOrHz == "明细")
                     {
-                        uAN3qb36Ph.Visible = true;
+                        panelMealDetail.Visible = true;
                         SyntheticDetailPrint();
                     }
                     else
                     {
-                        MMc3uHfAUg.Visible = true;
+                        panelMealSummary.Visible = true;
                         SyntheticSummaryPrint();
                     }
                     break;
                 case "餐次时间食物量查询":
-                    mT63Ga7mM5.Visible = true;
+                    panelFoodType.Visible = true;
                     FoodType();
                     break;
                 case "食物交换份统计":
-                    Ny6KAxZvFV.Visible = true;
-                    GcontrolsyBase();
+                    panelExchange.Visible = true;
+                    ExchangePrint();
                     break;
                 case "其他统计":
                 case "Jc":
                 case "手机":
-                    nIWsZKYy5k.Visible = true;
+                    panelOther.Visible = true;
                     OtherStatisticsPrint();
                     break;
                 case "个人营养状况统计":
                 case "Target006,A22;Target007,A24":
-                    nB5scfKG9j.Visible = true;
+                    panelPersonal.Visible = true;
                     PersonalCountPrint();
                     break;
                 case "群体营养成分比例分析":
                 case "Target008,A25":
-                    NLaSQHGqyo.Visible = true;
-                    GrouppNappartament();
+                    panelGroup.Visible = true;
+                    GroupNutrientPrint();
                     break;
                 case "配餐":
                 case "配餐量查询":
-                    Gd3STir0lD.Visible = true;
+                    panelServing.Visible = true;
                     ServiceNumPrint();
                     break;
                 case "服务次数统计":
-                    MjcslOVZBs.Visible = true;
+                    panelServiceCount.Visible = true;
                     Servicenumqueryd();
                     break;
                 case "受教育程度统计":
                     if (MxOrHz == "汇总")
                     {
-                        UP6SzBGJuT.Visible = true;
+                        panelEducationSummary.Visible = true;
                         EducationSummary();
                     }
                     else
                     {
-                        cutwyMn88Y.Visible = true;
-                        EducationSum();
+                        panelEducationDetail.Visible = true;
+                        EducationDetailPrint();
                     }
                     break;
             }
-            eHq3IntA5s.Text = GlobalHelper.UserUnitName; 
+            lblUnitName.Text = GlobalHelper.UserUnitName; 
         }
 
         #region 统计食用量打印
         /// <summary>
         /// 统计食用量（明细）打印
         /// </summary>
-        private void detailters()
+        private void UseDetailPrint()
         {
             if (date != null)
             {
-                XDDCzvwy28.Text = date + "至" + mx;
+                lblUseDetailDate.Text = date + "至" + mx;
                 this.ExportOptions.PrintPreview.DefaultFileName = GlobalHelper.UserUnitName +
                     System.DateTime.Now.ToShortDateString() + "食用统计（明细）";
             }
-            qLT34gFJCs.DataSource = dt;
+            gridUseDetail.DataSource = dt;
         }
         /// <summary>
         /// 统计食用量（汇总）打印
         /// </summary>
-        private void DetailPrint()
+        private void UseSummaryPrint()
         {
             if (date != null)
             {
-                CF83xGsk05.Text = date + "至" + mx;
+                lblUseSummaryDate.Text = date + "至" + mx;
                 this.ExportOptions.PrintPreview.DefaultFileName = GlobalHelper.UserUnitName + "食用统计（汇总）"
                     + System.DateTime.Now.ToShortDateString()+"食用统计";
             }
-            ul7KxTK24o.DataSource = dt;
+            gridUseSummary.DataSource = dt;
         }
         #endregion
         #region  每日餐次食用营养量打印
@@ -122,11 +122,11 @@ namespace Fenroza.Community.Win
         {
             if (date != null)
             {
-                MyU35ndTIq.Text = date + "至" + mx;
+                lblMealDetailDate.Text = date + "至" + mx;
                 this.ExportOptions.PrintPreview.DefaultFileName = GlobalHelper.UserUnitName +
                     System.DateTime.Now.ToShortDateString() + "每日餐次食用营养量";
             }
-            e8KKEry85P.DataSource = dt;
+            gridMealDetail.DataSource = dt;
         }
         /// <summary>
         /// 每日餐次食用营养量（汇总）打印
@@ -135,11 +135,11 @@ namespace Fenroza.Community.Win
         {
             if (date != null)
             {
-                zKP3bYG1JO.Text = date + "至" + mx;
+                lblMealSummaryDate.Text = date + "至" + mx;
                 this.ExportOptions.PrintPreview.DefaultFileName = GlobalHelper.UserUnitName +
                     System.DateTime.Now.ToShortDateString() + "每日餐次食用营养量（汇总）";
             }
-            Q1sKhy9DiC.DataSource = dt;
+            gridMealSummary.DataSource = dt;
         }
         #endregion
         #region 服务次数统计
@@ -148,9 +148,9 @@ namespace Fenroza.Community.Win
         /// </summary>
         private void Servicenumqueryd()
         {
-            if (date != null) nYPsu1qnhJ.Text = date;
+            if (date != null) lblServiceCountDate.Text = date;
             this.ExportOptions.PrintPreview.DefaultFileName = GlobalHelper.UserUnitName + System.DateTime.Now.ToShortDateString() + "服务次数统计";
-            Xn8sDI0J5q.DataSource = dt;
+            gridServiceCount.DataSource = dt;
         }
         #endregion
         #region 餐次时间食物量查询
@@ -159,20 +159,20 @@ namespace Fenroza.Community.Win
         /// </summary>
         private void FoodType()
         {
-            if (date != null) wPK3k5JIBn.Text = date;
+            if (date != null) lblFoodTypeDate.Text = date;
             if (dateForExport != null) this.ExportOptions.PrintPreview.DefaultFileName = GlobalHelper.UserUnitName+System.DateTime.Now.ToShortDateString()+ "食物量查询";
-            y1cSkHJcS7.DataSource = dt;
+            gridFoodType.DataSource = dt;
         }
         #endregion
         #region 食物交换份统计
         /// <summary>
         /// 食物交换份统计
         /// </summary>
-        private void GcontrolsyBase()
+        private void ExchangePrint()
         {
-            if (date != null) i4OsY3r3Ld.Text = date;
+            if (date != null) lblExchangeDate.Text = date;
             if (dateForExport != null) this.ExportOptions.PrintPreview.DefaultFileName = GlobalHelper.UserUnitName+System.DateTime.Now.ToShortDateString()+"食物交换";
-            TxZKPiZHUe.DataSource = dt;
+            gridExchange.DataSource = dt;
         }
         #endregion
         #region 其他统计
@@ -181,9 +181,9 @@ namespace Fenroza.Community.Win
         /// </summary>
         private void OtherStatisticsPrint()
         {
-            if (date != null) H0Vs1uy9JT.Text = date;
+            if (date != null) lblOtherDate.Text = date;
             if (dateForExport != null) this.ExportOptions.PrintPreview.DefaultFileName = GlobalHelper.UserUnitName + System.DateTime.Now.ToShortDateString() + "统计";
-            cpys3xe1sC.DataSource = dt;
+            gridOther.DataSource = dt;
         }
         #endregion
 
@@ -193,21 +193,21 @@ namespace Fenroza.Community.Win
         /// </summary>
         private void PersonalCountPrint()
         {
-            if (date != null) this.T3ZsHRrKYx.Text = date;
-            if (mx != null) this.GHISt3w9Hs.Text = this.mx;
+            if (date != null) this.lblPersonalDate.Text = date;
+            if (mx != null) this.lblPersonalNote.Text = this.mx;
             if (dateForExport != null) this.ExportOptions.PrintPreview.DefaultFileName = GlobalHelper.UserUnitName + System.DateTime.Now.ToShortDateString() + "个人营养状况统计";
-            ObLsPgmJ9J.DataSource = dt;
+            gridPersonal.DataSource = dt;
         }
         #endregion
         #region 群体营养成分比例分析
         /// <summary>
         /// 群体营养成分比例分析
         /// </summary>
-        private void GrouppNappartament()
+        private void GroupNutrientPrint()
         {
-            if (date != null) this.XTaSZW62iN.Text = date;
+            if (date != null) this.lblGroupDate.Text = date;
             if (dateForExport != null) this.ExportOptions.PrintPreview.DefaultFileName = GlobalHelper.UserUnitName + System.DateTime.Now.ToShortDateString() + "群体营养成分比例";
-            QbgSF0cNf5.DataSource = dt;
+            gridGroup.DataSource = dt;
         }
         #endregion
         #region 配餐量查询
@@ -216,9 +216,9 @@ namespace Fenroza.Community.Win
         /// </summary>
         private void ServiceNumPrint()
         {
-            if (date != null) this.oORSGT8khA.Text = date;
+            if (date != null) this.lblServingDate.Text = date;
             this.ExportOptions.PrintPreview.DefaultFileName = GlobalHelper.UserUnitName + System.DateTime.Now.ToShortDateString() + "配餐量";
-            JZuS28j1Dn.DataSource = dt;
+            gridServing.DataSource = dt;
 
         }
         #endregion
@@ -229,20 +229,20 @@ namespace Fenroza.Community.Win
         /// </summary>
         private void EducationSummary()
         {
-            if (date != null) this.SDLwqgIsTJ.Text = date;
+            if (date != null) this.lblEducationSummaryDate.Text = date;
             this.ExportOptions.PrintPreview.DefaultFileName = GlobalHelper.UserUnitName + System.DateTime.Now.ToShortDateString() + "受教育程度统计";
-            this.RrLw2TOekm.DataSource = dt;
+            this.gridEducationSummary.DataSource = dt;
         }
         #endregion
         #region 受教育程度统计明细
         /// <summary>
         /// 受教育程度统计明细
         /// </summary>
-        private void EducationSum()
+        private void EducationDetailPrint()
         {
-            if (date != null) this.YfKwI5vfQL.Text = date;
+            if (date != null) this.lblEducationDetailDate.Text = date;
             this.ExportOptions.PrintPreview.DefaultFileName = GlobalHelper.UserUnitName + System.DateTime.Now.ToShortDateString() + "受教育程度统计";
-            this.jhewvYYl1R.DataSource = dt;
+            this.gridEducationDetail.DataSource = dt;
         }
         #endregion
 
@@ -251,21 +251,21 @@ namespace Fenroza.Community.Win
 
 
         #region 对明细进行单元格合并
-        private void gridView1_CellMerge(object sender, CellMergeEventArgs e)
+        private void gridViewMealDetail_CellMerge(object sender, CellMergeEventArgs e)
         {
             try
             {
-                if (e.Column == ayGKY1mPmj)
+                if (e.Column == colMealTime)
                 {
                     int currentRow = e.RowHandle1;
                     int nextRow = e.RowHandle2;
-                    if (I4YK9tIPSw.GetRowCellValue(currentRow, JjaKQuTWiM).ToString()
-                        != I4YK9tIPSw.GetRowCellValue(nextRow, JjaKQuTWiM).ToString())
+                    if (gridViewMealDetail.GetRowCellValue(currentRow, colMealDate).ToString()
+                        != gridViewMealDetail.GetRowCellValue(nextRow, colMealDate).ToString())
                     {
                         e.Handled = true;
                     }
-                    else if (I4YK9tIPSw.GetRowCellValue(nextRow, ayGKY1mPmj).ToString() == ""
-                        && I4YK9tIPSw.GetRowCellValue(currentRow, ayGKY1mPmj).ToString() == "")
+                    else if (gridViewMealDetail.GetRowCellValue(nextRow, colMealTime).ToString() == ""
+                        && gridViewMealDetail.GetRowCellValue(currentRow, colMealTime).ToString() == "")
                     {
                         e.Handled = true;
                     }
@@ -278,26 +278,26 @@ namespace Fenroza.Community.Win
             }
 
         }
-        private void gridView57_CellMerge(object o, CellMergeEventArgs e)
+        private void gridViewFoodType_CellMerge(object o, CellMergeEventArgs e)
         {
             try
             {
-                if (e.Column == cFhSm3VFVB) //食物编码
+                if (e.Column == colFoodCode) //食物编码
                 {
                     int i1 = e.RowHandle1;
                     int i2 = e.RowHandle2;
-                    DataTable dt1 = y1cSkHJcS7.DataSource as DataTable;
+                    DataTable dt1 = gridFoodType.DataSource as DataTable;
                     if (dt1.Rows[i1]["datetime"].ToString()
                         != dt1.Rows[i2]["datetime"].ToString())
                     {
                         e.Handled = true;
                     }
                 }
-                else if (e.Column == LUlSpFBFNY) //食物名称
+                else if (e.Column == colFoodName) //食物名称
                 {
                     int i1 = e.RowHandle1;
                     int i2 = e.RowHandle2;
-                    DataTable dt1 = y1cSkHJcS7.DataSource as DataTable;
+                    DataTable dt1 = gridFoodType.DataSource as DataTable;
                     if (dt1.Rows[i1]["datetime"].ToString() != dt1.Rows[i2]["datetime"].ToString())
                     {
                         e.Handled = true;
@@ -308,11 +308,11 @@ namespace Fenroza.Community.Win
                         e.Handled = true;
                     }
                 }
-                else if (e.Column == L9MSM3MBqy) //食物数量
+                else if (e.Column == colFoodAmount) //食物数量
                 {
                     int i1 = e.RowHandle1;
                     int i2 = e.RowHandle2;
-                    DataTable dt1 = y1cSkHJcS7.DataSource as DataTable;
+                    DataTable dt1 = gridFoodType.DataSource as DataTable;
                     if (dt1.Rows[i1]["datetime"].ToString() != dt1.Rows[i2]["datetime"].ToString())
                     {
                         e.Handled = true;
@@ -343,13 +343,13 @@ namespace Fenroza.Community.Win
         /// <summary>
         /// 【餐次】
         /// </summary>
-        private void gridView51_CustomColumnDisplayText(object o, CustomColumnDisplayTextEventArgs e)
+        private void gridViewMealDetail_CustomColumnDisplayText(object o, CustomColumnDisplayTextEventArgs e)
         {
             try
             {
-                if (e.Column == mR2KB9pIP2)
+                if (e.Column == colMealTimeName)
                 {
-                    DataRow row = I4YK9tIPSw.GetDataRow(e.RowHandle);
+                    DataRow row = gridViewMealDetail.GetDataRow(e.RowHandle);
                     e.DisplayText = GetSN(row["mealtimename"].ToString(), 1);
                 }
             }
