@@ -777,7 +777,7 @@ namespace Fenroza.Community.Win
             this.txtSearch.TabIndex = 10;
             this.txtSearch.Tag = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(9630);
             this.txtSearch.EditValueChanged +=
-                new System.EventHandler(this.TxtTempClear_TextChanged);
+                new System.EventHandler(this.txtSearch_EditValueChanged);
             this.txtSearch.KeyUp +=
                 new System.Windows.Forms.KeyEventHandler(this.FocusListOnKeyDown);
             this.listFoods.Anchor =
@@ -1560,7 +1560,7 @@ namespace Fenroza.Community.Win
             this.Name = CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(12016);
             this.Size = new System.Drawing.Size(1000, 546);
             this.Load +=
-                new System.EventHandler(this.FoodBack_Load);
+                new System.EventHandler(this.FoodBuyDub_Load);
             ((System.ComponentModel.ISupportInitialize) (this.popupRecordContainer)).EndInit();
             this.popupRecordContainer.ResumeLayout(false);
             this.popupRecordContainer.PerformLayout();

@@ -308,13 +308,13 @@ namespace Fenroza.Community.Win {
             //解决第一列Enter键切换问题
             if (gridViewBuy.FocusedColumn == colBuy2) {
                 if (w.KeyCode == Keys.Return) {
-                    if (vjeOyHHU8) {
+                    if (enterPressed) {
                         txtSearch.Focus();
                         txtSearch.SelectAll();
-                        vjeOyHHU8 = false;
+                        enterPressed = false;
                     }
                     else {
-                        vjeOyHHU8 = true;
+                        enterPressed = true;
                     }
                 }
             }

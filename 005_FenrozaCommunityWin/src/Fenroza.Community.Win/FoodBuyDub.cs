@@ -22,7 +22,7 @@ namespace Fenroza.Community.Win
     {
         public string sysId;
         public int state;
-        private bool vjeOyHHU8 = false;
+        private bool enterPressed = false;
         private System.ComponentModel.IContainer components = null;
         private PopupContainerControl popupRecordContainer;
         private DateEdit dateRecordStart;
@@ -134,7 +134,7 @@ namespace Fenroza.Community.Win
         public FoodBuyDub()
         {
             state = 0;
-            vjeOyHHU8 = false;
+            enterPressed = false;
             components = null;
             InitializeComponent();
         }
@@ -142,7 +142,7 @@ namespace Fenroza.Community.Win
         public override void ShowRefresh()
         {
             base.ShowRefresh();
-            this.FoodBack_Load(this, new System.EventArgs());
+            this.FoodBuyDub_Load(this, new System.EventArgs());
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void BindFood(string filter)
@@ -168,7 +168,7 @@ namespace Fenroza.Community.Win
             try
             {
                 this.txtSearch.Focus();
-                this.ImportantDateTime();
+                this.ResetDates();
                 sysId = "";
                 state = 0;
                 System.Data.DataTable foodcgDetail = CommunityHelperXGF.GetFoodcgDetail(CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(150));
@@ -187,7 +187,7 @@ namespace Fenroza.Community.Win
             gridBuy.DataSource = foodcgDetail;
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void ImportantDateTime()
+        private void ResetDates()
         {
             try
             {
@@ -201,7 +201,7 @@ namespace Fenroza.Community.Win
             }
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void FoodBack_Load(object sender, System.EventArgs e)
+        private void FoodBuyDub_Load(object sender, System.EventArgs e)
         {
             try
             {
@@ -257,7 +257,7 @@ namespace Fenroza.Community.Win
             }
         }
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        private void TxtTempClear_TextChanged(object sender, System.EventArgs e)
+        private void txtSearch_EditValueChanged(object sender, System.EventArgs e)
         {
             try
             {
@@ -305,7 +305,7 @@ namespace Fenroza.Community.Win
                         float num2 = float.Parse(dataTable.Rows[i][CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(760)].ToString().Trim()) + float.Parse(dataTable.Rows[i][CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(776)].ToString().Trim());
                         if (num2 >= num)
                         {
-                            Fenroza.Core.Win.MessageHelper.Show(CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(786) + System.Convert.ToInt32(i + 1) + CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(792) + str + CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(800));
+                            Fenroza.Core.Win.MessageHelper.Show(CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(786) + (i + 1) + CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(792) + str + CLHZdtR5XkDjeT7sCp.vhGPZyj7EEQr6ZFSii.QJtMpTgAa2(800));
                             return;
                         }
                     }
