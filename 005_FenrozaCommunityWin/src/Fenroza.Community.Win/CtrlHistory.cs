@@ -206,8 +206,8 @@ namespace Fenroza.Community.Win
             try
             {
                 string strWhere = this.SearchCreate();
-                this.xUserCongFangSearch(strWhere);
-                this.xUserCongFangSearch1(strWhere);
+                this.SearchGcdc(strWhere);
+                this.SearchFoodCG(strWhere);
             }
             catch
             {
@@ -225,16 +225,16 @@ namespace Fenroza.Community.Win
         private void CtrlHistory_Load(object sender, EventArgs e)
         {
             DateTime now = DateTime.Now;
-            now = now.AddDays((double) (1 - now.Day));
+            now = now.AddDays(1 - now.Day);
             this.dateBegin.Text = now.ToString("yyyy-MM-dd");
             this.dateEnd.Text = DateTime.Today.ToString("yyyy-MM-dd");
             this.cmbTheType.Text = "餐期";
-            this.xUserCongFangSearch(" where personid = '" + EscapeQuotes(GlobalHelper.UserUnitCode) + "' and thedate >= '" + EscapeQuotes(this.dateBegin.Text.ToString()) + "' and thedate <= '" + EscapeQuotes(this.dateEnd.Text.ToString()) + "' order by thedate desc");
-            this.xUserCongFangSearch1(" where personid = '" + EscapeQuotes(GlobalHelper.UserUnitCode) + "' and thedate >= '" + EscapeQuotes(this.dateBegin.Text.ToString()) + "' and thedate <= '" + EscapeQuotes(this.dateEnd.Text.ToString()) + "' order by thedate desc");
+            this.SearchGcdc(" where personid = '" + EscapeQuotes(GlobalHelper.UserUnitCode) + "' and thedate >= '" + EscapeQuotes(this.dateBegin.Text.ToString()) + "' and thedate <= '" + EscapeQuotes(this.dateEnd.Text.ToString()) + "' order by thedate desc");
+            this.SearchFoodCG(" where personid = '" + EscapeQuotes(GlobalHelper.UserUnitCode) + "' and thedate >= '" + EscapeQuotes(this.dateBegin.Text.ToString()) + "' and thedate <= '" + EscapeQuotes(this.dateEnd.Text.ToString()) + "' order by thedate desc");
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void xUserCongFangSearch(string strWhere)
+        private void SearchGcdc(string strWhere)
         {
             DataTable table = CommunityHelper.GetGcdc(strWhere);
             table.Columns.Add("grade", typeof(string));
@@ -263,7 +263,7 @@ namespace Fenroza.Community.Win
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void xUserCongFangSearch1(string strWhere)
+        private void SearchFoodCG(string strWhere)
         {
             DataTable table = CommunityHelper.GetFoodCG(strWhere);
             table.Columns.Add("checked", typeof(string));
