@@ -209,7 +209,7 @@ namespace Fenroza.Tests
         public void Template_RecipeMaintenanceOpensInItsWindow()
         {
             CtrlBase screen = Open<CtrlBase>("00202");
-            Click(screen, "simpleButton2");
+            Click(screen, "btnMenuDIY");
             FrmMenuDIY window = Assert.IsType<FrmMenuDIY>(Assert.Single(Dialogs));
             Assert.IsType<CtrlMenu>(window.Controls[0]);
         }
@@ -258,7 +258,7 @@ namespace Fenroza.Tests
         {
             Get<XtraTabControl>(screen, "tabControl1").SelectedTabPageIndex = tab;
             Get<ListBoxControl>(screen, tab == 0 ? "lbxGoods" : "briefList").SelectedIndex = index;
-            Click(screen, "simpleButton1");
+            Click(screen, "btnAdd");
         }
 
         /// <summary>西红柿米饭: 大米 and 番茄, through the recipe helper.</summary>

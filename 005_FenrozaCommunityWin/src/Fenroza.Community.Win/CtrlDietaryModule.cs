@@ -72,7 +72,7 @@ namespace Fenroza.Community.Win
         private ComboBoxEdit cbbTime;
         private LabelControl lblTime;
         private SimpleButton btnDelete;
-        private SimpleButton simpleButton1;
+        private SimpleButton btnAdd;
         private XtraTabControl tabControl1;
         private XtraTabPage tabFood;
         private ListBoxControl lbxGoods;
@@ -91,7 +91,7 @@ namespace Fenroza.Community.Win
         private PanelControl panelHeader;
         private LabelControl lblModule;
         private SimpleButton btnSort;
-        private SimpleButton simpleButton2;
+        private SimpleButton btnMenuDIY;
         private SimpleButton btnPrint;
 
         public CtrlDietaryModule()
@@ -100,7 +100,7 @@ namespace Fenroza.Community.Win
             InitializeComponent();
         }
 
-        private void CtrlGoodsModule_Load(object sender, EventArgs e)
+        private void CtrlDietaryModule_Load(object sender, EventArgs e)
         {
             try
             {
@@ -199,7 +199,7 @@ namespace Fenroza.Community.Win
         public override void ShowRefresh()
         {
             base.ShowRefresh();
-            CtrlGoodsModule_Load(this, new EventArgs());
+            CtrlDietaryModule_Load(this, new EventArgs());
         }
 
         private void lbxLoad_Refresh(string where)
@@ -608,7 +608,7 @@ namespace Fenroza.Community.Win
             }
         }
 
-        private void simpleButton1_Click(object sender, EventArgs e)
+        private void btnAdd_Click(object sender, EventArgs e)
         {
             try
             {
@@ -834,19 +834,19 @@ namespace Fenroza.Community.Win
 
         private void lbxGoods_DoubleClick(object sender, EventArgs e)
         {
-            this.simpleButton1_Click(null, null);
+            this.btnAdd_Click(null, null);
         }
 
         private void briefList_DoubleClick(object sender, EventArgs e)
         {
-            this.simpleButton1_Click(null, null);
+            this.btnAdd_Click(null, null);
         }
 
         private void lbxGoods_KeyPress(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return || e.KeyCode == Keys.Return)
             {
-                this.simpleButton1_Click(null, null);
+                this.btnAdd_Click(null, null);
             }
 
         }
@@ -942,7 +942,7 @@ namespace Fenroza.Community.Win
             }
         }
 
-        private void simpleButton2_Click(object sender, EventArgs e)
+        private void btnMenuDIY_Click(object sender, EventArgs e)
         {
             try
             {
@@ -1056,7 +1056,7 @@ namespace Fenroza.Community.Win
             this.repositoryItemTextEdit1 = new RepositoryItemTextEdit();
             this.repositoryItemTextEdit2 = new RepositoryItemTextEdit();
             this.panelButtons = new PanelControl();
-            this.simpleButton2 = new SimpleButton();
+            this.btnMenuDIY = new SimpleButton();
             this.btnSort = new SimpleButton();
             this.btnInsert = new SimpleButton();
             this.btnDeleteG = new SimpleButton();
@@ -1064,7 +1064,7 @@ namespace Fenroza.Community.Win
             this.cbbTime = new ComboBoxEdit();
             this.lblTime = new LabelControl();
             this.btnDelete = new SimpleButton();
-            this.simpleButton1 = new SimpleButton();
+            this.btnAdd = new SimpleButton();
             this.tabControl1 = new XtraTabControl();
             this.tabFood = new XtraTabPage();
             this.lbxGoods = new ListBoxControl();
@@ -1472,7 +1472,7 @@ namespace Fenroza.Community.Win
             // panelButtons
             // 
             this.panelButtons.BorderStyle = BorderStyles.NoBorder;
-            this.panelButtons.Controls.Add(this.simpleButton2);
+            this.panelButtons.Controls.Add(this.btnMenuDIY);
             this.panelButtons.Controls.Add(this.btnSort);
             this.panelButtons.Controls.Add(this.btnInsert);
             this.panelButtons.Controls.Add(this.btnDeleteG);
@@ -1480,7 +1480,7 @@ namespace Fenroza.Community.Win
             this.panelButtons.Controls.Add(this.cbbTime);
             this.panelButtons.Controls.Add(this.lblTime);
             this.panelButtons.Controls.Add(this.btnDelete);
-            this.panelButtons.Controls.Add(this.simpleButton1);
+            this.panelButtons.Controls.Add(this.btnAdd);
             this.panelButtons.Cursor = Cursors.Default;
             this.panelButtons.Dock = DockStyle.Left;
             this.panelButtons.Location = new Point(236, 27);
@@ -1488,15 +1488,15 @@ namespace Fenroza.Community.Win
             this.panelButtons.Size = new Size(112, 441);
             this.panelButtons.TabIndex = 40;
             // 
-            // simpleButton2
+            // btnMenuDIY
             // 
-            this.simpleButton2.Image = Properties.Resources.dvd;
-            this.simpleButton2.Location = new Point(15, 226);
-            this.simpleButton2.Name = "simpleButton2";
-            this.simpleButton2.Size = new Size(80, 23);
-            this.simpleButton2.TabIndex = 143;
-            this.simpleButton2.Text = "菜谱维护";
-            this.simpleButton2.Click += new EventHandler(this.simpleButton2_Click);
+            this.btnMenuDIY.Image = Properties.Resources.dvd;
+            this.btnMenuDIY.Location = new Point(15, 226);
+            this.btnMenuDIY.Name = "btnMenuDIY";
+            this.btnMenuDIY.Size = new Size(80, 23);
+            this.btnMenuDIY.TabIndex = 143;
+            this.btnMenuDIY.Text = "菜谱维护";
+            this.btnMenuDIY.Click += new EventHandler(this.btnMenuDIY_Click);
             // 
             // btnSort
             // 
@@ -1571,15 +1571,15 @@ namespace Fenroza.Community.Win
             this.btnDelete.Text = "移除";
             this.btnDelete.Click += new EventHandler(this.btnDelete_Click);
             // 
-            // simpleButton1
+            // btnAdd
             // 
-            this.simpleButton1.Image = (Image)resources.GetObject("simpleButton1.Image");
-            this.simpleButton1.Location = new Point(15, 113);
-            this.simpleButton1.Name = "simpleButton1";
-            this.simpleButton1.Size = new Size(80, 23);
-            this.simpleButton1.TabIndex = 95;
-            this.simpleButton1.Text = "添加";
-            this.simpleButton1.Click += new EventHandler(this.simpleButton1_Click);
+            this.btnAdd.Image = (Image)resources.GetObject("btnAdd.Image");
+            this.btnAdd.Location = new Point(15, 113);
+            this.btnAdd.Name = "btnAdd";
+            this.btnAdd.Size = new Size(80, 23);
+            this.btnAdd.TabIndex = 95;
+            this.btnAdd.Text = "添加";
+            this.btnAdd.Click += new EventHandler(this.btnAdd_Click);
             // 
             // tabControl1
             // 
@@ -1878,7 +1878,7 @@ namespace Fenroza.Community.Win
             this.Controls.Add(this.groupControl1);
             this.Name = "CtrlDietaryModule";
             this.Size = new Size(1014, 501);
-            this.Load += new EventHandler(this.CtrlGoodsModule_Load);
+            this.Load += new EventHandler(this.CtrlDietaryModule_Load);
             ((ISupportInitialize)this.groupControl1).EndInit();
             this.groupControl1.ResumeLayout(false);
             ((ISupportInitialize)this.groupControlTable).EndInit();
