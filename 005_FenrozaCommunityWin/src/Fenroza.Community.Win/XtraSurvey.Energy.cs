@@ -14,7 +14,7 @@ namespace Fenroza.Community.Win
 {
     public partial class XtraSurvey : DevExpress.XtraReports.UI.XtraReport
     {
-        private void CalHldDeStDe()
+        private void CalcSourceEnergy()
         {
             try
             {
@@ -97,14 +97,14 @@ namespace Fenroza.Community.Win
                         }
                     }
                     float standardTotal = TdfTotal + FatTotal + ProteinTotal;
-                    Coqcjt8IZ0.Rows[1].Cells[1].Text = Math.Round((double)TdfTotal, 1).ToString();
-                    Coqcjt8IZ0.Rows[2].Cells[1].Text = Math.Round((double)ProteinTotal, 1).ToString();
-                    Coqcjt8IZ0.Rows[3].Cells[1].Text = Math.Round((double)FatTotal, 1).ToString();
+                    Coqcjt8IZ0.Rows[1].Cells[1].Text = Math.Round(TdfTotal, 1).ToString();
+                    Coqcjt8IZ0.Rows[2].Cells[1].Text = Math.Round(ProteinTotal, 1).ToString();
+                    Coqcjt8IZ0.Rows[3].Cells[1].Text = Math.Round(FatTotal, 1).ToString();
                     if (standardTotal > 0)
                     {
-                        Coqcjt8IZ0.Rows[1].Cells[2].Text = Math.Round((double)((TdfTotal * 100 / standardTotal)), 1).ToString();
-                        Coqcjt8IZ0.Rows[2].Cells[2].Text = Math.Round((double)((ProteinTotal * 100 / standardTotal)), 1).ToString();
-                        Coqcjt8IZ0.Rows[3].Cells[2].Text = Math.Round((double)((FatTotal * 100 / standardTotal)), 1).ToString();
+                        Coqcjt8IZ0.Rows[1].Cells[2].Text = Math.Round(TdfTotal * 100 / standardTotal, 1).ToString();
+                        Coqcjt8IZ0.Rows[2].Cells[2].Text = Math.Round(ProteinTotal * 100 / standardTotal, 1).ToString();
+                        Coqcjt8IZ0.Rows[3].Cells[2].Text = Math.Round(FatTotal * 100 / standardTotal, 1).ToString();
                     }
                     for (int i = 1; i < 4; i++)
                     {
@@ -125,9 +125,9 @@ namespace Fenroza.Community.Win
                     if (standardTotal > 0)
                     {
                         this.B4MxsZTYHB.Series[0].Points.Clear();
-                        this.B4MxsZTYHB.Series[0].Points.Add(new DevExpress.XtraCharts.SeriesPoint("谷薯类", new object[] { Math.Round((double)(TdfTotal / standardTotal * 100), 1).ToString() }));
-                        this.B4MxsZTYHB.Series[0].Points.Add(new DevExpress.XtraCharts.SeriesPoint("动物性类", new object[] { Math.Round((double)(ProteinTotal / standardTotal * 100), 1).ToString() }));
-                        this.B4MxsZTYHB.Series[0].Points.Add(new DevExpress.XtraCharts.SeriesPoint("油脂类", new object[] { Math.Round((double)(FatTotal / standardTotal * 100), 1).ToString() }));
+                        this.B4MxsZTYHB.Series[0].Points.Add(new DevExpress.XtraCharts.SeriesPoint("谷薯类", new object[] { Math.Round(TdfTotal / standardTotal * 100, 1).ToString() }));
+                        this.B4MxsZTYHB.Series[0].Points.Add(new DevExpress.XtraCharts.SeriesPoint("动物性类", new object[] { Math.Round(ProteinTotal / standardTotal * 100, 1).ToString() }));
+                        this.B4MxsZTYHB.Series[0].Points.Add(new DevExpress.XtraCharts.SeriesPoint("油脂类", new object[] { Math.Round(FatTotal / standardTotal * 100, 1).ToString() }));
                     }
                    
 
@@ -139,7 +139,7 @@ namespace Fenroza.Community.Win
             }
         }
         //计算食物能量
-        private void Calnums()
+        private void CalcNutrientEnergy()
         {
             try
             {
@@ -208,23 +208,23 @@ namespace Fenroza.Community.Win
                     }
 
 
-                    ProteinTotal = float.Parse( Math.Round((double)(ProteinTotal * 4), 1).ToString());
-                    TdfTotal = float.Parse(Math.Round((double)(TdfTotal * 9), 1).ToString());
-                    FatTotal = float.Parse(Math.Round((double)(FatTotal * 4), 1).ToString());
+                    ProteinTotal = float.Parse( Math.Round(ProteinTotal * 4, 1).ToString());
+                    TdfTotal = float.Parse(Math.Round(TdfTotal * 9, 1).ToString());
+                    FatTotal = float.Parse(Math.Round(FatTotal * 4, 1).ToString());
                     float standardTotal = ProteinTotal + TdfTotal + FatTotal;
                     if (standardTotal > 0)
                     {
                         CFtxhmLFhY.Rows[1].Cells[1].Text = ProteinTotal.ToString();
                         CFtxhmLFhY.Rows[2].Cells[1].Text = TdfTotal.ToString();
                         CFtxhmLFhY.Rows[3].Cells[1].Text = FatTotal.ToString();
-                        CFtxhmLFhY.Rows[1].Cells[2].Text = Math.Round((double)(ProteinTotal * 100 / standardTotal), 1).ToString();
-                        CFtxhmLFhY.Rows[2].Cells[2].Text = Math.Round((double)(TdfTotal * 100 / standardTotal), 1).ToString();
-                        CFtxhmLFhY.Rows[3].Cells[2].Text = Math.Round((double)(FatTotal * 100 / standardTotal), 1).ToString();
+                        CFtxhmLFhY.Rows[1].Cells[2].Text = Math.Round(ProteinTotal * 100 / standardTotal, 1).ToString();
+                        CFtxhmLFhY.Rows[2].Cells[2].Text = Math.Round(TdfTotal * 100 / standardTotal, 1).ToString();
+                        CFtxhmLFhY.Rows[3].Cells[2].Text = Math.Round(FatTotal * 100 / standardTotal, 1).ToString();
 
                         this.n6UxbFXqSE.Series[0].Points.Clear();
-                        this.n6UxbFXqSE.Series[0].Points.Add(new DevExpress.XtraCharts.SeriesPoint("蛋白质", new object[] { Math.Round((double)(ProteinTotal * 100 / standardTotal), 1).ToString() }));
-                        this.n6UxbFXqSE.Series[0].Points.Add(new DevExpress.XtraCharts.SeriesPoint("脂肪", new object[] { Math.Round((double)(TdfTotal * 100 / standardTotal), 1).ToString() }));
-                        this.n6UxbFXqSE.Series[0].Points.Add(new DevExpress.XtraCharts.SeriesPoint("碳水化合物", new object[] { Math.Round((double)(FatTotal * 100 / standardTotal), 1).ToString() }));
+                        this.n6UxbFXqSE.Series[0].Points.Add(new DevExpress.XtraCharts.SeriesPoint("蛋白质", new object[] { Math.Round(ProteinTotal * 100 / standardTotal, 1).ToString() }));
+                        this.n6UxbFXqSE.Series[0].Points.Add(new DevExpress.XtraCharts.SeriesPoint("脂肪", new object[] { Math.Round(TdfTotal * 100 / standardTotal, 1).ToString() }));
+                        this.n6UxbFXqSE.Series[0].Points.Add(new DevExpress.XtraCharts.SeriesPoint("碳水化合物", new object[] { Math.Round(FatTotal * 100 / standardTotal, 1).ToString() }));
                     }
                     for (int i = 1; i < 4; i++)
                     {

@@ -187,9 +187,9 @@ namespace Fenroza.Community.Win
         public void ThisLoad()
         {
             ngJxfQuFSe.Text = dateCG;
-            Result_Cost();
-            CalHldDeStDe();
-            Calnums();
+            CompareNutrients();
+            CalcSourceEnergy();
+            CalcNutrientEnergy();
         }
 
         /// <summary>
@@ -216,7 +216,7 @@ namespace Fenroza.Community.Win
         /// 比较的营养素：名称（与表格第一列相同）、物料表中的列（dchconid 为 "[列名],"）、单位、推荐摄入量（RNI），
         /// 及其主要来源的食物类别（dlevelcode）；kal、dvalue、bcprobabilit 待计算
         /// </summary>
-        private DataTable Lowtime()
+        private DataTable GetNutrientTable()
         {
             DataTable XF1 = new DataTable();
             foreach (string column in new[] { "dlevelcode", "kal", "dchconid", "dvalue", "recvasand", "bcprobabilit", "dmeasurement", "dnutrname" })

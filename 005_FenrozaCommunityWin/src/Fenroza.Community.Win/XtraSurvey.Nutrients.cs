@@ -12,7 +12,7 @@ namespace Fenroza.Community.Win
 {
     public partial class XtraSurvey : DevExpress.XtraReports.UI.XtraReport
     {
-        private void Result_Cost()
+        private void CompareNutrients()
         {
             try
             {
@@ -26,7 +26,7 @@ namespace Fenroza.Community.Win
                 DataTable dtdr;
                 dsreenr = RecdEner("MS.CM.LevelCode.MainStaple");
                 zjreenr += dsreenr;
-                DataTable XF1 = Lowtime();
+                DataTable XF1 = GetNutrientTable();
                 dtdr = CommunityHelperXGF.GetDris("MS.CM.LevelCode.MainStaple");
                 if (XF1.Rows.Count > 0)
                 {
@@ -202,14 +202,14 @@ namespace Fenroza.Community.Win
                         {
                             if (XF1.Rows[i]["dvalue"].ToString() != "")
                             {
-                                XF1.Rows[i]["dvalue"] = Math.Round((double)(float.Parse(XF1.Rows[i]["dvalue"].ToString()) / heatbz), 1);//平均每人膳食摄入供给量
+                                XF1.Rows[i]["dvalue"] = Math.Round(float.Parse(XF1.Rows[i]["dvalue"].ToString()) / heatbz, 1);//平均每人膳食摄入供给量
                             }
                         }
                         for (int i = 0; i < XF1.Rows.Count; i++)
                         {
                             if (XF1.Rows[i]["dvalue"].ToString() != "" && XF1.Rows[i]["recvasand"].ToString() != "0")
                             {
-                                XF1.Rows[i]["bcprobabilit"] = Math.Round((double)(float.Parse(XF1.Rows[i]["dvalue"].ToString()) * 100 / float.Parse(XF1.Rows[i]["recvasand"].ToString())), 1);//供给量占rni比例
+                                XF1.Rows[i]["bcprobabilit"] = Math.Round(float.Parse(XF1.Rows[i]["dvalue"].ToString()) * 100 / float.Parse(XF1.Rows[i]["recvasand"].ToString()), 1);//供给量占rni比例
                             }
                         }
                         foreach (DataRow dr2 in XF1.Rows)
