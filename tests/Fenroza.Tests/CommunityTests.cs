@@ -149,7 +149,7 @@ namespace Fenroza.Tests
             Type(screen, "cbbDeploy", "郊区");
             Type(screen, "cbbMeal", "营养餐");
             Type(screen, "cbbSceneQuery", "社区");
-            Call(screen, "cbbMeal_SelectedIndexChanged");
+            Call(screen, "btnFilter_Click");
             GridView list = Get<GridView>(screen, "gvA");
             Assert.Equal(new[] { "学校早餐" }, Column(list, "MODULENAME"));
             Click(screen, "btnQueryModule");

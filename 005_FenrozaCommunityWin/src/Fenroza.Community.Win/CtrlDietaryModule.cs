@@ -168,7 +168,7 @@ namespace Fenroza.Community.Win
                 DataTable dtModule = CommunityHelper.GetModuleDetail("");
                 this.gridControlB.DataSource = dtModule;
                 this.strModuleCode = "INSERT";
-                this.cbbMeal_Refresh();
+                this.FilterModules();
 
                 DataTable dtGoodsModule = CommunityHelper.GetLoadFood();
                 this.lbxGoods.DataSource = dtGoodsModule;
@@ -238,7 +238,7 @@ namespace Fenroza.Community.Win
             }
         }
 
-        private void bthSaveModule_Click(object sender, EventArgs e)
+        private void btnSaveModule_Click(object sender, EventArgs e)
         {
             try
             {
@@ -398,7 +398,7 @@ namespace Fenroza.Community.Win
                 if (result.Substring(0, 1) == FormResult.SUCCESS)
                 {
                     FormHelper.ShowResult(result);
-                    cbbMeal_Refresh();
+                    FilterModules();
 
                     this.gridEditCode = drModule["MODULECODE"].ToString();
                     this.strModuleCode = "EDIT";
@@ -416,7 +416,7 @@ namespace Fenroza.Community.Win
             }
         }
 
-        private void cbbMeal_Refresh()
+        private void FilterModules()
         {
             try
             {
@@ -519,7 +519,7 @@ namespace Fenroza.Community.Win
             }
         }
 
-        private void btnDeleteC_Click(object sender, EventArgs e)
+        private void btnDeleteModule_Click(object sender, EventArgs e)
         {
             try
             {
@@ -544,7 +544,7 @@ namespace Fenroza.Community.Win
                                 if (result.Substring(0, 1) == FormResult.SUCCESS)
                                 {
                                     MessageHelper.Show("删除成功！");
-                                    cbbMeal_Refresh();
+                                    FilterModules();
                                     btnQueryModule_Click(null, null);
                                     Tag = ActionTypeString.ACTION_DELETE;
                                 }
@@ -567,7 +567,7 @@ namespace Fenroza.Community.Win
             }
         }
 
-        private void txtFoodLoadRate_KeyPress(object sender, KeyPressEventArgs e)
+        private void gridControlB_EditorKeyPress(object sender, KeyPressEventArgs e)
         {
             if (!Regex.IsMatch(e.KeyChar.ToString(), @"^[\d\.]+$"))//不是数字跳出条件
             {
@@ -575,12 +575,12 @@ namespace Fenroza.Community.Win
             }
         }
 
-        private void cbbMeal_SelectedIndexChanged(object sender, EventArgs e)
+        private void btnFilter_Click(object sender, EventArgs e)
         {
-            this.cbbMeal_Refresh();
+            this.FilterModules();
         }
 
-        private void btnFoodQuery_Click(object sender, EventArgs e)
+        private void txtFoodQuery_EditValueChanged(object sender, EventArgs e)
         {
             try
             {
@@ -802,7 +802,7 @@ namespace Fenroza.Community.Win
 
         }
 
-        private void lbxGoods_KeyUp(object sender, KeyEventArgs e)
+        private void txtFoodQuery_KeyUp(object sender, KeyEventArgs e)
         {
             try
             {
@@ -817,7 +817,7 @@ namespace Fenroza.Community.Win
             }
         }
 
-        private void briefList_KeyUp(object sender, KeyEventArgs e)
+        private void txtMenu_KeyUp(object sender, KeyEventArgs e)
         {
             try
             {
@@ -842,7 +842,7 @@ namespace Fenroza.Community.Win
             this.btnAdd_Click(null, null);
         }
 
-        private void lbxGoods_KeyPress(object sender, KeyEventArgs e)
+        private void lbxGoods_KeyUp(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Return || e.KeyCode == Keys.Return)
             {
@@ -892,7 +892,7 @@ namespace Fenroza.Community.Win
 
         }
 
-        private void txtMenu_GotFocus(object sender, EventArgs e)
+        private void groupControl1_Resize(object sender, EventArgs e)
         {
             this.tabControl1.Width = this.groupControl1.Width / 5;
         }
@@ -923,7 +923,7 @@ namespace Fenroza.Community.Win
             }
         }
 
-        private void Cb_ByCover_CheckedChanged(object sender, EventArgs e)
+        private void btnSort_Click(object sender, EventArgs e)
         {
             try
             {
@@ -1155,7 +1155,7 @@ namespace Fenroza.Community.Win
             this.groupControl1.Size = new Size(1011, 468);
             this.groupControl1.TabIndex = 13;
             this.groupControl1.Text = "模板明细";
-            this.groupControl1.Resize += new EventHandler(this.txtMenu_GotFocus);
+            this.groupControl1.Resize += new EventHandler(this.groupControl1_Resize);
             // 
             // groupControlTable
             // 
@@ -1182,7 +1182,7 @@ namespace Fenroza.Community.Win
             this.btnFilter.Size = new Size(65, 23);
             this.btnFilter.TabIndex = 84;
             this.btnFilter.Text = "查询";
-            this.btnFilter.Click += new EventHandler(this.cbbMeal_SelectedIndexChanged);
+            this.btnFilter.Click += new EventHandler(this.btnFilter_Click);
             // 
             // gridControlA
             // 
@@ -1346,7 +1346,7 @@ namespace Fenroza.Community.Win
             this.gvB});
             this.gridControlB.EditorKeyUp += new KeyEventHandler(this.gvB_KeyUp);
             this.gridControlB.EditorKeyDown += new KeyEventHandler(this.gvB_KeyDown);
-            this.gridControlB.EditorKeyPress += new KeyPressEventHandler(this.txtFoodLoadRate_KeyPress);
+            this.gridControlB.EditorKeyPress += new KeyPressEventHandler(this.gridControlB_EditorKeyPress);
             // 
             // gvB
             // 
@@ -1506,7 +1506,7 @@ namespace Fenroza.Community.Win
             this.btnSort.Size = new Size(80, 23);
             this.btnSort.TabIndex = 142;
             this.btnSort.Text = "餐次排序";
-            this.btnSort.Click += new EventHandler(this.Cb_ByCover_CheckedChanged);
+            this.btnSort.Click += new EventHandler(this.btnSort_Click);
             // 
             // btnInsert
             // 
@@ -1610,7 +1610,7 @@ namespace Fenroza.Community.Win
             this.lbxGoods.Size = new Size(229, 380);
             this.lbxGoods.TabIndex = 14;
             this.lbxGoods.DoubleClick += new EventHandler(this.lbxGoods_DoubleClick);
-            this.lbxGoods.KeyUp += new KeyEventHandler(this.lbxGoods_KeyPress);
+            this.lbxGoods.KeyUp += new KeyEventHandler(this.lbxGoods_KeyUp);
             // 
             // panelFood
             // 
@@ -1629,8 +1629,8 @@ namespace Fenroza.Community.Win
             this.txtFoodQuery.Name = "txtFoodQuery";
             this.txtFoodQuery.Size = new Size(124, 21);
             this.txtFoodQuery.TabIndex = 2;
-            this.txtFoodQuery.EditValueChanged += new EventHandler(this.btnFoodQuery_Click);
-            this.txtFoodQuery.KeyUp += new KeyEventHandler(this.lbxGoods_KeyUp);
+            this.txtFoodQuery.EditValueChanged += new EventHandler(this.txtFoodQuery_EditValueChanged);
+            this.txtFoodQuery.KeyUp += new KeyEventHandler(this.txtFoodQuery_KeyUp);
             // 
             // lblFoodQuery
             // 
@@ -1656,7 +1656,7 @@ namespace Fenroza.Community.Win
             this.briefList.Size = new Size(229, 380);
             this.briefList.TabIndex = 15;
             this.briefList.DoubleClick += new EventHandler(this.briefList_DoubleClick);
-            this.briefList.KeyUp += new KeyEventHandler(this.lbxGoods_KeyPress);
+            this.briefList.KeyUp += new KeyEventHandler(this.lbxGoods_KeyUp);
             // 
             // panelMenu
             // 
@@ -1676,7 +1676,7 @@ namespace Fenroza.Community.Win
             this.txtMenu.Size = new Size(131, 21);
             this.txtMenu.TabIndex = 2;
             this.txtMenu.EditValueChanged += new EventHandler(this.txtMenu_EditValueChanged);
-            this.txtMenu.KeyUp += new KeyEventHandler(this.briefList_KeyUp);
+            this.txtMenu.KeyUp += new KeyEventHandler(this.txtMenu_KeyUp);
             // 
             // lblMenu
             // 
@@ -1822,7 +1822,7 @@ namespace Fenroza.Community.Win
             this.btnDeleteModule.Size = new Size(75, 23);
             this.btnDeleteModule.TabIndex = 39;
             this.btnDeleteModule.Text = "删除";
-            this.btnDeleteModule.Click += new EventHandler(this.btnDeleteC_Click);
+            this.btnDeleteModule.Click += new EventHandler(this.btnDeleteModule_Click);
             // 
             // btnSaveModule
             // 
@@ -1832,7 +1832,7 @@ namespace Fenroza.Community.Win
             this.btnSaveModule.Size = new Size(75, 23);
             this.btnSaveModule.TabIndex = 37;
             this.btnSaveModule.Text = "保存";
-            this.btnSaveModule.Click += new EventHandler(this.bthSaveModule_Click);
+            this.btnSaveModule.Click += new EventHandler(this.btnSaveModule_Click);
             // 
             // btnQueryModule
             // 
