@@ -175,7 +175,7 @@ namespace Fenroza.Tests
         private static void TickBoth(CtrlBase screen)
         {
             Tick(screen, "gridView1", "selectGridColumn", "gridControl1_Click");
-            Tick(screen, "gridView2", "pfcgbmGridColumn", "gridControl2_Click");
+            Tick(screen, "gridView2", "checkGridColumn", "gridControl2_Click");
         }
 
         /// <summary>The text of the report window with this caption, which the screen shows; the window is closed.</summary>

@@ -324,7 +324,7 @@ namespace Fenroza.Community.Win
         {
             try
             {
-                if (this.gridView2.FocusedColumn == this.pfcgbmGridColumn)
+                if (this.gridView2.FocusedColumn == this.checkGridColumn)
                 {
                     if (this.gridView2.FocusedRowHandle >= 0)
                     {
