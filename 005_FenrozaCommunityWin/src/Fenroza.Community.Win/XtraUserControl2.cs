@@ -86,7 +86,7 @@ namespace Fenroza.Community.Win
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private bool isSubmit()
+        private bool isInvalid()
         {
             bool flag = false;
             try
@@ -132,7 +132,7 @@ namespace Fenroza.Community.Win
         {
             try
             {
-                if (!this.isSubmit())
+                if (!this.isInvalid())
                 {
                     string str = string.Empty;
                     string text = this.datePeriodEnd.Text.Trim().ToString();
