@@ -55,7 +55,7 @@ namespace Fenroza.Community.Win {
         }
 
         private void FocusListOnKeyDown(object o, KeyEventArgs w) {
-            if (w.KeyValue == 40) {//37=left；38=up；39=right；40=down
+            if (w.KeyValue == (int)Keys.Down) {//37=left；38=up；39=right；40=down
                 listFoods.Focus();
             }
         }
