@@ -450,7 +450,7 @@ namespace CLHZdtR5XkDjeT7sCp
             { 152864, "input4" },
             { 152882, "请选择要导入的收集记录！" },
             // CtrlDietory
-            // 餐次名称（未调用的 FmItrjAF9N 所列）
+            // 餐次名称（未调用的 GetMealNames 所列）
             { 25420, "早餐" },
             { 25436, "早点" },
             { 25452, "午餐" },
