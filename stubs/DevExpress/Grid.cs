@@ -100,8 +100,9 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public GridColumn Column { get; private set; }
         public int RowHandle { get; private set; }
+        internal DataRow Row;
         /// <summary>The row's index in the data source (the grid's rows may be sorted); -1 for no data row.</summary>
-        public int ListSourceRowIndex { get; internal set; }
+        public int ListSourceRowIndex { get { return Row == null ? -1 : Row.Table.Rows.IndexOf(Row); } }
         public object Value { get; private set; }
         public string DisplayText { get; set; }
     }
@@ -428,8 +429,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             object value = GetRowCellValue(rowHandle, column);
             CustomColumnDisplayTextEventArgs e = new CustomColumnDisplayTextEventArgs(column, rowHandle, value, Convert.ToString(value));
-            DataRow row = GetDataRow(rowHandle);
-            e.ListSourceRowIndex = row == null ? -1 : row.Table.Rows.IndexOf(row);
+            e.Row = GetDataRow(rowHandle);
             if (CustomColumnDisplayText != null) CustomColumnDisplayText(this, e);
             return IsMergedWithAbove(rowHandle, column) ? string.Empty : e.DisplayText;
         }
