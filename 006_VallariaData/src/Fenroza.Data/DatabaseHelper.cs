@@ -59,7 +59,7 @@ namespace Fenroza.Data
 		/// </summary>
 		/// <param name="bs"></param>
 		/// <returns></returns>
-		public static object DeserializeObject(byte[] bs)
+		public static object DeserializeObject(byte[] bs, SerializationBinder binder = null)
 		{
 			object result = null;
 			if (bs == null)
@@ -67,19 +67,8 @@ namespace Fenroza.Data
 			MemoryStream mem = new MemoryStream(bs);
 			mem.Position = 0;
 			BinaryFormatter bin = new BinaryFormatter();
-			result = bin.Deserialize(mem);
-			mem.Close();
-			return result;
-		}
-
-		private static object DeserializeImported(byte[] bs)
-		{
-			object result = null;
-			if (bs == null)
-				return result;
-			MemoryStream mem = new MemoryStream(bs);
-			BinaryFormatter bin = new BinaryFormatter();
-			bin.Binder = new ImportBinder();
+			if (binder != null)
+				bin.Binder = binder;
 			result = bin.Deserialize(mem);
 			mem.Close();
 			return result;
@@ -534,8 +523,8 @@ namespace Fenroza.Data
 			System.Collections.Generic.List<DataTable> tbls=new System.Collections.Generic.List<DataTable>();
 			foreach (DataRow tmptable in tblTmp.Rows)
 			{
-				DataTable table=(DataTable)DeserializeImported(tmptable["XXXX"] as byte[]);
-				table.TableName=(string)DeserializeImported(tmptable["XXX"] as byte[]);
+				DataTable table=(DataTable)DeserializeObject(tmptable["XXXX"] as byte[], new ImportBinder());
+				table.TableName=(string)DeserializeObject(tmptable["XXX"] as byte[], new ImportBinder());
 				tbls.Add(table);
 			}
 			return tbls;
