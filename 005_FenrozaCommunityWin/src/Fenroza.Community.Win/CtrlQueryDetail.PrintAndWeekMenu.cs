@@ -347,7 +347,6 @@ namespace Fenroza.Community.Win
             {
                 if (w.Column == this.colDiner)
                 {
-                    int rowHandle = w.RowHandle;                  
                     DataTable dtFcjh = this.gridWeekMenu.DataSource as DataTable;
                     if (w.ListSourceRowIndex < 0) return;
                     string kfts_dm = dtFcjh.Rows[w.ListSourceRowIndex]["kfts_dm"].ToString();
