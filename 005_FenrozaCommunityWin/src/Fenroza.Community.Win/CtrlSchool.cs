@@ -873,7 +873,6 @@ namespace Fenroza.Community.Win
                 str1 = str1 + " and Se22Name='" + this.ceTeYear.Text.Replace("'", "''") + "'";
 
             DataTable dt = SysClass.GetHistoryInfos("SELECT Distinct * FROM V1410", str1);
-            if (dt == null || dt.Rows.Count <= 0) { this.gridSc.DataSource = dt; return; }
             this.gridSc.DataSource = dt;
         }
 
