@@ -7,6 +7,7 @@ using DevExpress.XtraTab;
 using Fenroza.Community;
 using Fenroza.Community.Win;
 using Fenroza.Core.Win;
+using Fenroza.Data;
 using Xunit;
 
 namespace Fenroza.Tests
@@ -126,6 +127,8 @@ namespace Fenroza.Tests
         public void Template_FoodsAndRecipeSavedReopenedPrintedAndDeleted()
         {
             SaveRecipe();
+            // A category whose name is not its code: the list's combos filter by the code that the template keeps.
+            DatabaseHelper.DefaultDb.ExeNonQuery("UPDATE Category SET CategoryName = '第一食堂（本部）' WHERE CategoryCode = '第一食堂'");
             CtrlBase screen = Open<CtrlBase>("00202");
             Type(screen, "txtName", "学校早餐");
             Type(screen, "cbbD", "郊区");

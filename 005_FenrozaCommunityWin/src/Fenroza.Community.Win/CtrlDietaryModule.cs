@@ -110,7 +110,7 @@ namespace Fenroza.Community.Win
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
                     cbbCanteen.Properties.Items.Add(dt.Rows[i]["CategoryCode"].ToString());
-                    cbbKDeploy.Properties.Items.Add(dt.Rows[i]["CategoryName"].ToString());
+                    cbbKDeploy.Properties.Items.Add(dt.Rows[i]["CategoryCode"].ToString());
                 }
                 cbbCanteen.Text = cbbCanteen.Properties.Items[0].ToString();
                 cbbKDeploy.Text = cbbKDeploy.Properties.Items[0].ToString();
@@ -124,7 +124,7 @@ namespace Fenroza.Community.Win
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
                     cbbD.Properties.Items.Add(dt.Rows[i]["CategoryCode"].ToString());
-                    cbbDeploy.Properties.Items.Add(dt.Rows[i]["CategoryName"].ToString());
+                    cbbDeploy.Properties.Items.Add(dt.Rows[i]["CategoryCode"].ToString());
                 }
                 if (GlobalHelper.UserUnitArea.Trim() != "")
                 {
@@ -145,7 +145,7 @@ namespace Fenroza.Community.Win
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
                     cbbM.Properties.Items.Add(dt.Rows[i]["CategoryCode"].ToString());
-                    cbbMeal.Properties.Items.Add(dt.Rows[i]["CategoryName"].ToString());
+                    cbbMeal.Properties.Items.Add(dt.Rows[i]["CategoryCode"].ToString());
                 }
                 cbbMeal.Text = cbbMeal.Properties.Items[0].ToString();
                 cbbM.Properties.Items.Add("合计");
@@ -158,7 +158,7 @@ namespace Fenroza.Community.Win
                 for (int i = 0; i < dt.Rows.Count; i++)
                 {
                     cbbScene.Properties.Items.Add(dt.Rows[i]["CategoryCode"].ToString());
-                    cbbSceneQuery.Properties.Items.Add(dt.Rows[i]["CategoryName"].ToString());
+                    cbbSceneQuery.Properties.Items.Add(dt.Rows[i]["CategoryCode"].ToString());
                 }
                 cbbScene.Text = cbbScene.Properties.Items[0].ToString();
                 cbbSceneQuery.Text = cbbSceneQuery.Properties.Items[0].ToString();
