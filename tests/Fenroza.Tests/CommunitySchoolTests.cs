@@ -270,6 +270,7 @@ namespace Fenroza.Tests
             Assert.Equal("640", census["StudentCount"].ToString());
             Assert.Equal("00101", census["CityId"]);
             Assert.Equal("广东省", census["ProvinceName"]);
+            Assert.Equal(new object[] { "admin", "0000" }, new[] { census["EstablishNumber"], census["OfficeAssetsOut"] });
             Assert.Equal("0", census["State"]);
             Assert.Equal(DateTime.Today.ToString("yyyy-MM-dd") + " 00:00:00", census["EstablishTime"]);
             string refused = "当前普查表不能保存：请新增，或选择暂存的普查表！";

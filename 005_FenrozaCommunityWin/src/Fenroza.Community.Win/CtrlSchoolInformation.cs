@@ -184,7 +184,7 @@ namespace Fenroza.Community.Win
                 dr = GetRow(dr, groupSurvey, null);
 
                 //赋工作人员信息
-                dr[SysClass.Trans("1862514520")] = writerNo;
+                dr["OfficeAssetsOut"] = writerNo;
                 dr[SysClass.Trans("1862514520")] = writerName;
                 dr[SysClass.Trans("1962514730")] = txtProvinceName.Text.Trim().ToString();
 
