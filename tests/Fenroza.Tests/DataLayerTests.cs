@@ -221,5 +221,17 @@ namespace Fenroza.Tests
             db.CloseConnection();
             Assert.Equal(0, UserHelper.GetUnitInfo("00102").Rows.Count);
         }
+
+        [Fact]
+        public void OLEDB_DisposedInATransactionRollsBackAndClosesTheConnection()
+        {
+            OLEDB db = new OLEDB(DatabaseHelper.DefaultDb.DBConnectString);
+            db.CreateConnection();
+            db.BeginTransaction();
+            db.ExeNonQuery("INSERT INTO UNIT_INFO (UNIT_CODE, UNIT_ID, UNIT_NAME) VALUES ('00102', 'A1', '内科')");
+            db.Dispose();
+            Assert.Null(db.DBConnection);
+            Assert.Equal(0, UserHelper.GetUnitInfo("00102").Rows.Count);
+        }
     }
 }

@@ -317,9 +317,18 @@ namespace Fenroza.Data
             }
         }
 
+        protected override void Dispose(bool isDisposing)
+        {
+            if (isDisposing && !_alreadyDisposed)
+            {
+                CloseConnection();
+            }
+            base.Dispose(isDisposing);
+        }
+
         ~OLEDB()
         {
-            Dispose();
+            Dispose(false);
         }
     }
 }
