@@ -77,7 +77,7 @@ namespace Fenroza.Tests
         {
             XtraDietory report = new XtraDietory();
             report.dtElement = Evaluation(Group("谷薯类", "300", "250", "120"), Group("蔬菜类", "340", "400", "85"),
-                Group("水果类", "50", "200", "25"), Group("蛋类", "20", "50", "40"));
+                Group("水果类", "50", "200", "25"), Group("蛋类", "20", "50", "40"), Group("大豆及其制品", "25", "25", "100"), Group("食盐", "9", "6", "150"));
             // As btnDietEvaluate_Click has it analysed: the foods (class, food, weight) over the records' days.
             DataTable foods = new DataTable();
             foreach (string column in new[] { "objectKey", "objectKey1", "weight" })
@@ -98,6 +98,8 @@ namespace Fenroza.Tests
             Assert.Contains("蔬菜类\tg\t340\t400\t85\t摄入量不足", printed);
             Assert.Contains("水果类\tg\t50\t200\t25\t摄入量过低", printed);
             Assert.Contains("蛋类\tg\t20\t50\t40\t摄入量极少", printed);
+            Assert.Contains("大豆及其制品\tg\t25\t25\t100\t摄入量适宜", printed);
+            Assert.Contains("食盐\tg\t9\t6\t150\t摄入量过高", printed);
             Assert.Contains("\n  2、蔬菜摄入不足，每天至少吃到500克，深色蔬菜占一半", Text(report, "xlbl_Advice"));
             // The fat table: each food group with the weight of its foods.
             Assert.Contains("谷类、薯类、杂豆类\t250.5\t", printed);

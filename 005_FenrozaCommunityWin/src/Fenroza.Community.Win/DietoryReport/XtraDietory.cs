@@ -269,11 +269,17 @@ namespace Fenroza.Community.Win
                         strRtvalue = strRtvalue + "\n  " + val.ToString() + "、大豆及其制品供应量极少";
                         strRtvalue = strRtvalue + "，建议每天1份相当于大豆25克或豆制品（如豆腐100-150克）";
                     }
-                    else
+                    else if (float.Parse(this.tab_DRI.Rows[7].Cells[4].Text.ToString()) > 110)
                     {
                         val = val + 1;
                         this.tab_DRI.Rows[7].Cells[5].Text = "摄入量过高";
                         strRtvalue = strRtvalue + "\n  " + val.ToString() + "、大豆及其制品的摄入量过高";
+                    }
+                    else
+                    {
+                        val = val + 1;
+                        this.tab_DRI.Rows[7].Cells[5].Text = "摄入量适宜";
+                        strRtvalue = strRtvalue + "\n  " + val.ToString() + "、大豆及其制品摄入量适宜";
                     }
                 }
 
@@ -294,11 +300,17 @@ namespace Fenroza.Community.Win
                         }
                         strRtvalue = strRtvalue + "，建议每天10克左右";
                     }
-                    else
+                    else if (float.Parse(this.tab_DRI.Rows[8].Cells[4].Text.ToString()) > 110)
                     {
                         val = val + 1;
                         this.tab_DRI.Rows[8].Cells[5].Text = "摄入量过高";
                         strRtvalue = strRtvalue + "\n  " + val.ToString() + "、坚果的摄入量过高";
+                    }
+                    else
+                    {
+                        val = val + 1;
+                        this.tab_DRI.Rows[8].Cells[5].Text = "摄入量适宜";
+                        strRtvalue = strRtvalue + "\n  " + val.ToString() + "、坚果摄入量适宜";
                     }
                 }
                 if (this.tab_DRI.Rows[9].Cells[4].Text.ToString() != "")
@@ -310,11 +322,17 @@ namespace Fenroza.Community.Win
                         strRtvalue = strRtvalue + "\n  " + val.ToString() + "、烹调油的摄入量极少";
                         strRtvalue = strRtvalue + "，建议烹调油摄入在25-30克";
                     }
-                    else
+                    else if (float.Parse(this.tab_DRI.Rows[9].Cells[4].Text.ToString()) > 110)
                     {
                         val = val + 1;
                         this.tab_DRI.Rows[9].Cells[5].Text = "摄入量过高";
                         strRtvalue = strRtvalue + "\n  " + val.ToString() + "、烹调油的摄入量过高";
+                    }
+                    else
+                    {
+                        val = val + 1;
+                        this.tab_DRI.Rows[9].Cells[5].Text = "摄入量适宜";
+                        strRtvalue = strRtvalue + "\n  " + val.ToString() + "、烹调油摄入量适宜";
                     }
                 }
                 if (this.tab_DRI.Rows[10].Cells[4].Text.ToString() != "")
@@ -326,11 +344,17 @@ namespace Fenroza.Community.Win
                         strRtvalue = strRtvalue + "\n  " + val.ToString() + "、食盐的摄入量极少";
                         strRtvalue = strRtvalue + "，建议食盐摄入在5克以下";
                     }
-                    else
+                    else if (float.Parse(this.tab_DRI.Rows[10].Cells[4].Text.ToString()) > 110)
                     {
                         val = val + 1;
                         this.tab_DRI.Rows[10].Cells[5].Text = "摄入量过高";
                         strRtvalue = strRtvalue + "\n  " + val.ToString() + "、食盐的摄入量过高";
+                    }
+                    else
+                    {
+                        val = val + 1;
+                        this.tab_DRI.Rows[10].Cells[5].Text = "摄入量适宜";
+                        strRtvalue = strRtvalue + "\n  " + val.ToString() + "、食盐摄入量适宜";
                     }
                 }
                 if (this.tab_DRI.Rows[11].Cells[4].Text.Trim().ToString() != "")
@@ -342,11 +366,17 @@ namespace Fenroza.Community.Win
                         strRtvalue = strRtvalue + "\n  " + val.ToString() + "、饮水量偏少";
                         strRtvalue = strRtvalue + "，建议每日喝6-8杯水(1500毫升/杯)";
                     }
-                    else
+                    else if (float.Parse(this.tab_DRI.Rows[11].Cells[4].Text.ToString()) > 110)
                     {
                         val = val + 1;
                         this.tab_DRI.Rows[11].Cells[5].Text = "摄入量过高";
                         strRtvalue = strRtvalue + "\n  " + val.ToString() + "、饮水量过高";
+                    }
+                    else
+                    {
+                        val = val + 1;
+                        this.tab_DRI.Rows[11].Cells[5].Text = "摄入量适宜";
+                        strRtvalue = strRtvalue + "\n  " + val.ToString() + "、饮水量适宜";
                     }
                 }
 
