@@ -174,7 +174,7 @@ namespace installAction
                 if (backupFile != string.Empty)
                 {
                     string dataSourceFile = string.Empty;
-                    string connectionString = "Provider=sqloledb;Data Source=" + SystemInformation.ComputerName + "\\ObvoRa;Initial Catalog=YYJC;User Id=sa; Password=YOUR_PASSWORD;Pooling=false";
+                    string connectionString = "Provider=sqloledb;Data Source=" + SystemInformation.ComputerName + "\\ObvoRa;Initial Catalog=YYJC;Integrated Security=SSPI;Pooling=false";
                     string[] arryConnection = connectionString.Split(';');
                     string dataServer = string.Empty;
                     string provider = string.Empty;
@@ -214,7 +214,7 @@ namespace installAction
 
                         try
                         {
-                            string strcon = "server=" + SystemInformation.ComputerName + "\\ObvoRa;uid=sa;pwd=YOUR_PASSWORD;database=master";
+                            string strcon = "server=" + SystemInformation.ComputerName + "\\ObvoRa;Integrated Security=SSPI;database=master";
                             SqlConnection dbCon = new SqlConnection(strcon);
                             SqlCommand dbCom = new SqlCommand(sql, dbCon);
                             dbCom.Parameters.AddWithValue("@dbName", dataName);
